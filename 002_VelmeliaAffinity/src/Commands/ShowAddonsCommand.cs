@@ -1,0 +1,18 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the add-ons and extensions page.
+    /// </summary>
+    public class ShowAddonsCommand : ShowUrlWithTrackingCommand
+    {
+        /// <summary>
+        /// Tracked under the ShowAddons page id when opened.
+        /// </summary>
+        public ShowAddonsCommand() : base(Application.Current.AddonsUrl, CloudServicesHelpers.TrackedWebPageId.ShowAddons)
+        {
+        }
+    }
+}

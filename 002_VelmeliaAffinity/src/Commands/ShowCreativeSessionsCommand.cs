@@ -1,0 +1,18 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the creative sessions page.
+    /// </summary>
+    public class ShowCreativeSessionsCommand : ShowUrlWithTrackingCommand
+    {
+        /// <summary>
+        /// Uses CreateSessionsUrl, which holds the creative sessions page address.
+        /// </summary>
+        public ShowCreativeSessionsCommand() : base(Application.Current.CreateSessionsUrl, CloudServicesHelpers.TrackedWebPageId.ShowCreativeSessions)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the section manager; enablement comes from the base view command.
+    /// </summary>
+    public class ShowSectionManagerCommand : ViewCommand
+    {
+        public override void Execute(object parameter)
+        {
+            var panelService = Application.Current.GetService<Services.PanelService>();
+            panelService.ShowSectionManager();
+        }
+
+
+    }
+}

@@ -1,0 +1,18 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the spotlight page.
+    /// </summary>
+    public class ShowSpotlightCommand : ShowUrlWithTrackingCommand
+    {
+        /// <summary>
+        /// Tracked under the ShowSpotlight page id when opened.
+        /// </summary>
+        public ShowSpotlightCommand() : base(Application.Current.SpotlightUrl, CloudServicesHelpers.TrackedWebPageId.ShowSpotlight)
+        {
+        }
+    }
+}

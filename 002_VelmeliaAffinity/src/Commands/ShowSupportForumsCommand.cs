@@ -1,0 +1,18 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the support forums page.
+    /// </summary>
+    public class ShowSupportForumsCommand : ShowUrlWithTrackingCommand
+    {
+        /// <summary>
+        /// Uses ForumUrl, tracked under the ShowSupportForums page id.
+        /// </summary>
+        public ShowSupportForumsCommand() : base(Application.Current.ForumUrl, CloudServicesHelpers.TrackedWebPageId.ShowSupportForums)
+        {
+        }
+    }
+}

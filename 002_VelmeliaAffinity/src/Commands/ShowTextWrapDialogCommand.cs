@@ -1,0 +1,23 @@
+using System.Windows;
+using Velmelia.Affinity.Services;
+using Velmelia.Interop.Persona.Commands;
+
+namespace Velmelia.Affinity.Commands
+{
+    internal class ShowTextWrapDialogCommand : Command
+    {
+        public override bool CanExecute(object parameter)
+        {
+            // Enabled only while a document is open.
+            return HasDocument;
+        }
+
+        public override void Execute(object parameter)
+        {
+            var panelService = Application.Current.GetService<PanelService>();
+            panelService.ShowTextWrapDialog();
+        }
+
+        public override string IconName => "editwrapsettings";
+    }
+}

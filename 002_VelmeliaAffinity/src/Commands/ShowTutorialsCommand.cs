@@ -1,0 +1,18 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the tutorials page.
+    /// </summary>
+    public class ShowTutorialsCommand : ShowUrlWithTrackingCommand
+    {
+        /// <summary>
+        /// Tracked under the ShowTutorials page id when opened.
+        /// </summary>
+        public ShowTutorialsCommand() : base(Application.Current.TutorialsUrl, CloudServicesHelpers.TrackedWebPageId.ShowTutorials)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Velmelia.Affinity;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Opens the what's new page.
+    /// </summary>
+    public class ShowWhatsNewCommand : ShowUrlWithTrackingCommand
+    {
+        /// <summary>
+        /// Unlike the other pages, this one also passes the application's short name to the base.
+        /// </summary>
+        public ShowWhatsNewCommand() : base(Application.Current.ShortName, Application.Current.WhatsNewUrl, CloudServicesHelpers.TrackedWebPageId.ShowWhatsNew)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows;
+using System.Windows.Threading;
+using Velmelia.Windows.WPF;
+
+namespace Velmelia.Affinity.UI.Controls
+{
+	/// <summary>
+	/// Callback raised when an entry is chosen in the search combo; the string carries the chosen
+	/// text.
+	/// </summary>
+	public delegate void SearchComboSelect(object sender, string s);
+}

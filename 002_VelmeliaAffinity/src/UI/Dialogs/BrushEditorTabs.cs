@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Controls;
+using System.Windows.Media.Effects;
+using System.Windows.Controls.Primitives;
+using System.Windows.Interactivity;
+using System.Runtime.CompilerServices;
+using Velmelia.Affinity.UI.Controls;
+using Velmelia.Affinity.UI.Dialogs;
+using Velmelia.Affinity.UI.Studio;
+using Velmelia.Affinity.UI.Presets;
+using Velmelia.Interop.Persona;
+
+namespace Velmelia.Affinity.UI.Dialogs
+{
+    /// <summary>
+    /// Values follow declaration order, Stroke being 0 and SubBrushes 4, so reordering changes any
+    /// stored or bound integer.
+    /// </summary>
+    public enum BrushEditorTabs
+    {
+        Stroke,
+        General,
+        Dynamic,
+        Texture,
+        SubBrushes
+    }
+}

@@ -1,0 +1,23 @@
+using Velmelia.Affinity.Effects;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Velmelia.Affinity.UI.Effects
+{
+
+    /// <summary>
+    /// Interaction logic for MatteControl.xaml
+    /// </summary>
+    public partial class MatteControl : Grid
+    {
+        
+        /// <summary>
+        /// Initialises a new control
+        /// </summary>
+        public MatteControl()
+        {
+            // Loads the XAML layout; named elements from it are null until this call has run.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Velmelia.Affinity.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Velmelia.Affinity.UI.Effects
+{
+	/// <summary>
+	/// Interaction logic for NoiseReductionControl.xaml
+	/// </summary>
+	public partial class NoiseReductionControl : Grid
+	{
+		/// <summary>
+		/// Builds the panel from its declared layout; named elements exist only after this call.
+		/// </summary>
+		public NoiseReductionControl()
+		{
+			InitializeComponent();
+		}
+	}
+}

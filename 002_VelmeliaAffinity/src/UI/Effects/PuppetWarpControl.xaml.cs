@@ -1,0 +1,20 @@
+using Velmelia.Affinity.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Velmelia.Affinity.UI.Effects
+{
+	/// <summary>
+	/// Interaction logic for PuppetWarpControl.xaml
+	/// </summary>
+	public partial class PuppetWarpControl : Grid
+	{
+		/// <summary>
+		/// Builds the panel from its declared layout; named elements exist only after this call.
+		/// </summary>
+		public PuppetWarpControl()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,349 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Input;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Windows.Data;
+
+namespace Velmelia.Affinity.UI.Studio.Anchors
+{
+    /// <summary>
+    /// Flattens the anchor tree into Items for display and keeps drop highlighting on at most one
+    /// row, or on the whole page, at a time.
+    /// </summary>
+    class AnchorPageViewModel : AnchorsPageDataSource
+    {
+        public AnchorPageViewModel(Velmelia.Interop.Persona.Services.IServiceProvider provider) : base(provider)
+        {
+           
+            PrepareCommands();
+            
+        }
+
+        /// <summary>
+        /// Handlers are attached only while the page is visible. Each change to visible must be
+        /// matched by a change to hidden, or a handler is attached twice.
+        /// </summary>
+        protected override void OnIsVisibleChanged()
+        {
+            var interop = GetService<InteropService>();
+            if (IsVisible)
+            {
+                // Subscribe to closedocument && newdocument routines
+                interop.NewDocumentNotification += InteropService_NewDocumentNotification;
+                interop.CloseDocumentNotification += InteropService_CloseDocumentNotification;
+            }
+            else
+            {
+                // Unsubscribe from cloedocument && new document routines
+               interop.NewDocumentNotification -= InteropService_NewDocumentNotification;
+                interop.CloseDocumentNotification -= InteropService_CloseDocumentNotification;
+            }
+
+            // call base
+            base.OnIsVisibleChanged();
+        }
+
+        /// <summary>
+        /// Updates the visibility of info in UI if page is visible.
+        /// </summary>
+        public override void UpdateVisibility()
+        {
+            base.UpdateVisibility();
+
+            // Every visibility update re-flattens the tree into Items, and rows rebuilt this way
+            // lose any rename in progress.
+            SyncTreeNodes();
+        }
+
+        /// <summary>
+        /// When document is closed, we need to update UI enable state
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void InteropService_CloseDocumentNotification(object sender, CloseDocumentNotificationEventArgs e)
+        {
+            UpdateEnabledState();
+        }
+
+        /// <summary>
+        /// When a new document is created, we need to update UI enable state
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void InteropService_NewDocumentNotification(object sender, NewDocumentNotificationEventArgs e)
+        {
+            UpdateEnabledState();
+        }
+
+        protected override void OnDocumentChanged()
+        {
+            base.OnDocumentChanged();
+
+            UpdateEnabledState();
+        }
+
+        private void UpdateEnabledState()
+        {
+            // Enabled exactly when a document is present. This is re-evaluated on document change
+            // and on new or closed document notifications.
+            IsEnabled = Document != null;
+        }
+
+        /// <summary>
+        /// Renames the given anchor. Does not trigger an edit mode in the UI.
+        /// </summary>
+        public ICommand SetAnchorNameCommand { get; set; }
+
+        /// <summary>
+        /// Prepares delegate commands.
+        /// </summary>
+        private void PrepareCommands()
+        {
+            // Renames using the anchor's current Label, so the new name must already be stored in
+            // Label when the command runs.
+            SetAnchorNameCommand =
+                new DelegateCommand<AnchorEntryModel>(anchor => RenameAnchor(anchor, anchor.Label));
+        }
+
+        /// <summary>
+        /// Pre-order walk over Children, including ones not in VisibleChildren. Root A with child B
+        /// (which has child C) and child D yields A, B, C, D.
+        /// </summary>
+        private IEnumerable<AnchorEntryModel> GetModelWithChildren(AnchorEntryModel root)
+        {
+            return Enumerable.Repeat(root, 1).Concat(root.Children.SelectMany(c => GetModelWithChildren(c)));
+        }
+
+        internal void DoubleClick(AnchorEntryModel item)
+        {
+            BringItemIntoView(item);
+        }
+
+        protected override void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+        }
+
+        internal void BeginEdit(AnchorEntryModel model)
+        {
+            // Only rows present in Items can enter edit mode; an anchor that has no row is
+            // ignored.
+            var container = GetContainerForModel(model);
+
+            // Trigger edit mode for given container if found
+            if (container != null)
+            {
+                container.EditMode = true;
+            }
+        }
+
+        #region Tree management
+
+        private ObservableCollection<AnchorEntryTreeNodeViewModel> items = new ObservableCollection<AnchorEntryTreeNodeViewModel>();
+        public ObservableCollection<AnchorEntryTreeNodeViewModel> Items
+        {
+            get { return items; }
+            set
+            {
+                if (items != value)
+                {
+                    items = value;
+                    OnPropertyChanged("Items");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reuses existing row view models by position instead of recreating them, then trims the
+        /// surplus. With five rows and three visible anchors, rows 0 to 2 are refilled and rows 3
+        /// and 4 are removed. The root itself gets no row; its children sit at level 0.
+        /// </summary>
+        private void SyncTreeNodes()
+        {
+            int viewCount = 0;
+            int level = 0;
+
+            var node = m_root;
+            AddViewModels(ref viewCount, level, node);
+
+            // If we have fewer view models then underlying items, remove extra view models
+            while (Items.Count > viewCount)
+            {
+                Items.RemoveAt(Items.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// index is shared by reference, so each child's rows follow its parent's row immediately
+        /// and the flat list keeps tree order.
+        /// </summary>
+        private void AddViewModels(ref int index, int level, AnchorEntryModel node)
+        {
+            foreach (AnchorEntryModel child in node.VisibleChildren)
+            {
+                AnchorEntryTreeNodeViewModel viewModel;
+
+                if (index < Items.Count)
+                {
+                    viewModel = Items[index];
+                }
+                else
+                {
+                    viewModel = new AnchorEntryTreeNodeViewModel();
+                    Items.Add(viewModel);
+                }
+
+                viewModel.Source = child;
+                viewModel.HasChildren = child.ShowExpander;
+                viewModel.Level = level;
+                // Resetting here means every sync ends any rename in progress.
+                viewModel.EditMode = false;
+
+                index++;
+
+                AddViewModels(ref index, level + 1, child);
+            }
+        }
+
+        #endregion
+
+        #region Drag drop
+
+        /// <summary>
+        /// Highlights the target container.
+        /// </summary>
+        /// <param name="targetContainer">The currently hovered container.</param>
+        internal void PreviewDrop(AnchorEntryTreeNodeViewModel targetContainer)
+        {
+            //Early-out if we're already focused on this one
+            if (highlighted == targetContainer)
+            {
+                return;
+            }
+
+            // Clearing first keeps at most one row highlighted and turns off the page highlight.
+            ClearPreviewDrop();
+
+            // A null container leaves nothing highlighted.
+            if (targetContainer == null)
+            {
+                return;
+            }
+
+            targetContainer.IsHighlighted = true;
+            highlighted = targetContainer;
+        }
+
+        /// <summary>
+        /// Highlights the whole view.
+        /// </summary>
+        internal void PreviewDrop(AnchorPageViewModel targetView)
+        {
+            // The argument is not used; this page itself is highlighted after any row highlight is
+            // cleared.
+            ClearPreviewDrop();
+
+            IsHighlighted = true;
+        }
+
+        /// <summary>
+        /// Removes any highlighting previously done.
+        /// </summary>
+        internal void ClearPreviewDrop()
+        {
+            if (highlighted != null)
+            {
+                highlighted.IsHighlighted = false;
+                highlighted = null;
+            }
+            IsHighlighted = false;
+        }
+
+        /// <summary>
+        /// Highlights the container for the target.
+        /// </summary>
+        internal void PreviewDrop(AnchorEntryModel target)
+        {
+            // An anchor with no row gives a null container, which only clears the highlight.
+            PreviewDrop(GetContainerForModel(target));
+        }
+
+        /// <summary>
+        /// Perform drop.
+        /// </summary>
+        internal void Drop(AnchorEntryModel target, bool link)
+        {
+            // The dragged items are the current selection, not the target; link is passed through
+            // unchanged.
+            Drop(GetSelection(), target, link);
+        }
+
+        private bool AnySelected => Items.Any(i => i.Source.IsSelected);
+
+        /// <summary>
+        /// Returns the selected items.
+        /// </summary>
+        internal IEnumerable<AnchorEntryModel> GetSelection()
+        {
+            // Only listed rows are considered, so a selected anchor without a row is left out. The
+            // list is materialised so later changes to Items do not alter it, and its order
+            // follows the tree.
+            return Items.Where(i => i.Source.IsSelected).Select(i => i.Source).ToList();
+        }
+
+        /// <summary>
+        /// Returns the container for the given target.
+        /// </summary>
+        internal AnchorEntryTreeNodeViewModel GetContainerForModel(AnchorEntryModel target)
+        {
+            // Linear search; returns null when the anchor has no row.
+            return Items.FirstOrDefault(i => i.Source == target);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Invoked when the selection state has changed on the tree.
+        /// </summary>
+        internal void SelectionChanged()
+        {
+            OnSelectedAnchorsChanged();
+        }
+
+        private AnchorEntryTreeNodeViewModel highlighted;
+        private bool isEnabled;
+        private bool isHighlighted;
+
+        public bool IsEnabled
+        {
+            get { return isEnabled; }
+            set
+            {
+                if (isEnabled != value)
+                {
+                    isEnabled = value;
+                    OnPropertyChanged(nameof(IsEnabled));
+                }
+            }
+        }
+
+        public bool IsHighlighted
+        {
+            get { return isHighlighted; }
+            set
+            {
+                if (isHighlighted != value)
+                {
+                    isHighlighted = value;
+                    OnPropertyChanged(nameof(IsHighlighted));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Xml.Serialization;
+using Velmelia.Affinity;
+using Velmelia.Affinity.Services;
+using Velmelia.Windows.UI.Studio;
+
+namespace Velmelia.Affinity.Workspaces
+{
+    /// <summary>
+    /// Serialized as a "Page" element, with Id and IsSizeableWhenFloating as XML attributes.
+    /// </summary>
+    [XmlType("Page")]
+    public class WndProfPage : WndProfObject
+    {
+        [XmlAttribute]
+        public string Id { get; set; }
+
+        [XmlAttribute]
+        public bool IsSizeableWhenFloating { get; set; }
+
+        /// <summary>
+        /// Base fields are copied first, then the page Id.
+        /// </summary>
+        protected void GetFromStudioPage(StudioPage page)
+        {
+            GetFromStudioObject(page);
+            Id = page.Id;
+        }
+
+        /// <summary>
+        /// Equal only to another WndProfPage with matching base fields, Id and
+        /// IsSizeableWhenFloating; null or another type compares unequal.
+        /// </summary>
+        public override bool IsEqual(WndProfObject ob)
+        {
+            WndProfPage p = ob as WndProfPage;
+            if (p == null)
+                return false;
+            if (!base.IsEqual(p))
+                return false;
+
+            return
+                Id == p.Id &&
+                IsSizeableWhenFloating == p.IsSizeableWhenFloating;
+        }
+
+        /// <summary>
+        /// XmlSerializer needs this parameterless constructor.
+        /// </summary>
+        public WndProfPage()
+        {
+        }
+
+        public WndProfPage(StudioPage page)
+        {
+            GetFromStudioPage(page);
+        }
+
+        public override StudioObject Get(Workspace workspace)
+        {
+            PageService ps = Application.Current.GetService<PageService>();
+            // Id holds a page type, mapped to a UID before the workspace's page factory creates a
+            // new page.
+            var uid = ps.GetUIDFromPageType(Id);
+            Interop.Persona.Workspaces.IPageDescriptor pageDescriptor = new Interop.Persona.Workspaces.IPageDescriptor(uid);
+            StudioObject pg = workspace.PageFactory.Create(pageDescriptor);
+            return pg;
+        }
+    }
+}

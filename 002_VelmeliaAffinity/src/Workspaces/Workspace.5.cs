@@ -1,0 +1,311 @@
+using Velmelia.Affinity.Commands;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Workspaces;
+using System.Collections.Generic;
+using System.Windows.Input;
+
+namespace Velmelia.Affinity.Workspaces
+{
+	public partial class Workspace : IWorkspace
+	{
+		/// <summary>
+		/// Builds the default shortcut set for this workspace. It covers four groups: Commands,
+		/// GlobalCommands, ToolTypes and ToolKeys. The method is virtual, so a derived workspace
+		/// can replace the whole set. The workspace-specific part of GlobalCommands comes from
+		/// GetDefaultWorkspaceShortcuts, and ToolKeys comes from CreateToolKeysShortcuts.
+		/// </summary>
+		public virtual WorkspaceShortcuts GetDefaultShortcuts()
+		{
+			WorkspaceShortcuts shortcuts = new WorkspaceShortcuts
+			{
+				Commands = new List<WorkspaceCommandShortcut>
+			{
+				new WorkspaceCommandShortcut(typeof(ShowNewDocumentDialogWithHomeCommand), Key.H, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(NewDocumentCommand), Key.N, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(NewDocumentFromTemplateCommand), Key.T, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(NewPanoramaDocumentCommand), Key.P, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(NewStackDocumentCommand), Key.O, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PasteToNewDocumentCommand), Key.N, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(OpenDocumentCommand), Key.O, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(CloseViewCommand), Key.W, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(CloseAllViewsCommand), Key.W, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(SaveDocumentCommand), Key.S, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(SaveDocumentAsCommand), Key.S, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ExportDocumentCommand), Key.W, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PlaceFileCommand), Key.M, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(DocumentSetupCommand), Key.P, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PrintDocumentCommand), Key.P, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(UndoCommand), Key.Z, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(RedoCommand), Key.Z, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(CutCommand), Key.X, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(CopyCommand), Key.C, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(CopyMergedCommand), Key.C, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PasteCommand), Key.V, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(PasteStyleCommand), Key.V, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PasteInsideCommand), Key.V, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(PasteWithoutFormatCommand), Key.V, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(DuplicateObjectsCommand), Key.J, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(DeleteObjectsCommand), Key.Back, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(SetRasterFillToolCommand), Key.F5, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InpaintCommand), Key.Back, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetRasterFillPrimaryCommand), Key.Back, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(SetRasterFillSecondaryCommand), Key.Back, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(PreferencesCommand), Key.OemComma, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ShowFindAndReplacePageCommand), Key.F, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(BiggerCommand), '>', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(SmallerCommand), '<', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(PreciseBiggerCommand), '>', ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(PreciseSmallerCommand), '<', ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(InsertIndexMarkCommand), '[', ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(TightenSpacingCommand), Key.Left, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(LoosenSpacingCommand), Key.Right, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(TightenSpacingMoreCommand), Key.Left, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(LoosenSpacingMoreCommand), Key.Right, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(UseSuperscriptBaselineCommand), Key.OemPlus, ModifierKeys.Control | ModifierKeys.Shift, Key.Add, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(UseSubscriptBaselineCommand), Key.OemMinus, ModifierKeys.Alt | ModifierKeys.Control, Key.Subtract, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(RaiseBaselineCommand), Key.Up, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(LowerBaselineCommand), Key.Down, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PreciseRaiseBaselineCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(PreciseLowerBaselineCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(TextAlignJustifyLeftCommand), '|', ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(IncreaseParagraphLeadingCommand), Key.Down, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(DecreaseParagraphLeadingCommand), Key.Up, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(PreciseIncreaseParagraphLeadingCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(PreciseDecreaseParagraphLeadingCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(InsertLineBreakCommand), Key.Return, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InsertEmDashCommand), '-', ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InsertEnDashCommand), '-', ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(InsertSoftHyphenCommand), '-', ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InsertNonBreakingHyphenCommand), '-', ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InsertNonBreakingSpaceCommand), Key.Space, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(InsertRightIndentTabCommand), Key.Tab, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InsertIndentToHereCommand), '\\', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ShowSpellingOptionsCommand), Key.Oem1, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ListIncreaseLevelCommand), ']', ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ListDecreaseLevelCommand), '[', ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ResizeDocumentCommand), Key.I, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ResizeCanvasCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(RotateCanvasClockwiseCommand), Key.Up, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(RotateCanvasAnticlockwiseCommand), Key.Down, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(FlipCanvasHorizontalCommand), Key.Left, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(FlipCanvasVerticalCommand), Key.Right, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(AddPageCommand), Key.Next, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PreviousSpreadCommand), Key.Prior, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(NextSpreadCommand), Key.Next, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(DeformMeshCommand), Key.M, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(NewVectorLayerCommand), Key.L, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ConvertToPictureFrameCommand), Key.P, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(FindInLayerPanelCommand), Key.K, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(FadeRewindCommand), Key.F, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InvertPixelsCommand), Key.I, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(GroupNodesCommand), Key.G, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(UngroupNodesCommand), Key.G, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(MoveToFrontCommand), ']', ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ForwardOneCommand), ']', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(BackOneCommand), '[', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(MoveToBackCommand), '[', ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(MoveInsideCommand), Key.G, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(MoveOutsideCommand), Key.G, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(InsertTargetInsideCommand), Key.I, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(NewPixelLayerCommand), Key.N, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(AddLevelsAdjustmentLayerCommand), Key.L, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(AddCurvesAdjustmentLayerCommand), Key.M, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(AddBlackAndWhiteAdjustmentLayerCommand), Key.B, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(AddHSLAdjustmentLayerCommand), Key.U, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(AddBrightnessContrastAdjustmentLayerCommand), Key.B, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(UnlockCommand), Key.L, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(UnlockAllCommand), Key.L, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ShowAllCommand), Key.H, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ConvertToCurvesCommand), Key.Return, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(HideOthersCommand), Key.H, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ShowOthersCommand), Key.H, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(EditMasterDetachedCommand), Key.D, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(EditMasterAutoCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(RenameLayerCommand), Key.R, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(MaskToBelowCommand), Key.C, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(MergeDownCommand), Key.E, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(MergeSelectedCommand), Key.E, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(MergeVisibleCommand), Key.E, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SelectAllCommand), Key.A, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(DeselectCommand), Key.D, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(InvertPixelSelectionCommand), Key.I, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SelectNextLayerCommand), ']', ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(SelectPreviousLayerCommand), '[', ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(CreatePixelSelectionFromObjectCommand), Key.O, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetGrowShrinkSelectionToolCommand), Key.None, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(SetFeatherSelectionToolCommand), Key.F6, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetRefineSelectionToolCommand), Key.R, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(CycleSelectionBoxCommand), Key.OemPeriod, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(SetSelectionBoxCommand), Key.OemPeriod, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(RepeatLastCommandCommand), Key.F, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(SwitchToDevelopWorkspaceCommand), Key.A, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(AddLiquifyLiveFilterCommand), Key.X, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ZoomInCommand), Key.OemPlus, ModifierKeys.Control, Key.Add, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomOutCommand), Key.OemMinus, ModifierKeys.Control, Key.Subtract, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomToFitCommand), Key.D0, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomToWidthCommand), Key.D0, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ZoomToSelectionCommand), Key.D0, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomToDocumentCommand), Key.D0, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ZoomTo100Command), Key.D1, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomTo200Command), Key.D2, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomTo400Command), Key.D3, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomTo800Command), Key.D4, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomToActualSizeCommand), Key.D8, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ZoomToPixelSizeCommand), Key.D9, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ResetRotationCommand), Key.R, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(PixelViewModeCommand), Key.Y, ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(Pixel2xViewModeCommand), Key.Y, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(AutoWireframeViewModeCommand), Key.Y, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(SplitViewModeCommand), ','),
+				new WorkspaceCommandShortcut(typeof(ClipToCanvasCommand), '\\'),
+				new WorkspaceCommandShortcut(typeof(ToggleGuidesCommand), ';', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ToggleGridCommand), '\'', ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(TogglePixelGridCommand), '\'', ModifierKeys.Alt | ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ToggleRulersCommand), Key.R, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ToggleHideAllGuidesCommand), Key.W, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ToggleUICommand), Key.Tab, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(HideStudioCommand), Key.H, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ShowToolbarCommand), Key.T, ModifierKeys.Alt | ModifierKeys.Control),
+
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand1), Key.D1, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand2), Key.D2, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand3), Key.D3, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand4), Key.D4, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand5), Key.D5, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand6), Key.D6, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand7), Key.D7, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand8), Key.D8, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ApplyStudioPresetCommand9), Key.D9, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ShowHelpCommand), Key.F1, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(ToggleUnicodeCommand), Key.U, ModifierKeys.Alt),
+				new WorkspaceCommandShortcut(typeof(ShowSpotlightSearchCommand), Key.F, ModifierKeys.Alt | ModifierKeys.Control | ModifierKeys.Shift)
+			},
+				GlobalCommands = new List<WorkspaceCommandShortcut>
+			{
+				new WorkspaceCommandShortcut(typeof(ShowSwitchDocumentDialogCommand), Key.Tab, ModifierKeys.Control),
+				new WorkspaceCommandShortcut(typeof(ReverseSwitchDocumentDialogCommand), Key.Tab, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(CycleSnappingPlanesCommand), '\''),
+				new WorkspaceCommandShortcut(typeof(SetFillNoneCommand), '/'),
+				new WorkspaceCommandShortcut(typeof(SetFillContextToBlackAndWhiteCommand), Key.D),
+				new WorkspaceCommandShortcut(typeof(SwapLineAndFillCommand), Key.X, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SwitchToNextViewCommand), '`'),
+				new WorkspaceCommandShortcut(typeof(QuickMaskPopupCommand), Key.Q),
+				new WorkspaceCommandShortcut(typeof(ToggleFillContextCommand), Key.X),
+				new WorkspaceCommandShortcut(typeof(ToggleFrequencyLayerCommand), Key.F, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(ToggleSnappingCommand), ';'),
+				new WorkspaceCommandShortcut(typeof(ZoomInTabletCommand), Key.F15, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(ZoomOutTabletCommand), Key.F16, ModifierKeys.None),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeNormalCommand), Key.N, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeDarkenCommand), Key.K, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModePigmentCommand), Key.P, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeMultiplyCommand), Key.M, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeColourBurnCommand), Key.B, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeLinearBurnCommand), Key.A, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeAddCommand), Key.W, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeLightenCommand), Key.G, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeScreenCommand), Key.S, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeColourDodgeCommand), Key.D, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeOverlayCommand), Key.O, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeSoftLightCommand), Key.F, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeHardightCommand), Key.H, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeVividLightCommand), Key.V, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeLinearLightCommand), Key.J, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModePinLightCommand), Key.Z, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeHardMixCommand), Key.L, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeDifferenceCommand), Key.E, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeExclusionCommand), Key.X, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeHueCommand), Key.U, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeSaturationCommand), Key.T, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeColourCommand), Key.C, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetBlendModeLuminosityCommand), Key.Y, ModifierKeys.Alt | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetNextBlendModeCommand), Key.OemPlus, ModifierKeys.Shift, Key.Add, ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(SetPreviousBlendModeCommand), Key.OemMinus, ModifierKeys.Shift, Key.Subtract, ModifierKeys.Shift)
+			}
+			};
+
+			// This runs after the initializer so that GlobalCommands already holds the shared list
+			// above. The entries returned by GetDefaultWorkspaceShortcuts are appended to the end,
+			// after the blend mode entries, and are not merged with them. Nothing here checks
+			// whether an appended entry reuses a key and modifier set already in the list. If that
+			// call returns null, List.AddRange throws ArgumentNullException and no shortcuts are
+			// returned at all.
+			shortcuts.GlobalCommands.AddRange(GetDefaultWorkspaceShortcuts());
+
+			// Tool types take only a key, with no modifier argument. Many tool types share one
+			// key. For example, J goes to NodeJoin, NodeBreak, NodeConvert, NodeHitTest and
+			// NodeMove. M goes to the four retouch tools, and O goes to Node, Rotate, CanvasRotate
+			// and CanvasZoom. The list passes on no grouping other than these shared keys and the
+			// order of the entries. None of these letters is D, Q or X, which GlobalCommands
+			// already binds with no modifier.
+			shortcuts.ToolTypes = new List<WorkspaceToolTypeShortcut>
+		{
+			new WorkspaceToolTypeShortcut(ToolType.Hand, Key.H),
+			new WorkspaceToolTypeShortcut(ToolType.Move, Key.V),
+			new WorkspaceToolTypeShortcut(ToolType.Eyedropper, Key.I),
+			new WorkspaceToolTypeShortcut(ToolType.Crop, Key.C),
+			new WorkspaceToolTypeShortcut(ToolType.RevealAll, Key.W),
+			new WorkspaceToolTypeShortcut(ToolType.RevealReset, Key.W),
+			new WorkspaceToolTypeShortcut(ToolType.BrushRetouch, Key.M),
+			new WorkspaceToolTypeShortcut(ToolType.DodgeRetouch, Key.M),
+			new WorkspaceToolTypeShortcut(ToolType.BurnRetouch, Key.M),
+			new WorkspaceToolTypeShortcut(ToolType.SaturateRetouch, Key.M),
+			new WorkspaceToolTypeShortcut(ToolType.Liquify, Key.L),
+			new WorkspaceToolTypeShortcut(ToolType.NodeJoin, Key.J),
+			new WorkspaceToolTypeShortcut(ToolType.NodeBreak, Key.J),
+			new WorkspaceToolTypeShortcut(ToolType.NodeConvert, Key.J),
+			new WorkspaceToolTypeShortcut(ToolType.NodeHitTest, Key.J),
+			new WorkspaceToolTypeShortcut(ToolType.Pencil, Key.P),
+			new WorkspaceToolTypeShortcut(ToolType.AnnotationMarker, Key.A),
+			new WorkspaceToolTypeShortcut(ToolType.Rectangle, Key.U),
+			new WorkspaceToolTypeShortcut(ToolType.Ellipse, Key.U),
+			new WorkspaceToolTypeShortcut(ToolType.Polygon, Key.U),
+			new WorkspaceToolTypeShortcut(ToolType.PerspectiveText, Key.T),
+			new WorkspaceToolTypeShortcut(ToolType.BoxText, Key.T),
+			new WorkspaceToolTypeShortcut(ToolType.ArtisticText, Key.F),
+			new WorkspaceToolTypeShortcut(ToolType.Fill, Key.C),
+			new WorkspaceToolTypeShortcut(ToolType.Node, Key.O),
+			new WorkspaceToolTypeShortcut(ToolType.Bezier, Key.L),
+			new WorkspaceToolTypeShortcut(ToolType.Paintbrush, Key.N),
+			new WorkspaceToolTypeShortcut(ToolType.Vibrance, Key.K),
+			new WorkspaceToolTypeShortcut(ToolType.Background, Key.B),
+			new WorkspaceToolTypeShortcut(ToolType.Group, Key.G),
+			new WorkspaceToolTypeShortcut(ToolType.Pan, Key.Y),
+			new WorkspaceToolTypeShortcut(ToolType.CloneStamp, Key.S),
+			new WorkspaceToolTypeShortcut(ToolType.RedEye, Key.R),
+			new WorkspaceToolTypeShortcut(ToolType.FrameText, Key.T),
+			new WorkspaceToolTypeShortcut(ToolType.Magnify, Key.Z),
+			new WorkspaceToolTypeShortcut(ToolType.SampleColour, Key.K),
+			new WorkspaceToolTypeShortcut(ToolType.ColourReplace, Key.K),
+			new WorkspaceToolTypeShortcut(ToolType.Gradient, Key.G),
+			new WorkspaceToolTypeShortcut(ToolType.FloodFill, Key.G),
+			new WorkspaceToolTypeShortcut(ToolType.PixelBrush, Key.B),
+			new WorkspaceToolTypeShortcut(ToolType.Ruler, Key.R),
+			new WorkspaceToolTypeShortcut(ToolType.Smudge, Key.Y),
+			new WorkspaceToolTypeShortcut(ToolType.Zoom, Key.E),
+			new WorkspaceToolTypeShortcut(ToolType.StraightLine, Key.E),
+			new WorkspaceToolTypeShortcut(ToolType.Erase, Key.E),
+			new WorkspaceToolTypeShortcut(ToolType.Rotate, Key.O),
+			new WorkspaceToolTypeShortcut(ToolType.CanvasRotate, Key.O),
+			new WorkspaceToolTypeShortcut(ToolType.CanvasZoom, Key.O),
+			new WorkspaceToolTypeShortcut(ToolType.DocumentInset, Key.S),
+			new WorkspaceToolTypeShortcut(ToolType.Shear, Key.S),
+			new WorkspaceToolTypeShortcut(ToolType.NodeMove, Key.J),
+			new WorkspaceToolTypeShortcut(ToolType.Frame, Key.L),
+			new WorkspaceToolTypeShortcut(ToolType.Web, Key.W)
+		};
+
+			// ToolKeys is kept apart from ToolTypes. The tool-type list maps a ToolType to a key,
+			// and this value comes wholly from CreateToolKeysShortcuts. It is assigned last, after
+			// GlobalCommands has been extended, and nothing above reads it.
+			shortcuts.ToolKeys = CreateToolKeysShortcuts();
+
+			// The Commands, GlobalCommands and ToolTypes lists are built fresh on every call. A
+			// caller can change them without affecting the next call's defaults. ToolKeys is
+			// whatever CreateToolKeysShortcuts returns, so this method gives no such promise for
+			// it.
+			return shortcuts;
+		}
+	}
+
+}

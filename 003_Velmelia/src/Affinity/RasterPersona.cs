@@ -1,0 +1,20 @@
+using System.Runtime;
+using System.Runtime.InteropServices;
+using Velmelia;
+using Velmelia.Interop;
+using Velmelia.Interop.Extensibility;
+using Velmelia.Interop.Filters;
+using Velmelia.Interop.Persona;
+using Affinity;
+
+namespace Affinity
+{
+  /// <summary>
+  /// 360-byte opaque layout, same as the photo personas.
+  /// </summary>
+  [StructLayout(LayoutKind.Sequential, Size = 360)]
+  unsafe internal struct RasterPersona
+  {
+    private long data;
+  }
+}

@@ -1,0 +1,12 @@
+using PixelStudio.Resources.Strings;
+
+namespace Velmelia.Interop.Persona.Commands
+{
+    public class ExplodeLayerCommand : ViewCommand
+	{
+		/// <summary>
+		/// Shows "crown_pro" when Commercial.IsEnabled is true, otherwise "crown".
+		/// </summary>
+		public override string MenuIconName => Commercial.IsEnabled ? "crown_pro" : "crown";
+	}
+}

@@ -1,0 +1,13 @@
+namespace Velmelia.Interop.Persona.Commands
+{
+    public class FlattenCommand : Command
+    {
+        /// <summary>
+        /// Disabled when no document is open.
+        /// </summary>
+        public override bool CanExecute(object parameter)
+        {
+            return (GetCurrentDocument() != null);
+        }
+    }
+}

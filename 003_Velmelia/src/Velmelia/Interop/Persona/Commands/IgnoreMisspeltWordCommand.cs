@@ -1,0 +1,10 @@
+using Velmelia.Data.SharedComponents.TextComponents;
+
+namespace Velmelia.Interop.Persona.Commands;
+
+/// <summary>
+/// All behaviour comes from TextCommand; this type adds no members.
+/// </summary>
+public class IgnoreMisspeltWordCommand : TextCommand
+{
+}

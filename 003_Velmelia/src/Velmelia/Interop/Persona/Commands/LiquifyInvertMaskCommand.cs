@@ -1,0 +1,17 @@
+namespace Velmelia.Interop.Persona.Commands
+{
+    /// <summary>
+    /// View command that only supplies its icon name.
+    /// </summary>
+    public class LiquifyInvertMaskCommand : ViewCommand
+    {
+        public override string IconName
+        {
+            get
+            {
+                // Icon resource key. It must match an existing icon name.
+                return "invertmask";
+            }
+        }
+    }
+}

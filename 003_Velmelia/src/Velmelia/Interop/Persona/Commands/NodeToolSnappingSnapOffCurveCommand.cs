@@ -1,0 +1,22 @@
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.XAML;
+using Velmelia.Interop.Persona.Settings;
+using Velmelia.Interop.Persona.UserInterface;
+using Velmelia.Interop.UtilsX;
+
+namespace Velmelia.Interop.Persona.Commands
+{
+    #region NodeToolSnappingSnapOffCurveCommand
+    /// <summary>
+    /// Toggles snap off curves in the node tool.
+    /// </summary>
+    public class NodeToolSnappingSnapOffCurveCommand : NodeToolSnappingCommand
+    {
+        public NodeToolSnappingSnapOffCurveCommand()
+            : base(NodeToolSnappingCommand.NodeType.OffCurve)
+        {
+        }
+    }
+
+    #endregion
+}

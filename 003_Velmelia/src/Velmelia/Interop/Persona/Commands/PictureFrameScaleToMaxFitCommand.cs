@@ -1,0 +1,12 @@
+namespace Velmelia.Interop.Persona.Commands
+{
+    using Velmelia.Interop.Persona.Settings;
+    using Velmelia.Interop.Persona.Services;
+
+    /// <summary>
+    /// Picture frame fit option that adds no behaviour to its base.
+    /// </summary>
+    public class PictureFrameScaleToMaxFitCommand : BasePictureFrameCommand
+    {
+    }
+}

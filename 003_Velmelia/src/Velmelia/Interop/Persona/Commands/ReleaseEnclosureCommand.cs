@@ -1,0 +1,11 @@
+using Velmelia.Interop.Persona;
+
+namespace Velmelia.Interop.Persona.Commands
+{
+    /// <summary>
+    /// Command base for commands that release a filter, mask or adjustment enclosed object
+    /// </summary>
+    public class ReleaseEnclosureCommand : Command
+    {
+    }
+}

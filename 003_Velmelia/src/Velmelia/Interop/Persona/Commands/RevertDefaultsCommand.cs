@@ -1,0 +1,27 @@
+using System.Windows;
+using Velmelia.Interop.Persona.Controls;
+using Velmelia.Interop.Persona.Extensibility;
+using Velmelia.Interop.Persona.Nodes;
+using Velmelia.Interop.Persona.Nodes.Adjustments.SmartAdjustments;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.ServiceUse;
+using Velmelia.Interop.Persona.Tools;
+using Velmelia.Interop.Persona.Utilities;
+
+namespace Velmelia.Interop.Persona.Commands
+{
+    /// <summary>
+    /// This command is registered with the plugin subsystem by MenuItemManager thanks to the attribute below.
+    /// </summary>
+    /// <seealso cref="Command" />
+    [ExtensibilityEntryPoint(MenuPath = "Commands/MenuGroup_Main/Group_File/Group_Defaults", MenuOrder = 3, MenuText = "Velmelia.Interop.Persona.Commands.SaveDefaults")]
+    public class RevertDefaultsCommand : Command
+    {
+        public override bool CanExecute(object parameter)
+        {
+            // This command shares its menu text with SaveDefaultsCommand, so it is told apart only
+            // by its MenuOrder slot; it is enabled only while a document is open.
+            return GetCurrentDocument() != null;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Velmelia.Interop.Persona.Controls;
+using Velmelia.Interop.Persona.Extensibility;
+using Velmelia.Interop.Persona.Nodes;
+using Velmelia.Interop.Persona.Nodes.Adjustments.SmartAdjustments;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.ServiceUse;
+using Velmelia.Interop.Persona.Tools;
+using Velmelia.Interop.Persona.Utilities;
+
+namespace Velmelia.Interop.Persona.Commands
+{
+    /// <summary>
+    /// This command is registered with the plugin subsystem by MenuItemManager thanks to the attribute below.
+    /// </summary>
+    [ExtensibilityEntryPoint(MenuPath = "Commands/MenuGroup_Main/Group_Interop", MenuOrder = 4, MenuText = "Velmelia.Interop.Persona.Commands.SetFillTo50GreyCommand")]
+    public class SetFillTo50GreyCommand : Command
+    {
+    }
+}

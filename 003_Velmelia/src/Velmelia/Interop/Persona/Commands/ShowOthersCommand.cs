@@ -1,0 +1,11 @@
+namespace Velmelia.Interop.Persona.Commands
+{
+    /// <summary>
+    /// View command with no members of its own.
+    /// </summary>
+    public class ShowOthersCommand : ViewCommand
+    {
+        #region Constructors
+        #endregion
+    }
+}

@@ -1,0 +1,24 @@
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Interop.Persona.Commands
+{
+    internal class ShowTypographyPageCommand : Command
+    {
+        public override string IconName => "typography_page";
+
+        /// <summary>
+        /// Always enabled, since opening the typography page needs no selection or document state.
+        /// </summary>
+        public override bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public override void Execute(object parameter)
+        {
+            // The page name must match the name the page service registers for the typography
+            // page.
+            GetService<IPageService>().ShowStudioPage("TypographyPage");
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Runtime.ExceptionServices;
+using System.Security;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// Data source for the ConvertNotes dialog.
+    /// </summary>
+    public partial class ConvertNotesDataSource : DialogDataSourceWithReflection
+    {
+        #region Dispose
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool isDisposing)
+        {
+            // Managed cleanup only runs on the explicit dispose path.
+            if (isDisposing)
+            {
+                // base.Dispose sits in the finally block so it still runs if queuing the
+                // reflection removal or unhooking RefreshCommand throws.
+                try
+                {
+                    QueueForFinalisation(RemoveReflection);
+                    OnRecalculate -= RefreshCommand;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+        #endregion
+    }
+}

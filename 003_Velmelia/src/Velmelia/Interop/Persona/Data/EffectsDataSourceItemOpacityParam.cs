@@ -1,0 +1,18 @@
+namespace Velmelia.Interop.Persona.Data;
+
+public partial class EffectsDataSourceItemOpacityParam : EffectsDataSourceItemDoubleParam
+{
+    public EffectsDataSourceItemOpacityParam(IEffectsDataSourceItem parent) : base(parent, 1)
+    {
+    }
+
+    public override object Clone()
+    {
+        return new EffectsDataSourceItemOpacityParam(this);
+    }
+
+    internal override unsafe void UpdateWithEffect(EffectHandle* effect)
+    {
+        m_parent.UpdateWithEffect(effect, this);
+    }
+}

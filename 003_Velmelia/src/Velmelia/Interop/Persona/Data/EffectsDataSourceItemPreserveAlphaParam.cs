@@ -1,0 +1,18 @@
+namespace Velmelia.Interop.Persona.Data;
+
+public partial class EffectsDataSourceItemPreserveAlphaParam : EffectsDataSourceItemBoolParam
+{
+    public EffectsDataSourceItemPreserveAlphaParam(IEffectsDataSourceItem parent) : base(parent, false)
+    {
+    }
+
+    public override object Clone()
+    {
+        return new EffectsDataSourceItemPreserveAlphaParam(this);
+    }
+
+    internal override unsafe void UpdateWithEffect(EffectHandle* effect)
+    {
+        m_parent.UpdateWithEffect(effect, this);
+    }
+}

@@ -1,0 +1,18 @@
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.UserInterface;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The Size attribute fixes this at 16 bytes, twice the field's 8; it must match the native
+    /// type.
+    /// </summary>
+    [NativeCppClassAttribute]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    unsafe struct PagesPanelControllerCallbackHelper
+    {
+        private long _nativeData;
+    }
+}

@@ -1,0 +1,12 @@
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// Holds no state and has only an empty public constructor.
+    /// </summary>
+    public class StockAuthentication
+    {
+        public StockAuthentication()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Velmelia.Interop.Persona
+{
+    using Velmelia.Interop.Persona.Services;
+    using Velmelia.Interop.Persona.Support;
+
+    /// <summary>
+    /// A <see cref="T:Velmelia.Interop.Persona.Support.FontReflectedItem"/> that includes font traits.
+    /// </summary>
+    /// <seealso cref="T:Velmelia.Interop.Persona.Support.FontReflectedItem" />
+    public class FontFamilyAndTraitsReflectedItem : FontReflectedItem
+    {
+        /// <inheritdoc />
+        protected override bool ShouldIncludeTraits() => true;
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Kernel;
+
+namespace Velmelia.Interop.Persona
+{
+	internal class NativePackageHandle : IDisposable
+	{
+		private unsafe PackageManagerInfo* m_ptr;
+
+		private unsafe void Reset(PackageManagerInfo* ptr)
+		{
+			PackageManagerInfo* ptr2 = m_ptr;
+			// Equal pointers skip both calls, so reassigning the held pointer changes nothing.
+			if (ptr2 != ptr)
+			{
+				if (ptr2 != null)
+				{
+					// desi sees the old pointer before m_ptr is replaced.
+					Module1.desi((Countable*)ptr2);
+				}
+				m_ptr = ptr;
+				if (ptr != null)
+				{
+					Module1.desj((Countable*)ptr);
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			// Either path clears the pointer, so GetPointer then returns null.
+			if (A_0)
+			{
+				Reset(null);
+				return;
+			}
+			Reset(null);
+		}
+
+		public void Dispose()
+		{
+			Dispose(A_0: true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+
+		public NativePackageHandle()
+		{
+		}
+
+		public unsafe PackageManagerInfo* GetPointer()
+		{
+			return m_ptr;
+		}
+
+		[SpecialName]
+		public unsafe NativePackageHandle op_Assign(Kernel.NativePackageSource* ptr)
+		{
+			Reset(Module1.dqbf(ptr));
+			GC.KeepAlive(this);
+			return this;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Controls;
+using Velmelia.Interop.Persona.Dialogs;
+
+namespace Velmelia.Interop.Persona
+{
+    /// <summary>
+    /// Has no members beyond its empty constructor.
+    /// </summary>
+    public class PagesHelper
+    {
+        
+        public PagesHelper()
+        {
+        }
+    }
+}

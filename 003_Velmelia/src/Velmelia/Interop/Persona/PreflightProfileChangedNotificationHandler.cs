@@ -1,0 +1,11 @@
+namespace Velmelia.Interop.Persona
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// StdCall fixes the convention native code uses to call this delegate.
+    /// </summary>
+    [UnmanagedFunctionPointerAttribute(CallingConvention.StdCall)]
+    public delegate void PreflightProfileChangedNotificationHandler(object sender, PreflightProfileChangedNotificationEventArgs e);
+
+}

@@ -1,0 +1,12 @@
+using Kernel;
+
+namespace Velmelia.Interop.Persona
+{
+	public class ReflectedStackPanel : ReflectedCategory
+	{
+		public unsafe ReflectedStackPanel(hmj* pReflected)
+			: base(pReflected)
+		{ }
+
+	}
+}

@@ -1,0 +1,10 @@
+namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
+{
+	/// <summary>
+	/// Error Codes for the cloud client.
+	/// </summary> 
+	public class ClientErrorCodes
+	{
+		
+	}
+}

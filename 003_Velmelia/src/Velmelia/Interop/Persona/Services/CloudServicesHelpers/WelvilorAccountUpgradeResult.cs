@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
+{
+    public enum WelvilorAccountUpgradeResult
+    {
+        AccountUpgraded,
+        AccountNotUpgraded,
+        FallbackTriggered
+    };
+
+    /// <summary>
+    /// The bool argument is marshalled as one byte when the delegate crosses to native code.
+    /// </summary>
+    public delegate void WelvilorAccountUpgradeResultDelegate(WelvilorAccountUpgradeResult result, [MarshalAs(UnmanagedType.U1)] bool differentAccountWasUpgraded);
+}

@@ -1,0 +1,887 @@
+using System;
+using Velmelia.Infrastructure;
+using Velmelia.Interop.Persona.Implementations;
+using Velmelia.Persona;
+using Velmelia.Repository.Persistence;
+
+namespace Velmelia.Interop.Persona.Services
+{
+    public partial class InteropService : IService, IDisposable
+    {
+        /// <summary>
+        /// Every event in this class follows the same pattern: an add and a remove accessor that
+        /// change a private delegate field under a lock, plus a protected raise_ method that calls
+        /// a snapshot of that field. The comments on this first event cover the whole pattern; the
+        /// later events note only what differs or what matters most for their use.
+        /// </summary>
+        public event StoryChangedNotificationHandler StoryChangedNotification
+        {
+            // MethodImplOptions.Synchronized on an instance accessor locks on this instance for
+            // the whole accessor. So every add and remove in the class shares one lock, and a
+            // subscription to one event waits on a subscription to any other. Outside code that
+            // locks on this instance also contends with these accessors. If the attribute is
+            // removed, two threads subscribing at once can read the same old delegate, and one of
+            // the two combined results is lost.
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                // Delegates are immutable, so += builds a new combined delegate and stores it back
+                // into the field. Adding a null value leaves the field as it was. Adding the same
+                // handler twice makes it run twice per raise.
+                storyChangedHandler += value;
+                // GC.KeepAlive(this) keeps this instance reachable until this point in the
+                // accessor. It does not change the field or the subscriber list.
+                GC.KeepAlive(this);
+            }
+            // This takes the same instance lock as add, so a removal cannot interleave with a
+            // concurrent add and undo it.
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                // -= removes the last matching occurrence from the invocation list. Removing a
+                // handler that was never added, or a null value, leaves the field unchanged. Once
+                // the last handler is removed, the field becomes null, which the raise_ method
+                // checks for.
+                storyChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        /// <summary>
+        /// SpecialName marks raise_StoryChangedNotification as a specially named member. The raise_
+        /// prefix matches the name the CLI uses for an event's raise method. The method is
+        /// protected, so only this class and classes derived from it can fire the event.
+        /// </summary>
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_StoryChangedNotification(object value0, StoryChangedNotificationEventArgs value1)
+        {
+            // The field is read exactly once into a local. The null check and the call then use
+            // the same delegate, so an unsubscribe on another thread between them cannot cause a
+            // NullReferenceException. As a result, a handler removed after this read can still run
+            // once.
+            StoryChangedNotificationHandler handler = this.storyChangedHandler;
+            // With no subscribers, raising does nothing and throws nothing, whatever the arguments
+            // are.
+            if (handler != null)
+            {
+                // Handlers run synchronously on the caller's thread, in the order they were added.
+                // If one handler throws, the handlers after it do not run, and the exception
+                // reaches the caller of raise_. The raise method takes no lock, so a handler may
+                // subscribe or unsubscribe without deadlocking. Those changes apply from the next
+                // raise onward.
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// Story counts use their own field. Subscribing here has no effect on
+        /// StoryChangedNotification listeners.
+        /// </summary>
+        public event StoryCountsNotificationHandler StoryCountsNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                storyCountsHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                storyCountsHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_StoryCountsNotification(object value0, StoryCountsNotificationEventArgs value1)
+        {
+            // The same single-read snapshot applies here. A count raised while a listener
+            // unsubscribes may still reach that listener once.
+            StoryCountsNotificationHandler handler = this.storyCountsHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// This event's handler type and event-args type are separate from the other tool events
+        /// below. A listener for tool parameters does not receive this event.
+        /// </summary>
+        public event SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationHandler SwitchToAdjustmentBrushAndSetAdjustmentParameterNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                switchToAdjustmentBrushHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                switchToAdjustmentBrushHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_SwitchToAdjustmentBrushAndSetAdjustmentParameterNotification(object value0, SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationEventArgs value1)
+        {
+            SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationHandler handler = this.switchToAdjustmentBrushHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is eize. The accessors and raise_SymbolsChangedNotification must all
+        /// keep using that same field, or raises will miss subscribers.
+        /// </summary>
+        public event SymbolsChangedNotificationHandler SymbolsChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                eize += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                eize -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_SymbolsChangedNotification(object value0, SymbolsChangedNotificationEventArgs value1)
+        {
+            // Reading eize into a local gives the same snapshot guarantee as the other raise
+            // methods.
+            SymbolsChangedNotificationHandler handler = this.eize;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event TableFormatsChangedNotificationHandler TableFormatsChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                tableFormatsChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                tableFormatsChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TableFormatsChangedNotification(object value0, TableFormatsChangedNotificationEventArgs value1)
+        {
+            TableFormatsChangedNotificationHandler handler = this.tableFormatsChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// Handlers for this event run synchronously inside raise_TerminateApplicationNotification.
+        /// The raise returns only after every handler has finished, or after the first one that
+        /// throws.
+        /// </summary>
+        public event TerminateApplicationNotificationHandler TerminateApplicationNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                terminateApplicationHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                terminateApplicationHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TerminateApplicationNotification(object value0, TerminateApplicationNotificationEventArgs value1)
+        {
+            TerminateApplicationNotificationHandler handler = this.terminateApplicationHandler;
+            if (handler != null)
+            {
+                // An exception from a terminate handler propagates to the caller, and any later
+                // handlers are skipped.
+                handler(value0, value1);
+            }
+        }
+
+        public event TextFrameChangedNotificationHandler TextFrameChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                textFrameChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                textFrameChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TextFrameChangedNotification(object value0, TextFrameChangedNotificationEventArgs value1)
+        {
+            TextFrameChangedNotificationHandler handler = this.textFrameChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event TextStylesSavedNotificationHandler TextStylesSavedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                textStylesSavedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                textStylesSavedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TextStylesSavedNotification(object value0, TextStylesSavedNotificationEventArgs value1)
+        {
+            TextStylesSavedNotificationHandler handler = this.textStylesSavedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event TextStyleSheetNotificationHandler TextStyleSheetNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                textStyleSheetHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                textStyleSheetHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TextStyleSheetNotification(object value0, TextStyleSheetNotificationEventArgs value1)
+        {
+            TextStyleSheetNotificationHandler handler = this.textStyleSheetHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event TextWrapChangedNotificationHandler TextWrapChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                textWrapChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                textWrapChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TextWrapChangedNotification(object value0, TextWrapChangedNotificationEventArgs value1)
+        {
+            TextWrapChangedNotificationHandler handler = this.textWrapChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// Tone-map initialisation, parameter changes and overlay-set changes are three separate
+        /// events with separate fields. A listener that needs all three must subscribe to each one.
+        /// </summary>
+        public event ToneMapInitialisedNotificationHandler ToneMapInitialisedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                toneMapInitialisedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                toneMapInitialisedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ToneMapInitialisedNotification(object value0, ToneMapInitialisedNotificationEventArgs value1)
+        {
+            ToneMapInitialisedNotificationHandler handler = this.toneMapInitialisedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event ToneMapParamsChangedNotificationHandler ToneMapParamsChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                toneMapParamsChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                toneMapParamsChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ToneMapParamsChangedNotification(object value0, ToneMapParamsChangedNotificationEventArgs value1)
+        {
+            ToneMapParamsChangedNotificationHandler handler = this.toneMapParamsChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// Unsubscribing from ToneMapParamsChangedNotification does not remove a listener from this
+        /// event.
+        /// </summary>
+        public event ToneMapParamsOverlaySetsChangedNotificationHandler ToneMapParamsOverlaySetsChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                toneMapParamsOverlaySetsChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                toneMapParamsOverlaySetsChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ToneMapParamsOverlaySetsChangedNotification(object value0, ToneMapParamsOverlaySetsChangedNotificationEventArgs value1)
+        {
+            ToneMapParamsOverlaySetsChangedNotificationHandler handler = this.toneMapParamsOverlaySetsChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is eizo. Both accessors and raise_ToolParametersChangedNotification
+        /// must refer to it.
+        /// </summary>
+        public event ToolParametersChangedNotificationHandler ToolParametersChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                eizo += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                eizo -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ToolParametersChangedNotification(object value0, ToolParametersChangedNotificationEventArgs value1)
+        {
+            // The snapshot is taken from eizo, consistent with the accessors above.
+            ToolParametersChangedNotificationHandler handler = this.eizo;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event ToolTransformChangedNotificationHandler ToolTransformChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                toolTransformChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                toolTransformChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ToolTransformChangedNotification(object value0, ToolTransformChangedNotificationEventArgs value1)
+        {
+            ToolTransformChangedNotificationHandler handler = this.toolTransformChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event TransformObjectsSeparatelyChangedNotificationHandler TransformObjectsSeparatelyChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                transformObjectsSeparatelyChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                transformObjectsSeparatelyChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TransformObjectsSeparatelyChangedNotification(object value0, TransformObjectsSeparatelyChangedNotificationEventArgs value1)
+        {
+            TransformObjectsSeparatelyChangedNotificationHandler handler = this.transformObjectsSeparatelyChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// Start and stop are raised through separate methods and fields. Nothing here pairs them,
+        /// so a listener cannot assume that a stop follows every start.
+        /// </summary>
+        public event TwoUpStartNotificationHandler TwoUpStartNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                twoUpStartHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                twoUpStartHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TwoUpStartNotification(object value0, TwoUpStartNotificationEventArgs value1)
+        {
+            TwoUpStartNotificationHandler handler = this.twoUpStartHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// A listener added after a start has been raised still receives the next stop.
+        /// </summary>
+        public event TwoUpStopNotificationHandler TwoUpStopNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                twoUpStopHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                twoUpStopHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_TwoUpStopNotification(object value0, TwoUpStopNotificationEventArgs value1)
+        {
+            TwoUpStopNotificationHandler handler = this.twoUpStopHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event UIColoursChangedNotificationHandler UIColoursChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                uiColoursChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                uiColoursChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_UIColoursChangedNotification(object value0, UIColoursChangedNotificationEventArgs value1)
+        {
+            UIColoursChangedNotificationHandler handler = this.uiColoursChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// Load progress and general progress are distinct events. A listener on one does not see
+        /// reports from the other.
+        /// </summary>
+        public event UpdateLoadProgressNotificationHandler UpdateLoadProgressNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                updateLoadProgressHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                updateLoadProgressHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_UpdateLoadProgressNotification(object value0, UpdateLoadProgressNotificationEventArgs value1)
+        {
+            UpdateLoadProgressNotificationHandler handler = this.updateLoadProgressHandler;
+            if (handler != null)
+            {
+                // Each call is synchronous. A slow handler delays whoever raises the progress
+                // report.
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// This is separate from UpdateLoadProgressNotification, with its own field and its own
+        /// raise method.
+        /// </summary>
+        public event UpdateProgressNotificationHandler UpdateProgressNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                updateProgressHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                updateProgressHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_UpdateProgressNotification(object value0, UpdateProgressNotificationEventArgs value1)
+        {
+            UpdateProgressNotificationHandler handler = this.updateProgressHandler;
+            if (handler != null)
+            {
+                // Handlers run on the raising thread. A handler that touches WPF elements created
+                // on another thread needs to go through that element's Dispatcher.
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// View point and visibility options are separate events with separate fields.
+        /// </summary>
+        public event ViewPointChangedNotificationHandler ViewPointChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                viewPointChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                viewPointChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ViewPointChangedNotification(object value0, ViewPointChangedNotificationEventArgs value1)
+        {
+            ViewPointChangedNotificationHandler handler = this.viewPointChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public event VisibilityOptionsChangedNotificationHandler VisibilityOptionsChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                visibilityOptionsChangedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                visibilityOptionsChangedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_VisibilityOptionsChangedNotification(object value0, VisibilityOptionsChangedNotificationEventArgs value1)
+        {
+            VisibilityOptionsChangedNotificationHandler handler = this.visibilityOptionsChangedHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is eizy. It must match the field read in
+        /// raise_ZoomViewAboutPointNotification.
+        /// </summary>
+        public event ZoomViewAboutPointNotificationHandler ZoomViewAboutPointNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                eizy += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                eizy -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ZoomViewAboutPointNotification(object value0, ZoomViewAboutPointNotificationEventArgs value1)
+        {
+            // The snapshot of eizy protects the null check against a concurrent removal of the
+            // last handler.
+            ZoomViewAboutPointNotificationHandler handler = this.eizy;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is eizz.
+        /// </summary>
+        public event ZoomViewTo100NotificationHandler ZoomViewTo100Notification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                eizz += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                eizz -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ZoomViewTo100Notification(object value0, ZoomViewTo100NotificationEventArgs value1)
+        {
+            // A single read of eizz serves both the null check and the call.
+            ZoomViewTo100NotificationHandler handler = this.eizz;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The four zoom events are independent. A listener for fit does not receive about-point,
+        /// 100 or rect requests.
+        /// </summary>
+        public event ZoomViewToFitNotificationHandler ZoomViewToFitNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                zoomViewToFitHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                zoomViewToFitHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ZoomViewToFitNotification(object value0, ZoomViewToFitNotificationEventArgs value1)
+        {
+            ZoomViewToFitNotificationHandler handler = this.zoomViewToFitHandler;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is ejab.
+        /// </summary>
+        public event ZoomViewToRectNotificationHandler ZoomViewToRectNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                ejab += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                ejab -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_ZoomViewToRectNotification(object value0, ZoomViewToRectNotificationEventArgs value1)
+        {
+            // The snapshot of ejab follows the same rules as the other raise methods.
+            ZoomViewToRectNotificationHandler handler = this.ejab;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is ejac. A field change and a change to the set of available fields
+        /// arrive on different events.
+        /// </summary>
+        public event FieldChangedNotificationHandler FieldChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                ejac += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                ejac -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_FieldChangedNotification(object value0, FieldChangedNotificationEventArgs value1)
+        {
+            // The snapshot of ejac means a handler removed during the raise can still be called
+            // once.
+            FieldChangedNotificationHandler handler = this.ejac;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The backing field is ejad. It is separate from ejac, so FieldChangedNotification
+        /// listeners are not called here.
+        /// </summary>
+        public event AvailableFieldsChangedNotificationHandler AvailableFieldsChangedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                ejad += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                ejad -= value;
+                GC.KeepAlive(this);
+            }
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        protected void raise_AvailableFieldsChangedNotification(object value0, AvailableFieldsChangedNotificationEventArgs value1)
+        {
+            // With no subscribers on ejad, the raise does nothing.
+            AvailableFieldsChangedNotificationHandler handler = this.ejad;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        /// <summary>
+        /// The add and remove accessors use the same instance lock as every other event in this
+        /// class.
+        /// </summary>
+        public event DocumentSectionAddedNotificationHandler DocumentSectionAddedNotification
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                // Combining into documentSectionAddedHandler follows the same rules as the other
+                // events: adding null changes nothing, and adding a handler twice makes it run
+                // twice.
+                documentSectionAddedHandler += value;
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                // Removing a handler that was never added leaves documentSectionAddedHandler
+                // unchanged.
+                documentSectionAddedHandler -= value;
+                GC.KeepAlive(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+#pragma warning disable CS0108
+#pragma warning disable CS1591
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona
+{
+	/// <summary>
+	/// Holds one native stemmer pointer; Reset passes the old pointer to desi and the new one to
+	/// desj, in that order, on every change.
+	/// </summary>
+	internal class StemmerHandle : IDisposable
+	{
+		private unsafe Kernel.Stemmer* m_ptr;
+
+		public StemmerHandle()
+		{
+		}
+
+		[SpecialName]
+		public unsafe Kernel.Stemmer* op_MemberSelection()
+		{
+			return m_ptr;
+		}
+
+		[SpecialName]
+		public unsafe StemmerHandle op_Assign(Kernel.aijb* ptr)
+		{
+			Reset(Module1.dwbz(ptr));
+			GC.KeepAlive(this);
+			return this;
+		}
+
+		[SpecialName]
+		public unsafe StemmerHandle op_Assign(void* A_0)
+		{
+			Reset(null);
+			return this;
+		}
+
+		private unsafe void Reset(Kernel.Stemmer* ptr)
+		{
+			Kernel.Stemmer* current = m_ptr;
+			// Assigning the pointer already held does nothing, so neither desi nor desj runs for
+			// it.
+			if (current != ptr)
+			{
+				if (current != null)
+				{
+					Module1.desi((Kernel.Countable*)current);
+				}
+				m_ptr = ptr;
+				if (ptr != null)
+				{
+					Module1.desj((Kernel.Countable*)ptr);
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			Reset(null);
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Velmelia.Interop.Persona
+{
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// StdCall fixes the convention native code uses to call this delegate.
+    /// </summary>
+    [UnmanagedFunctionPointerAttribute(System.Runtime.InteropServices.CallingConvention.StdCall)]
+    public delegate void SuperResolutionPreviewResolutionChangedNotificationHandler(object sender, SuperResolutionPreviewResolutionChangedNotificationEventArgs e);
+}

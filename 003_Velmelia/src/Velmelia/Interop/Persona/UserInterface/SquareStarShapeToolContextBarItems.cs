@@ -1,0 +1,16 @@
+using Velmelia.Interop.Persona.Data;
+
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    public class SquareStarShapeToolContextBarItems : ShapeToolContextBarItems
+    {
+        /// <summary>
+        /// Maps this context bar to the square-star shape tool; the rest comes from the shape tool
+        /// base.
+        /// </summary>
+        public override ToolType GetPreferredToolType()
+        {
+            return ToolType.ShapeSquareStar;
+        }
+    }
+}

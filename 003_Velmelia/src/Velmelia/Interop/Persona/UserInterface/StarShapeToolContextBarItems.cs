@@ -1,0 +1,15 @@
+using Velmelia.Interop.Persona.Data;
+
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    public class StarShapeToolContextBarItems : ShapeToolContextBarItems
+    {
+        /// <summary>
+        /// Maps this context bar to the star shape tool; the rest comes from the shape tool base.
+        /// </summary>
+        public override ToolType GetPreferredToolType()
+        {
+            return ToolType.ShapeStar;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace o
+{
+	/// <summary>
+	/// Parameterless callback with no result, invoked to finish a zoom.
+	/// </summary>
+	internal delegate void ZoomFinalizer();
+}
