@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Affinity
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct ExportController
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 8)]
+		[NativeCppClass]
+		internal struct ExportFileType
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Affinity
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	public struct ScriptDocument
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 8)]
+		[NativeCppClass]
+		internal struct CategoryEntry
+		{
+		}
+	}
+}

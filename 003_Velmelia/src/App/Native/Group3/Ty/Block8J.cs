@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace App.Native.Group3.Ty
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct Block8J
+	{
+	}
+}

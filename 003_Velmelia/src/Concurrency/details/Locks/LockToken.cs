@@ -1,0 +1,11 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Concurrency.details.Locks
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct LockToken
+	{
+	}
+}

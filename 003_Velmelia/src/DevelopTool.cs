@@ -1,0 +1,19 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct DevelopTool
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct GlobalPresetCategoryInfo
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct GlobalPresetInfo
+	{
+	}
+}

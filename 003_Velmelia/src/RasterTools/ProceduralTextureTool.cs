@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace RasterTools
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct ProceduralTextureTool
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 8)]
+		[NativeCppClass]
+		internal struct State
+		{
+		}
+	}
+}

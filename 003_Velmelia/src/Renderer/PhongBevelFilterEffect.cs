@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Renderer
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct PhongBevelFilterEffect
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 8)]
+		[NativeCppClass]
+		internal struct PointLight
+		{
+		}
+	}
+}

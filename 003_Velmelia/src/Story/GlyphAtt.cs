@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Story
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	public struct GlyphAtt
+	{
+		public enum Int
+		{
+			NONE,
+			STRIKEOUT,
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Story
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	public struct TypographicLine
+	{
+		public enum Type
+		{
+			NONE,
+			SINGLE,
+			DOUBLE,
+		}
+	}
+}
