@@ -8,7 +8,7 @@ namespace Velmelia.Interop.Persona
     /// </summary>
     public class ReflectedRect : ReflectedCategory
     {
-        unsafe public ReflectedRect(Velmelia.Interop.Persona.Kernel.cds* pReflected) : base (pReflected) { }
+        unsafe public ReflectedRect(global::Kernel.cds* pReflected) : base (pReflected) { }
         public IReflectedItem Left
         {
             get {

@@ -8,7 +8,7 @@ namespace Velmelia.Interop.Persona
     /// </summary>
     public class ReflectedSize : ReflectedCategory
     {
-        unsafe public ReflectedSize(Velmelia.Interop.Persona.Kernel.cds* pReflected) : base (pReflected) { }
+        unsafe public ReflectedSize(global::Kernel.cds* pReflected) : base (pReflected) { }
         public IReflectedItem Width
         {
             get {

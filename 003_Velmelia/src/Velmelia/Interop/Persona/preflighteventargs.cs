@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 
-using Kernel = Velmelia.Interop.Persona.Kernel;
-using Book = Velmelia.Interop.Persona.Book;
-
 using Velmelia.Interop;
 using Velmelia.Interop.Wrappers;
 using Velmelia.Interop.Persona.Data;
@@ -41,11 +38,11 @@ namespace Velmelia.Interop.Persona
         /// argument p0 is not read, and after Dispose the result is null.
         /// </summary>
         [IndexerName("Notification")]
-        unsafe internal global::Velmelia.Interop.Persona.Kernel.BookSavedNotificationBase* this[global::Velmelia.Interop.Persona.Kernel.BookSavedNotificationBase* p0]
+        unsafe internal global::Kernel.BookSavedNotificationBase* this[global::Kernel.BookSavedNotificationBase* p0]
         {
             get
             {
-                return (global::Velmelia.Interop.Persona.Kernel.BookSavedNotificationBase*)m_notification;
+                return (global::Kernel.BookSavedNotificationBase*)m_notification;
             }
         }
 
@@ -84,7 +81,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// private protected limits access to derived classes in this assembly.
         /// </summary>
-        private protected unsafe global::Velmelia.Interop.Persona.Book.BookSavedNotification* m_notification;
+        private protected unsafe global::Book.BookSavedNotification* m_notification;
     }
 
 
@@ -109,11 +106,11 @@ namespace Velmelia.Interop.Persona
         /// after Dispose.
         /// </summary>
         [IndexerName("Notification")]
-        unsafe internal global::Velmelia.Interop.Persona.Kernel.ChapterChangedNotificationBase* this[global::Velmelia.Interop.Persona.Kernel.ChapterChangedNotificationBase* p0]
+        unsafe internal global::Kernel.ChapterChangedNotificationBase* this[global::Kernel.ChapterChangedNotificationBase* p0]
         {
             get
             {
-                return (global::Velmelia.Interop.Persona.Kernel.ChapterChangedNotificationBase*)m_notification;
+                return (global::Kernel.ChapterChangedNotificationBase*)m_notification;
             }
         }
 
@@ -147,7 +144,7 @@ namespace Velmelia.Interop.Persona
 
         #endregion
 
-        private protected unsafe global::Velmelia.Interop.Persona.Book.ChapterChangedNotification* m_notification;
+        private protected unsafe global::Book.ChapterChangedNotification* m_notification;
     }
 
 
@@ -172,11 +169,11 @@ namespace Velmelia.Interop.Persona
         /// once disposed.
         /// </summary>
         [IndexerName("Notification")]
-        unsafe internal global::Velmelia.Interop.Persona.Kernel.CurrentBookChangedNotificationBase* this[global::Velmelia.Interop.Persona.Kernel.CurrentBookChangedNotificationBase* p0]
+        unsafe internal global::Kernel.CurrentBookChangedNotificationBase* this[global::Kernel.CurrentBookChangedNotificationBase* p0]
         {
             get
             {
-                return (global::Velmelia.Interop.Persona.Kernel.CurrentBookChangedNotificationBase*)m_notification;
+                return (global::Kernel.CurrentBookChangedNotificationBase*)m_notification;
             }
         }
 
@@ -210,6 +207,6 @@ namespace Velmelia.Interop.Persona
 
         #endregion
 
-        private protected unsafe global::Velmelia.Interop.Persona.Book.CurrentBookChangedNotification* m_notification;
+        private protected unsafe global::Book.CurrentBookChangedNotification* m_notification;
     }
 }

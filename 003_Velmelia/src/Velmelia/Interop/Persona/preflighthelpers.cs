@@ -53,7 +53,7 @@ namespace Velmelia.Interop.Persona
                 {
                     // Released before m_ptr changes, so m_ptr never names an object this handle
                     // has already given up.
-                    NativeModule.ReleaseObject((global::Velmelia.Interop.Persona.Kernel.Countable*)old);
+                    NativeModule.ReleaseObject((global::Kernel.Countable*)old);
                 }
 
                 // Stored before the AddRef. If AddRefObject throws, m_ptr still holds the new
@@ -63,7 +63,7 @@ namespace Velmelia.Interop.Persona
                 if (ptr != null)
                 {
                     // A null pointer takes no reference. An empty handle therefore owns nothing.
-                    NativeModule.AddRefObject((global::Velmelia.Interop.Persona.Kernel.Countable*)ptr);
+                    NativeModule.AddRefObject((global::Kernel.Countable*)ptr);
                 }
 
                 // Keeps this object reachable until the native calls and the field store have
@@ -128,7 +128,7 @@ namespace Velmelia.Interop.Persona
         /// Converts the kernel pointer and retains the result through Reset. Returning this allows
         /// chained assignment as in C++/CLI.
         /// </summary>
-        public unsafe global::Velmelia.Interop.Persona.PreflightResultsHandle op_Assign(global::Velmelia.Interop.Persona.Kernel.KernelPreflightResults* ptr)
+        public unsafe global::Velmelia.Interop.Persona.PreflightResultsHandle op_Assign(global::Kernel.KernelPreflightResults* ptr)
         {
             this.Reset(NativeModule.ToPreflightResults(ptr));
             // Ensures the object is not released prematurely.
@@ -211,7 +211,7 @@ namespace Velmelia.Interop.Persona
         /// Converts the kernel pointer and hands it to Reset, which takes the reference. Returning
         /// this allows chained assignment.
         /// </summary>
-        public unsafe global::Velmelia.Interop.Persona.PreflightProfileHandle op_Assign(global::Velmelia.Interop.Persona.Kernel.KernelPreflightProfile* ptr)
+        public unsafe global::Velmelia.Interop.Persona.PreflightProfileHandle op_Assign(global::Kernel.KernelPreflightProfile* ptr)
         {
             this.Reset(NativeModule.ToPreflightProfile(ptr));
             // Ensures the object is not released prematurely.
@@ -263,14 +263,14 @@ namespace Velmelia.Interop.Persona
             {
                 if (old != null)
                 {
-                    NativeModule.ReleaseObject((global::Velmelia.Interop.Persona.Kernel.Countable*)old);
+                    NativeModule.ReleaseObject((global::Kernel.Countable*)old);
                 }
 
                 this.m_ptr = ptr;
 
                 if (ptr != null)
                 {
-                    NativeModule.AddRefObject((global::Velmelia.Interop.Persona.Kernel.Countable*)ptr);
+                    NativeModule.AddRefObject((global::Kernel.Countable*)ptr);
                 }
 
                 GC.KeepAlive(this);
@@ -316,7 +316,7 @@ namespace Velmelia.Interop.Persona
             return this.m_ptr;
         }
 
-        public unsafe global::Velmelia.Interop.Persona.PreflightResultHandle op_Assign(global::Velmelia.Interop.Persona.Kernel.KernelPreflightResult* ptr)
+        public unsafe global::Velmelia.Interop.Persona.PreflightResultHandle op_Assign(global::Kernel.KernelPreflightResult* ptr)
         {
             this.Reset(NativeModule.ToPreflightResult(ptr));
             // Ensures the object is not released prematurely.

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Velmelia.Interop.Persona.Kernel;
+using Kernel;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.UserInterface;
 
@@ -111,7 +111,7 @@ namespace Velmelia.Interop.Persona.Data
     /// Wraps the native font pointer in a FontWrapper; the other constructor leaves m_font null, so
     /// callers must allow for a glyph without a font.
     /// </summary>
-    public unsafe GlyphWrapper(int glyphIndex, uint ch, Velmelia.Interop.Persona.Kernel.Font* font)
+    public unsafe GlyphWrapper(int glyphIndex, uint ch, global::Kernel.Font* font)
     {
       m_glyphIndex = glyphIndex;
       m_ch = ch;

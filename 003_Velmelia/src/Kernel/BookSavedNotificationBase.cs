@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace Velmelia.Interop.Persona.Kernel
+namespace Kernel
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct CurrentBookChangedNotificationBase
+	internal struct BookSavedNotificationBase
 	{
 	}
 }

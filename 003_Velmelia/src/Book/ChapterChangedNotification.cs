@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace Velmelia.Interop.Persona.Kernel
+namespace Book
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	public struct Font
+	internal struct ChapterChangedNotification
 	{
 	}
 }

@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace Velmelia.Interop.Persona.Book
+namespace Kernel
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct ChapterChangedNotification
+	internal struct KernelPreflightResults
 	{
 	}
 }
