@@ -1,0 +1,7 @@
+namespace Velmelia.Win32
+{
+    /// <summary>
+    /// Handles Clipboard.Changed.
+    /// </summary>
+    public delegate void ClipboardChangedHandler(object sender, ClipboardChangedEventArgs e);
+}
