@@ -157,5 +157,46 @@ namespace Velmelia.Win32
 
         [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern int GetWindowTextW(HWND__* hWnd, StringBuilder lpString, int nMaxCount);
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
+        internal static extern HINSTANCE__* LoadLibraryW(string lpLibFileName);
+
+        [DllImport("kernel32.dll", CharSet = CharSet.Ansi, SetLastError = true)]
+        internal static extern void* GetProcAddress(HINSTANCE__* hModule, string lpProcName);
+
+        [DllImport("user32.dll")]
+        internal static extern HMONITOR__* MonitorFromWindow(HWND__* hwnd, uint dwFlags);
+
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
+        internal static extern int GetMonitorInfoW(HMONITOR__* hMonitor, MONITORINFOEXW* lpmi);
+
+        [DllImport("user32.dll")]
+        internal static extern int EnumDisplayMonitors(HDC__* hdc, void* lprcClip, MonitorEnumProc lpfnEnum, IntPtr dwData);
+
+        [DllImport("gdi32.dll", CharSet = CharSet.Unicode)]
+        internal static extern HDC__* CreateDCW(string pwszDriver, string pwszDevice, string pszPort, void* pdm);
+
+        [DllImport("gdi32.dll")]
+        internal static extern int DeleteDC(HDC__* hdc);
+
+        internal delegate int MonitorEnumProc(HMONITOR__* hMonitor, HDC__* hdc, RECT* lprcMonitor, IntPtr dwData);
+
+        [StructLayout(LayoutKind.Sequential)]
+        internal struct RECT
+        {
+            public int left;
+            public int top;
+            public int right;
+            public int bottom;
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        internal struct MONITORINFOEXW
+        {
+            public int cbSize;
+            public RECT rcMonitor;
+            public RECT rcWork;
+            public uint dwFlags;
+            public fixed char szDevice[32];
+        }
     }
 }
