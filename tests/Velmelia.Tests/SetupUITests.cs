@@ -1,0 +1,58 @@
+using System;
+using SetupUI;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class SetupUITests
+    {
+        [Fact]
+        public void InstallArgsComeBackWithoutTrailingBackslashes()
+        {
+            var first = new InstallOperation(@"C:\Program Files\App\\", true);
+            var args = new Args(first.GetArgs());
+            Assert.Equal(@"C:\Program Files\App", args.GetStringArg("InstallPath"));
+            Assert.True(args.GetBoolArg("WantShortcut"));
+
+            Operation second = InstallOperation.CreateFromArgs(args);
+            Assert.IsType<InstallOperation>(second);
+            Assert.Equal(first.GetArgs(), second.GetArgs());
+            // The same arguments name no .NET operation.
+            Assert.Null(DotNetOperation.CreateFromArgs(args));
+        }
+
+        [Fact]
+        public void InstallArgsFromACommandLineKeepAFalseShortcutFlag()
+        {
+            // A Windows command line hands the value over without its quotes.
+            var args = new Args(new[] { "/operation=Install", @"/InstallPath=D:\Apps", "/WantShortcut=False" });
+            Operation operation = InstallOperation.CreateFromArgs(args);
+            Assert.Equal(new[] { "/Operation=Install", "/InstallPath=\"D:\\Apps\"", "/WantShortcut=False" }, operation.GetArgs());
+        }
+
+        [Fact]
+        public void DotNetArgsComeBackAsDotNetOperation()
+        {
+            var args = new Args(new DotNetOperation().GetArgs());
+            Assert.IsType<DotNetOperation>(DotNetOperation.CreateFromArgs(args));
+            Assert.Null(InstallOperation.CreateFromArgs(args));
+        }
+
+        [Fact]
+        public void MissingOrMalformedArgumentsReadAsNull()
+        {
+            var args = new Args(new[] { "Operation=Install", "/=x", "/InstallPath", "/WantShortcut=maybe" });
+            Assert.Null(args.GetStringArg("Operation"));
+            Assert.Null(args.GetStringArg("InstallPath"));
+            Assert.Null(args.GetBoolArg("WantShortcut"));
+            Assert.Null(args.GetBoolArg("Missing"));
+        }
+
+        [Fact]
+        public void InstallWithoutShortcutFlagIsRefused()
+        {
+            var args = new Args(new[] { "/Operation=Install", @"/InstallPath=C:\App" });
+            Assert.Throws<InvalidOperationException>(() => InstallOperation.CreateFromArgs(args));
+        }
+    }
+}
