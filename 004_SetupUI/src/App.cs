@@ -81,6 +81,9 @@ namespace SetupUI {
 			ProcessStartInfo startInfo = new ProcessStartInfo();
 			startInfo.FileName = Environment.ProcessPath;
 			startInfo.Arguments = string.Join(" ", operation.GetArgs()) + " /Elevated=True" + (log ? " /Log=True" : "");
+			// The log and DotNet.exe are found in the current folder, which an elevated start
+			// would otherwise leave at the system folder.
+			startInfo.WorkingDirectory = Environment.CurrentDirectory;
 			startInfo.UseShellExecute = true;
 			startInfo.Verb = "runas";
 			Log.WriteLine("Running elevated: " + startInfo.Arguments);

@@ -19,7 +19,7 @@ namespace Help
 	/// Interaction logic for App.xaml
 	/// </summary>
 	public partial class App :
-		Application,
+		System.Windows.Application,
 		IStringService
 	{
 		private static ResourceManager localResourceManager = new ResourceManager(typeof(App).Assembly);
@@ -73,6 +73,7 @@ namespace Help
 
 				Velmelia.Affinity.UI.Dialogs.Message.Show("Affinity", caption, description, MessageChoice.OK, MessageIcon.Error);
 
+				Shutdown();
 				return;
 			}
 

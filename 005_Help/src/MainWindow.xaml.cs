@@ -2,7 +2,6 @@ using Velmelia.Affinity;
 using Velmelia.Affinity.UI;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.UI.Dialogs;
-using Velmelia.Affinity.Utility.Wpf;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Help;
 using Velmelia.Interop.Persona.Services;
@@ -39,6 +38,35 @@ namespace Help
 
 		// helper class to abstract the raw docs
 		private HelpRepository Repository;
+
+		/// <summary>
+		/// Opens the repository's start page; once it has loaded, the topic given on the command
+		/// line (if the repository has it) is shown in its frame.
+		/// </summary>
+		public MainWindow()
+		{
+			InitializeComponent();
+
+			Title = App.ApplicationName;
+			Icon = App.Icon;
+
+			Loaded += OnWindowLoaded;
+			BrowseBack.Click += OnBack;
+			BrowseForward.Click += OnForward;
+			Browser.LoadCompleted += OnLoadCompleted;
+			SearchCombo.Select += OnTextSelect;
+
+			LoadSettings();
+
+			Repository = App.HelpRepository;
+			SearchCombo.Repository = Repository;
+			if (Repository != null)
+			{
+				if (!string.IsNullOrEmpty(App.Topic))
+					FrameUrl = Repository.GetPageForKeyword(App.Topic);
+				Browser.Navigate(new Uri(Repository.GetStartPage()));
+			}
+		}
 
 		/// <summary>
 		/// This runs on Loaded because the window handle is only available once the window has been
