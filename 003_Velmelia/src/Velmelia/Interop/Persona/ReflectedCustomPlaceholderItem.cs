@@ -12,7 +12,7 @@ namespace Velmelia.Interop.Persona
     /// the available options and current UI state through the UI Controller or install their own
     /// UI Callbacks.
     /// </summary>
-    public class ReflectedCustomPlaceholderItem : Data.IReflectedItem, IDisposable
+    public class ReflectedCustomPlaceholderItem : IReflectedItem, IDisposable
     {
         // Events
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
@@ -126,7 +126,7 @@ namespace Velmelia.Interop.Persona
         /// A placeholder never has a parent. The getter always returns null and the setter discards
         /// whatever is assigned.
         /// </summary>
-        public virtual Data.IReflectedItem ParentItem
+        public virtual IReflectedItem ParentItem
         {
             get => null;
             set {  }
