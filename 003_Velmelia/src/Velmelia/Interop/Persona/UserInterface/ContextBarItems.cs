@@ -19,10 +19,13 @@ namespace Velmelia.Interop.Persona.UserInterface
         abstract public ToolType GetPreferredToolType();
 
         /// <summary>
-        /// Internal and abstract: a class outside this assembly cannot override it, so it cannot be
-        /// made concrete unless internals are visible to it.
+        /// Creates the managed item for one of the engine's toolbar items. A set that makes none of
+        /// its own gives null, and the engine's item stands as it is.
         /// </summary>
-        abstract internal ContextBarItem CreateItem(Affinity.ContextToolbarItem toolbarItem);
+        internal virtual ContextBarItem CreateItem(Affinity.ContextToolbarItem toolbarItem)
+        {
+            return null;
+        }
 
         /// <summary>
         /// Initialises the ContextBarItems object with an IServiceProvider.
@@ -78,9 +81,12 @@ namespace Velmelia.Interop.Persona.UserInterface
         }
 
         /// <summary>
-        /// Also internal and abstract, so the same rule holds: only types that can see internals
-        /// can implement it.
+        /// Gives the items to show for the view; a set that adds none of its own gives back the
+        /// collection it was handed.
         /// </summary>
-        internal abstract unsafe NativeLayouts.ItemCollection* GetItemsForView(NativeLayouts.ItemCollection* p0, IDocumentView view);
+        internal virtual unsafe NativeLayouts.ItemCollection* GetItemsForView(NativeLayouts.ItemCollection* p0, IDocumentView view)
+        {
+            return p0;
+        }
     }
 }

@@ -1,0 +1,103 @@
+using Velmelia.Interop.Persona.Units;
+
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    /// <summary>
+    /// A context bar item that edits a value with a unit, within an optional minimum and maximum.
+    /// </summary>
+    public class UnitEditorContextBarItem : ContextBarItem
+    {
+        protected UnitValue m_unitValue = null;
+
+        /// <summary>
+        /// Null when there is no lower limit.
+        /// </summary>
+        protected UnitValue m_minimum = null;
+
+        /// <summary>
+        /// Null when there is no upper limit.
+        /// </summary>
+        protected UnitValue m_maximum = null;
+
+        private int m_precision;
+        private Kernel.UnitValue.UnitType m_outputUnitType = Kernel.UnitValue.UnitType.UT_INVALID;
+
+        public UnitEditorContextBarItem()
+        {
+        }
+
+        public virtual UnitValue UnitValue
+        {
+            get { return m_unitValue; }
+            set
+            {
+                m_unitValue = value;
+                OnUnitValueChanged();
+                OnPropertyChanged("UnitValue");
+            }
+        }
+
+        public virtual UnitValue Minimum
+        {
+            get { return m_minimum; }
+            set
+            {
+                if (m_minimum != value)
+                {
+                    m_minimum = value;
+                    OnPropertyChanged("Minimum");
+                }
+            }
+        }
+
+        public virtual UnitValue Maximum
+        {
+            get { return m_maximum; }
+            set
+            {
+                if (m_maximum != value)
+                {
+                    m_maximum = value;
+                    OnPropertyChanged("Maximum");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The number of decimal places shown.
+        /// </summary>
+        public virtual int Precision
+        {
+            get { return m_precision; }
+            set
+            {
+                if (m_precision != value)
+                {
+                    m_precision = value;
+                    OnPropertyChanged("Precision");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The unit the value is shown in; UT_INVALID shows it in its own unit.
+        /// </summary>
+        public virtual Kernel.UnitValue.UnitType OutputUnitType
+        {
+            get { return m_outputUnitType; }
+        }
+
+        public void SetOutputUnitType(Kernel.UnitValue.UnitType unitType)
+        {
+            if (m_outputUnitType != unitType)
+            {
+                m_outputUnitType = unitType;
+                OnPropertyChanged("OutputUnitType");
+            }
+        }
+
+        protected virtual void OnUnitValueChanged()
+        {
+        }
+    }
+}
