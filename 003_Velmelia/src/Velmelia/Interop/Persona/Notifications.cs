@@ -6,39 +6,19 @@ using System.Drawing.Imaging;
 using System.Security.Permissions;
 
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Analytics;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Commands.Effects;
 using Velmelia.Interop.Persona.Units;
-using Velmelia.Interop.Persona.Interfaces;
-using Velmelia.Interop.Persona.UserControls;
-using Velmelia.Interop.Persona.UserControls.InfoPanel;
-using Velmelia.Interop.Persona.ExportTabProperties;
-using Velmelia.Interop.Persona.CloudServices;
-using Velmelia.Interop.Persona.Interfaces.ImagePipeline;
-using Velmelia.Interop.Persona.Commands.Snapping;
-using Velmelia.Interop.Persona.Commands.Exposure;
-using Velmelia.Interop.Persona.Tools;
-using Velmelia.Interop.Persona.ToolPanels.AdvancedPanel;
-using Velmelia.Interop.Persona.Widgets;
-
-using Velmelia.Interop.Photoshop;
-using Velmelia.Interop.Illustrator;
-using Windows.WPF.Drawing;
 
 
 
-using Velmelia.Interop.Persona.Filters;
 
-using Velmelia.Interop.Persona.FontCombos;
-using Velmelia.Interop.Persona.Exporters;
+
 
 using Velmelia.Interop.Persona.Data;
 
 using System.Xml.Serialization;
 using System.Windows;
-using Windows.WPF.Mocking;
 
 
 namespace Velmelia.Interop.Persona
