@@ -1,0 +1,53 @@
+// Stands in for the native engine: the image source that the engine renders previews into. The
+// stand-in renders nothing; its size is whatever a derived source reports.
+using System;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+namespace Velmelia.Interop.Persona
+{
+    public class RasterImageSource : BitmapSource, IDisposable
+    {
+        private bool m_disposed;
+
+        public override double Width
+        {
+            get { return 0; }
+        }
+
+        public override double Height
+        {
+            get { return 0; }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            m_disposed = true;
+        }
+
+        /// <summary>
+        /// The engine drops its rendered buffer here; the stand-in holds none.
+        /// </summary>
+        protected void InvalidateBufferCache()
+        {
+        }
+
+        /// <summary>
+        /// The engine resizes its buffer to Width and Height here; the stand-in holds none.
+        /// </summary>
+        protected void ValidateSize()
+        {
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return (Freezable)MemberwiseClone();
+        }
+    }
+}
