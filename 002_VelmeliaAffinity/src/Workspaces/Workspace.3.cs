@@ -9,7 +9,7 @@ using Application = Velmelia.Affinity.Application;
 namespace Velmelia.Affinity.Workspaces
 {
     // ReSharper disable once RedundantNameQualifier
-    public class Workspace: Velmelia.Interop.Persona.Workspaces.IWorkspace
+    public partial class Workspace: Velmelia.Interop.Persona.Workspaces.IWorkspace
     {
         public Velmelia.Windows.UI.Studio.WindowProfile WindowProfile { get; set; }
 
