@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Media;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.UserInterface;
+using Export = Velmelia.Interop.Persona.Export;
 
 internal partial class Module1
 {

@@ -5,7 +5,7 @@ namespace Affinity
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct NewDocumentGridURLCategory
+	internal partial struct NewDocumentGridURLCategory
 	{
 	}
 }

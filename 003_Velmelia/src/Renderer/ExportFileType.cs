@@ -3,9 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Renderer
 {
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	[NativeCppClass]
-	internal struct ExportFileType
+	internal enum ExportFileType
 	{
 	}
 }

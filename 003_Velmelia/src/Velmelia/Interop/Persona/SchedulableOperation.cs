@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct SchedulableOperation
+	internal partial struct SchedulableOperation
 	{
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using vc.cppcli.attributes.hz;
 
 #pragma warning disable SA1402 // FileMayOnlyContainASingleClass
 

@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
-	internal struct PopupControllerCallbackHelper
+	internal partial struct PopupControllerCallbackHelper
 	{
 	}
 }

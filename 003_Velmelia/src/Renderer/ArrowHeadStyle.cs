@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Renderer
+{
+	internal enum ArrowHeadStyle
+	{
+	}
+}

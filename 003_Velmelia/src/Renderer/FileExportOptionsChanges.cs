@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Renderer
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	public struct FileExportOptionsChanges
+	{
+		public enum Flags
+		{
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Story
+{
+	internal enum DropCapFields
+	{
+		DropCaps,
+		AlignLeftEdge,
+		ScaleForDescenders,
+		DropCapDistanceToText,
+		DropCapHeight,
+		DropCapCharacters,
+		DropCapCharacterStyle,
+		DropCapCharactersAuto,
+	}
+}

@@ -1,0 +1,51 @@
+// Stands in for the native engine (Persona): the static members of native C++ classes that the
+// interop layer calls on their declarations in 003_Velmelia/src. The engine is not rebuilt here:
+// reference counts, destructors and results stay with the engine that is not there, so these
+// calls change nothing; a conversion from a native base pointer hands back the pointer it is given.
+
+namespace Affinity
+{
+	internal partial struct NewDocumentGridURLCategory
+	{
+		internal static unsafe NewDocumentGridURLCategory* FromNative(global::Kernel.GridCategoryNative* native)
+		{
+			return (NewDocumentGridURLCategory*)native;
+		}
+
+		internal static unsafe void Reference(global::Kernel.Countable* countable)
+		{
+		}
+
+		internal static unsafe void Dereference(global::Kernel.Countable* countable)
+		{
+		}
+	}
+}
+
+internal partial struct DocumentPresetOptions
+{
+	internal static unsafe DocumentPresetOptions* FromNative(global::Kernel.PresetOptionsNative* native)
+	{
+		return (DocumentPresetOptions*)native;
+	}
+}
+
+namespace Velmelia.Interop.Persona.Data
+{
+	internal partial struct PopupControllerCallbackHelper
+	{
+		internal static unsafe void Destruct(PopupControllerCallbackHelper* helper)
+		{
+		}
+	}
+}
+
+namespace Velmelia.Interop.Persona
+{
+	internal partial struct SchedulableOperation
+	{
+		internal static unsafe void SetResult(SchedulableOperation* operation, int result)
+		{
+		}
+	}
+}
