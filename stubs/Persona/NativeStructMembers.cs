@@ -1,7 +1,8 @@
-// Stands in for the native engine (Persona): the static members of native C++ classes that the
+// Stands in for the native engine (Persona): the members of native C++ classes that the
 // interop layer calls on their declarations in 003_Velmelia/src. The engine is not rebuilt here:
 // reference counts, destructors and results stay with the engine that is not there, so these
-// calls change nothing; a conversion from a native base pointer hands back the pointer it is given.
+// calls change nothing; a conversion from a native base pointer hands back the pointer it is given,
+// and a node copy copies the bytes of the declaration.
 
 namespace Affinity
 {
@@ -47,5 +48,31 @@ namespace Velmelia.Interop.Persona
 		internal static unsafe void SetResult(SchedulableOperation* operation, int result)
 		{
 		}
+	}
+}
+
+namespace Kernel
+{
+	internal partial struct Countable
+	{
+		internal void AddRef()
+		{
+		}
+
+		internal void Release()
+		{
+		}
+	}
+}
+
+internal partial struct NativeNode
+{
+	internal static unsafe void CopyFrom(NativeNode* target, NativeNode* source)
+	{
+		*target = *source;
+	}
+
+	internal static unsafe void Destroy(NativeNode* node)
+	{
 	}
 }

@@ -5,7 +5,7 @@ namespace Kernel
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	internal struct Countable
+	internal partial struct Countable
 	{
 	}
 }
