@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Media;
 
 namespace Velmelia.Windows.UI
 {
@@ -33,6 +34,52 @@ namespace Velmelia.Windows.UI
                 if (current is T found && found.Name == name)
                 {
                     return found;
+                }
+            }
+            return null;
+        }
+        /// <summary>
+        /// The first visual descendant of type T, depth first; the element itself is not counted.
+        /// </summary>
+        public static T FindVisualDescendentOfType<T>(this DependencyObject element) where T : class
+        {
+            return FindVisualDescendent<T>(element, found => true);
+        }
+
+        /// <summary>
+        /// The first visual descendant of type T that carries the given Name, depth first.
+        /// </summary>
+        public static T FindVisualDescendentOfName<T>(this DependencyObject element, string name) where T : FrameworkElement
+        {
+            return FindVisualDescendent<T>(element, found => found.Name == name);
+        }
+
+        /// <summary>
+        /// The first visual descendant of type T (as FindVisualDescendentOfType).
+        /// </summary>
+        public static T FindDescendant<T>(this DependencyObject element) where T : class
+        {
+            return FindVisualDescendentOfType<T>(element);
+        }
+
+        private static T FindVisualDescendent<T>(DependencyObject element, System.Func<T, bool> match) where T : class
+        {
+            if (element == null || !(element is Visual || element is System.Windows.Media.Media3D.Visual3D))
+            {
+                return null;
+            }
+            int count = VisualTreeHelper.GetChildrenCount(element);
+            for (int i = 0; i < count; i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(element, i);
+                if (child is T found && match(found))
+                {
+                    return found;
+                }
+                T descendant = FindVisualDescendent(child, match);
+                if (descendant != null)
+                {
+                    return descendant;
                 }
             }
             return null;
