@@ -55,4 +55,16 @@ public partial class Clipboard
         GC.KeepAlive(this);
         return length > 0 ? name.ToString(0, length) : null;
     }
+
+    /// <summary>
+    /// The Windows id of a standard format; for Html, the id Windows registered for "HTML Format".
+    /// </summary>
+    private static uint GetFormatId(ClipboardFormat format)
+    {
+        if (format == ClipboardFormat.Html)
+        {
+            return Module1.RegisterClipboardFormatW("HTML Format");
+        }
+        return (uint)format;
+    }
 }

@@ -302,7 +302,7 @@ public partial class Clipboard
 
     public ClipboardData GetData(ClipboardFormat format)
     {
-        ClipboardData data = GetData(Convert.ToUInt32(format));
+        ClipboardData data = GetData(GetFormatId(format));
         GC.KeepAlive(this);
         return data;
     }
@@ -318,7 +318,7 @@ public partial class Clipboard
     [return: MarshalAs(UnmanagedType.U1)]
     public bool IsFormatAvailable(ClipboardFormat format)
     {
-        bool result = Module1.IsClipboardFormatAvailable(Convert.ToUInt32(format)) != 0;
+        bool result = Module1.IsClipboardFormatAvailable(GetFormatId(format)) != 0;
         GC.KeepAlive(this);
         return result;
     }
@@ -349,7 +349,7 @@ public partial class Clipboard
             void* ptr = null;
             if (clipboardWriteSession.IsOpen())
             {
-                ptr = Module1.SetClipboardData(Convert.ToUInt32(format), null);
+                ptr = Module1.SetClipboardData(GetFormatId(format), null);
             }
             result = new IntPtr(ptr);
         }
