@@ -46,6 +46,8 @@ namespace Velmelia.Windows.DragDrop
 
         private static DropTargetAdorner s_dropTargetAdorner;
 
+        private static UIElement s_currentDropTarget;
+
         public static bool GetIsDragSource(UIElement target)
         {
             return (bool)target.GetValue(IsDragSourceProperty);
@@ -187,11 +189,19 @@ namespace Velmelia.Windows.DragDrop
             }
         }
 
+        /// <summary>
+        /// The drag events of the target's children reach it too (as preview events), so the
+        /// handler hears DragEnter only when the drag comes in from outside the target.
+        /// </summary>
         private static void DropTarget_PreviewDragEnter(object sender, DragEventArgs e)
         {
             UIElement target = (UIElement)sender;
-            DropInfo dropInfo = new DropInfo(target, e, CurrentDragInfo(e));
-            (GetDropHandler(target) ?? s_defaultDropHandler).DragEnter(dropInfo, CurrentDragInfo(e)?.DragSource);
+            if (!ReferenceEquals(s_currentDropTarget, target))
+            {
+                s_currentDropTarget = target;
+                DropInfo dropInfo = new DropInfo(target, e, CurrentDragInfo(e));
+                (GetDropHandler(target) ?? s_defaultDropHandler).DragEnter(dropInfo, CurrentDragInfo(e)?.DragSource);
+            }
             DragOver(target, e);
         }
 
@@ -200,9 +210,22 @@ namespace Velmelia.Windows.DragDrop
             DragOver((UIElement)sender, e);
         }
 
+        /// <summary>
+        /// A move from one child of the target to another is no leave: only when the mouse is
+        /// outside the target does the handler hear DragLeave and the adorner go.
+        /// </summary>
         private static void DropTarget_PreviewDragLeave(object sender, DragEventArgs e)
         {
             UIElement target = (UIElement)sender;
+            Point position = e.GetPosition(target);
+            if (new Rect(target.RenderSize).Contains(position))
+            {
+                return;
+            }
+            if (ReferenceEquals(s_currentDropTarget, target))
+            {
+                s_currentDropTarget = null;
+            }
             DropInfo dropInfo = new DropInfo(target, e, CurrentDragInfo(e));
             (GetDropHandler(target) ?? s_defaultDropHandler).DragLeave(dropInfo, CurrentDragInfo(e)?.DragSource);
             RemoveDropTargetAdorner();
@@ -214,6 +237,7 @@ namespace Velmelia.Windows.DragDrop
             UIElement target = (UIElement)sender;
             DropInfo dropInfo = new DropInfo(target, e, CurrentDragInfo(e));
             IDropTarget dropHandler = GetDropHandler(target) ?? s_defaultDropHandler;
+            s_currentDropTarget = null;
             RemoveDropTargetAdorner();
             dropHandler.Drop(dropInfo);
             e.Effects = dropInfo.Effects;
