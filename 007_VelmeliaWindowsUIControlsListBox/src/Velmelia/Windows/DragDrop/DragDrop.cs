@@ -185,6 +185,7 @@ namespace Velmelia.Windows.DragDrop
                 dragInfo.VisualSource.SetValue(IsDragDropInProgressProperty, false);
                 s_dragInProgress = false;
                 s_dragInfo = null;
+                s_currentDropTarget = null;
                 RemoveDropTargetAdorner();
             }
         }
@@ -211,14 +212,15 @@ namespace Velmelia.Windows.DragDrop
         }
 
         /// <summary>
-        /// A move from one child of the target to another is no leave: only when the mouse is
-        /// outside the target does the handler hear DragLeave and the adorner go.
+        /// The adorner goes on every leave (the next DragOver puts it back); a move from one child
+        /// of the target to another is no leave for the handler, which hears DragLeave only when
+        /// the mouse is outside the target.
         /// </summary>
         private static void DropTarget_PreviewDragLeave(object sender, DragEventArgs e)
         {
             UIElement target = (UIElement)sender;
-            Point position = e.GetPosition(target);
-            if (new Rect(target.RenderSize).Contains(position))
+            RemoveDropTargetAdorner();
+            if (new Rect(target.RenderSize).Contains(e.GetPosition(target)))
             {
                 return;
             }
