@@ -230,7 +230,6 @@ namespace Velmelia.Windows.DragDrop
             }
             DropInfo dropInfo = new DropInfo(target, e, CurrentDragInfo(e));
             (GetDropHandler(target) ?? s_defaultDropHandler).DragLeave(dropInfo, CurrentDragInfo(e)?.DragSource);
-            RemoveDropTargetAdorner();
             e.Handled = !dropInfo.NotHandled;
         }
 
