@@ -54,6 +54,7 @@ namespace Help
 			BrowseBack.Click += OnBack;
 			BrowseForward.Click += OnForward;
 			Browser.LoadCompleted += OnLoadCompleted;
+			Browser.Navigated += OnNavigated;
 			SearchCombo.Select += OnTextSelect;
 
 			LoadSettings();
@@ -126,6 +127,30 @@ namespace Help
 		{
 			if (Browser.CanGoForward)
 				Browser.GoForward();
+		}
+
+		// The browser behind the first page's document (SID_SWebBrowserApp, IID_IWebBrowser2) and
+		// its DWebBrowserEvents NewWindow event (dispid 107), which OnBrowserNewWindow handles.
+		private static readonly Guid SID_SWebBrowserApp = new Guid("0002DF05-0000-0000-C000-000000000046");
+		private static readonly Guid IID_IWebBrowser2 = new Guid("D30C1661-CDAF-11D0-8A3E-00C04FC9E26E");
+		private static readonly Guid DIID_DWebBrowserEvents = new Guid("EAB22AC2-30C1-11CF-A7EB-0000C05BAE0B");
+		private const int DISPID_NEWWINDOW = 107;
+
+		private delegate void NewWindowHandler(string URL, int Flags, string TargetFrameName, ref object PostData, string Headers, ref bool Processed);
+
+		private bool NewWindowHooked;
+
+		private void OnNavigated(object sender, System.Windows.Navigation.NavigationEventArgs e)
+		{
+			IServiceProvider serviceProvider = Browser.Document as IServiceProvider;
+			if (NewWindowHooked || serviceProvider == null)
+				return;
+
+			Guid service = SID_SWebBrowserApp;
+			Guid iid = IID_IWebBrowser2;
+			object webBrowser = serviceProvider.QueryService(ref service, ref iid);
+			ComEventsHelper.Combine(webBrowser, DIID_DWebBrowserEvents, DISPID_NEWWINDOW, new NewWindowHandler(OnBrowserNewWindow));
+			NewWindowHooked = true;
 		}
 
 		// Called when new window is requested by control, we want to Open new ones in external browser
