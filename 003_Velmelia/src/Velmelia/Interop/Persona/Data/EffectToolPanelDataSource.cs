@@ -1,0 +1,82 @@
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The data source of the panel of an effect (a filter applied to a layer or as a live filter).
+    /// </summary>
+    public abstract class EffectToolPanelDataSource : ToolPanelDataSource
+    {
+        private RasterBlendMode m_rasterBlendMode = RasterBlendMode.Normal;
+
+        protected EffectToolPanelDataSource()
+        {
+        }
+
+        protected EffectToolPanelDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+
+        /// <summary>
+        /// The blend mode with which the effect's result is laid over the layer.
+        /// </summary>
+        public virtual RasterBlendMode RasterBlendMode
+        {
+            get { return m_rasterBlendMode; }
+            set
+            {
+                if (m_rasterBlendMode != value)
+                {
+                    m_rasterBlendMode = value;
+                    OnPropertyChanged("RasterBlendMode");
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the panel shows the option to preserve the layer's transparency.
+        /// </summary>
+        public virtual bool LivePreserveAlphaIsVisible
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return true; }
+        }
+
+        /// <summary>
+        /// Brings the panel up to date with the effect.
+        /// </summary>
+        public void Update()
+        {
+            OnUpdate();
+        }
+
+        /// <summary>
+        /// Called when the panel is brought up to date.
+        /// </summary>
+        protected virtual void OnUpdate()
+        {
+        }
+
+        /// <summary>
+        /// Called when the user merges the live effect into its layer.
+        /// </summary>
+        public virtual void OnMerge()
+        {
+        }
+
+        /// <summary>
+        /// Called when the user deletes the live effect.
+        /// </summary>
+        public virtual void OnDelete()
+        {
+        }
+
+        /// <summary>
+        /// Called when the user resets the effect's settings.
+        /// </summary>
+        public virtual void OnReset()
+        {
+        }
+    }
+}
