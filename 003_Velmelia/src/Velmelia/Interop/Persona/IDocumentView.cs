@@ -51,6 +51,13 @@ namespace Velmelia.Interop.Persona
         /// </summary>
         event EventHandler Ready;
 
+        /// <summary>
+        /// True while the view shows the overlay.
+        /// </summary>
+        bool IsOverlayVisible(OverlayType overlay);
+
+        void SetOverlayVisible(OverlayType overlay, bool visible);
+
         void ShowTool();
         void HideTool();
 

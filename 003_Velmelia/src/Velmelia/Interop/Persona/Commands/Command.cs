@@ -186,6 +186,14 @@ namespace Velmelia.Interop.Persona.Commands
             return m_isChecked;
         }
 
+        /// <summary>
+        /// Tells bound controls that the command's text has changed.
+        /// </summary>
+        protected virtual void OnTextChanged()
+        {
+            OnPropertyChanged("Text");
+        }
+
         protected virtual void OnIsOpenChanged()
         {
             OnPropertyChanged("IsOpen");

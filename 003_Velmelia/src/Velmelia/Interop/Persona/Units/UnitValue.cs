@@ -38,6 +38,14 @@ namespace Velmelia.Interop.Persona.Units
         }
 
         /// <summary>
+        /// A value in one of the engine's unit types; UT_INVALID makes an undefined value.
+        /// </summary>
+        public UnitValue(double value, global::Kernel.UnitValue.UnitType unitType)
+            : this(value, (UnitType)(int)unitType)
+        {
+        }
+
+        /// <summary>
         /// A copy of another value, with its unit.
         /// </summary>
         public UnitValue(UnitValue other)

@@ -20,7 +20,7 @@ namespace Velmelia.Interop.Persona.UserInterface
         protected UnitValue m_maximum = null;
 
         private int m_precision;
-        private Kernel.UnitValue.UnitType m_outputUnitType = Kernel.UnitValue.UnitType.UT_INVALID;
+        private UnitType? m_outputUnitType;
 
         public UnitEditorContextBarItem()
         {
@@ -80,20 +80,31 @@ namespace Velmelia.Interop.Persona.UserInterface
         }
 
         /// <summary>
-        /// The unit the value is shown in; UT_INVALID shows it in its own unit.
+        /// The unit the value is shown in; null shows it in its own unit.
         /// </summary>
-        public virtual Kernel.UnitValue.UnitType OutputUnitType
+        public virtual UnitType? OutputUnitType
         {
             get { return m_outputUnitType; }
+            set
+            {
+                if (m_outputUnitType != value)
+                {
+                    m_outputUnitType = value;
+                    OnPropertyChanged("OutputUnitType");
+                }
+            }
         }
 
-        public void SetOutputUnitType(Kernel.UnitValue.UnitType unitType)
+        /// <summary>
+        /// Sets the unit the value is shown in from the engine's unit type; UT_INVALID shows it in
+        /// its own unit.
+        /// </summary>
+        public void SetOutputUnitType(global::Kernel.UnitValue.UnitType unitType)
         {
-            if (m_outputUnitType != unitType)
-            {
-                m_outputUnitType = unitType;
-                OnPropertyChanged("OutputUnitType");
-            }
+            if (unitType == global::Kernel.UnitValue.UnitType.UT_INVALID)
+                OutputUnitType = null;
+            else
+                OutputUnitType = (UnitType)(int)unitType;
         }
 
         protected virtual void OnUnitValueChanged()
