@@ -1,4 +1,4 @@
-using CommonPropertyCollections;
+using Velmelia.Interop.Persona.CommonPropertyCollections;
 
 namespace Velmelia.Interop.Persona.Commands
 {

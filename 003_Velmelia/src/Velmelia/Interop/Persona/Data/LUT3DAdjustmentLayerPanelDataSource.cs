@@ -1,4 +1,4 @@
-using CommonPropertyCollections;
+using Velmelia.Interop.Persona.CommonPropertyCollections;
 using Velmelia.Interop.Persona.Commands;
 using System;
 using System.Diagnostics.CodeAnalysis;

@@ -9,7 +9,7 @@ namespace Velmelia.Interop.Persona.Data
     public abstract class ToolPanelDataSource : DataSource
     {
         private IDocumentView m_documentView;
-        private string m_title;
+        protected string m_title;
 
         protected ToolPanelDataSource()
         {

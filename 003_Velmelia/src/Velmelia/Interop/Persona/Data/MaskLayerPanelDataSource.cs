@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The data source of the panel of a mask layer (intensity range, hue range, band pass); each
+    /// change of a setting is handed to the engine.
+    /// </summary>
+    public abstract class MaskLayerPanelDataSource : ToolPanelDataSource
+    {
+        private bool m_isPreview;
+
+        protected MaskLayerPanelDataSource()
+        {
+        }
+
+        /// <summary>
+        /// True while the user is still changing a setting, so that what is sent is only shown,
+        /// not yet committed.
+        /// </summary>
+        public virtual bool IsPreview
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return m_isPreview; }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_isPreview != value)
+                {
+                    m_isPreview = value;
+                    OnPropertyChanged("IsPreview");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hands the mask's settings to the engine.
+        /// </summary>
+        protected void SendCommand()
+        {
+            Module1.SendMaskLayerCommand(this, IsPreview, DocumentView != null ? DocumentView.Document : null);
+            GC.KeepAlive(this);
+        }
+    }
+}
