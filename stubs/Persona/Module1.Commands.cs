@@ -12,9 +12,9 @@ internal partial class Module1
 internal partial class Module1
 {
     // The engine reads the settings of the adjustment or mask from the data source it is handed.
-    internal static void SendAdjustmentCommand(global::Velmelia.Interop.Persona.Data.AdjustmentLayerPanelDataSource dataSource, global::Velmelia.Interop.Persona.CommonPropertyCollections.AdjustmentIndex.Value adjustment, bool preview, global::Velmelia.Interop.Persona.Document document)
+    internal static void SendAdjustmentCommand(object dataSource, global::Velmelia.Interop.Persona.CommonPropertyCollections.AdjustmentIndex.Value adjustment, bool preview, global::Velmelia.Interop.Persona.Document document)
     {}
 
-    internal static void SendMaskLayerCommand(global::Velmelia.Interop.Persona.Data.MaskLayerPanelDataSource dataSource, bool preview, global::Velmelia.Interop.Persona.Document document)
+    internal static void SendMaskLayerCommand(object dataSource, bool preview, global::Velmelia.Interop.Persona.Document document)
     {}
 }
