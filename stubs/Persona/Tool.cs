@@ -1,5 +1,6 @@
 // Stands in for the native engine (Persona): the engine's tool, the one that works in the current
-// view. The engine is not rebuilt here; the stand-in keeps the tool it is given as current.
+// view. The engine is not rebuilt here; the stand-in keeps the tool it is given as current, and
+// keeps the settings it is given.
 
 namespace Velmelia.Interop.Persona
 {
@@ -19,5 +20,15 @@ namespace Velmelia.Interop.Persona
         /// The tool now in use, or null when there is none.
         /// </summary>
         public static Tool Current { get; set; }
+
+        /// <summary>
+        /// What a click of this selection tool selects.
+        /// </summary>
+        public SelectionClickAction ClickAction { get; set; }
+
+        /// <summary>
+        /// How this brush tool steadies the stroke.
+        /// </summary>
+        internal Velmelia.Interop.Persona.Commands.StabiliserModeCommand.Mode StabiliserMode { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.UserInterface;
 
 namespace ads
