@@ -27,8 +27,8 @@ namespace Velmelia.Interop.Persona
         public SelectionClickAction ClickAction { get; set; }
 
         /// <summary>
-        /// How this brush tool steadies the stroke.
+        /// How this brush tool steadies the stroke, as the number of the stabiliser mode.
         /// </summary>
-        internal Velmelia.Interop.Persona.Commands.StabiliserModeCommand.Mode StabiliserMode { get; set; }
+        public int StabiliserMode { get; set; }
     }
 }

@@ -33,7 +33,7 @@ namespace Velmelia.Interop.Persona.Commands
             Tool tool = Tool.Current;
             if (tool != null)
             {
-                tool.StabiliserMode = m_mode;
+                tool.StabiliserMode = (int)m_mode;
                 UpdateIsChecked();
             }
             GC.KeepAlive(this);
@@ -42,7 +42,7 @@ namespace Velmelia.Interop.Persona.Commands
         protected override bool? ValidateIsChecked()
         {
             Tool tool = Tool.Current;
-            return tool != null && tool.StabiliserMode == m_mode;
+            return tool != null && tool.StabiliserMode == (int)m_mode;
         }
     }
 }
