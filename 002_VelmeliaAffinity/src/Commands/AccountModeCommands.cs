@@ -1,5 +1,4 @@
 using Velmelia.Affinity.Workspaces;
-using Velmelia.Interop.Persona.Application;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using System.Collections.Generic;

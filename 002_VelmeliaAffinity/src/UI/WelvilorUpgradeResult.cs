@@ -1,4 +1,3 @@
-using Velmelia.Interop.Persona.Application;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Tracking;

@@ -3,7 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Kernel;
 using Velmelia.Interop.Persona.Colours;
-using Velmelia.Interop.Persona.Utilities;
 
 namespace Velmelia.Interop.Persona;
 

@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Controllers;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using System.Windows;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Xml;
 
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Controllers;
 
 namespace Velmelia.Interop.Persona
 {

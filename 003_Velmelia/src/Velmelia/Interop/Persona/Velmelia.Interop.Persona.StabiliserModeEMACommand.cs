@@ -1,4 +1,3 @@
-using Velmelia.Interop.Persona.Controllers;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Colours;

@@ -1,5 +1,4 @@
 using System;
-using Velmelia.Interop.Persona.Controllers;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Colours;

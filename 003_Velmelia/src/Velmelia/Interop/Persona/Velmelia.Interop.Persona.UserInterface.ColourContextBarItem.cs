@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 
 using Velmelia.Interop.Persona.Colours;
-using Velmelia.Interop.Persona.Controllers;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;

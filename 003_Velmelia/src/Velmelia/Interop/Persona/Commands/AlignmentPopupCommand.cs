@@ -1,7 +1,6 @@
 namespace Velmelia.Interop.Persona.Commands
 {
     using System.Windows;
-    using Velmelia.Interop.Persona.Controllers;
     using Velmelia.Interop.Persona.Services;
 
     /// <summary>

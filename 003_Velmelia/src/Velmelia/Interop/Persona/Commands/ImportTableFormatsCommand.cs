@@ -1,8 +1,6 @@
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
-using Velmelia.Interop.Persona.ServiceUse;
 using Velmelia.Interop.Persona.Tools;
-using Velmelia.Interop.Persona.Utilities;
 
 namespace Velmelia.Interop.Persona.Commands
 {

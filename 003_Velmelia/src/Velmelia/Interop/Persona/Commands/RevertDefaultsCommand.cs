@@ -4,9 +4,7 @@ using Velmelia.Interop.Persona.Extensibility;
 using Velmelia.Interop.Persona.Nodes;
 using Velmelia.Interop.Persona.Nodes.Adjustments.SmartAdjustments;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.ServiceUse;
 using Velmelia.Interop.Persona.Tools;
-using Velmelia.Interop.Persona.Utilities;
 
 namespace Velmelia.Interop.Persona.Commands
 {

@@ -4,7 +4,6 @@ using Velmelia.Interop.Persona.Nodes;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Shims;
 using Velmelia.Interop.Persona.Tools;
-using Velmelia.Interop.Persona.Utilities;
 
 namespace Velmelia.Interop.Persona.Commands
 {
