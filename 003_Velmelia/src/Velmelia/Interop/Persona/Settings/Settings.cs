@@ -108,6 +108,28 @@ namespace Velmelia.Interop.Persona.Settings
         }
 
         /// <summary>
+        /// Reads the Settings element that Save wrote, the reader being on it or before it: each
+        /// element inside goes to ReadNode. Answers false, and loads nothing, when there is no
+        /// element to read.
+        /// </summary>
+        public virtual bool Load(XmlReader reader)
+        {
+            if (reader.MoveToContent() != XmlNodeType.Element)
+            {
+                return false;
+            }
+            if (XmlReaderUtils.ReadChildNode(reader))
+            {
+                do
+                {
+                    ReadNode(reader);
+                } while (XmlReaderUtils.ReadChildNode(reader));
+            }
+            IsLoaded = true;
+            return true;
+        }
+
+        /// <summary>
         /// No directory is added. A Name of "General" gives "General.xml". A null Name gives
         /// ".xml", because concatenating null adds nothing.
         /// </summary>
