@@ -1,4 +1,3 @@
-using Velmelia.Interop.Utilities;
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data

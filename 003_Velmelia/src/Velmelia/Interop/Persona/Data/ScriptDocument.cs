@@ -1,7 +1,6 @@
 using System;
 using Velmelia.Interop.Persona;
 using System.Runtime.InteropServices;
-using Velmelia.Interop.Utilities;
 using System.ComponentModel;
 
 namespace Velmelia.Interop.Persona.Data

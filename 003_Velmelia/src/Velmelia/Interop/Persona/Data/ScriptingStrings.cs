@@ -1,5 +1,4 @@
 using System;
-using Velmelia.Interop.Utilities;
 
 namespace Velmelia.Interop.Persona.Data
 {
