@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Velmelia.Interop.Persona.UserInterface;
-using Windows.WPF.Base;
 
 namespace Velmelia.Interop.Persona
 {

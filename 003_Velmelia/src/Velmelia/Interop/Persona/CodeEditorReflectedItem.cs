@@ -2,9 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Runtime.ExceptionServices;
-using Velmelia.Win32.Persona.Interop.Internal;
-using Velmelia.Win32.Persona;
-using Velmelia.Win32.Persona.Interop.Internal.Raw;
 using Velmelia.Win32;
 
 namespace Velmelia.Interop.Persona

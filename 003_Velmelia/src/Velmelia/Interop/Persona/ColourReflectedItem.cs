@@ -4,7 +4,6 @@ using Velmelia.Interop.Persona.Colours;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
-using Velmelia.Interop.Persona.Extensions;
 using Velmelia.Interop.Persona.Controls;
 
 namespace Velmelia.Interop.Persona

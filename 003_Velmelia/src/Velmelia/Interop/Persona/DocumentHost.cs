@@ -1,6 +1,5 @@
 using System.Windows;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Interop;
 
 namespace Velmelia.Interop.Persona
 {

@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using Kernel;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Designer.Wed;
-using Velmelia.Interop.Persona.PracticeDataModel;
 
 namespace Velmelia.Interop.Persona
 {

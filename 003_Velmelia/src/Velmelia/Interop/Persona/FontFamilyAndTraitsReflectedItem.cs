@@ -1,7 +1,6 @@
 namespace Velmelia.Interop.Persona
 {
     using Velmelia.Interop.Persona.Services;
-    using Velmelia.Interop.Persona.Support;
 
     /// <summary>
     /// A <see cref="T:Velmelia.Interop.Persona.Support.FontReflectedItem"/> that includes font traits.

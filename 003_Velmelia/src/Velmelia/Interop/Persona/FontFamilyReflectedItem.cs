@@ -3,7 +3,6 @@ namespace Velmelia.Interop.Persona
     using System.Diagnostics.CodeAnalysis;
     using System.Windows;
     using Velmelia.Interop.Persona.Services;
-    using Velmelia.Interop.Persona.Support;
 
     /// <summary>
     /// A <see cref="FontReflectedItem"/> that only includes the font family, no traits.

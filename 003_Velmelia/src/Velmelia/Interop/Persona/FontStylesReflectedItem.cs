@@ -3,7 +3,6 @@ namespace Velmelia.Interop.Persona
     using System.Diagnostics.CodeAnalysis;
     using System.Windows;
     using Velmelia.Interop.Persona.Services;
-    using Velmelia.Interop.Persona.Support;
 
     /// <summary>
     /// A <see cref="EnumReflectedItem"/> for font style lists.

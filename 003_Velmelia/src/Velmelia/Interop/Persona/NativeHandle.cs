@@ -1,6 +1,5 @@
 using System;
 using Velmelia.Interop;
-using Velmelia.Utilities;
 using NativeLayouts;
 
 namespace Velmelia.Interop.Persona;

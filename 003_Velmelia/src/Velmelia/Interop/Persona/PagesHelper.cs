@@ -1,6 +1,5 @@
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.Dialogs;
 
 namespace Velmelia.Interop.Persona
 {

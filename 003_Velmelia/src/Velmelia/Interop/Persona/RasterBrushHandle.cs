@@ -5,7 +5,6 @@ namespace Velmelia.Interop.Persona
   using System.Runtime.InteropServices;
   using System.Runtime.CompilerServices;
   using System.Security;
-  using System.Internal;
 
   internal partial class RasterBrushHandle : IDisposable
   {

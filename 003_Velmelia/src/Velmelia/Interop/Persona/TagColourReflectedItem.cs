@@ -3,7 +3,6 @@ using Velmelia.Interop.Persona.Colours;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Data;
 using System.Collections.ObjectModel;
-using Velmelia.Interop.Persona.Extensions;
 using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona

@@ -1,4 +1,3 @@
-using Velmelia.Buzz;
 
 namespace Velmelia.Interop.Persona
 {

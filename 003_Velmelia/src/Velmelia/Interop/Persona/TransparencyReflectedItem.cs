@@ -2,8 +2,6 @@ using System;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Interfaces;
-using Velmelia.Interop.Persona.Items.Helpers;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 

@@ -5,9 +5,7 @@ using Kernel = Velmelia.Interop.Persona.Kernel;
 using Book = Velmelia.Interop.Persona.Book;
 
 using Velmelia.Interop;
-using Velmelia.Interop.Wrappers;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.ViewModels;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

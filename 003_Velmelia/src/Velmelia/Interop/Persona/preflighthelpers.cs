@@ -6,7 +6,6 @@ using System.Windows.Input;
 
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Messaging;
 
 namespace Velmelia.Interop.Persona
 {

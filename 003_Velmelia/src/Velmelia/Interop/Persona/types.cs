@@ -1,4 +1,3 @@
-using Velmelia.Interop.Core;
 
 namespace Velmelia.Interop.Persona
 {

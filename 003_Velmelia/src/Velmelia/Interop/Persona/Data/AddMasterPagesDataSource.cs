@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using Velmelia.Interop.Coral;
 
 namespace Velmelia.Interop.Persona.Data;
 

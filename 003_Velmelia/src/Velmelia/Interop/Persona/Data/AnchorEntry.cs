@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Velmelia.Interop.Implementation;
 using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Data

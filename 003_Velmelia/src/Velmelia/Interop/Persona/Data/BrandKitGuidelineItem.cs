@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Velmelia.Interop;
 using Velmelia.Interop.Persona;
-using Velmelia.Utilities;
 
 namespace Velmelia.Interop.Persona.Data;
 

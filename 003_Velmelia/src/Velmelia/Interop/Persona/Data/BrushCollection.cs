@@ -1,5 +1,3 @@
-using Velmelia.Interop.Persona.Library;
-using Velmelia.NativeWrapper;
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data

@@ -5,7 +5,6 @@ namespace Velmelia.Interop.Persona.Data
   using System.Runtime.InteropServices;
   using System.Runtime.CompilerServices;
   using System.Security;
-  using System.Internal;
 
   /// <summary>
   /// Orders brushes by name, ignoring case under the current culture, and breaks ties by UID.

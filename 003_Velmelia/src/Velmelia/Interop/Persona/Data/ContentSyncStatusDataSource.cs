@@ -6,7 +6,6 @@ using System.Windows.Media;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Models;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.ViewModels;
 using Microsoft.Win32;
 using Velmelia.Interop.Persona;
 

@@ -5,10 +5,6 @@ using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona.Data {
 using Persona.Colours;
 using Persona.Controls;
-using Persona.Curves;
-using Persona.Effects;
-using Persona.Swatches;
-using Persona.Text;
 using Persona.UserInterface;
 
 

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Interop;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Shared.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Shared.Services;
 using Kernel;
 
 namespace Velmelia.Interop.Persona.Data

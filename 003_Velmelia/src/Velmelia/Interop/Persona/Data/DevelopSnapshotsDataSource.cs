@@ -5,7 +5,6 @@ using System.Windows;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using System.Collections.Generic;
-using Velmelia.Interop.Persona.Controls.Properties;
 
 namespace Velmelia.Interop.Persona.Data
 {

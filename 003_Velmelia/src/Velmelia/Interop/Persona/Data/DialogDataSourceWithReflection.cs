@@ -1,9 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.Routing;
 using Velmelia;
-using Velmelia.Lingo;
 using NativeLayouts;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,6 +1,5 @@
 using System;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Notifications;
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data

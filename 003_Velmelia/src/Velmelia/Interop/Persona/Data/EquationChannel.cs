@@ -1,6 +1,4 @@
 using System.Runtime.InteropServices;
-using Velmelia.Interop.Persona.MarshalExtensions;
-using Velmelia.Interop.Persona.Properties;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Geometry;
-using Velmelia.Interop.Persona.PublicationStructure;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.UserInterface;
 

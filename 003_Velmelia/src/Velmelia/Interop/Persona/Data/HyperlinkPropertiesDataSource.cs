@@ -5,9 +5,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using Velmelia.Framework.Core;
-using Velmelia.Framework.Utility;
-using Velmelia.Interop.Persona.UI;
 using Velmelia.Interop.Persona;
 
 namespace Velmelia.Interop.Persona.Data

@@ -2,10 +2,6 @@ using System.Resources;
 using System.Security;
 using System.Security.Permissions;
 using System.Xml.Serialization;
-using Velmelia.Framework.Core;
-using Velmelia.Framework.Utility;
-using Velmelia.Framework.Utility.Drawing;
-using Velmelia.Interop.Persona.UI;
 using Velmelia.Interop.Persona;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Velmelia.Interop.CommonTypeCollections;
 using Velmelia.Interop.Persona.Controls;
 using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona.Data

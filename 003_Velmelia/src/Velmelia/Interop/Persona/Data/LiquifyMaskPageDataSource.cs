@@ -3,7 +3,6 @@ using System.Windows;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Interop;
 
 namespace Velmelia.Interop.Persona.Data
 {

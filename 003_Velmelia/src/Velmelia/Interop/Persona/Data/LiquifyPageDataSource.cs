@@ -1,7 +1,6 @@
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Interop;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,6 +1,5 @@
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Interfaces;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.Commands;

@@ -3,8 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Kernel;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Tags;
-using Velmelia.Interop.Persona.UI;
 
 namespace Velmelia.Interop.Persona.Data
 {

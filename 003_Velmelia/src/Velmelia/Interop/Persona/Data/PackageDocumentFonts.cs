@@ -7,7 +7,6 @@ using System.Windows.Media;
 
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.Controls.Widgets;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -6,7 +6,6 @@ using System.Windows.Controls.Primitives;
 
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.Controls.Widgets;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,8 +1,6 @@
 using System;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.GeneratedWrappers;
-using Velmelia.Resources;
 using Velmelia.Interop;
 
 namespace Velmelia.Interop.Persona.Data

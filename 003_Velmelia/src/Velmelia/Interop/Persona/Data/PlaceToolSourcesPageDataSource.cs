@@ -2,7 +2,6 @@ using System;
 using System.Windows.Controls;
 using System.Collections.ObjectModel;
 
-using Velmelia.Interop.Automation;
 using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data

@@ -3,8 +3,6 @@ using System.Linq;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.Properties;
-using Velmelia.Interop.Persona.MarshalExtensions;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,5 +1,4 @@
 using System;
-using Velmelia.Interop.CommonTypeCollections;
 
 namespace Velmelia.Interop.Persona.Data
 {

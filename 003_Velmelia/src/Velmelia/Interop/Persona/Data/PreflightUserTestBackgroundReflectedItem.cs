@@ -1,11 +1,9 @@
 using System.Windows;
-using Velmelia.Interop.Collections;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Resources;
 
 
 namespace Velmelia.Interop.Persona.Data

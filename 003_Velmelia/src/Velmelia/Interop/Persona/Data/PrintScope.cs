@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.GeneratedCode;
 
 namespace Velmelia.Interop.Persona.Data
 {

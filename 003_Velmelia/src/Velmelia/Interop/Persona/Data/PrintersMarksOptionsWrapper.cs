@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using global::System.Reflection;
 using global::System.Threading.Tasks;
 using global::Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.GeneratedCode;
 
 namespace Velmelia.Interop.Persona.Data
 {

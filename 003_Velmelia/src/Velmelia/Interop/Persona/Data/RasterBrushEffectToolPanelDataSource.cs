@@ -1,7 +1,4 @@
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.DataBindings;
-using Velmelia.Interop.Persona.EffectControls.CommandBar;
-using Velmelia.Interop.Persona.EffectControls.RasterToolControls;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using Velmelia.Interop.Persona.Properties;
 using WpfData = System.Windows.Data;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,4 +1,3 @@
-using Velmelia.Interop.Extensions;
 
 
 namespace Velmelia.Interop.Persona.Data

@@ -9,8 +9,6 @@ namespace Velmelia.Interop.Persona.Export
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.IO;
-    using Win32.COM;
-    using Velmelia.Interop.Persona.ExportParameters;
 
     public partial class Exporter : IDisposable
     {

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.GeneratedCode;
 
 namespace Velmelia.Interop.Persona.Models
 {

@@ -1,7 +1,4 @@
 using System.Drawing.Imaging;
-using System.Management;
-using Velmelia.Interop.Ocelot.ComponentInterop;
-using Velmelia.Win32.CRT;
 
 namespace Velmelia.Interop.Persona.Services;
 

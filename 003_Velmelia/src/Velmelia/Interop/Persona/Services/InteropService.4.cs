@@ -1,7 +1,3 @@
-using Velmelia.Interop.Common.Geometry;
-using Velmelia.Interop.Common.Graphics;
-using Velmelia.Interop.Common.Native.Geometry;
-using Velmelia.Interop.Common.Native.Graphics;
 using Velmelia.Interop.Persona.Data;
 using System;
 using System.Linq;

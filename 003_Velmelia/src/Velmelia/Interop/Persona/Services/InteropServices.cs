@@ -1,8 +1,4 @@
 using System;
-using Velmelia.Infrastructure;
-using Velmelia.Interop.Persona.Implementations;
-using Velmelia.Persona;
-using Velmelia.Repository.Persistence;
 
 namespace Velmelia.Interop.Persona.Services
 {

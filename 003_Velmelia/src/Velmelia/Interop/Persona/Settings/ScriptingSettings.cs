@@ -1,4 +1,3 @@
-using Velmelia.Interop.Persona.Scripting;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,5 @@
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.XAML;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controls;
 

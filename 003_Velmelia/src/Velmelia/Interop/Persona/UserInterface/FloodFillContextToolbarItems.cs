@@ -1,7 +1,6 @@
 using System.Windows;
 
 using Velmelia.Interop.Persona.Geometry;
-using Velmelia.Interop.Persona.PublicationStructure;
 using Velmelia.Interop.Persona.Settings;
 
 namespace Velmelia.Interop.Persona.UserInterface

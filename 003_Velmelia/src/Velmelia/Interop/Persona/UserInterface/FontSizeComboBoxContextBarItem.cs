@@ -1,6 +1,4 @@
 using System;
-using Velmelia.Interop.Kernel;
-using Velmelia.Interop.Persona.Scripting;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using Velmelia.Interop.Persona.IPC;
 using Kernel;
-using Velmelia.Interop.Persona.Support;
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.UserInterface

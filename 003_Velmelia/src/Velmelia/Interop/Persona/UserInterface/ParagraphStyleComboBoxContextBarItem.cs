@@ -1,4 +1,3 @@
-using Velmelia.Interop.Persona.Scripting;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {

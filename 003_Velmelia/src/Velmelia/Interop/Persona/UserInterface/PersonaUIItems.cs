@@ -1,5 +1,4 @@
 using System.Windows;
-using Velmelia.Interop.Collections;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Services;

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using Velmelia.Interop.Controls;
-using Velmelia.Interop.Graphics;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {

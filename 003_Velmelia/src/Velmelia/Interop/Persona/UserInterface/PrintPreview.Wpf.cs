@@ -2,9 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Velmelia.Interop.Persona.Dialogs;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.CoreServices.Utils;
 
 
 namespace Velmelia.Interop.Persona.UserInterface

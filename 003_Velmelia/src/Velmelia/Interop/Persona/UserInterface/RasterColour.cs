@@ -1,5 +1,4 @@
 using Velmelia.Interop.CMX.Collections;
-using Velmelia.Interop.Persona.Bitmaps;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {

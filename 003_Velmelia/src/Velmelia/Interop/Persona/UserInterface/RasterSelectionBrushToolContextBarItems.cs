@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.ViewModelCore;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {
