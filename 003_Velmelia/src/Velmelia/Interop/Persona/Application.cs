@@ -14,9 +14,10 @@ namespace Velmelia.Interop.Persona
     /// The application as the interop layer sees it. It holds the ServiceManager through which
     /// every part of the program finds its services, and asks the product's application (which
     /// derives from this class) everything that only the product can answer: who it is, where it
-    /// lives and what it is allowed to do.
+    /// lives and what it is allowed to do. It is itself a service provider, handed to the data
+    /// sources and view models that look up services.
     /// </summary>
-    public abstract partial class Application : System.Windows.Application
+    public abstract partial class Application : System.Windows.Application, Velmelia.Interop.Persona.Services.IServiceProvider
     {
         /// <summary>
         /// The products that an application can be, or can link to.
@@ -63,6 +64,14 @@ namespace Velmelia.Interop.Persona
         public T GetService<T>() where T : class, IService
         {
             return m_serviceManager.GetService<T>();
+        }
+
+        /// <summary>
+        /// The service registered as the given type, or null when there is none.
+        /// </summary>
+        public object GetService(Type serviceType)
+        {
+            return m_serviceManager.GetService(serviceType);
         }
 
         /// <summary>

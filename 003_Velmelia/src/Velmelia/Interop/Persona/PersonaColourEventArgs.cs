@@ -1,4 +1,5 @@
 using System;
+using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Interop.Persona
 {
