@@ -106,19 +106,19 @@ internal partial class Module1
     internal static unsafe void ConstructRecordBBase(void* a0, void* a1, void* a2)
     {}
 
-    internal static unsafe void* CopyConstructCurvesParams(void* a0, void* a1)
+    internal static unsafe global::Raster.Curves.Params* CopyConstructCurvesParams(void* a0, void* a1)
     { return default; }
 
     internal static unsafe void CopyNativeBuffer642(void* a0, void* a1)
     {}
 
-    internal static unsafe void* CopyNativeFormatData(void* a0, void* a1)
+    internal static unsafe global::Kernel.NativeFormatData* CopyNativeFormatData(void* a0, void* a1)
     { return default; }
 
     internal static unsafe void CopyNativeHandle6(void* a0, void* a1)
     {}
 
-    internal static unsafe void* CopyNativeRecord(void* a0, void* a1)
+    internal static unsafe global::Kernel.NativeRecord133* CopyNativeRecord(void* a0, void* a1)
     { return default; }
 
     internal static unsafe void CopyNativeReference(void* a0, void* a1)
@@ -157,7 +157,7 @@ internal partial class Module1
     internal static unsafe void cwoe(void* a0)
     {}
 
-    internal static unsafe void* cwoj(void* a0, bool a1)
+    internal static unsafe global::DeviceContext* cwoj(void* a0, bool a1)
     { return default; }
 
     internal static unsafe void cxag(void* a0, void* a1)
@@ -361,7 +361,7 @@ internal partial class Module1
     internal static unsafe void* dfgn(void* a0)
     { return default; }
 
-    internal static unsafe void* dfgs(void* a0)
+    internal static unsafe global::efz* dfgs(void* a0)
     { return default; }
 
     internal static unsafe void dfif(void* a0)
@@ -421,10 +421,10 @@ internal partial class Module1
     internal static unsafe void dfmw(void* a0)
     {}
 
-    internal static unsafe void* dfnt(void* a0, object a1)
+    internal static unsafe global::NativeLayouts.NativeDocument* dfnt(void* a0, object a1)
     { return default; }
 
-    internal static unsafe void* dfnt(void* a0, void* a1)
+    internal static unsafe global::NativeLayouts.NativeDocument* dfnt(void* a0, void* a1)
     { return default; }
 
     internal static unsafe void dfnu(void* a0, bool a1)
@@ -604,10 +604,10 @@ internal partial class Module1
     internal static unsafe void dgcg(void* a0)
     {}
 
-    internal static unsafe void* dggp(object a0)
+    internal static unsafe global::AssistantOptions* dggp(object a0)
     { return default; }
 
-    internal static unsafe void* dggp(void* a0)
+    internal static unsafe global::AssistantOptions* dggp(void* a0)
     { return default; }
 
     internal static unsafe void dgip(object a0)
@@ -631,7 +631,7 @@ internal partial class Module1
     internal static unsafe bool dgkt(void* a0)
     { return default; }
 
-    internal static unsafe void* dgoq(void* a0)
+    internal static unsafe global::Kernel.NativeLabelHandle* dgoq(void* a0)
     { return default; }
 
     internal static unsafe void dgqv(void* a0, void* a1)
@@ -691,7 +691,7 @@ internal partial class Module1
     internal static unsafe void* dhbl(void* a0)
     { return default; }
 
-    internal static unsafe void* dhjp(void* a0)
+    internal static unsafe global::Affinity.NativeNode* dhjp(void* a0)
     { return default; }
 
     internal static unsafe bool dhpb(void* a0, void* a1)
@@ -721,7 +721,7 @@ internal partial class Module1
     internal static unsafe uint dhxn(void* a0)
     { return default; }
 
-    internal static unsafe void* dhxv(void* a0)
+    internal static unsafe global::Scripting.LogHistoryView* dhxv(void* a0)
     { return default; }
 
     internal static unsafe void* dhxw(void* a0)
@@ -814,10 +814,10 @@ internal partial class Module1
     internal static unsafe void djnf(void* a0)
     {}
 
-    internal static unsafe void* djpq(void* a0)
+    internal static unsafe global::Block8A* djpq(void* a0)
     { return default; }
 
-    internal static unsafe void* djpt(void* a0)
+    internal static unsafe global::Block8C* djpt(void* a0)
     { return default; }
 
     internal static unsafe void djqi(void* a0)
@@ -1309,7 +1309,7 @@ internal partial class Module1
     internal static unsafe void dqak(void* a0)
     {}
 
-    internal static unsafe void* dqbf(void* a0)
+    internal static unsafe global::PackageManagerInfo* dqbf(void* a0)
     { return default; }
 
     internal static unsafe void dqdh(void* a0)
@@ -1513,7 +1513,7 @@ internal partial class Module1
     internal static unsafe void dsod(void* a0)
     {}
 
-    internal static unsafe void* dsok(void* a0)
+    internal static unsafe global::AbortableObject* dsok(void* a0)
     { return default; }
 
     internal static unsafe void dsom(void* a0)
@@ -1579,10 +1579,10 @@ internal partial class Module1
     internal static unsafe void dtip(void* a0)
     {}
 
-    internal static unsafe void* dtiu(void* a0)
+    internal static unsafe global::PlaceImageState* dtiu(void* a0)
     { return default; }
 
-    internal static unsafe void* dtiv(void* a0)
+    internal static unsafe global::PlaceImageState.Item* dtiv(void* a0)
     { return default; }
 
     internal static unsafe void dtjy(void* a0)
@@ -1609,7 +1609,7 @@ internal partial class Module1
     internal static unsafe void dtng(void* a0)
     {}
 
-    internal static unsafe void* dtni(void* a0)
+    internal static unsafe global::ProceduralTextureEquation* dtni(void* a0)
     { return default; }
 
     internal static unsafe void dtny(void* a0)
@@ -1783,10 +1783,10 @@ internal partial class Module1
     internal static unsafe void* dwbo(void* a0)
     { return default; }
 
-    internal static unsafe void* dwbz(void* a0)
+    internal static unsafe global::Kernel.Stemmer* dwbz(void* a0)
     { return default; }
 
-    internal static unsafe void* dwcb(void* a0)
+    internal static unsafe global::IndexMarkPreview* dwcb(void* a0)
     { return default; }
 
     internal static unsafe void* dwcc(void* a0)
@@ -1807,10 +1807,10 @@ internal partial class Module1
     internal static unsafe void dwyo(void* a0)
     {}
 
-    internal static unsafe void* dwyt(void* a0)
+    internal static unsafe global::ReflectedSpatialAnchor* dwyt(void* a0)
     { return default; }
 
-    internal static unsafe void* dxbh(void* a0)
+    internal static unsafe global::Affinity.TopLevelImageCache* dxbh(void* a0)
     { return default; }
 
     internal static unsafe void dylc(void* a0)
@@ -2272,7 +2272,7 @@ internal partial class Module1
     internal static unsafe void* gbhe(void* a0, void* a1)
     { return default; }
 
-    internal static unsafe void* gbhf(void* a0, void* a1)
+    internal static unsafe global::NativeLayouts.NativeBlock16* gbhf(void* a0, void* a1)
     { return default; }
 
     internal static unsafe void gbnf(void* a0, void* a1)
@@ -2299,7 +2299,7 @@ internal partial class Module1
     internal static unsafe ulong GetSelectionCount(void* a0)
     { return default; }
 
-    internal static unsafe void* GetSharedPointer(void* a0)
+    internal static unsafe global::Affinity.DocumentViewController* GetSharedPointer(void* a0)
     { return default; }
 
     internal static unsafe void* GetStyleCollectionContents(void* a0)
@@ -2395,7 +2395,7 @@ internal partial class Module1
     internal static unsafe void ResetSlot114(void* a0)
     {}
 
-    internal static unsafe void* ResolveHandleSlot(void* a0)
+    internal static unsafe global::GcHandleSlot* ResolveHandleSlot(void* a0)
     { return default; }
 
     internal static unsafe void SetNativeHandle(void* a0, int a1)
