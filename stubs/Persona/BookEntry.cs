@@ -2,6 +2,7 @@
 // has no book behind it: its chapter list starts empty, a selection set is kept and read back, and
 // the refresh calls find nothing to read.
 using System.Collections.Generic;
+using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -10,6 +11,11 @@ namespace Velmelia.Interop.Persona.Data
         private readonly List<BookChapterEntry> m_chapters = new List<BookChapterEntry>();
         private List<BookChapterEntry> m_selectedChapters = new List<BookChapterEntry>();
         private int m_index;
+
+        public UnitValueConverter UnitValueConverter
+        {
+            get { return null; }
+        }
 
         public List<BookChapterEntry> Chapters
         {
@@ -40,6 +46,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public class BookChapterEntry
     {
+        public bool IsHighlighted { get; set; }
+
         public bool IsKey
         {
             get { return false; }

@@ -8,6 +8,7 @@ namespace Velmelia.Interop.Persona.Colours
     public abstract class Colour : INotifyPropertyChanged
     {
         private readonly string m_name;
+        private double m_alpha;
 
         protected Colour()
         {
@@ -18,6 +19,7 @@ namespace Velmelia.Interop.Persona.Colours
             if (source != null)
             {
                 m_name = source.m_name;
+                m_alpha = source.m_alpha;
             }
         }
 
@@ -31,6 +33,25 @@ namespace Velmelia.Interop.Persona.Colours
         public string Name
         {
             get { return m_name; }
+        }
+
+        public double Alpha
+        {
+            get { return m_alpha; }
+            set { m_alpha = value; }
+        }
+
+        public bool IsNone
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// The engine converts the colour into the colour space; the stand-in converts nothing.
+        /// </summary>
+        public static Colour Convert(ColourSpace colourSpace, Colour colour, Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
+        {
+            return null;
         }
 
         public System.Windows.Media.Color WPFColour

@@ -1,7 +1,9 @@
 // Stands in for the native engine: the managed face of an engine document. The engine is not
 // here, so the document holds no content: each query answers the empty or default value, and what
 // a caller sets is kept and read back.
+using System.Collections.Generic;
 using System.Windows;
+using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Interop.Persona
 {
@@ -55,6 +57,11 @@ namespace Velmelia.Interop.Persona
             get { return false; }
         }
 
+        public bool IsFacingPages
+        {
+            get { return false; }
+        }
+
         public string Path
         {
             get { return string.Empty; }
@@ -82,6 +89,29 @@ namespace Velmelia.Interop.Persona
 
         public void RevertToLastNonEffectTool()
         {
+        }
+
+        /// <summary>
+        /// The engine picks the tool for the type; the stand-in keeps the type it is given.
+        /// </summary>
+        public void SetSuitableToolType(ToolType toolType)
+        {
+            m_toolType = toolType;
+        }
+
+        public List<string> GetSnapshots()
+        {
+            return new List<string>();
+        }
+
+        public UnitType GetUnitType()
+        {
+            return default(UnitType);
+        }
+
+        public UnitValueConverter GetUnitValueConverter()
+        {
+            return null;
         }
     }
 }

@@ -1,8 +1,11 @@
 // Stands in for the native engine: the bitmap that the engine rasterises swatches and gradients
 // into. It keeps its profiles and size and rasterises nothing.
+using System.Windows;
+using System.Windows.Media.Imaging;
+
 namespace Velmelia.Interop.Persona.UserInterface
 {
-    public abstract class RasterBitmap
+    public abstract class RasterBitmap : BitmapSource
     {
         private readonly ColourProfiles m_profiles;
         private double m_scale;
@@ -22,13 +25,18 @@ namespace Velmelia.Interop.Persona.UserInterface
             m_height = source.m_height;
         }
 
-        public abstract RasterBitmap Clone();
+        public new abstract RasterBitmap Clone();
 
         public void Resize(double scale, int width, int height)
         {
             m_scale = scale;
             m_width = width;
             m_height = height;
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return Clone();
         }
     }
 }

@@ -8,6 +8,19 @@ namespace Velmelia.Interop.Persona
 {
     public class RasterImageSource : BitmapSource, IDisposable
     {
+        public enum ColourSpace
+        {
+            RGB,
+            HSL,
+            CMYK,
+            Lab,
+            Greyscale,
+            Tint,
+            sRGB,
+            ciee_l_a_b,
+            ciee_l_u_v
+        }
+
         private bool m_disposed;
 
         public override double Width
