@@ -1,0 +1,79 @@
+// Stands in for the native engine: the entry points that the interop layer reaches through
+// NativeMethods. The engine is not here: each call does nothing and answers the default value. Log
+// is the address of the engine's log handle; here it points at a handle of zero.
+using System.Runtime.InteropServices;
+
+internal static unsafe class NativeMethods
+{
+    internal static readonly void* Log = NativeMemory.AllocZeroed(sizeof(long));
+
+    internal static void AddRef(void* countable)
+    {
+    }
+
+    internal static void Release(void* countable)
+    {
+    }
+
+    internal static global::Affinity.NativeObject* AsNativeObject(void* source)
+    {
+        return null;
+    }
+
+    internal static void CloseLog(long log)
+    {
+    }
+
+    internal static void FlushLog(long log)
+    {
+    }
+
+    internal static bool GetLogTracing(long log)
+    {
+        return false;
+    }
+
+    internal static void SetLogTracing(long log, bool tracing)
+    {
+    }
+
+    internal static bool GetLogTimestamps(long log)
+    {
+        return false;
+    }
+
+    internal static void SetLogTimestamps(long log, bool timestamps)
+    {
+    }
+
+    internal static bool ContainsUid(uint uid, void* list)
+    {
+        return false;
+    }
+
+    internal static bool UidListContains(uint uid, void* list)
+    {
+        return false;
+    }
+
+    internal static void NativeValueCopy(void* target, void* source)
+    {
+    }
+
+    internal static void NativeValueDestroy(void* value)
+    {
+    }
+
+    internal static void UnsetDoubleValue(void* reflected)
+    {
+    }
+
+    internal static void UnsetFloatValue(void* reflected)
+    {
+    }
+
+    internal static void delete(void* pointer, ulong size)
+    {
+        NativeMemory.Free(pointer);
+    }
+}
