@@ -1,8 +1,6 @@
 using System;
-using Velmelia.Affinity.Context;
 using Velmelia.Affinity.Resources;
 using Velmelia.Affinity.Services;
-using Velmelia.Affinity.Theming;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Velmelia.Affinity.Context;
 using Velmelia.Affinity.Resources;
-using Velmelia.Affinity.Utilities;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controls;

@@ -1,4 +1,3 @@
-using Velmelia.Affinity.Attributes;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;

@@ -1,5 +1,3 @@
-using Velmelia.Affinity.Documents;
-using Velmelia.Affinity.Properties;
 using Velmelia.Affinity.Services;
 using Velmelia.Affinity.UI;
 using Velmelia.Interop.Persona;

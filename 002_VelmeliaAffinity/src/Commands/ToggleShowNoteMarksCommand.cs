@@ -1,4 +1,3 @@
-using Velmelia.Affinity.Context;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controller;

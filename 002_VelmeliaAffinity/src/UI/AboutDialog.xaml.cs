@@ -2,12 +2,10 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Management;
-using Velmelia.Affinity.Utilities;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona;
 using WinIntPtr = System.IntPtr;
-using Velmelia.Affinity.Licensing;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Threading;
 

@@ -1,4 +1,3 @@
-using Velmelia.Affinity.UI.Hosts;
 
 namespace Velmelia.Affinity.UI
 {

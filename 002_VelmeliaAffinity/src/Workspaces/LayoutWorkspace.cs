@@ -1,9 +1,7 @@
 using Velmelia.Affinity.Commands;
-using Velmelia.Affinity.ServiceProviders;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Workspaces;
-using Velmelia.Window.Custom.Persona;
 using Velmelia.Windows.UI.Studio;
 using Velmelia.Windows.UI.Studio.Utilities;
 using System;
@@ -13,7 +11,6 @@ using System.Windows.Input;
 using ResourceStrings = Velmelia.Affinity.Resources.StringTable;
 using Colours = Velmelia.Interop.Persona.Commands.Colours;
 
-using Velmelia.Affinity.Tools;
 using Key = System.Windows.Input.Key;
 using System.Collections.ObjectModel;
 using Velmelia.Windows.UI.Studio.Controls;

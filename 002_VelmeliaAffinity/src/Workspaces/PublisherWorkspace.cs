@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Interop;
 using Velmelia.Affinity.Commands;
-using Velmelia.Affinity.Consoles;
 using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;

@@ -3,7 +3,6 @@ using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Resources;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

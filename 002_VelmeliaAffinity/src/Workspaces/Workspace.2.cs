@@ -1,14 +1,8 @@
 using Velmelia.Affinity.Commands;
-using Velmelia.Affinity.Persona;
 using Velmelia.Affinity.Resources;
-using Velmelia.Affinity.Tools;
-using Velmelia.Affinity.UpdateChecker;
-using Velmelia.Affinity.ViewModels.Dialogs;
-using Velmelia.Affinity.Views;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Workspaces;
-using Velmelia.Utilities;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -11,7 +11,6 @@ namespace Velmelia.Affinity.Workspaces
     using Commands;
 
     using Velmelia;
-    using Velmelia.Affinity.Panels;
     using Velmelia.Interop.Persona.Commands;
     using Velmelia.Windows.UI.Studio;
     using Velmelia.Windows.UI.Studio.Controls;

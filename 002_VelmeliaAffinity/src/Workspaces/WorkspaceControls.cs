@@ -1,15 +1,7 @@
 using System.Collections.Generic;
 using Velmelia.Affinity.Commands;
-using Velmelia.Affinity.Properties;
 using Velmelia.Affinity.Resources;
-using Velmelia.Affinity.Resources.Prototype;
-using Velmelia.Affinity.Resources.Prototype.Templates;
-using Velmelia.Affinity.Resources.Prototype.Templates.Picker;
-using Velmelia.Affinity.ToolsPanel;
 using Velmelia.Affinity.UI;
-using Velmelia.Affinity.Utils;
-using Velmelia.Affinity.Wrappers;
-using Velmelia.Affinity.Wrappers.LiveViewWorkers;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;

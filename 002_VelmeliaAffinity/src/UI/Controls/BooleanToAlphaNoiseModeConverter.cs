@@ -1,4 +1,3 @@
-using Velmelia.Affinity.Utility;
 using Velmelia.Interop.Persona;
 using System;
 using System.Windows;

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Velmelia.Affinity.UI.Types;
 using System.Windows.Controls.Primitives;
 using Velmelia.Affinity;
 

@@ -6,7 +6,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using Velmelia.Affinity.Theming.Dockable.Controls;
 
 namespace Velmelia.Affinity.UI.Controls
 {

@@ -1,7 +1,4 @@
-using Velmelia.Affinity.Discovery;
 using Velmelia.Affinity.Resources;
-using Velmelia.Affinity.Resources.Themes;
-using Velmelia.Affinity.Utils.Common.Extensions;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Colours;

@@ -7,7 +7,6 @@ using Velmelia.Affinity.UI.Dialogs;
 using System.Windows.Interactivity;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.UI.Studio;
-using Velmelia.Affinity.UI.Presets;
 using Velmelia.Interop.Persona;
 using System.Runtime.CompilerServices;
 using Velmelia.Interop.Persona.Controls;

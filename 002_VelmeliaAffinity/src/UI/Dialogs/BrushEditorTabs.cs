@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.UI.Dialogs;
 using Velmelia.Affinity.UI.Studio;
-using Velmelia.Affinity.UI.Presets;
 using Velmelia.Interop.Persona;
 
 namespace Velmelia.Affinity.UI.Dialogs

@@ -1,5 +1,4 @@
 using Velmelia.Affinity.Commands;
-using Velmelia.Affinity.Data;
 using Velmelia.Affinity.UI.DragDrop;
 using Velmelia.Interop.Persona;
 using System.Windows;

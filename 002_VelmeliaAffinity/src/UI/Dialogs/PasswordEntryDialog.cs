@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
-using Velmelia.Affinity.UI.Panels;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Windows.UI;

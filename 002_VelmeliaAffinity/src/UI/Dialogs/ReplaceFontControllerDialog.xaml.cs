@@ -1,4 +1,3 @@
-using Velmelia.Affinity.Helpers;
 using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Velmelia.Affinity.Analytics;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 using Velmelia.Windows.Data;

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Velmelia.Affinity.UI.Types;
 using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Affinity.UI.DragDrop

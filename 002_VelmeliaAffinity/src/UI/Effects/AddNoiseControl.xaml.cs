@@ -1,4 +1,3 @@
-using Velmelia.Affinity.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using Velmelia.Affinity.UI.Controls.ZoomPan;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows.UI;

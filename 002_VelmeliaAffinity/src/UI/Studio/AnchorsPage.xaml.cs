@@ -1,4 +1,3 @@
-using Velmelia.Affinity.UI.Commands;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.UI.Studio.Anchors;
 using Velmelia.Interop.Persona;

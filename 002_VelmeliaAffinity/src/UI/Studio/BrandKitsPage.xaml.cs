@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Velmelia.Affinity.Shell.PreviewDocuments;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;

@@ -1,4 +1,3 @@
-using Velmelia.Affinity.PersonaUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

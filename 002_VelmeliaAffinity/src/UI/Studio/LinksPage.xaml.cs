@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Velmelia.Affinity.Mvvm;
 using Velmelia.Affinity.Resources.Schemes;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows.UI;

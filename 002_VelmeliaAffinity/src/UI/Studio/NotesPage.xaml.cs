@@ -1,5 +1,4 @@
 using System.Windows;
-using Velmelia.Affinity.Mvvm;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 

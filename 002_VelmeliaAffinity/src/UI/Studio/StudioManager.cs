@@ -1,5 +1,4 @@
 using Velmelia.Affinity.UI.Controls;
-using Velmelia.Affinity.UI.Types;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls;

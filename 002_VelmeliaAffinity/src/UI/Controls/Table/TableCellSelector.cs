@@ -5,7 +5,6 @@ using System.Windows.Media;
 using System.Windows.Input;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Affinity.Theming;
 using System.Collections.Generic;
 using System.Windows.Automation;
 

@@ -4,13 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using Velmelia.Affinity.Docking;
-using Velmelia.Affinity.Theming;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Integration.Utility;
-using Velmelia.Affinity.Controls;
 
 namespace Velmelia.Affinity.UI.Controls.Table
 {

@@ -1,4 +1,3 @@
-using Velmelia.Affinity.Utils;
 using Velmelia.Interop.Persona.Data;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,4 @@
 using Velmelia.Affinity.Workspaces;
-using Velmelia.Affinity.WorkspacesToolbar;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows;

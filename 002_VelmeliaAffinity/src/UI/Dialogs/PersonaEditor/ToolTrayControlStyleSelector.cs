@@ -1,6 +1,5 @@
 namespace Velmelia.Affinity.UI.Dialogs.PersonaEditor
 {
-    using Velmelia.Affinity.Tools;
     using System.Windows;
     using System.Windows.Controls;
 

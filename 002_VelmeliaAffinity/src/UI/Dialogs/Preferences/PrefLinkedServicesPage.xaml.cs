@@ -1,4 +1,3 @@
-using Velmelia.Affinity.UI.Dialogs.Controls;
 using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences

@@ -1,5 +1,4 @@
 using Velmelia.Affinity;
-using Velmelia.Affinity.Commands.WorkspaceMenu;
 using Velmelia.Affinity.Resources;
 using Velmelia.Affinity.Resources.Schemes;
 using Velmelia.Affinity.Services;

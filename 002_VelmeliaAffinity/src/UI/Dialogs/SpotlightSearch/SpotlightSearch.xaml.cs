@@ -1,4 +1,3 @@
-using Velmelia.Affinity.UI.Data;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Services;
 using System.Collections.Generic;
