@@ -8,60 +8,7 @@ namespace Velmelia.Affinity.Resources.Schemes {
     /// SchemeResourceKeyType passed to its constructor, and that can differ from the prefix: Brush_
     /// keys here use both Brush and SolidColorBrush.
     /// </summary>
-    public static class SchemeManager {
-        /// <summary>
-        /// Each field stays null until its property is first read, and only that property ever
-        /// assigns it. A new key needs a field here and a property below that name the same field.
-        /// </summary>
-        private static SchemeResourceKey _Brush_RangeSliderBackground;
-        private static SchemeResourceKey _Brush_RangeSliderForeground;
-        private static SchemeResourceKey _Brush_SeparatorFirstLine;
-        private static SchemeResourceKey _Brush_SeparatorSecondLine;
-        private static SchemeResourceKey _Brush_ContextBarBackground;
-        private static SchemeResourceKey _Brush_ContextBarSeparator;
-        private static SchemeResourceKey _Brush_LayerItemSymbolSolid;
-        private static SchemeResourceKey _Brush_LayerItemSymbolMaster;
-        private static SchemeResourceKey _Brush_SliderTickMarks;
-        private static SchemeResourceKey _Brush_StatusBarForeground;
-        private static SchemeResourceKey _Brush_StatusBarFormattedForeground;
-        private static SchemeResourceKey _Brush_AnchorControl_ActiveNode;
-        private static SchemeResourceKey _Brush_AnchorControl_DisabledNode;
-        private static SchemeResourceKey _Brush_AnchorControl_EnabledNode;
-        private static SchemeResourceKey _Brush_AnchorControl_FillEnabled;
-        private static SchemeResourceKey _Brush_AnchorControl_FillDisabled;
-        private static SchemeResourceKey _Brush_AnchorControl_StrokeEnabled;
-        private static SchemeResourceKey _Brush_AnchorControl_StrokeDisabled;
-        private static SchemeResourceKey _Brush_DockAdornerPreviewWindowFillBrush;
-        private static SchemeResourceKey _Brush_TokenItemBackground;
-        private static SchemeResourceKey _Brush_TokenItemForeground;
-        private static SchemeResourceKey _Brush_TokenEditorForeground;
-        private static SchemeResourceKey _Brush_TokenEditorBackground;
-        private static SchemeResourceKey _Brush_ToggleListBox_Border;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_Background;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_Border;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_PressedBorder;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_SelectedBorder;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_HoverBackground;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_PressedBackground;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_SelectedBackground;
-        private static SchemeResourceKey _Brush_ToggleListBoxItem_SelectedForeground;
-        private static SchemeResourceKey  _Color_RoundSliderBorder;
-        private static SchemeResourceKey _Color_PointOfViewBorder;
-        private static SchemeResourceKey _Scalar_BrushStrokeOffsetCellMask;
-        private static SchemeResourceKey _Brush_MarqueeBackground;
-        private static SchemeResourceKey _Brush_MarqueeBorder;
-        private static SchemeResourceKey _Thickness_LayerViewBorderThickness;
-        private static SchemeResourceKey _Scalar_DisabledBrightness;
-        private static SchemeResourceKey _Scalar_FillContextDropShadowOpacity;
-        private static SchemeResourceKey _Scalar_GammaLevel;
-        private static SchemeResourceKey _Scalar_TextGammaLevel;
-        private static SchemeResourceKey _Scalar_ArtboardGreyLevel;
-        private static SchemeResourceKey _Scalar_WheelGreyLevel;
-        private static SchemeResourceKey _Scalar_BackgroundGreyLevel;
-        private static SchemeResourceKey _Brush_IndexEntryContext;
-        private static SchemeResourceKey _Brush_IndexPreviewDropHighlight;
-        private static SchemeResourceKey _Brush_CurrentViewSpreadHighlight;
-
+    public static partial class SchemeManager {
         /// <summary>
         /// The first read builds the key and stores it in the backing field. Every later read
         /// returns that same stored instance, so a key is only created once some control asks for

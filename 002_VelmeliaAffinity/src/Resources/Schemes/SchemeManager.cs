@@ -6,7 +6,7 @@ namespace Velmelia.Affinity.Resources.Schemes
 	/// <summary>
 	/// Static class implementing various scheme management functions for the Affinity theme.
 	/// </summary>
-	public static class SchemeManager
+	public static partial class SchemeManager
 	{
 		/// <summary>
 		/// Correct gamma level for drawing places that can't be, for some reason or other,
