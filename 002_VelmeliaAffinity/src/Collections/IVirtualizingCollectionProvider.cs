@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona;
-using static Velmelia.Affinity.NotifyCollectionChangedEventFactory;
 
 namespace Velmelia.Affinity.Collections {
     /// <summary>

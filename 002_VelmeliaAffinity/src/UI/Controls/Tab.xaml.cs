@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows;
-using static Velmelia.Affinity.RoutedEventFactory;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona;
 

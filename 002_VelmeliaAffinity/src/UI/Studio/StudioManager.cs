@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using System.Runtime.CompilerServices;
-using static Velmelia.Affinity.RoutedEventFactory;
-using static Velmelia.Affinity.UI.Studio.StudioManager;
 
 namespace Velmelia.Affinity.UI.Studio
 {
