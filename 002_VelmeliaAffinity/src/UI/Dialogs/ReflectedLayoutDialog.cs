@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Input;
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Data;
+
+namespace Velmelia.Affinity.UI.Dialogs
+{
+    /// <summary>
+    /// A dialog whose controls and OK/Cancel buttons come from the reflected items of its data
+    /// source. The buttons act through the data source, which checks the values and raises its
+    /// dismiss request; the dialog closes on that request. Unless the caller keeps it, the data
+    /// source is disposed when the dialog closes.
+    /// </summary>
+    public class ReflectedLayoutDialog : AffinityDialog
+    {
+        private readonly DialogDataSourceWithReflection m_dataSource;
+
+        public ReflectedLayoutDialog(DialogDataSourceWithReflection dataSource)
+        {
+            m_dataSource = dataSource;
+            DataContext = dataSource;
+            m_dataSource.DismissHandler += OnRequestClose;
+            CloseDialogCommand = new DelegateCommand(param => OnAcceptButtonExecute(param));
+        }
+
+        /// <summary>
+        /// True when whoever made the data source disposes of it; otherwise the dialog does when
+        /// it closes.
+        /// </summary>
+        public bool CallerIsResponsibleForDataSource { get; set; }
+
+        /// <summary>
+        /// Closes the dialog as its OK button does (a double-click on a choice, for example).
+        /// </summary>
+        public ICommand CloseDialogCommand { get; private set; }
+
+        /// <summary>
+        /// The data source checks its values and, when they are complete, requests the close.
+        /// </summary>
+        protected override void OnAcceptButtonExecute(object param)
+        {
+            if (!Validate())
+            {
+                return;
+            }
+            m_dataSource.PerformDialogButtonAction(m_dataSource.OkButton);
+        }
+
+        /// <summary>
+        /// The data source cancels and requests the close.
+        /// </summary>
+        protected override void OnCancelButtonExecute(object param)
+        {
+            m_dataSource.PerformDialogButtonAction(m_dataSource.CancelButton);
+        }
+
+        /// <summary>
+        /// Closing the window is cancelling through the data source, which then requests the close.
+        /// </summary>
+        protected override bool PerformCancel()
+        {
+            return false;
+        }
+
+        protected override void CloseWindow()
+        {
+            m_dataSource.PerformDialogButtonAction(m_dataSource.CancelButton);
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            m_dataSource.DismissHandler -= OnRequestClose;
+            if (!CallerIsResponsibleForDataSource)
+            {
+                m_dataSource.Dispose();
+            }
+            base.OnClosed(e);
+        }
+    }
+}
