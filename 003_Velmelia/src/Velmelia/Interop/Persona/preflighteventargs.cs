@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 
 using Velmelia.Interop;
-using Velmelia.Interop.Wrappers;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.ViewModels;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
