@@ -2,7 +2,7 @@
 // interop layer calls on their declarations in 003_Velmelia/src. The engine is not rebuilt here:
 // reference counts, destructors and results stay with the engine that is not there, so these
 // calls change nothing; a conversion from a native base pointer hands back the pointer it is given,
-// and a node copy copies the bytes of the declaration.
+// a node copy copies the bytes of the declaration, and a uid list that no engine fills holds no uid.
 
 namespace Affinity
 {
@@ -74,5 +74,16 @@ internal partial struct NativeNode
 
 	internal static unsafe void Destroy(NativeNode* node)
 	{
+	}
+}
+
+namespace NativeLayouts
+{
+	public partial struct UidList
+	{
+		internal bool Contains(uint uid)
+		{
+			return false;
+		}
 	}
 }

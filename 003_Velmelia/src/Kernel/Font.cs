@@ -3,9 +3,15 @@ using System.Runtime.InteropServices;
 
 namespace Kernel
 {
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	/// <summary>
+	/// Native font record; managed code reads its parent family record and its PostScript name resource.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
-	public struct Font
+	public unsafe struct Font
 	{
+		internal FontFamily* m_pParent;
+
+		internal void* m_postScriptName;
 	}
 }

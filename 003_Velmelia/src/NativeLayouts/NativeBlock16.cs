@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace NativeLayouts
 {
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	[NativeCppClass]
 	internal struct NativeBlock16
 	{

@@ -7,7 +7,7 @@ namespace Raster
 	[NativeCppClass]
 	internal struct Curves
 	{
-		[StructLayout(LayoutKind.Sequential, Size = 8)]
+		[StructLayout(LayoutKind.Sequential, Size = 56)]
 		[NativeCppClass]
 		internal struct Params
 		{

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Renderer
 {
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[StructLayout(LayoutKind.Sequential, Size = 7)]
 	[NativeCppClass]
 	public struct PrintersMarksOptions
 	{

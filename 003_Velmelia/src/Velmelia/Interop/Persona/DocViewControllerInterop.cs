@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona
 {
-	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	[NativeCppClass]
 	internal struct DocViewControllerInterop
 	{

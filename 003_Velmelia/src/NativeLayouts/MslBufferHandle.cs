@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace Velmelia.Interop.Persona.Data.NativeLayouts
+namespace NativeLayouts
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	public struct UidList
+	public struct MslBufferHandle
 	{
 	}
 }
