@@ -77,7 +77,7 @@ internal partial struct NativeNode
 	}
 }
 
-namespace NativeLayouts
+namespace Velmelia.Interop.Persona.Data.NativeLayouts
 {
 	public partial struct UidList
 	{

@@ -173,7 +173,7 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// Handles the reflection items that have changed
         /// </summary>
-        public override unsafe void OnReflectedValuesChanged(global::NativeLayouts.UidList* uids)
+        public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
         {
             // The base class processes the changed uids first. The table is then rebuilt only when
             // this uid is in the list, so unrelated changes leave it untouched.

@@ -32,7 +32,7 @@ namespace Velmelia.Interop.Persona.Data
         /// Values are refreshed before UpdateEnabled so enabled state is computed from the new
         /// values.
         /// </summary>
-        public virtual unsafe void OnReflectedValuesChanged(global::NativeLayouts.UidList* uids)
+        public virtual unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
         {
             UpdateReflectedProperties(uids);
             UpdateEnabled();
@@ -41,7 +41,7 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// A list change refreshes only the option lists; enabled state is not recomputed.
         /// </summary>
-        public unsafe virtual void OnReflectedValueListsChanged(global::NativeLayouts.UidList* uids)
+        public unsafe virtual void OnReflectedValueListsChanged(NativeLayouts.UidList* uids)
         {
             UpdateReflectedPropertyLists(uids);
         }
@@ -167,7 +167,7 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// The UID list is applied to every registered sink, in the order the sinks were added.
         /// </summary>
-        unsafe protected void UpdateReflectedProperties(global::NativeLayouts.UidList* uids)
+        unsafe protected void UpdateReflectedProperties(NativeLayouts.UidList* uids)
         {
             foreach (var sink in m_sinks)
             {
@@ -175,7 +175,7 @@ namespace Velmelia.Interop.Persona.Data
             }
             GC.KeepAlive(this);
         }
-        unsafe protected void UpdateReflectedPropertyLists(global::NativeLayouts.UidList * uids)
+        unsafe protected void UpdateReflectedPropertyLists(NativeLayouts.UidList * uids)
         {
             foreach (var sink in m_sinks)
             {

@@ -87,7 +87,7 @@ namespace Velmelia.Interop.Persona.Data
 			}
 		}
 
-		public override unsafe void OnReflectedValuesChanged(UidList* uids)
+		public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
 		{
 			// Base values update first, then both button rows pick up the same changed ids.
 			base.OnReflectedValuesChanged(uids);

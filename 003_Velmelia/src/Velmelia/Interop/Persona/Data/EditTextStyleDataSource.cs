@@ -43,7 +43,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// Each uid in the list triggers its own refresh. Subclass handling runs before the base
 		/// call.
 		/// </summary>
-		public override unsafe void OnReflectedValuesChanged(global::NativeLayouts.UidList* uids)
+		public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
 		{
 			if (uids->Contains(0x73747973u)) // 'stys'
 				OnPropertyChanged("StyleSettings");

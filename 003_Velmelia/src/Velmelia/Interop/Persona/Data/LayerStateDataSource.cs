@@ -73,12 +73,12 @@ public partial class LayerStateDataSource : DisposableVirtualizedCollection<Laye
 		GC.KeepAlive(this);
 	}
 
-	public virtual unsafe void OnReflectedValuesChanged(UidList* uids)
+	public virtual unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
 	{
 		UpdateReflection(uids);
 	}
 
-	public virtual unsafe void OnReflectedValueListsChanged(UidList* uids)
+	public virtual unsafe void OnReflectedValueListsChanged(NativeLayouts.UidList* uids)
 	{
 		UpdateReflection(uids);
 	}

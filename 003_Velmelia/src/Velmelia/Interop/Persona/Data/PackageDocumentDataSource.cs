@@ -22,7 +22,7 @@ namespace Velmelia.Interop.Persona.Data
 		{
 		}
 
-		public override unsafe void OnReflectedValuesChanged(global::NativeLayouts.UidList* uids)
+		public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
 		{
 			// The list refreshes only when deyc matches and the list exists; the base handler runs
 			// in every case.

@@ -54,12 +54,12 @@ namespace Velmelia.Interop.Persona.Data
             GC.KeepAlive(this);
         }
 
-        public virtual unsafe void OnReflectedValuesChanged(global::NativeLayouts.UidList* uids)
+        public virtual unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
         {
             UpdateReflection(uids);
         }
 
-        public virtual unsafe void OnReflectedValueListsChanged(global::NativeLayouts.UidList* uids)
+        public virtual unsafe void OnReflectedValueListsChanged(NativeLayouts.UidList* uids)
         {
             InitialiseReflection(uids);
         }

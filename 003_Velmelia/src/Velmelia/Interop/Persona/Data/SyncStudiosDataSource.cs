@@ -44,7 +44,7 @@ namespace Velmelia.Interop.Persona.Data
             EnumerateReflecteds();
         }
 
-        public virtual unsafe void OnReflectedValuesChanged( global::NativeLayouts.UidList* uids )
+        public virtual unsafe void OnReflectedValuesChanged( NativeLayouts.UidList* uids )
         {
             UpdateReflection(uids);
         }
@@ -53,7 +53,7 @@ namespace Velmelia.Interop.Persona.Data
         /// Value lists changed, so reflection for these uids is initialised again instead of only
         /// having values updated.
         /// </summary>
-        public virtual unsafe void OnReflectedValueListsChanged( global::NativeLayouts.UidList* uids )
+        public virtual unsafe void OnReflectedValueListsChanged( NativeLayouts.UidList* uids )
         {
             InitialiseReflection(uids);
         }

@@ -27,7 +27,7 @@ namespace Velmelia.Interop.Persona.Data
         /// Refreshes the columns table only when the changed uid list contains its uid; the base
         /// handler always runs afterwards.
         /// </summary>
-        public override unsafe void OnReflectedValuesChanged(UidList* uids)
+        public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
         {
             if (NativeMethods.UidListContains(0x636C7462u, uids))
             {

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     {
         protected TocTextStylesTableReflectedItem m_tableModel;
 
-        public override unsafe void OnReflectedValuesChanged(UidList* uids)
+        public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
         {
             base.OnReflectedValuesChanged(uids);
 
