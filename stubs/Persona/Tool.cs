@@ -30,5 +30,10 @@ namespace Velmelia.Interop.Persona
         /// How this brush tool steadies the stroke, as the number of the stabiliser mode.
         /// </summary>
         public int StabiliserMode { get; set; }
+
+        /// <summary>
+        /// Whether this selection brush adds to or takes from the selection, as the number of the mode.
+        /// </summary>
+        public int SelectionBrushMode { get; set; }
     }
 }
