@@ -17,6 +17,15 @@ public abstract class EffectsDataSourceItemDoublePairParam : EffectsDataSourceIt
     {
     }
 
+    /// <summary>
+    /// A setting of <paramref name="parent"/> that starts at the two values given.
+    /// </summary>
+    public EffectsDataSourceItemDoublePairParam(IEffectsDataSourceItem parent, double value1, double value2) : base(parent)
+    {
+        m_currentValue1 = value1;
+        m_currentValue2 = value2;
+    }
+
     public double Value1
     {
         get => m_currentValue1;

@@ -20,6 +20,15 @@ namespace Velmelia.Interop.Persona.Data
 		}
 
 		/// <summary>
+		/// A setting of <paramref name="parent"/> that starts at <paramref name="value"/>.
+		/// </summary>
+		public EffectsDataSourceItemBoolParam(IEffectsDataSourceItem parent, [MarshalAs(UnmanagedType.U1)] bool value)
+			: base(parent)
+		{
+			m_currentValue = value;
+		}
+
+		/// <summary>
 		/// Gets or sets the Value.
 		/// </summary>
 		/// <value>
@@ -80,6 +89,15 @@ namespace Velmelia.Interop.Persona.Data
 			: base(source)
 		{
 			m_currentValue = source.m_currentValue;
+		}
+
+		/// <summary>
+		/// A setting of <paramref name="parent"/> that starts at <paramref name="value"/>.
+		/// </summary>
+		public EffectsDataSourceItemDoubleParam(IEffectsDataSourceItem parent, double value)
+			: base(parent)
+		{
+			m_currentValue = value;
 		}
 
 		/// <summary>
