@@ -11,6 +11,5 @@ namespace Velmelia.Interop.Persona.Data
         /// Raised when the user has edited the entry.
         /// </summary>
         public event EventHandler Edited;
-
     }
 }
