@@ -1,13 +1,10 @@
 using Velmelia.Affinity.UI.Controls;
-using Velmelia.Affinity.UI.Types;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using System.Runtime.CompilerServices;
-using static Velmelia.Affinity.RoutedEventFactory;
-using static Velmelia.Affinity.UI.Studio.StudioManager;
 
 namespace Velmelia.Affinity.UI.Studio
 {
