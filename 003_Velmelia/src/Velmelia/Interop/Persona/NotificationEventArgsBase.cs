@@ -67,4 +67,46 @@ namespace Velmelia.Interop.Persona
     public class ProgressEventBase : NotificationEventArgsBase
     {
     }
+
+    /// <summary>
+    /// The base of event data that concerns a document.
+    /// </summary>
+    public class EventArgsBase : NotificationEventArgsBase
+    {
+    }
+
+    /// <summary>
+    /// The base of the data of a change to a document.
+    /// </summary>
+    public class DocumentNotifierBase : NotificationEventArgsBase
+    {
+    }
+
+    /// <summary>
+    /// The base of the data of a document having been opened.
+    /// </summary>
+    public class DocumentOpenedBase : NotificationEventArgsBase
+    {
+    }
+
+    /// <summary>
+    /// The base of the data of a document about to close.
+    /// </summary>
+    public class DocumentClosingBase : NotificationEventArgsBase
+    {
+    }
+
+    /// <summary>
+    /// The base of the data of a document having been saved.
+    /// </summary>
+    public class DocumentSavedBase : NotificationEventArgsBase
+    {
+    }
+
+    /// <summary>
+    /// The base of the data of a switch to another document.
+    /// </summary>
+    public class DocumentSwitchBase : NotificationEventArgsBase
+    {
+    }
 }
