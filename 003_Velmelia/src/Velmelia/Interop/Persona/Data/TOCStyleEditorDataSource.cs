@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.Tools;
 using IServiceProvider = Velmelia.Interop.Persona.Services.IServiceProvider;
 
 namespace Velmelia.Interop.Persona.Data

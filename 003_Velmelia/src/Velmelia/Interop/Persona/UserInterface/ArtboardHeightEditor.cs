@@ -2,7 +2,6 @@ using System.Windows;
 
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Controls;
-using Velmelia.Interop.Persona.Tools;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {
