@@ -724,7 +724,7 @@ internal partial class Module1
     internal static unsafe global::Scripting.LogHistoryView* dhxv(void* a0)
     { return default; }
 
-    internal static unsafe void* dhxw(void* a0)
+    internal static unsafe global::Velmelia.Interop.Persona.Data.NativeLayouts.MslBufferHandle* dhxw(void* a0)
     { return default; }
 
     internal static unsafe void dhxy(void* a0)
