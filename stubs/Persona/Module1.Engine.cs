@@ -1780,7 +1780,7 @@ internal partial class Module1
     internal static unsafe void dvpw(void* a0)
     {}
 
-    internal static unsafe void* dwbo(void* a0)
+    internal static unsafe global::Story.IndexTopic* dwbo(void* a0)
     { return default; }
 
     internal static unsafe global::Kernel.Stemmer* dwbz(void* a0)
@@ -1789,7 +1789,7 @@ internal partial class Module1
     internal static unsafe global::IndexMarkPreview* dwcb(void* a0)
     { return default; }
 
-    internal static unsafe void* dwcc(void* a0)
+    internal static unsafe global::Story.IndexTopic* dwcc(void* a0)
     { return default; }
 
     internal static unsafe void dwfy(void* a0, void* a1)
@@ -2086,7 +2086,7 @@ internal partial class Module1
     internal static unsafe void ecou(void* a0)
     {}
 
-    internal static unsafe void* ecoz(void* a0)
+    internal static unsafe global::DocumentInspector* ecoz(void* a0)
     { return default; }
 
     internal static unsafe void ecpa(void* a0)
@@ -2188,10 +2188,10 @@ internal partial class Module1
     internal static unsafe void eefu(void* a0)
     {}
 
-    internal static unsafe void* eeni(void* a0)
+    internal static unsafe global::Kernel.PropertyLeaf* eeni(void* a0)
     { return default; }
 
-    internal static unsafe void* eenj(void* a0)
+    internal static unsafe global::Raster.RasterBrush* eenj(void* a0)
     { return default; }
 
     internal static unsafe void eero(void* a0)
