@@ -14,7 +14,6 @@ using Velmelia.Interop.Persona.Operations;
 using Velmelia.Interop.Persona.Shapes;
 using Velmelia.Interop.Persona.Adjustments;
 using Velmelia.Interop.Persona.Transforms;
-using Velmelia.Interop.Persona.Geometry;
 using Velmelia.Interop.Persona.DocumentHotspots;
 using Velmelia.Interop.Persona.DateTimes;
 using Velmelia.Interop.Persona.UI;

@@ -1,8 +1,6 @@
 using System.Windows;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
-using Velmelia.Interop.Persona.Nodes;
-using Velmelia.Interop.Persona.Nodes.Adjustments.SmartAdjustments;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Tools;
 

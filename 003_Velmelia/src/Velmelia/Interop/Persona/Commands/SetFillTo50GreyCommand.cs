@@ -1,7 +1,5 @@
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
-using Velmelia.Interop.Persona.Nodes;
-using Velmelia.Interop.Persona.Nodes.Adjustments.SmartAdjustments;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Tools;
 

@@ -1,5 +1,3 @@
-using PixelStudio.Resources.Strings;
-
 namespace Velmelia.Interop.Persona.Commands
 {
 	/// <summary>

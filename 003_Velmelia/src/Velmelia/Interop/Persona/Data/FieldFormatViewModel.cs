@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Geometry;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.UserInterface;
 

@@ -1,6 +1,5 @@
 using System.Windows;
 
-using Velmelia.Interop.Persona.Geometry;
 using Velmelia.Interop.Persona.Settings;
 
 namespace Velmelia.Interop.Persona.UserInterface
