@@ -17,6 +17,14 @@ namespace Velmelia.Interop.Persona
             set { m_toolType = value; }
         }
 
+        /// <summary>
+        /// The engine answers the tool working in this document, which is the tool now in use.
+        /// </summary>
+        public Tool Tool
+        {
+            get { return Tool.Current; }
+        }
+
         public bool ToolTypeChanging
         {
             get { return false; }
