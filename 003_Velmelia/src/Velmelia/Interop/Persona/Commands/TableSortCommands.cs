@@ -1,5 +1,6 @@
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
+using Velmelia.Interop.Persona.Tools;
 
 namespace Velmelia.Interop.Persona.Commands
 {
