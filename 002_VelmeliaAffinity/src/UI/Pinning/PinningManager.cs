@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Threading;
-using Velmelia.Affinity.UI.Controls.ContextBar;
 using Velmelia.Windows;
 using Velmelia.Windows.UI;
 using Velmelia.Windows.UI.Studio.Controls;
