@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
+using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
 
@@ -259,6 +262,189 @@ namespace Velmelia.Affinity.Workspaces
             {
                 item.SetGestureText(map);
             }
+        }
+
+        #endregion
+
+        #region What the workspace offers
+
+        // A plain workspace (one made for an id that no workspace class knows) offers nothing of
+        // its own; the workspaces override what they offer.
+
+        /// <summary>
+        /// The command that switches to the workspace; none for a plain workspace.
+        /// </summary>
+        public virtual Type CommandType
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The tool chosen when the workspace opens.
+        /// </summary>
+        public virtual ToolType DefaultTool
+        {
+            get { return ToolType.None; }
+        }
+
+        /// <summary>
+        /// False when the workspace is not offered (its product is not licensed, for example).
+        /// </summary>
+        public virtual bool IsAvailable
+        {
+            get { return true; }
+        }
+
+        public virtual bool IsRasterView
+        {
+            get { return false; }
+        }
+
+        public virtual bool IsExportVisible
+        {
+            get { return false; }
+        }
+
+        public virtual bool HasMacroRestrictions
+        {
+            get { return false; }
+        }
+
+        public virtual bool RequiresSecondaryCache
+        {
+            get { return false; }
+        }
+
+        public virtual bool SupportsLayersAndMarquees
+        {
+            get { return false; }
+        }
+
+        public virtual bool SupportsPixelLayer
+        {
+            get { return false; }
+        }
+
+        public virtual bool AreSamplersVisible
+        {
+            get { return false; }
+        }
+
+        public virtual bool DrawColourContextAsLine
+        {
+            get { return false; }
+        }
+
+        public virtual bool AllowsRasterSelectionInLayersPage
+        {
+            get { return false; }
+        }
+
+        public virtual bool PrefersLinkageEditor
+        {
+            get { return false; }
+        }
+
+        public virtual bool CreateVectorBrushes
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// A new workspace of the same kind, with its defaults.
+        /// </summary>
+        public virtual IWorkspace Clone()
+        {
+            return new Workspace();
+        }
+
+        /// <summary>
+        /// The commands whose shortcuts work anywhere in the main window, not only in a document
+        /// view: those of the default global shortcuts.
+        /// </summary>
+        public virtual ReadOnlyCollection<Type> GetGlobalCommands()
+        {
+            return GetDefaultShortcuts().GlobalCommands.Select(shortcut => shortcut.CommandType).Distinct().ToList().AsReadOnly();
+        }
+
+        /// <summary>
+        /// The global shortcuts that belong to this workspace alone, added after the shared ones;
+        /// none for a plain workspace.
+        /// </summary>
+        protected virtual IEnumerable<WorkspaceCommandShortcut> GetDefaultWorkspaceShortcuts()
+        {
+            return new List<WorkspaceCommandShortcut>();
+        }
+
+        /// <summary>
+        /// The tool pane the workspace starts with.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolPaneItemId> GetDefaultTools()
+        {
+            return new List<WorkspaceToolPaneItemId>().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Every tool the user may put in the tool pane.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolPaneItemId> GetAvailableTools()
+        {
+            return GetDefaultTools();
+        }
+
+        /// <summary>
+        /// The kinds of tool the workspace offers: those of its available tools, flyouts
+        /// included.
+        /// </summary>
+        public virtual IEnumerable<ToolType> GetToolTypes()
+        {
+            HashSet<ToolType> toolTypes = new HashSet<ToolType>();
+            foreach (WorkspaceToolPaneControl control in WorkspaceToolPaneControlFactory.Create(GetAvailableTools(), this))
+            {
+                WorkspaceToolPaneFlyout flyout = control as WorkspaceToolPaneFlyout;
+                if (flyout != null)
+                {
+                    foreach (WorkspaceToolPaneButton button in flyout.Buttons)
+                    {
+                        toolTypes.Add(button.ToolType);
+                    }
+                }
+                else if (control != null && !(control is WorkspaceToolPaneSeparator))
+                {
+                    toolTypes.Add(control.ToolType);
+                }
+            }
+            return toolTypes;
+        }
+
+        /// <summary>
+        /// Brings a tool pane saved under an older tool schema up to date; returns true when it
+        /// changed the tools. A plain workspace changes nothing.
+        /// </summary>
+        public virtual bool OnToolsSchemaChanged(List<WorkspaceToolPaneControl> ids, int fileVersion)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Adds the workspace's studio panel toggles to the Window menu.
+        /// </summary>
+        protected virtual void AddStudioPanels(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        /// <summary>
+        /// Adds the workspace's manager dialogs to the Window menu.
+        /// </summary>
+        protected virtual void AddWindowMenuManagers(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        /// <summary>
+        /// Adds the workspace's own entries to the Text menu.
+        /// </summary>
+        public virtual void AddTextMenuItems(List<WorkspaceMenuItem> items)
+        {
         }
 
         #endregion
