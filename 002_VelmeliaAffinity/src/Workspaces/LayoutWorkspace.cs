@@ -122,7 +122,7 @@ public class LayoutWorkspace : Workspace
 		get { return false; }
 	}
 
-	public override uint AffinityId
+	public override string AffinityId
 	{
 		// This id ties the workspace to the Publisher persona.
 		get { return Velmelia.Interop.Persona.Workspaces.WorkspaceIds.PublisherPersona; }

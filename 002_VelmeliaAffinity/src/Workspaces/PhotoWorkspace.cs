@@ -20,7 +20,7 @@ namespace Velmelia.Affinity.Workspaces
     /// </summary>
     public class PhotoWorkspace : Workspace
     {
-        public override uint AffinityId => WorkspaceIds.PhotoPersona;
+        public override string AffinityId => WorkspaceIds.PhotoPersona;
 
         /// <summary>
         /// The workspace is offered only when CheckAvailable accepts the Raster product ID.

@@ -24,7 +24,7 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// Server-side workspace ID
         /// </summary>
-        public override uint AffinityId => WorkspaceIds.PixelPersona;
+        public override string AffinityId => WorkspaceIds.PixelPersona;
 
         /// <summary>
         /// The command type required to switch to this workspace

@@ -34,12 +34,15 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
-        /// The number the workspace is saved under; 0 for a workspace that has none.
+        /// The identifier (a GUID) the workspace is saved and shared under. A new workspace gets
+        /// a new one; the workspaces of the program give their fixed ids.
         /// </summary>
-        public virtual uint AffinityId
+        public virtual string AffinityId
         {
-            get { return 0; }
+            get { return m_affinityId; }
+            set { m_affinityId = value; }
         }
+        private string m_affinityId = Guid.NewGuid().ToString();
 
         /// <summary>
         /// True for the workspaces whose layout and shortcuts are kept from one run to the next.

@@ -637,7 +637,7 @@ namespace Velmelia.Affinity.Workspaces
 
 		private string GetOutputDirectory()
 		{
-			return GetOutputDirectory(m_workspace.AffinityId.ToString());
+			return GetOutputDirectory(m_workspace.AffinityId);
 		}
 
 		private string GetOutputDirectory(string workspaceName)
