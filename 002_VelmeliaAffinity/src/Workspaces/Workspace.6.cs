@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows.Media;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
@@ -17,13 +18,61 @@ namespace Velmelia.Affinity.Workspaces
 
         #region Identity
 
+        private string m_name;
+        private string m_description;
+        private string m_iconName;
+        private ImageSource m_icon;
+        private bool m_useMonoIcon;
+        private bool m_drawColourContextAsLine;
+
         /// <summary>
-        /// The name the workspace is known by in code and files.
+        /// The name the workspace is known by; a studio the user made has the name the user gave
+        /// it.
         /// </summary>
         public virtual string Name
         {
-            get { return GetType().Name; }
+            get { return m_name ?? GetType().Name; }
+            set { m_name = value; }
         }
+
+        /// <summary>
+        /// The description shown with the name.
+        /// </summary>
+        public virtual string Description
+        {
+            get { return m_description; }
+            set { m_description = value; }
+        }
+
+        /// <summary>
+        /// The name of the workspace's icon among the program's icons; null when the icon is an
+        /// image of the user's (Icon).
+        /// </summary>
+        public virtual string IconName
+        {
+            get { return m_iconName; }
+            set { m_iconName = value; }
+        }
+
+        public virtual ImageSource Icon
+        {
+            get { return m_icon; }
+            set { m_icon = value; }
+        }
+
+        /// <summary>
+        /// True when the icon is shown without the workspace's colour.
+        /// </summary>
+        public virtual bool UseMonoIcon
+        {
+            get { return m_useMonoIcon; }
+            set { m_useMonoIcon = value; }
+        }
+
+        /// <summary>
+        /// True when the workspace is switched on, so that it is offered among the studios.
+        /// </summary>
+        public bool IsOn { get; set; }
 
         /// <summary>
         /// The name shown to the user; the workspaces give theirs from the string table.
@@ -335,7 +384,8 @@ namespace Velmelia.Affinity.Workspaces
 
         public virtual bool DrawColourContextAsLine
         {
-            get { return false; }
+            get { return m_drawColourContextAsLine; }
+            set { m_drawColourContextAsLine = value; }
         }
 
         public virtual bool AllowsRasterSelectionInLayersPage
@@ -448,6 +498,29 @@ namespace Velmelia.Affinity.Workspaces
         /// </summary>
         public virtual void AddTextMenuItems(List<WorkspaceMenuItem> items)
         {
+        }
+
+        #endregion
+
+        #region Menu
+
+        private IList<WorkspaceMenuItem> m_menu;
+
+        /// <summary>
+        /// The workspace's menu bar: the default menus, with each command's shortcut beside it.
+        /// Built when first asked for and again after the shortcuts change.
+        /// </summary>
+        public IList<WorkspaceMenuItem> Menu
+        {
+            get
+            {
+                if (m_menu == null || m_commandShortcutMap == null)
+                {
+                    m_menu = GetDefaultMenu();
+                    SetGestureText(m_menu);
+                }
+                return m_menu;
+            }
         }
 
         #endregion
