@@ -471,6 +471,30 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
+        /// The top toolbar the workspace starts with; empty for a plain workspace.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolbarItem> GetDefaultToolbar()
+        {
+            return new List<WorkspaceToolbarItem>().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Every entry the user may put in the top toolbar.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolbarItem> GetAvailableToolbar()
+        {
+            return GetDefaultToolbar();
+        }
+
+        /// <summary>
+        /// The kind of brush the workspace's brush tools start with; none for a plain workspace.
+        /// </summary>
+        public virtual PreferredBrushType PreferredBrush
+        {
+            get { return default(PreferredBrushType); }
+        }
+
+        /// <summary>
         /// Brings a tool pane saved under an older tool schema up to date; returns true when it
         /// changed the tools. A plain workspace changes nothing.
         /// </summary>
