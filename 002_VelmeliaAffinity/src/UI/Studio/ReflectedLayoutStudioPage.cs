@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+using Velmelia.Interop.Persona.Data;
+
+namespace Velmelia.Affinity.UI.Studio
+{
+    /// <summary>
+    /// A studio page whose controls show the reflected items of its data source. Each page makes
+    /// its data source, keeps it as ViewModel and binds to it as its DataContext.
+    /// </summary>
+    public class ReflectedLayoutStudioPage : UserControl
+    {
+        /// <summary>
+        /// The page's data source.
+        /// </summary>
+        public DataSourceWithReflection ViewModel { get; set; }
+    }
+}
