@@ -445,6 +445,32 @@ namespace Velmelia.Affinity.Workspaces
             return GetDefaultTools();
         }
 
+        private WorkspaceToolPane m_toolPane;
+
+        /// <summary>
+        /// The workspace's tool pane, its tools in their order; made with the default tools when
+        /// first asked for.
+        /// </summary>
+        public WorkspaceToolPane ToolPane
+        {
+            get
+            {
+                if (m_toolPane == null)
+                {
+                    m_toolPane = new WorkspaceToolPane(this);
+                }
+                return m_toolPane;
+            }
+        }
+
+        /// <summary>
+        /// Puts the default tools back in the tool pane.
+        /// </summary>
+        public void ResetTools()
+        {
+            ToolPane.Reset();
+        }
+
         /// <summary>
         /// The kinds of tool the workspace offers: those of its available tools, flyouts
         /// included.

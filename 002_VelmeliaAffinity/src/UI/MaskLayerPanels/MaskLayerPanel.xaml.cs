@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Velmelia.Affinity.UI.Controls;
+using Velmelia.Affinity.UI.Dialogs;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Velmelia.Interop.Persona.Data;
+using Velmelia.Affinity.UI.Dialogs;
 using System.Windows.Media.Animation;
 
 namespace Velmelia.Affinity.UI.ToolPanels

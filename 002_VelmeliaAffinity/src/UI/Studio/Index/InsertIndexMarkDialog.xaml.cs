@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using Velmelia.Affinity.UI.Dialogs;
 
 namespace Velmelia.Affinity.UI.Studio.Index
 {
