@@ -552,6 +552,49 @@ namespace Velmelia.Affinity.Workspaces
 
         #endregion
 
+        #region Studio
+
+        private readonly WorkspacePageFactory m_pageFactory = new WorkspacePageFactory();
+
+        /// <summary>
+        /// Makes the workspace's studio pages.
+        /// </summary>
+        public WorkspacePageFactory PageFactory
+        {
+            get { return m_pageFactory; }
+        }
+
+        // The pages of the default layout, shelf by shelf and book by book, for the default
+        // window profile. A plain workspace has none, so its default layout is the document area
+        // alone.
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultLeftStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultRightStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultTopStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultBottomStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioBook> GetDefaultFloatingStudioPages()
+        {
+            return new List<IStudioBook>();
+        }
+
+        #endregion
+
         #region Menu
 
         private IList<WorkspaceMenuItem> m_menu;
