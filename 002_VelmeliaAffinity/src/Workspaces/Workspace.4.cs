@@ -51,7 +51,7 @@ namespace Velmelia.Affinity.Workspaces
 			return horizontalStudioShelves;
 		}
 
-		public WindowProfile GetDefaultWindowProfile()
+		public virtual WindowProfile GetDefaultWindowProfile()
 		{
 			//Create all default left shelves
 			var leftStudioShelves = new List<StudioShelf>();
