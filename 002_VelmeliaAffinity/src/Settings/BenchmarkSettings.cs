@@ -5,7 +5,7 @@ using System.Xml;
 
 namespace Velmelia.Affinity.Settings
 {
-    public class BenchmarkSettings : Settings
+    public class BenchmarkSettings : Velmelia.Interop.Persona.Settings.Settings
     {
         public override string Name { get { return "Benchmark"; } }
 

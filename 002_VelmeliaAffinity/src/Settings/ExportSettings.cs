@@ -5,7 +5,7 @@ using System.Xml;
 
 namespace Velmelia.Affinity.Settings
 {
-	public class ExportSettings : Settings
+	public class ExportSettings : Velmelia.Interop.Persona.Settings.Settings
 	{
 		public override string Name { get { return "Export"; } }
 

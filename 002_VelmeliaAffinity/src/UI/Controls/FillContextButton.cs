@@ -307,10 +307,10 @@ namespace Velmelia.Affinity.UI.Controls
 				contextRect.Y += height;
 			}
 
-			Geometry contextCircleGeometry = null;
-			Geometry contextCircleColourHoleGeometry = null;
-			Geometry contextCircleInnerOutlineExcludeColourGeo = null;
-			Geometry contextCircleColourHoleInnerOutlineExcludeColourGeo = null;
+			System.Windows.Media.Geometry contextCircleGeometry = null;
+			System.Windows.Media.Geometry contextCircleColourHoleGeometry = null;
+			System.Windows.Media.Geometry contextCircleInnerOutlineExcludeColourGeo = null;
+			System.Windows.Media.Geometry contextCircleColourHoleInnerOutlineExcludeColourGeo = null;
 
 			// For radius 12 the circles are 12 for the outer edge, 6 for the colour hole, 11 for
 			// the inner outline and 5 for the hole outline.
@@ -346,13 +346,13 @@ namespace Velmelia.Affinity.UI.Controls
 			drawingContext.DrawGeometry(new SolidColorBrush(Colors.Transparent), null, contextCircleColourHoleGeometry);
 
 			// Generate a clip region so that the actual colour is not drawn in the middle of (one of) the contextual tool refs.
-			Geometry outerCircleToActuallyClipWith = contextCircleGeometry;
+			System.Windows.Media.Geometry outerCircleToActuallyClipWith = contextCircleGeometry;
 			// With ColourContextAsLine the hole is cut out of both the clip and the outline
 			// shapes, so the fill shows only as a ring.
 			if (ColourContextAsLine)
 				outerCircleToActuallyClipWith = new CombinedGeometry(GeometryCombineMode.Exclude, contextCircleGeometry, contextCircleColourHoleGeometry);
 
-			Geometry innerOutlineGeoToActuallyClipWith = contextCircleInnerOutlineExcludeColourGeo;
+			System.Windows.Media.Geometry innerOutlineGeoToActuallyClipWith = contextCircleInnerOutlineExcludeColourGeo;
 			if (ColourContextAsLine)
 				innerOutlineGeoToActuallyClipWith = new CombinedGeometry(GeometryCombineMode.Exclude, contextCircleInnerOutlineExcludeColourGeo, contextCircleColourHoleInnerOutlineExcludeColourGeo);
 

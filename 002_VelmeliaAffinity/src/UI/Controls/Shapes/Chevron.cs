@@ -48,7 +48,7 @@ namespace Velmelia.Affinity.UI.Controls.Shapes
 			}
 		}
 
-		protected override Geometry DefiningGeometry
+		protected override System.Windows.Media.Geometry DefiningGeometry
 		{
 			get
 			{
@@ -76,7 +76,7 @@ namespace Velmelia.Affinity.UI.Controls.Shapes
 			return size;
 		}
 
-		private Geometry GetGeometry()
+		private System.Windows.Media.Geometry GetGeometry()
 		{
 			double offset = ArrowOffset;
 			double size = ArrowSize;
