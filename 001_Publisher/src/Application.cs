@@ -6,19 +6,14 @@ using Velmelia.Affinity;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Branches;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Filters;
-using Velmelia.Interop.Persona.Preferences;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
-using Velmelia.Interop.Persona.Support;
-using Velmelia.Interop.Persona.Toolbars;
 using Velmelia.Interop.Persona.Workspaces;
 
 namespace Publisher
 {
-    internal class Application : Velmelia.Affinity.Application
+    internal partial class Application : Velmelia.Affinity.Application
     {
         /// <summary>
         /// WPF needs the UI thread to be a single-threaded apartment.
@@ -29,16 +24,6 @@ namespace Publisher
             new Application().RunSingleInstance();
         }
 
-        private Application()
-        {
-            // This override is read while the object is being built. It is a constant here, so it
-            // does not depend on services from InitialiseServices, unlike AllowDwgExport.
-            if (AllowDwgImport)
-            {
-                RegisterDwgImportLoadProc();
-            }
-        }
-        
         /// <summary>
         /// <para>
         /// The current application, for convenience, you should generally IGNORE
@@ -326,11 +311,9 @@ namespace Publisher
             }
         }
         
-        public override bool AllowDwgImport => true;
-
         /// <summary>
         /// Export is checked again on every read and depends on a studio link to Photo, while
-        /// import is fixed to true.
+        /// import depends on the DWG licence (Application.2.cs).
         /// </summary>
         public override bool AllowDwgExport => GetService<InteropService>().StudioLinkAvailable(ProductID.AffinityPhoto);
 

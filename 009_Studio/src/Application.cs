@@ -84,7 +84,7 @@ namespace Studio
 		/// Evaluated on every read, so the answer follows whichever workspace is current; with no
 		/// workspace it is false.
 		/// </summary>
-		public override bool AllowsArtboards => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.AllowsArtboards ?? false;
+		public override bool AllowsArtboards => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.AllowsArtboards(false) ?? false;
 		public override bool AllowsMultipleSpreads => true;
 		public override bool AllowsMultiPageSpreads => true;
 		public override bool AllowsLinkedImages => true;
@@ -97,20 +97,20 @@ namespace Studio
 		public override bool PreferEMFPaste => true;
 		public override bool ImportsImagesAsRaster => false;
 		public override bool LoadRAWAsLinear => true;
-		public override bool ExposeHistorySnapshots => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.ExposeHistorySnapshots ?? false;
-		public override bool PreferPixelSelections => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.PrefersPixelSelections ?? false;
+		public override bool ExposeHistorySnapshots => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.ExposeHistorySnapshots(false) ?? false;
+		public override bool PreferPixelSelections => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.PrefersPixelSelections(false) ?? false;
 		public override bool PreferLayerCheckerboardBackground => false;
 		public override bool PreferToAvoidEmptySelections => true;
 		public override bool PreferNoLineStyles => false;
 		public override bool SupportsPreflight => true;
 		public override bool SupportsPSDSmartObjects => false;
 		public override bool PreferChildAdjustments => true;
-		public override bool ShouldGenerateHistograms => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.ShouldGenerateHistograms ?? false;
+		public override bool ShouldGenerateHistograms => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.ShouldGenerateHistograms(false) ?? false;
 		/// <summary>
 		/// When no workspace is active, clipping to the canvas stays enforced, unlike the other
 		/// workspace-dependent capabilities, which fall back to off.
 		/// </summary>
-		public override bool EnforceClipToCanvas => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.EnforceClipToCanvas ?? true;
+		public override bool EnforceClipToCanvas => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.EnforceClipToCanvas(true) ?? true;
 		public override bool PrefersNewEmptyGroups => true;
 		public override bool SupportsPhotoshopPlugins => true;
 		/// <summary>
@@ -124,9 +124,9 @@ namespace Studio
 		public override bool SupportsAdjustmentPresets => false;
 		public override bool SupportsUserLensProfiles => true;
         public override bool SupportsPreviewMode => true;
-        public override bool AllowViewRotation => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.AllowViewRotation ?? false;
-		public override bool SupportsLiveFilters => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.SupportsLiveFilters ?? false;
-		public override bool SupportsLiveMasks => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.SupportsLiveMasks ?? false;
+        public override bool AllowViewRotation => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.AllowViewRotation(false) ?? false;
+		public override bool SupportsLiveFilters => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.SupportsLiveFilters(false) ?? false;
+		public override bool SupportsLiveMasks => GetService<IWorkspaceOwnerService>().CurrentWorkspace?.SupportsLiveMasks(false) ?? false;
 		#endregion
 
 		/// <summary>

@@ -38,5 +38,8 @@ namespace Velmelia.Interop.Persona.Workspaces
         [return: MarshalAs(UnmanagedType.U1)] bool AllowTextFramePanel([MarshalAs(UnmanagedType.U1)] bool defaultValue);
         [return: MarshalAs(UnmanagedType.U1)] bool AllowTableText([MarshalAs(UnmanagedType.U1)] bool defaultValue);
         [return: MarshalAs(UnmanagedType.U1)] bool AllowViewRotation([MarshalAs(UnmanagedType.U1)] bool defaultValue);
+        [return: MarshalAs(UnmanagedType.U1)] bool EnforceClipToCanvas([MarshalAs(UnmanagedType.U1)] bool defaultValue);
+        [return: MarshalAs(UnmanagedType.U1)] bool SupportsLiveFilters([MarshalAs(UnmanagedType.U1)] bool defaultValue);
+        [return: MarshalAs(UnmanagedType.U1)] bool SupportsLiveMasks([MarshalAs(UnmanagedType.U1)] bool defaultValue);
     }
 }

@@ -1,0 +1,243 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Media;
+using Velmelia.Affinity.Workspaces;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Workspaces;
+
+namespace Velmelia.Affinity.UI
+{
+    /// <summary>
+    /// The main window of the program. It puts up the current workspace: its menu and toolbar at
+    /// the top, its tools at the left, its studio at the right and the current document view in
+    /// the middle. The window service makes it; the workspace owner service puts each workspace
+    /// up in it.
+    /// </summary>
+    public class AffinityWindow : Window, Velmelia.Interop.Persona.Services.IDocumentViewHostOwner
+    {
+        private readonly Menu m_menu = new Menu();
+        private readonly ToolBar m_toolbar = new ToolBar();
+        private readonly ToolHost m_toolHost = new ToolHost();
+        private readonly ContentControl m_studioHost = new ContentControl();
+        private readonly ContentControl m_documentHost = new ContentControl();
+        private IWorkspace m_workspace;
+        private bool m_isCustomisingToolbar;
+
+        public AffinityWindow()
+        {
+            Title = Application.Current.Name;
+            Icon = Application.Current.Icon;
+
+            DockPanel root = new DockPanel { LastChildFill = true };
+            DockPanel.SetDock(m_menu, Dock.Top);
+            DockPanel.SetDock(m_toolbar, Dock.Top);
+            DockPanel.SetDock(m_toolHost, Dock.Left);
+            DockPanel.SetDock(m_studioHost, Dock.Right);
+            root.Children.Add(m_menu);
+            root.Children.Add(m_toolbar);
+            root.Children.Add(m_toolHost);
+            root.Children.Add(m_studioHost);
+            root.Children.Add(m_documentHost);
+            Content = root;
+
+            // The studio shows and hides with the studio commands.
+            m_studioHost.SetBinding(VisibilityProperty, new Binding("StudioVisible")
+            {
+                Source = Application.Current.InterfaceBindings,
+                Converter = new BooleanToVisibilityConverter()
+            });
+
+            IDocumentViewService documentViewService = Application.Current.GetService<IDocumentViewService>();
+            documentViewService.CurrentViewChanged += (sender, e) => ShowCurrentView();
+            Closed += (sender, e) => DisposeHost();
+        }
+
+        /// <summary>
+        /// The tools of the window.
+        /// </summary>
+        public ToolHost Toolhost => m_toolHost;
+
+        /// <summary>
+        /// While the toolbar is customised, all of its buttons show and none runs its command.
+        /// </summary>
+        public bool IsCustomisingToolbar
+        {
+            get { return m_isCustomisingToolbar; }
+            set
+            {
+                m_isCustomisingToolbar = value;
+                Application.Current.GetService<IWorkspaceOwnerService>().IsCustomisingToolbar = value;
+                UpdateToolbar();
+            }
+        }
+
+        /// <summary>
+        /// Puts up the workspace: its menu, toolbar, tools and studio.
+        /// </summary>
+        public void ShowWorkspace(IWorkspace workspace)
+        {
+            m_workspace = workspace;
+            m_menu.Items.Clear();
+            m_toolHost.Tools = null;
+            m_studioHost.Content = null;
+            if (workspace is Workspace ws)
+            {
+                AddMenuItems(m_menu.Items, ws.GetDefaultMenu());
+                m_toolHost.Tools = MakeTools(ws);
+                m_studioHost.Content = ws.WindowProfile;
+            }
+            UpdateToolbar();
+            ShowCurrentView();
+        }
+
+        /// <summary>
+        /// The current studio goes back to its workspace's own layout.
+        /// </summary>
+        public void ResetCurrentStudio()
+        {
+            IWorkspaceOwnerService owner = Application.Current.GetService<IWorkspaceOwnerService>();
+            owner.ResetWorkspace(owner.CurrentWorkspace);
+        }
+
+        /// <summary>
+        /// Shows the toolbar of the current workspace as the workspace owner service says: shown
+        /// or not, with the buttons' text or without.
+        /// </summary>
+        public void UpdateToolbar()
+        {
+            IWorkspaceOwnerService owner = Application.Current.GetService<IWorkspaceOwnerService>();
+            m_toolbar.Items.Clear();
+            m_toolbar.Visibility = owner.IsToolbarVisible || owner.IsCustomisingToolbar ? Visibility.Visible : Visibility.Collapsed;
+            if (m_workspace is Workspace ws)
+            {
+                AddToolbarItems(ws.GetDefaultToolbar(), owner.ShowText, !owner.IsCustomisingToolbar);
+            }
+        }
+
+        /// <summary>
+        /// The document views are let go with the window.
+        /// </summary>
+        public void DisposeHost()
+        {
+            m_documentHost.Content = null;
+        }
+
+        private void ShowCurrentView()
+        {
+            IDocumentView view = Application.Current.GetService<IDocumentViewService>().CurrentView;
+            m_documentHost.Content = view?.RenderControl;
+            Application.Current.GetService<IWindowService>().UpdatePageTitle(view);
+        }
+
+        /// <summary>
+        /// One menu item for each workspace item, with its sub-items; a dynamic item is expanded
+        /// into the items it stands for each time its menu opens.
+        /// </summary>
+        private static void AddMenuItems(ItemCollection target, IEnumerable<WorkspaceMenuItem> items)
+        {
+            WorkspaceMenuItem previous = null;
+            foreach (WorkspaceMenuItem item in items)
+            {
+                if (item is WorkspaceDynamicMenuItems dynamicItems)
+                {
+                    AddMenuItems(target, dynamicItems.Expand(previous));
+                }
+                else if (item.IsSeparator)
+                {
+                    target.Add(new Separator());
+                }
+                else
+                {
+                    target.Add(MakeMenuItem(item));
+                }
+                previous = item;
+            }
+        }
+
+        private static MenuItem MakeMenuItem(WorkspaceMenuItem item)
+        {
+            MenuItem menuItem = new MenuItem
+            {
+                Header = item.Text,
+                InputGestureText = item.GestureText,
+                Tag = item
+            };
+            if (item.Items != null && item.Items.Count > 0)
+            {
+                // A placeholder gives the item its arrow; the real items are made as it opens, so
+                // that dynamic items follow the program's state.
+                menuItem.Items.Add(new MenuItem());
+                menuItem.SubmenuOpened += (sender, e) =>
+                {
+                    if (e.OriginalSource == menuItem)
+                    {
+                        menuItem.Items.Clear();
+                        AddMenuItems(menuItem.Items, item.Items);
+                    }
+                };
+            }
+            else
+            {
+                menuItem.Command = item.Command;
+                menuItem.CommandParameter = item.CommandParameter;
+            }
+            return menuItem;
+        }
+
+        private void AddToolbarItems(IEnumerable<WorkspaceToolbarItem> items, bool showText, bool runCommands)
+        {
+            foreach (WorkspaceToolbarItem item in items)
+            {
+                if (item.HasChildren)
+                {
+                    AddToolbarItems(item.Children, showText, runCommands);
+                    m_toolbar.Items.Add(new Separator());
+                    continue;
+                }
+                StackPanel content = new StackPanel();
+                if (item.Image != null)
+                {
+                    content.Children.Add(new Image { Source = item.Image, Stretch = Stretch.None });
+                }
+                if (showText || item.Image == null)
+                {
+                    content.Children.Add(new TextBlock { Text = item.Text, HorizontalAlignment = HorizontalAlignment.Center });
+                }
+                m_toolbar.Items.Add(new Button
+                {
+                    Content = content,
+                    ToolTip = item.ToolTip,
+                    Command = runCommands ? item.Command : null
+                });
+            }
+        }
+
+        /// <summary>
+        /// A button for each tool of the workspace, with the tool's icon.
+        /// </summary>
+        private static UIElement MakeTools(Workspace workspace)
+        {
+            IImageService imageService = Application.Current.GetService<IImageService>();
+            StackPanel panel = new StackPanel();
+            foreach (WorkspaceToolPaneControl control in WorkspaceToolPaneControlFactory.Create(workspace.GetDefaultTools(), workspace))
+            {
+                if (control is WorkspaceToolPaneSeparator)
+                {
+                    panel.Children.Add(new Separator());
+                    continue;
+                }
+                ImageSource icon = string.IsNullOrEmpty(control.Image) ? null : imageService.GetIcon(control.Image);
+                panel.Children.Add(new Button
+                {
+                    Content = icon != null ? (object)new Image { Source = icon, Stretch = Stretch.None } : control.Text,
+                    ToolTip = control.Text,
+                    Command = control.Command
+                });
+            }
+            return panel;
+        }
+    }
+}
