@@ -35,8 +35,8 @@ namespace Velmelia.Affinity.Services
         public IDocumentViewHostOwner CurrentViewHost => m_mainWindow;
 
         /// <summary>
-        /// Puts the scheme of the user interface settings in force and follows later changes of
-        /// scheme.
+        /// Puts the scheme of the user interface settings in force, and again each time the
+        /// settings name another, and passes scheme changes on as ActiveSchemeChanged.
         /// </summary>
         public void OnSettingsLoaded(ISettingsService settingsService)
         {
@@ -45,12 +45,28 @@ namespace Velmelia.Affinity.Services
             {
                 m_schemeService = Application.Current.GetService<ISchemeService>();
                 m_schemeService.SchemeChanged += OnSchemeChanged;
+                uiSettings.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == nameof(UserInterfaceSettings.ActiveScheme))
+                    {
+                        ApplyScheme(uiSettings.ActiveScheme);
+                    }
+                };
             }
-            IColourScheme scheme = m_schemeService.Get(uiSettings.ActiveScheme);
-            if (scheme != null && !ReferenceEquals(scheme, m_schemeService.ActiveScheme))
+            ApplyScheme(uiSettings.ActiveScheme);
+        }
+
+        /// <summary>
+        /// Makes the named scheme active and puts its colours in the application's resources; a
+        /// name that no scheme has leaves the active one.
+        /// </summary>
+        private void ApplyScheme(string schemeName)
+        {
+            if (!string.IsNullOrEmpty(schemeName) && m_schemeService.GetDictionary().TryGetValue(schemeName, out IColourScheme scheme))
             {
                 m_schemeService.ActiveScheme = scheme;
             }
+            m_schemeService.Refresh();
         }
 
         private void OnSchemeChanged(object sender, EventArgs e)

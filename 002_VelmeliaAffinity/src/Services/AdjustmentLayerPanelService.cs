@@ -1,0 +1,135 @@
+using System;
+using System.Linq;
+using System.Windows;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using IServiceProvider = Velmelia.Interop.Persona.Services.IServiceProvider;
+
+namespace Velmelia.Affinity.Services
+{
+    /// <summary>
+    /// Shows the panel of an adjustment layer over its document view: one panel at a time, holding
+    /// the adjustment's control (the control of Velmelia.Affinity.UI.AdjustmentLayerPanels named
+    /// like the adjustment) over the adjustment's data source.
+    /// </summary>
+    public class AdjustmentLayerPanelService : IAdjustmentLayerPanelService
+    {
+        private const string ControlNamespace = "Velmelia.Affinity.UI.AdjustmentLayerPanels.";
+        private const string DataSourceSuffix = "AdjustmentLayerPanelDataSource";
+        private const string ControlSuffix = "AdjustmentLayerControl";
+
+        private IServiceProvider m_serviceProvider;
+        private Window m_panel;
+        private IDocumentView m_panelView;
+
+        public void Initialise(IServiceProvider serviceProvider)
+        {
+            m_serviceProvider = serviceProvider;
+        }
+
+        /// <summary>
+        /// Shows a new data source for the adjustment of that type.
+        /// </summary>
+        public void ShowPanel(IDocumentView view, AdjustmentLayerType type)
+        {
+            Type dataSourceType = FindType(typeof(AdjustmentLayerPanelDataSource).Assembly, typeof(AdjustmentLayerPanelDataSource).Namespace + "." + type + DataSourceSuffix);
+            if (dataSourceType == null)
+            {
+                throw new ArgumentException("No panel for the adjustment " + type, nameof(type));
+            }
+            ShowPanel(view, (AdjustmentLayerPanelDataSource)Activator.CreateInstance(dataSourceType));
+        }
+
+        /// <summary>
+        /// Shows the data source's panel over the view, in place of any panel shown before.
+        /// </summary>
+        public void ShowPanel(IDocumentView view, AdjustmentLayerPanelDataSource dataSource)
+        {
+            if (dataSource == null)
+            {
+                throw new ArgumentNullException(nameof(dataSource));
+            }
+            HidePanel();
+
+            string name = dataSource.GetType().Name;
+            if (name.EndsWith(DataSourceSuffix, StringComparison.Ordinal))
+            {
+                name = name.Substring(0, name.Length - DataSourceSuffix.Length);
+            }
+            Type controlType = FindType(typeof(AdjustmentLayerPanelService).Assembly, ControlNamespace + name + ControlSuffix);
+            if (controlType == null)
+            {
+                throw new ArgumentException("No control for " + dataSource.GetType().Name, nameof(dataSource));
+            }
+
+            Window panel = new Window
+            {
+                Content = Activator.CreateInstance(controlType),
+                DataContext = dataSource,
+                Title = name,
+                WindowStyle = WindowStyle.ToolWindow,
+                ResizeMode = ResizeMode.NoResize,
+                SizeToContent = SizeToContent.WidthAndHeight,
+                ShowInTaskbar = false
+            };
+            // Owned by the view's window, so that it stays above the document.
+            if (view != null && view.RenderControl != null)
+            {
+                panel.Owner = Window.GetWindow(view.RenderControl);
+            }
+            panel.Closed += (sender, e) =>
+            {
+                if (m_panel == panel)
+                {
+                    m_panel = null;
+                    m_panelView = null;
+                }
+            };
+            m_panel = panel;
+            m_panelView = view;
+            panel.Show();
+        }
+
+        /// <summary>
+        /// Hides the panel, whichever view it belongs to.
+        /// </summary>
+        public void HidePanel()
+        {
+            Window panel = m_panel;
+            m_panel = null;
+            m_panelView = null;
+            panel?.Close();
+        }
+
+        /// <summary>
+        /// Hides the panel when it belongs to the view.
+        /// </summary>
+        public void HidePanel(IDocumentView view)
+        {
+            if (m_panel != null && ReferenceEquals(m_panelView, view))
+            {
+                HidePanel();
+            }
+        }
+
+        /// <summary>
+        /// The tool of the view takes the place of the panel, so it is hidden whichever view it
+        /// belongs to.
+        /// </summary>
+        public void HideCurrentPanel(IDocumentView view)
+        {
+            HidePanel();
+        }
+
+        /// <summary>
+        /// The class of that full name, the case of its letters aside (the adjustments' names are
+        /// spelt HSL and Hsl).
+        /// </summary>
+        private static Type FindType(System.Reflection.Assembly assembly, string fullName)
+        {
+            return assembly.GetType(fullName, false, true)
+                ?? assembly.GetTypes().FirstOrDefault(t => string.Equals(t.FullName, fullName, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+}

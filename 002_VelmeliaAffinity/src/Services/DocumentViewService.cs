@@ -1,0 +1,115 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Settings;
+
+namespace Velmelia.Affinity.Services
+{
+    /// <summary>
+    /// Keeps the open document views and which of them is current, and has the engine open
+    /// documents and books; the views that the engine makes for them are added to Views. An opened
+    /// file goes to the recent files unless it is a sample.
+    /// </summary>
+    public class DocumentViewService : IDocumentViewService
+    {
+        private readonly ObservableCollection<IDocumentView> m_views = new ObservableCollection<IDocumentView>();
+        private IDocumentView m_currentView;
+
+        public event DocumentViewEventHandler CurrentViewChanged;
+
+        public DocumentViewService()
+        {
+            // A view that closes stops being current.
+            m_views.CollectionChanged += (sender, e) =>
+            {
+                if (m_currentView != null && !m_views.Contains(m_currentView))
+                {
+                    CurrentView = m_views.LastOrDefault();
+                }
+            };
+        }
+
+        public ObservableCollection<IDocumentView> Views => m_views;
+
+        public IDocumentView CurrentView
+        {
+            get { return m_currentView; }
+            set
+            {
+                if (!ReferenceEquals(m_currentView, value))
+                {
+                    m_currentView = value;
+                    CurrentViewChanged?.Invoke(this, new DocumentViewEventArgs(value));
+                }
+            }
+        }
+
+        public Document CurrentDocument => m_currentView?.Document;
+
+        public ReadOnlyCollection<IDocumentView> GetViewsForDocument(Document document)
+        {
+            return m_views.Where(view => document != null && ReferenceEquals(view.Document, document)).ToList().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Has the engine make another view of the view's document; the new view comes to Views
+        /// when the engine reports it, so none is returned here.
+        /// </summary>
+        public IDocumentView CreateNewView(IDocumentView view)
+        {
+            if (view == null)
+            {
+                throw new ArgumentNullException(nameof(view));
+            }
+            DocumentLoader.CreateView(view);
+            return null;
+        }
+
+        public void LoadDocument(string path, [MarshalAs(UnmanagedType.U1)] bool addToRecent, [MarshalAs(UnmanagedType.U1)] bool isSample, [MarshalAs(UnmanagedType.U1)] bool openAsUntitled)
+        {
+            if (!File.Exists(path))
+            {
+                throw new FileNotFoundException("No document at " + path, path);
+            }
+            DocumentLoader.LoadDocument(path, isSample, openAsUntitled);
+            Remember(path, addToRecent && !isSample);
+        }
+
+        public void LoadBook(string path)
+        {
+            if (!File.Exists(path))
+            {
+                throw new FileNotFoundException("No book at " + path, path);
+            }
+            DocumentLoader.LoadBook(path);
+            Remember(path, true);
+        }
+
+        /// <summary>
+        /// The folder of the file is where the next open starts; the file joins the recent files.
+        /// </summary>
+        private static void Remember(string path, bool addToRecent)
+        {
+            Application.Current.GetSettings<IWindowSettings>().LastOpenDocumentPath = Path.GetDirectoryName(path);
+            if (addToRecent)
+            {
+                Application.Current.GetSettings<IMruSettings>().AddPath(path, false);
+            }
+        }
+
+        /// <summary>
+        /// Closes every view; each view that closes leaves Views.
+        /// </summary>
+        public void CloseAllDocuments()
+        {
+            foreach (IDocumentView view in m_views.ToList())
+            {
+                m_views.Remove(view);
+            }
+        }
+    }
+}

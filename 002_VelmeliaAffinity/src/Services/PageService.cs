@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Windows.UI.Studio;
+
+namespace Velmelia.Affinity.Services
+{
+    /// <summary>
+    /// Finds, shows and hides the pages of the studio. A page is known by its identifier (the
+    /// constant of PageIds named like the page's class, a control of Velmelia.Affinity.UI.Studio)
+    /// and stands in the window profile of the current studio as a StudioPage of that identifier.
+    /// </summary>
+    public class PageService : IPageService
+    {
+        private const string PageNamespace = "Velmelia.Affinity.UI.Studio.";
+
+        private Dictionary<uint, string> m_namesById;
+
+        /// <summary>
+        /// The page names of the identifiers, from the constants of PageIds.
+        /// </summary>
+        private Dictionary<uint, string> NamesById
+        {
+            get
+            {
+                if (m_namesById == null)
+                {
+                    m_namesById = new Dictionary<uint, string>();
+                    foreach (FieldInfo field in typeof(PageIds).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    {
+                        if (field.IsLiteral && field.FieldType == typeof(uint) && field.Name != nameof(PageIds.Separator))
+                        {
+                            uint id = (uint)field.GetRawConstantValue();
+                            if (!m_namesById.ContainsKey(id))
+                            {
+                                m_namesById.Add(id, field.Name);
+                            }
+                        }
+                    }
+                }
+                return m_namesById;
+            }
+        }
+
+        /// <summary>
+        /// The identifier of the page of that name; null when PageIds has none.
+        /// </summary>
+        private uint? GetUID(string pageName)
+        {
+            foreach (KeyValuePair<uint, string> pair in NamesById)
+            {
+                if (pair.Value == pageName)
+                {
+                    return pair.Key;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The control class of the page; null for an identifier that names no page.
+        /// </summary>
+        public Type GetPageTypeFromUID(uint uid)
+        {
+            if (!NamesById.TryGetValue(uid, out string name))
+            {
+                return null;
+            }
+            return typeof(PageService).Assembly.GetType(PageNamespace + name);
+        }
+
+        /// <summary>
+        /// The page of the identifier in the current studio, or null when the studio has none.
+        /// A page that only floats for the moment (in a floating window of its own, not docked in
+        /// the studio) is passed over unless returnWhenTransient.
+        /// </summary>
+        public StudioPage FindStudioPage(uint uid, bool returnWhenTransient = true)
+        {
+            WindowProfile profile = PageManager.Instance.WindowProfile;
+            if (profile == null)
+            {
+                return null;
+            }
+            StudioPage page = profile.Find(x => x is StudioPage studioPage && studioPage.UId == uid) as StudioPage;
+            if (page != null && !returnWhenTransient && PageManager.Instance.FloatingWindowManager.ContainsFloatingHandle(System.Windows.Window.GetWindow(page)))
+            {
+                return null;
+            }
+            return page;
+        }
+
+        /// <summary>
+        /// Whether the current studio holds the page of that name.
+        /// </summary>
+        public bool IsPageValid(string pageName)
+        {
+            uint? uid = GetUID(pageName);
+            return uid.HasValue && FindStudioPage(uid.Value) != null;
+        }
+
+        public void ShowStudioPage<T>()
+        {
+            ShowStudioPage(typeof(T).Name);
+        }
+
+        public void ShowStudioPage(string pageName)
+        {
+            uint? uid = GetUID(pageName);
+            if (uid.HasValue)
+            {
+                ShowStudioPage(uid.Value);
+            }
+        }
+
+        /// <summary>
+        /// Brings the page to the front of the studio, showing it if it was hidden.
+        /// </summary>
+        public void ShowStudioPage(uint pageID)
+        {
+            FindStudioPage(pageID)?.ShowInFront();
+        }
+
+        public void HideStudioPage(uint pageID)
+        {
+            FindStudioPage(pageID)?.Hide();
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool IsStudioPageSelected(uint pageID)
+        {
+            StudioPage page = FindStudioPage(pageID);
+            return page != null && page.IsSelected;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool IsStudioPageVisible(uint pageID)
+        {
+            StudioPage page = FindStudioPage(pageID);
+            return page != null && page.IsVisible;
+        }
+    }
+}
