@@ -181,6 +181,15 @@ namespace Velmelia.Affinity.Workspaces
             return bDefault;
         }
 
+        /// <summary>
+        /// Whether drawing is kept to the canvas; the application's answer unless the workspace
+        /// has its own.
+        /// </summary>
+        public virtual bool EnforceClipToCanvas(bool bDefault)
+        {
+            return bDefault;
+        }
+
         public virtual bool SupportsDeformGroups(bool bDefault)
         {
             return bDefault;
