@@ -32,7 +32,7 @@ namespace Velmelia.Affinity.Services
         /// <summary>
         /// The main window holds the document views.
         /// </summary>
-        public IDocumentViewHostOwner CurrentViewHost => m_mainWindow;
+        public Velmelia.Interop.Persona.Services.IDocumentViewHostOwner CurrentViewHost => m_mainWindow;
 
         /// <summary>
         /// Puts the scheme of the user interface settings in force, and again each time the
