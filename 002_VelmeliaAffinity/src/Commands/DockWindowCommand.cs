@@ -7,8 +7,6 @@ using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Windows.UI.Studio;
 using Velmelia.Windows.UI.Studio.Controls;
-using Velmelia.Windows.UI.Studio.Controls.Flyout;
-using Velmelia.Windows.UI.Studio.Docking;
 using System.Windows;
 using Application = Velmelia.Interop.Persona.Application;
 

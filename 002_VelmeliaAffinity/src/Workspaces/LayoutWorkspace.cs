@@ -3,7 +3,6 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
-using Velmelia.Windows.UI.Studio.Utilities;
 using System;
 using System.Collections.Generic;
 using System.IO;

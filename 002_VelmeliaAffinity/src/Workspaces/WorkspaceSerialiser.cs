@@ -9,7 +9,6 @@ using Velmelia.Interop.Persona;
 using Velmelia.Windows;
 using Velmelia.Windows.UI.Studio;
 using Velmelia.Windows.UI.Studio.Controls;
-using DocumentMode = Velmelia.Windows.UI.Studio.DocumentMode;
 
 namespace Velmelia.Affinity.Workspaces
 {

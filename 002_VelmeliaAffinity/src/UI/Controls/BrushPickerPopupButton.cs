@@ -10,7 +10,7 @@ using Velmelia.Interop.Persona.Units;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.UI.Controls;
 
 namespace Velmelia.Affinity.UI.Controls

@@ -7,7 +7,7 @@ namespace Velmelia.Affinity.UI.Controls
     /// <summary>
     /// An item for CheckedComboBox
     /// </summary>
-    public class CheckedComboBoxItem : ContentControl, Windows.UI.IKeyboardFocusClient
+    public class CheckedComboBoxItem : ContentControl, Velmelia.Affinity.UI.IKeyboardFocusClient
     {
         public static readonly DependencyProperty IsHighlightedProperty =
             DependencyProperty.Register("IsHighlighted", typeof(bool),

@@ -13,8 +13,7 @@ using System.ComponentModel;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Colours;
-using Velmelia.Windows.Data;
-using Velmelia.Windows.Utility;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 
 namespace Velmelia.Affinity.UI.Controls
 {

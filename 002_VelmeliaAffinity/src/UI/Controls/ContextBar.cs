@@ -9,7 +9,7 @@ using Velmelia.Interop.Persona.UserInterface;
 
 namespace Velmelia.Affinity.UI.Controls
 {
-	public class ContextBar : ItemsControl, Velmelia.Windows.UI.IKeyboardFocusClient
+	public class ContextBar : ItemsControl, Velmelia.Affinity.UI.IKeyboardFocusClient
 	{
 		#region Constructors
 

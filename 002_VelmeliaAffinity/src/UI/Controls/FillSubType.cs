@@ -2,7 +2,7 @@ using System.Windows.Input;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 
 namespace Velmelia.Affinity.UI.Controls
 {

@@ -1,5 +1,5 @@
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;

@@ -1,5 +1,4 @@
 using Velmelia.Windows;
-using Velmelia.Windows.Data;
 using System;
 using System.Collections.Generic;
 using System.Windows;

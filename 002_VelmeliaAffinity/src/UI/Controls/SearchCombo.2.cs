@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Threading;
-using Velmelia.Windows.WPF;
 
 namespace Velmelia.Affinity.UI.Controls
 {

@@ -8,10 +8,8 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Velmelia.Interop.Persona.Help;
 using Velmelia.Windows;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.UI;
-using Velmelia.Windows.UI.Properties;
-using Velmelia.Windows.WPFControls;
 
 namespace Velmelia.Affinity.UI.Controls
 {

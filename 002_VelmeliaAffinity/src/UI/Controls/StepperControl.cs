@@ -1,4 +1,3 @@
-using Velmelia.Windows.Data;
 using Velmelia.Windows.UI;
 using System;
 using System.Windows;

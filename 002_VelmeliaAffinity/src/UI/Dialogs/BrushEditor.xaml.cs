@@ -1,7 +1,7 @@
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.DragDrop;
 using System;
 using System.ComponentModel;

@@ -2,7 +2,7 @@ namespace Velmelia.Affinity.UI.Dialogs
 {
     using Velmelia.Interop.Persona.Data;
     using Velmelia.Interop.Persona.Services;
-    using Velmelia.Windows.Data;
+    using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows;

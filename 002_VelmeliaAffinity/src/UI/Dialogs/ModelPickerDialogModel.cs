@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using System.Windows.Media.Imaging;
 using Velmelia.Windows;
 using Application = Velmelia.Interop.Persona.Application;

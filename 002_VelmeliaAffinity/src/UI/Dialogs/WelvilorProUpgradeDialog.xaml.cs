@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Services.CloudServicesHelpers;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {

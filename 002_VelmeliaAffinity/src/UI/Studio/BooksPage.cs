@@ -20,7 +20,6 @@ using Velmelia.Windows.UI.Studio;
 
 namespace Velmelia.Affinity.UI.Studio
 {
-    using Velmelia.Windows.Data;
     using Velmelia.Windows.DragDrop.Utilities;
     using Velmelia.Windows.UI;
 

@@ -1,7 +1,6 @@
 using Velmelia.Affinity.UI.Dialogs;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Windows.Data;
 using Velmelia.Windows.UI;
 using System.ComponentModel;
 using System.Windows;
@@ -39,29 +38,29 @@ namespace Velmelia.Affinity.UI.Studio
         /// <summary>
         /// Each read of these command properties builds a new DelegateCommand around the handler.
         /// </summary>
-        public Velmelia.Windows.Data.DelegateCommand AskCommand
+        public Velmelia.Interop.Persona.Commands.DelegateCommand AskCommand
         {
-            get { return new Velmelia.Windows.Data.DelegateCommand(OnAsk); }
+            get { return new Velmelia.Interop.Persona.Commands.DelegateCommand(OnAsk); }
         }
 
-        public Velmelia.Windows.Data.DelegateCommand HomeCommand
+        public Velmelia.Interop.Persona.Commands.DelegateCommand HomeCommand
         {
-            get { return new Velmelia.Windows.Data.DelegateCommand(OnHome); }
+            get { return new Velmelia.Interop.Persona.Commands.DelegateCommand(OnHome); }
         }
 
-        public Velmelia.Windows.Data.DelegateCommand FeatureRequestCommand
+        public Velmelia.Interop.Persona.Commands.DelegateCommand FeatureRequestCommand
         {
-            get { return new Velmelia.Windows.Data.DelegateCommand(OnFeatureRequest); }
+            get { return new Velmelia.Interop.Persona.Commands.DelegateCommand(OnFeatureRequest); }
         }
 
-        public Velmelia.Windows.Data.DelegateCommand BugReportCommand
+        public Velmelia.Interop.Persona.Commands.DelegateCommand BugReportCommand
         {
-            get { return new Velmelia.Windows.Data.DelegateCommand(OnBugReport); }
+            get { return new Velmelia.Interop.Persona.Commands.DelegateCommand(OnBugReport); }
         }
 
-        public Velmelia.Windows.Data.DelegateCommand RestartChatCommand
+        public Velmelia.Interop.Persona.Commands.DelegateCommand RestartChatCommand
         {
-            get { return new Velmelia.Windows.Data.DelegateCommand(OnRestartChat); }
+            get { return new Velmelia.Interop.Persona.Commands.DelegateCommand(OnRestartChat); }
         }
 
 

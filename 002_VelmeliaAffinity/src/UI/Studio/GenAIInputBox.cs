@@ -1,4 +1,3 @@
-using Velmelia.Windows.Data;
 using Velmelia.Windows.UI.Controls;
 using System.Windows;
 using System.Windows.Input;

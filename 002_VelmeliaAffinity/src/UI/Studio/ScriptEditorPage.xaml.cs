@@ -11,7 +11,7 @@ using System.Windows.Media;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Windows;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.DragDrop;
 using Velmelia.Windows.UI;
 using Velmelia.Windows.UI.Studio;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Velmelia.Affinity.UI.Studio
 {
-    public partial class PlaceToolSourcesPage : System.Windows.Controls.Border, Velmelia.Windows.UI.IKeyboardFocusClient
+    public partial class PlaceToolSourcesPage : System.Windows.Controls.Border, Velmelia.Affinity.UI.IKeyboardFocusClient
     {
         public PlaceToolSourcesPage()
         {

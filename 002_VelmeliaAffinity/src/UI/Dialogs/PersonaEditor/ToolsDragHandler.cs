@@ -2,7 +2,7 @@ using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.DragDrop;
 using Velmelia.Windows.DragDrop.Utilities;
 using Velmelia.Windows.UI;

@@ -1,6 +1,6 @@
 using Microsoft.Win32;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.UI.Controls;
 using System;
 using System.Linq;

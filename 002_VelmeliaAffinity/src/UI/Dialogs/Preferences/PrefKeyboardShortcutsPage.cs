@@ -3,7 +3,6 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Windows.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;

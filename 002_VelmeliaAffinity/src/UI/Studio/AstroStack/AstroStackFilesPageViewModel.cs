@@ -3,7 +3,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Units;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

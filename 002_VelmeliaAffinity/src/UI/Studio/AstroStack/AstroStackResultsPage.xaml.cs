@@ -3,10 +3,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using System.Windows;
 using System.Windows.Controls;
-using Velmelia.Windows.Controls;
 using Velmelia.Affinity.UI.Controls;
-using Velmelia.Windows.UI.Data;
-using Velmelia.Windows.Data;
 
 namespace Velmelia.Affinity.UI.Studio.AstroStack
 {

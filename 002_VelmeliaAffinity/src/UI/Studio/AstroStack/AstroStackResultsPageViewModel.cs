@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Windows.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Affinity.Resources;
 
 namespace Velmelia.Affinity.UI.Studio.AstroStack

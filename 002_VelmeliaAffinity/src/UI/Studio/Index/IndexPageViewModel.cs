@@ -13,6 +13,7 @@ namespace Velmelia.Affinity.UI.Studio.Index
     using Velmelia.Interop.Persona.Data;
     using Velmelia.Interop.Persona.Services;
     using Velmelia.Windows.Data;
+    using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
     using IServiceProvider = Velmelia.Interop.Persona.Services.IServiceProvider;
 
     class IndexPageViewModel : IndexPageDataSource
