@@ -1,5 +1,6 @@
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows;
+using Velmelia.Windows.Data;
 using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using System.Collections;
 using System.Windows;

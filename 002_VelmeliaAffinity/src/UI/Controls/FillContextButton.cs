@@ -8,6 +8,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Windows.Data;
 using Velmelia.Windows.UI;
 using Velmelia.Affinity.Resources.Schemes;
 

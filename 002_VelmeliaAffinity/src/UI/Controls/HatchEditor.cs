@@ -14,6 +14,7 @@ namespace Velmelia.Affinity.UI.Controls
     using Velmelia.Interop.Persona.Data;
     using Velmelia.Interop.Persona.Services;
     using Velmelia.Interop.Persona.Units;
+    using Velmelia.Windows.Data;
 
     /// <summary>
     /// Interaction logic for HatchEditor.xaml

@@ -1,4 +1,5 @@
 using Velmelia.Windows;
+using Velmelia.Windows.Data;
 using System;
 using System.Collections.Generic;
 using System.Windows;

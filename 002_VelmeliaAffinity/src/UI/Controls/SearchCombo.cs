@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Velmelia.Interop.Persona.Help;
 using Velmelia.Windows;
+using Velmelia.Windows.Data;
 using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using Velmelia.Windows.UI;
 

@@ -1,3 +1,4 @@
+using Velmelia.Windows.Data;
 using Velmelia.Windows.UI;
 using System;
 using System.Windows;

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Velmelia.Windows.Data;
 
 namespace Velmelia.Affinity.UI.Controls
 {

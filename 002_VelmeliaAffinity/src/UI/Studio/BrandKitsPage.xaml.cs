@@ -13,6 +13,7 @@ using Velmelia.Interop.Persona.Entity;
 using Velmelia.Interop.Persona.Resources.Schemes;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
+using Velmelia.Windows.Data;
 using Velmelia.Windows.DragDrop.Utilities;
 using Velmelia.Windows.UI;
 using Velmelia.Windows.UI.Studio;

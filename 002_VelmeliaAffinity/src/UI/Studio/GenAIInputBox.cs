@@ -1,3 +1,4 @@
+using Velmelia.Windows.Data;
 using Velmelia.Windows.UI.Controls;
 using System.Windows;
 using System.Windows.Input;

@@ -1,5 +1,6 @@
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Interop.Persona.Units;
+using Velmelia.Windows.Data;
 using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 using System;
 using System.ComponentModel;

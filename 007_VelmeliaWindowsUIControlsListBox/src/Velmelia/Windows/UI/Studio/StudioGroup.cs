@@ -1,5 +1,6 @@
 using System;
-using System.Collections.ObjectModel;
+using System.Collections;
+using System.Collections.Generic;
 
 namespace Velmelia.Windows.UI.Studio
 {
@@ -7,11 +8,16 @@ namespace Velmelia.Windows.UI.Studio
     /// A studio object that holds others in order: a book holds pages, a shelf holds books and
     /// shelves, a site holds dock roots. An object stands in one group at a time.
     /// </summary>
-    public abstract class StudioGroup : StudioObject
+    public abstract class StudioGroup : StudioObject, IEnumerable<StudioObject>
     {
-        private readonly ObservableCollection<StudioObject> m_children = new ObservableCollection<StudioObject>();
+        private readonly StudioObjectCollection m_children;
 
-        public ObservableCollection<StudioObject> Children
+        protected StudioGroup()
+        {
+            m_children = new StudioObjectCollection(this);
+        }
+
+        public StudioObjectCollection Children
         {
             get { return m_children; }
         }
@@ -36,15 +42,24 @@ namespace Velmelia.Windows.UI.Studio
             {
                 throw new ArgumentNullException(nameof(child));
             }
-            if (child.Parent != null)
+            if (child.Parent == this)
             {
-                child.Parent.Remove(child);
+                int oldIndex = m_children.IndexOf(child);
+                if (index < 0 || index >= m_children.Count)
+                {
+                    index = m_children.Count - 1;
+                }
+                else if (oldIndex < index)
+                {
+                    index--;
+                }
+                m_children.Move(oldIndex, index);
+                return;
             }
             if (index < 0 || index > m_children.Count)
             {
                 index = m_children.Count;
             }
-            child.Parent = this;
             m_children.Insert(index, child);
         }
 
@@ -54,7 +69,6 @@ namespace Velmelia.Windows.UI.Studio
             {
                 return false;
             }
-            child.Parent = null;
             if (child.IsSelected)
             {
                 child.IsSelected = false;
@@ -104,6 +118,16 @@ namespace Velmelia.Windows.UI.Studio
                 }
             }
             return null;
+        }
+
+        public IEnumerator<StudioObject> GetEnumerator()
+        {
+            return m_children.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

@@ -1,0 +1,79 @@
+using System.Windows;
+using System.Windows.Input;
+
+namespace Velmelia.Windows.UI.Controls
+{
+    /// <summary>
+    /// A text that is edited in place (a name in a list, renamed by a slow second click): it
+    /// reads as a label until IsEditing is set, then takes the keyboard with its text selected.
+    /// Return or leaving it keeps the edit, Escape puts the text back; either ends the editing.
+    /// </summary>
+    public class InlineTextEditor : TextBox
+    {
+        public static readonly DependencyProperty IsEditingProperty =
+            DependencyProperty.Register(nameof(IsEditing), typeof(bool), typeof(InlineTextEditor),
+                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsEditingChanged));
+
+        private string m_textBeforeEdit;
+
+        static InlineTextEditor()
+        {
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(InlineTextEditor), new FrameworkPropertyMetadata(typeof(InlineTextEditor)));
+        }
+
+        public InlineTextEditor()
+        {
+            IsReadOnly = true;
+            Focusable = false;
+        }
+
+        public bool IsEditing
+        {
+            get { return (bool)GetValue(IsEditingProperty); }
+            set { SetValue(IsEditingProperty, value); }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (IsEditing && e.Key == Key.Return)
+            {
+                IsEditing = false;
+                e.Handled = true;
+                return;
+            }
+            if (IsEditing && e.Key == Key.Escape)
+            {
+                Text = m_textBeforeEdit;
+                IsEditing = false;
+                e.Handled = true;
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
+        {
+            base.OnLostKeyboardFocus(e);
+            IsEditing = false;
+        }
+
+        private static void OnIsEditingChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            InlineTextEditor editor = (InlineTextEditor)d;
+            bool isEditing = (bool)e.NewValue;
+            editor.IsReadOnly = !isEditing;
+            editor.Focusable = isEditing;
+            if (isEditing)
+            {
+                editor.m_textBeforeEdit = editor.Text;
+                editor.Focus();
+                Keyboard.Focus(editor);
+                editor.SelectAll();
+            }
+            else
+            {
+                editor.GetBindingExpression(TextProperty)?.UpdateSource();
+            }
+        }
+    }
+}
