@@ -637,7 +637,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseWeakHandle(App.Native.Group2.Block8F* a) => Module1.FreeWeakHandleSlot((Block8D*) a);
 
-    internal static unsafe void DestroyLogConsoleExportRecords(Velmelia.Interop.Persona.Data.LogConsoleExportRecords* a) => Module1.DestroyMslBuffer((NativeLayouts.MslBufferHandle*) a);
+    internal static unsafe void DestroyLogConsoleExportRecords(Velmelia.Interop.Persona.Data.LogConsoleExportRecords* a) => Module1.DestroyMslBuffer((Persona.Data.NativeLayouts.MslBufferHandle*) a);
 
     /// <summary>
     /// Destroys the same buffer as DestroyLogConsoleExportRecords. It then frees the 24-byte record
@@ -645,7 +645,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteLogConsoleExportRecords(Velmelia.Interop.Persona.Data.LogConsoleExportRecords* a, uint A_0)
     {
-      Module1.DestroyMslBuffer((NativeLayouts.MslBufferHandle*) a);
+      Module1.DestroyMslBuffer((Persona.Data.NativeLayouts.MslBufferHandle*) a);
       if (((int) A_0 & 1) != 0)
         delete((void*) a, 24UL);
       return (void*) a;

@@ -28,7 +28,7 @@ namespace Velmelia.Interop.Persona.Data
             if (m_records != null)
             {
                 LogConsoleExportRecords* r = m_records;
-                LogConsoleNative.DestroyExportRecords((global::NativeLayouts.MslBufferHandle*)r);
+                LogConsoleNative.DestroyExportRecords((NativeLayouts.MslBufferHandle*)r);
                 LogConsoleNative.Delete((void*)r, 24ul);
             }
             m_records = null;

@@ -66,7 +66,7 @@ public class LogConsolePageDataSource : PageDataSource
                 int count = rows3.Count;
                 for (int index = removedFromTop; index < count; ++index)
                     rows2.Add(rows3[index]);
-                MslBufferHandle* reference = Module1.dhxw(this.m_history.op_MemberSelection());
+                NativeLayouts.MslBufferHandle* reference = Module1.dhxw(this.m_history.op_MemberSelection());
                 uint num1 = Module1.dhxn(reference);
                 // Appended rows are the last ones in the buffer: with 10 entries and 3 appended,
                 // indices 7 to 9 are read.
@@ -106,7 +106,7 @@ public class LogConsolePageDataSource : PageDataSource
                 }
                 if (appended > 0)
                 {
-                    MslBufferHandle* reference = Module1.dhxw(this.m_history.op_MemberSelection());
+                    NativeLayouts.MslBufferHandle* reference = Module1.dhxw(this.m_history.op_MemberSelection());
                     uint num1 = Module1.dhxn(reference);
                     int num2 = (int)num1 - (int)appended;
                     if (num2 < (int)num1)

@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace NativeLayouts
+namespace Velmelia.Interop.Persona.Data.NativeLayouts
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	public struct MslBufferHandle
+	internal struct MslBufferHandle
 	{
 	}
 }
