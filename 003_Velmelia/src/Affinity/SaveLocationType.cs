@@ -1,0 +1,6 @@
+namespace Affinity
+{
+	internal enum SaveLocationType
+	{
+	}
+}
