@@ -207,6 +207,7 @@ namespace Velmelia.Interop.Persona
     public class NodesEffectTransformedNotificationEventArgs : HandledEventArgs { }
     public class NodesSnappableChangedNotificationEventArgs : HandledEventArgs { }
     public class NodesVisibilityChangedNotificationEventArgs : HandledEventArgs { }
+    public class NotificationEventArgs : HandledEventArgs { }
     public class OpenAssetLoginNotificationEventArgs : HandledEventArgs { }
     public class OpenAssetLoginResponseNotificationEventArgs : HandledEventArgs { }
     public class OpenDocumentFailedNotificationEventArgs : HandledEventArgs { }
