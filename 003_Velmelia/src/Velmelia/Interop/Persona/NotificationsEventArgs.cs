@@ -230,6 +230,7 @@ namespace Velmelia.Interop.Persona
     public class RemoteInferenceEndedNotificationEventArgs : HandledEventArgs { }
     public class RemoteInferenceStartedNotificationEventArgs : HandledEventArgs { }
     public class RenameArtboardNotificationEventArgs : HandledEventArgs { }
+    public class RenameArtboardNotificationEventArgs2 : HandledEventArgs { }
     public class RendererCacheControlNotificationEventArgs : HandledEventArgs { }
     public class RequestFolderAccessNotificationEventArgs : HandledEventArgs { }
     public class RequestOpenDocumentNotificationEventArgs : HandledEventArgs { }
