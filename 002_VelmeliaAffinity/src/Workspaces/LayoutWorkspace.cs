@@ -3,7 +3,6 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
-using Velmelia.Windows.UI.Studio.Utilities;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -122,7 +121,7 @@ public class LayoutWorkspace : Workspace
 		get { return false; }
 	}
 
-	public override uint AffinityId
+	public override string AffinityId
 	{
 		// This id ties the workspace to the Publisher persona.
 		get { return Velmelia.Interop.Persona.Workspaces.WorkspaceIds.PublisherPersona; }

@@ -4,7 +4,6 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.Tools;
 
 namespace Velmelia.Interop.Persona.Commands
 {
