@@ -64,6 +64,11 @@ namespace Velmelia.Interop.Persona.Colours
             return MemberwiseClone();
         }
 
+        public virtual string ToString(RasterFormat format)
+        {
+            return string.Empty;
+        }
+
         public double Get(Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
         {
             return 0.0;

@@ -3,6 +3,7 @@
 // a caller sets is kept and read back.
 using System.Collections.Generic;
 using System.Windows;
+using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Interop.Persona
@@ -73,6 +74,11 @@ namespace Velmelia.Interop.Persona
         public string Path
         {
             get { return string.Empty; }
+        }
+
+        public RasterFormat Format
+        {
+            get { return default(RasterFormat); }
         }
 
         public FrameworkElement RenderControl
