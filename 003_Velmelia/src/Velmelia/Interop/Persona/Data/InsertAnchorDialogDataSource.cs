@@ -1,0 +1,13 @@
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The data source of the dialog that inserts an anchor.
+    /// </summary>
+    public class InsertAnchorDialogDataSource : DataSource
+    {
+        public InsertAnchorDialogDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+    }
+}

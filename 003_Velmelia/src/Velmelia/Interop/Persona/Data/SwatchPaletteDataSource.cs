@@ -1,0 +1,13 @@
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The data source of a palette of swatches.
+    /// </summary>
+    public class SwatchPaletteDataSource : DataSource
+    {
+        public SwatchPaletteDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+    }
+}
