@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona.Data.NativeLayouts
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	public struct UidList
+	public partial struct UidList
 	{
 	}
 }

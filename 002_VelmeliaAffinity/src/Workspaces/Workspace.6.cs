@@ -1,0 +1,656 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Media;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Workspaces;
+using Velmelia.Windows.UI.Studio;
+
+namespace Velmelia.Affinity.Workspaces
+{
+    public partial class Workspace : IWorkspace
+    {
+        private WorkspaceShortcuts m_shortcuts;
+        private Dictionary<Type, List<WorkspaceCommandShortcut>> m_commandShortcutMap;
+        private readonly List<WindowProfile> m_presetWindowProfiles = new List<WindowProfile>();
+
+        #region Identity
+
+        private string m_name;
+        private string m_description;
+        private string m_iconName;
+        private ImageSource m_icon;
+        private bool m_useMonoIcon;
+        private bool m_drawColourContextAsLine;
+
+        /// <summary>
+        /// The name the workspace is known by; a studio the user made has the name the user gave
+        /// it.
+        /// </summary>
+        public virtual string Name
+        {
+            get { return m_name ?? GetType().Name; }
+            set { m_name = value; }
+        }
+
+        /// <summary>
+        /// The description shown with the name.
+        /// </summary>
+        public virtual string Description
+        {
+            get { return m_description; }
+            set { m_description = value; }
+        }
+
+        /// <summary>
+        /// The name of the workspace's icon among the program's icons; null when the icon is an
+        /// image of the user's (Icon).
+        /// </summary>
+        public virtual string IconName
+        {
+            get { return m_iconName; }
+            set { m_iconName = value; }
+        }
+
+        public virtual ImageSource Icon
+        {
+            get { return m_icon; }
+            set { m_icon = value; }
+        }
+
+        /// <summary>
+        /// True when the icon is shown without the workspace's colour.
+        /// </summary>
+        public virtual bool UseMonoIcon
+        {
+            get { return m_useMonoIcon; }
+            set { m_useMonoIcon = value; }
+        }
+
+        /// <summary>
+        /// True when the workspace is switched on, so that it is offered among the studios.
+        /// </summary>
+        public bool IsOn { get; set; }
+
+        /// <summary>
+        /// The name shown to the user; the workspaces give theirs from the string table.
+        /// </summary>
+        public virtual string LocalName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>
+        /// The identifier (a GUID) the workspace is saved and shared under. A new workspace gets
+        /// a new one; the workspaces of the program give their fixed ids.
+        /// </summary>
+        public virtual string AffinityId
+        {
+            get { return m_affinityId; }
+            set { m_affinityId = value; }
+        }
+        private string m_affinityId = Guid.NewGuid().ToString();
+
+        /// <summary>
+        /// True for the workspaces whose layout and shortcuts are kept from one run to the next.
+        /// </summary>
+        public virtual bool IsPersistent
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// A workspace that is not kept may still save its layout under its own version number.
+        /// </summary>
+        public virtual int Version
+        {
+            get { return 0; }
+        }
+
+        #endregion
+
+        #region Queries
+
+        // Each query takes the answer the application gives when the workspace has none of its
+        // own; the workspaces override the ones they decide.
+
+        public virtual bool AllowsArtboards(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool CanCreatePathText(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool CanCreateTextColumns(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowsGridPlanes(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool ExposeHistorySnapshots(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool PrefersPixelSelections(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool ShouldGenerateHistograms(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowTextRuler(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowTextFramePanel(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowTableText(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowViewRotation(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool SupportsLiveMasks(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool SupportsLiveFilters(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        /// <summary>
+        /// Whether drawing is kept to the canvas; the application's answer unless the workspace
+        /// has its own.
+        /// </summary>
+        public virtual bool EnforceClipToCanvas(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool SupportsDeformGroups(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        #endregion
+
+        #region Saving
+
+        /// <summary>
+        /// The layouts the user saved besides the current one, in their order.
+        /// </summary>
+        public List<WindowProfile> PresetWindowProfiles
+        {
+            get { return m_presetWindowProfiles; }
+        }
+
+        /// <summary>
+        /// Saves the workspace's shortcuts and layouts to its folder.
+        /// </summary>
+        public bool Save()
+        {
+            return new WorkspaceSerialiser(this).Save();
+        }
+
+        public bool SaveShortcuts(string path, string fileName)
+        {
+            return new WorkspaceSerialiser(this).SaveShortcuts(path, fileName);
+        }
+
+        public bool LoadShortcuts(string path, string fileName)
+        {
+            return new WorkspaceSerialiser(this).LoadShortcuts(path, fileName);
+        }
+
+        /// <summary>
+        /// The version of the workspace's shortcut set. A saved set of an older version gets the
+        /// defaults that it lacks when it is read.
+        /// </summary>
+        public virtual int GetShortcutsSchema()
+        {
+            return 0;
+        }
+
+        public virtual int GetToolbarsSchema()
+        {
+            return 0;
+        }
+
+        public virtual int GetToolsSchema()
+        {
+            return 0;
+        }
+
+        #endregion
+
+        #region Shortcuts
+
+        /// <summary>
+        /// The workspace's shortcuts: the defaults until the user's set is read or set.
+        /// </summary>
+        public WorkspaceShortcuts Shortcuts
+        {
+            get
+            {
+                if (m_shortcuts == null)
+                {
+                    m_shortcuts = GetDefaultShortcuts();
+                }
+                return m_shortcuts;
+            }
+            set
+            {
+                m_shortcuts = value;
+                InvalidateShortcutBindings();
+            }
+        }
+
+        /// <summary>
+        /// Forgets what was worked out from the shortcuts, so that it is worked out again from
+        /// the current set.
+        /// </summary>
+        public void InvalidateShortcutBindings()
+        {
+            m_commandShortcutMap = null;
+        }
+
+        /// <summary>
+        /// The shortcuts of every command, document and global, by command type, in the order of
+        /// the set.
+        /// </summary>
+        protected Dictionary<Type, List<WorkspaceCommandShortcut>> CommandShortcutMap
+        {
+            get
+            {
+                if (m_commandShortcutMap == null)
+                {
+                    Dictionary<Type, List<WorkspaceCommandShortcut>> map = new Dictionary<Type, List<WorkspaceCommandShortcut>>();
+                    foreach (WorkspaceCommandShortcut shortcut in Shortcuts.Commands)
+                    {
+                        AddToMap(map, shortcut);
+                    }
+                    foreach (WorkspaceCommandShortcut shortcut in Shortcuts.GlobalCommands)
+                    {
+                        AddToMap(map, shortcut);
+                    }
+                    m_commandShortcutMap = map;
+                }
+                return m_commandShortcutMap;
+            }
+        }
+
+        private static void AddToMap(Dictionary<Type, List<WorkspaceCommandShortcut>> map, WorkspaceCommandShortcut shortcut)
+        {
+            List<WorkspaceCommandShortcut> shortcuts;
+            if (!map.TryGetValue(shortcut.CommandType, out shortcuts))
+            {
+                shortcuts = new List<WorkspaceCommandShortcut>();
+                map.Add(shortcut.CommandType, shortcuts);
+            }
+            shortcuts.Add(shortcut);
+        }
+
+        /// <summary>
+        /// Shows each entry's shortcut beside it, submenus included.
+        /// </summary>
+        public void SetGestureText(IEnumerable<WorkspaceMenuItem> items)
+        {
+            Dictionary<Type, List<WorkspaceCommandShortcut>> map = CommandShortcutMap;
+            foreach (WorkspaceMenuItem item in items)
+            {
+                item.SetGestureText(map);
+            }
+        }
+
+        #endregion
+
+        #region What the workspace offers
+
+        // A plain workspace (one made for an id that no workspace class knows) offers nothing of
+        // its own; the workspaces override what they offer.
+
+        /// <summary>
+        /// The command that switches to the workspace; none for a plain workspace.
+        /// </summary>
+        public virtual Type CommandType
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The tool chosen when the workspace opens.
+        /// </summary>
+        public virtual ToolType DefaultTool
+        {
+            get { return ToolType.None; }
+        }
+
+        /// <summary>
+        /// False when the workspace is not offered (its product is not licensed, for example).
+        /// </summary>
+        public virtual bool IsAvailable
+        {
+            get { return true; }
+        }
+
+        public virtual bool IsRasterView
+        {
+            get { return false; }
+        }
+
+        public virtual bool IsExportVisible
+        {
+            get { return false; }
+        }
+
+        public virtual bool HasMacroRestrictions
+        {
+            get { return false; }
+        }
+
+        public virtual bool RequiresSecondaryCache
+        {
+            get { return false; }
+        }
+
+        public virtual bool SupportsLayersAndMarquees
+        {
+            get { return false; }
+        }
+
+        public virtual bool SupportsPixelLayer
+        {
+            get { return false; }
+        }
+
+        public virtual bool AreSamplersVisible
+        {
+            get { return false; }
+        }
+
+        public virtual bool DrawColourContextAsLine
+        {
+            get { return m_drawColourContextAsLine; }
+            set { m_drawColourContextAsLine = value; }
+        }
+
+        public virtual bool AllowsRasterSelectionInLayersPage
+        {
+            get { return false; }
+        }
+
+        public virtual bool PrefersLinkageEditor
+        {
+            get { return false; }
+        }
+
+        public virtual bool CreateVectorBrushes
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// A new workspace of the same kind, with its defaults.
+        /// </summary>
+        public virtual IWorkspace Clone()
+        {
+            return new Workspace();
+        }
+
+        /// <summary>
+        /// The commands whose shortcuts work anywhere in the main window, not only in a document
+        /// view: those of the default global shortcuts.
+        /// </summary>
+        public virtual ReadOnlyCollection<Type> GetGlobalCommands()
+        {
+            return GetDefaultShortcuts().GlobalCommands.Select(shortcut => shortcut.CommandType).Distinct().ToList().AsReadOnly();
+        }
+
+        /// <summary>
+        /// The global shortcuts that belong to this workspace alone, added after the shared ones;
+        /// none for a plain workspace.
+        /// </summary>
+        protected virtual IEnumerable<WorkspaceCommandShortcut> GetDefaultWorkspaceShortcuts()
+        {
+            return new List<WorkspaceCommandShortcut>();
+        }
+
+        /// <summary>
+        /// The tool pane the workspace starts with.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolPaneItemId> GetDefaultTools()
+        {
+            return new List<WorkspaceToolPaneItemId>().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Every tool the user may put in the tool pane.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolPaneItemId> GetAvailableTools()
+        {
+            return GetDefaultTools();
+        }
+
+        private WorkspaceToolPane m_toolPane;
+
+        /// <summary>
+        /// The workspace's tool pane, its tools in their order; made with the default tools when
+        /// first asked for.
+        /// </summary>
+        public WorkspaceToolPane ToolPane
+        {
+            get
+            {
+                if (m_toolPane == null)
+                {
+                    m_toolPane = new WorkspaceToolPane(this);
+                }
+                return m_toolPane;
+            }
+        }
+
+        /// <summary>
+        /// Puts the default tools back in the tool pane.
+        /// </summary>
+        public void ResetTools()
+        {
+            ToolPane.Reset();
+        }
+
+        /// <summary>
+        /// The kinds of tool the workspace offers: those of its available tools, flyouts
+        /// included.
+        /// </summary>
+        public virtual IEnumerable<ToolType> GetToolTypes()
+        {
+            HashSet<ToolType> toolTypes = new HashSet<ToolType>();
+            foreach (WorkspaceToolPaneControl control in WorkspaceToolPaneControlFactory.Create(GetAvailableTools(), this))
+            {
+                WorkspaceToolPaneFlyout flyout = control as WorkspaceToolPaneFlyout;
+                if (flyout != null)
+                {
+                    foreach (WorkspaceToolPaneButton button in flyout.Buttons)
+                    {
+                        toolTypes.Add(button.ToolType);
+                    }
+                }
+                else if (control != null && !(control is WorkspaceToolPaneSeparator))
+                {
+                    toolTypes.Add(control.ToolType);
+                }
+            }
+            return toolTypes;
+        }
+
+        /// <summary>
+        /// The top toolbar the workspace starts with; empty for a plain workspace.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolbarItem> GetDefaultToolbar()
+        {
+            return new List<WorkspaceToolbarItem>().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Every entry the user may put in the top toolbar.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolbarItem> GetAvailableToolbar()
+        {
+            return GetDefaultToolbar();
+        }
+
+        /// <summary>
+        /// The kind of brush the workspace's brush tools start with; none for a plain workspace.
+        /// </summary>
+        public virtual PreferredBrushType PreferredBrush
+        {
+            get { return default(PreferredBrushType); }
+        }
+
+        /// <summary>
+        /// Brings a tool pane saved under an older tool schema up to date; returns true when it
+        /// changed the tools. A plain workspace changes nothing.
+        /// </summary>
+        public virtual bool OnToolsSchemaChanged(List<WorkspaceToolPaneControl> ids, int fileVersion)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Adds the workspace's studio panel toggles to the Window menu.
+        /// </summary>
+        protected virtual void AddStudioPanels(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        /// <summary>
+        /// Adds the workspace's manager dialogs to the Window menu.
+        /// </summary>
+        protected virtual void AddWindowMenuManagers(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        /// <summary>
+        /// Adds the workspace's own entries to the Text menu.
+        /// </summary>
+        public virtual void AddTextMenuItems(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        #endregion
+
+        #region Studio
+
+        private readonly WorkspacePageFactory m_pageFactory = new WorkspacePageFactory();
+
+        /// <summary>
+        /// Makes the workspace's studio pages.
+        /// </summary>
+        public WorkspacePageFactory PageFactory
+        {
+            get { return m_pageFactory; }
+        }
+
+        // The pages of the default layout, shelf by shelf and book by book, for the default
+        // window profile. A plain workspace has none, so its default layout is the document area
+        // alone.
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultLeftStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultRightStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultTopStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultBottomStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioBook> GetDefaultFloatingStudioPages()
+        {
+            return new List<IStudioBook>();
+        }
+
+        #endregion
+
+        #region Menu
+
+        private IList<WorkspaceMenuItem> m_menu;
+
+        /// <summary>
+        /// The workspace's menu bar: the default menus, with each command's shortcut beside it.
+        /// Built when first asked for and again after the shortcuts change.
+        /// </summary>
+        public IList<WorkspaceMenuItem> Menu
+        {
+            get
+            {
+                if (m_menu == null || m_commandShortcutMap == null)
+                {
+                    m_menu = GetDefaultMenu();
+                    SetGestureText(m_menu);
+                }
+                return m_menu;
+            }
+        }
+
+        #endregion
+
+        #region Opening and closing
+
+        /// <summary>
+        /// Called before the workspace becomes the current one; setting Cancel keeps the current
+        /// one.
+        /// </summary>
+        public virtual void OnOpening(CancelEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called once the workspace is the current one.
+        /// </summary>
+        public virtual void OnOpened(CancelEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called before another workspace replaces this one; setting Cancel keeps this one.
+        /// </summary>
+        public virtual void OnClosing(CancelEventArgs e)
+        {
+        }
+
+        #endregion
+    }
+}
