@@ -1,0 +1,43 @@
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The data source of the resource manager, which lists the resources the documents use; it
+    /// shows one category of them at a time.
+    /// </summary>
+    public class ResourceManagerDataSource : DataSource
+    {
+        /// <summary>
+        /// The resources the manager lists.
+        /// </summary>
+        public enum Category
+        {
+            AllResources,
+            PremiumContent,
+        }
+
+        private Category m_category;
+
+        public ResourceManagerDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider, Category category)
+            : base(serviceProvider)
+        {
+            m_category = category;
+        }
+
+        /// <summary>
+        /// The category shown.
+        /// </summary>
+        public virtual Category CurrentCategory => m_category;
+
+        /// <summary>
+        /// Shows another category of resources.
+        /// </summary>
+        public void SetCategory(Category category)
+        {
+            if (m_category != category)
+            {
+                m_category = category;
+                OnPropertyChanged("CurrentCategory");
+            }
+        }
+    }
+}
