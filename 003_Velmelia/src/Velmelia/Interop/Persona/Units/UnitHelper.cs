@@ -50,5 +50,24 @@ namespace Velmelia.Interop.Persona.Units
 
             return Convert(parsed, outputUnitType, converter);
         }
+
+        /// <summary>
+        /// The number of decimal places a value in <paramref name="unitType"/> is shown with:
+        /// centimetres, inches and points 3, percent 4, any other unit 0.
+        /// </summary>
+        public static int GetUnitTypePrecision(UnitType unitType)
+        {
+            switch (unitType)
+            {
+                case UnitType.Centimeter:
+                case UnitType.Inch:
+                case UnitType.Point:
+                    return 3;
+                case UnitType.Percentage:
+                    return 4;
+                default:
+                    return 0;
+            }
+        }
     }
 }
