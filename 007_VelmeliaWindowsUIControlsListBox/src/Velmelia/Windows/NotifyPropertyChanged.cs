@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
@@ -14,6 +15,33 @@ namespace Velmelia.Windows
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Puts the value in the field and announces the property (the caller's name when none
+        /// is given) when it differs from what the field held. True when it changed.
+        /// </summary>
+        protected bool AssignAndNotify<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            return AssignAndNotify(ref field, value, new[] { propertyName });
+        }
+
+        /// <summary>
+        /// Puts the value in the field and announces each of the properties when it differs from
+        /// what the field held. True when it changed.
+        /// </summary>
+        protected bool AssignAndNotify<T>(ref T field, T value, string[] propertyNames)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+            field = value;
+            foreach (string propertyName in propertyNames)
+            {
+                OnPropertyChanged(propertyName);
+            }
+            return true;
         }
     }
 }

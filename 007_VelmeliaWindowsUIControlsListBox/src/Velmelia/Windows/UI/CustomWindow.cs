@@ -17,8 +17,36 @@ namespace Velmelia.Windows.UI
         private Window m_owner;
         private Point m_ownerPosition;
 
+        private ResizableMode m_resizableMode = ResizableMode.Manual;
+
         /// <summary>Whether the window moves by as much as its owner moves.</summary>
         public bool MoveWithParent { get; set; }
+
+        /// <summary>
+        /// How the user may size the window: None fixes its size, LeftRight lets the width be
+        /// sized while the height follows the content, Manual lets both be sized.
+        /// </summary>
+        public ResizableMode ResizableMode
+        {
+            get { return m_resizableMode; }
+            set
+            {
+                m_resizableMode = value;
+                switch (value)
+                {
+                    case ResizableMode.None:
+                        ResizeMode = ResizeMode.NoResize;
+                        break;
+                    case ResizableMode.LeftRight:
+                        ResizeMode = ResizeMode.CanResize;
+                        SizeToContent = SizeToContent.Height;
+                        break;
+                    default:
+                        ResizeMode = ResizeMode.CanResize;
+                        break;
+                }
+            }
+        }
 
         protected override void OnSourceInitialized(EventArgs e)
         {

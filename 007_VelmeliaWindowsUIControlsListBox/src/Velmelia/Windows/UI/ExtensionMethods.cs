@@ -82,6 +82,26 @@ namespace Velmelia.Windows.UI
                 SWP_NOSIZE | SWP_NOZORDER | SWP_NOACTIVATE | flags);
         }
 
+        /// <summary>
+        /// Whether the element stands above the other in the logical tree (is one of its logical
+        /// parents). An element is not its own ancestor.
+        /// </summary>
+        public static bool IsLogicalAncestorOf(this DependencyObject element, DependencyObject descendant)
+        {
+            if (element == null || descendant == null)
+            {
+                return false;
+            }
+            for (DependencyObject parent = LogicalTreeHelper.GetParent(descendant); parent != null; parent = LogicalTreeHelper.GetParent(parent))
+            {
+                if (ReferenceEquals(parent, element))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private const uint GW_HWNDPREV = 3;
         private const uint SWP_NOSIZE = 0x0001;
         private const uint SWP_NOZORDER = 0x0004;

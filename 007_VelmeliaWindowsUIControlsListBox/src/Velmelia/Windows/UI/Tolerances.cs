@@ -1,0 +1,30 @@
+using System;
+
+namespace Velmelia.Windows.UI
+{
+    /// <summary>
+    /// Compares layout values (sizes, offsets) allowing for the rounding error of arithmetic in
+    /// doubles: two values are close when they differ by no more than a few units of the last
+    /// place at their size.
+    /// </summary>
+    public static class Tolerances
+    {
+        private const double Epsilon = 2.2204460492503131e-016;
+
+        public static bool AreClose(double value1, double value2)
+        {
+            if (value1 == value2)
+            {
+                return true;
+            }
+            double tolerance = (Math.Abs(value1) + Math.Abs(value2) + 10.0) * Epsilon;
+            double delta = value1 - value2;
+            return -tolerance < delta && tolerance > delta;
+        }
+
+        public static bool LessThanOrClose(double value1, double value2)
+        {
+            return value1 < value2 || AreClose(value1, value2);
+        }
+    }
+}
