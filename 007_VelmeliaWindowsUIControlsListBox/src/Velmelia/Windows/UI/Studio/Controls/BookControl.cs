@@ -1,5 +1,6 @@
 using System.Collections.Specialized;
 using System.Windows.Controls;
+using System.Windows.Data;
 
 namespace Velmelia.Windows.UI.Studio.Controls
 {
@@ -52,7 +53,10 @@ namespace Velmelia.Windows.UI.Studio.Controls
                     Content = StudioControlFactory.CreateControl(child),
                     Tag = child
                 };
-                item.Visibility = child.IsVisible ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+                // The tab shows and hides with its page, and is in front while its page is the
+                // selected one (ShowInFront on the page brings the tab forward).
+                item.SetBinding(VisibilityProperty, new Binding("IsVisible") { Source = child, Converter = new BooleanToVisibilityConverter() });
+                item.SetBinding(TabItem.IsSelectedProperty, new Binding("IsSelected") { Source = child, Mode = BindingMode.TwoWay });
                 Items.Add(item);
                 if (child.IsSelected && child.IsVisible)
                 {

@@ -56,12 +56,46 @@ namespace Velmelia.Windows.UI.Studio.Controls
                         HorizontalAlignment = HorizontalAlignment.Stretch,
                         VerticalAlignment = VerticalAlignment.Stretch
                     };
+                    splitter.DragCompleted += Splitter_DragCompleted;
                     AddCell(splitter, horizontal, new GridLength(4));
                     index++;
                 }
                 GridLength length = (horizontal ? child.DockedWidth : child.DockedHeight).ToGridLength();
                 AddCell(StudioControlFactory.CreateControl(child), horizontal, length);
                 index++;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the lengths the user gave by dragging a splitter in the children, so that the
+        /// window profile records them.
+        /// </summary>
+        private void Splitter_DragCompleted(object sender, System.Windows.Controls.Primitives.DragCompletedEventArgs e)
+        {
+            bool horizontal = ColumnDefinitions.Count > 0;
+            int cell = 0;
+            foreach (StudioObject child in Group.Children)
+            {
+                GridLength length = horizontal ? ColumnDefinitions[cell].Width : RowDefinitions[cell].Height;
+                SplitterLength splitterLength = horizontal ? child.DockedWidth : child.DockedHeight;
+                if (length.IsStar)
+                {
+                    splitterLength = new SplitterLength(length.Value, SplitterUnitType.Star);
+                }
+                else if (length.IsAbsolute)
+                {
+                    splitterLength = new SplitterLength(length.Value, SplitterUnitType.Pixel);
+                }
+                if (horizontal)
+                {
+                    child.DockedWidth = splitterLength;
+                }
+                else
+                {
+                    child.DockedHeight = splitterLength;
+                }
+                // Each child's cell is followed by a splitter's.
+                cell += 2;
             }
         }
 
