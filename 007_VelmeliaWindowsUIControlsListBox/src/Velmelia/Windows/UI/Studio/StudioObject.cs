@@ -94,8 +94,8 @@ namespace Velmelia.Windows.UI.Studio
         }
 
         /// <summary>
-        /// Shows the object and every group that holds it, and makes it the selected one of its
-        /// parent, so that a page in a book comes to the front.
+        /// Shows the object and every group that holds it, and makes each the selected tab of the
+        /// book (or document group) it stands in, so that a page in a book comes to the front.
         /// </summary>
         public void ShowInFront()
         {
@@ -103,7 +103,7 @@ namespace Velmelia.Windows.UI.Studio
             {
                 ob.IsVisible = true;
                 ob.IsCollapsed = false;
-                if (ob.Parent != null)
+                if (ob.Parent is StudioBook || ob.Parent is StudioDocumentGroup)
                 {
                     ob.Parent.Select(ob);
                 }
