@@ -79,7 +79,10 @@ namespace Velmelia.Windows.UI.Studio
         {
             group.Insert(index, ob);
             ob.IsVisible = true;
-            group.Select(ob);
+            if (group is StudioBook || group is StudioDocumentGroup)
+            {
+                group.Select(ob);
+            }
         }
     }
 }
