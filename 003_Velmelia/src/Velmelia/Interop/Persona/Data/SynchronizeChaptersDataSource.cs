@@ -21,7 +21,7 @@ namespace Velmelia.Interop.Persona.Data
             SynchronizeChaptersUnmanaged* pUnmanaged = m_pUnmanaged;
             if (pUnmanaged != null)
             {
-                Module1.dksr((NativeLayouts.NativeBuffer3*)pUnmanaged);
+                Module1.dksr((global::NativeLayouts.NativeBuffer3*)pUnmanaged);
 
                 Module1.delete((void*)pUnmanaged, 24ul);
             }
