@@ -3,6 +3,6 @@ using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct DocumentRenderWindow
+internal partial struct DocumentRenderWindow
 {
 }

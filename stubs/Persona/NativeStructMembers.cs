@@ -2,7 +2,8 @@
 // interop layer calls on their declarations in 003_Velmelia/src. The engine is not rebuilt here:
 // reference counts, destructors and results stay with the engine that is not there, so these
 // calls change nothing; a conversion from a native base pointer hands back the pointer it is given,
-// a node copy copies the bytes of the declaration, and a uid list that no engine fills holds no uid.
+// a node copy copies the bytes of the declaration, a uid list that no engine fills holds no uid,
+// and a render window keeps the pixel selection it is given (its clip is never fixed here).
 
 namespace Affinity
 {
@@ -85,5 +86,25 @@ namespace Velmelia.Interop.Persona.Data.NativeLayouts
 		{
 			return false;
 		}
+	}
+}
+
+internal partial struct DocumentRenderWindow
+{
+	private bool m_pixelSelection;
+
+	internal bool IsClipFixed()
+	{
+		return false;
+	}
+
+	internal bool GetPixelSelection()
+	{
+		return m_pixelSelection;
+	}
+
+	internal void SetPixelSelection(bool pixelSelection)
+	{
+		m_pixelSelection = pixelSelection;
 	}
 }
