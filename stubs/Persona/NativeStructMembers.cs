@@ -1,4 +1,5 @@
-// Stands in for the native engine (Persona): the members of native C++ classes that the
+// Stands in for the native engine (Persona): the members of native C++ classes (and the one
+// progress function of the Kernel.Progress.external namespace) that the
 // interop layer calls on their declarations in 003_Velmelia/src. The engine is not rebuilt here:
 // reference counts, destructors and results stay with the engine that is not there, so these
 // calls change nothing; a conversion from a native base pointer hands back the pointer it is given,
@@ -106,5 +107,15 @@ internal partial struct DocumentRenderWindow
 	internal void SetPixelSelection(bool pixelSelection)
 	{
 		m_pixelSelection = pixelSelection;
+	}
+}
+
+namespace Kernel.Progress
+{
+	internal static class external
+	{
+		internal static unsafe void ReleaseIndefinite(PrintPreviewUnmanaged* progress)
+		{
+		}
 	}
 }

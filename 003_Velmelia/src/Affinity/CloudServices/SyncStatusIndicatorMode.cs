@@ -1,0 +1,9 @@
+namespace Affinity.CloudServices
+{
+	public enum SyncStatusIndicatorMode
+	{
+		kNever,
+		kOnlyWhenImportant,
+		kAlways,
+	}
+}

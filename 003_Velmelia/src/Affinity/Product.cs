@@ -1,0 +1,9 @@
+namespace Affinity
+{
+	public enum Product
+	{
+		Photo,
+		Designer,
+		Publisher,
+	}
+}

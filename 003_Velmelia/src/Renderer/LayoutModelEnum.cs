@@ -1,0 +1,8 @@
+namespace Renderer
+{
+	internal enum LayoutModelEnum
+	{
+		Book,
+		Booklet,
+	}
+}
