@@ -187,7 +187,7 @@ namespace Help
 
 		public MessageChoice ShowMessage(string caption, string description, MessageChoice choice, MessageIcon icon, params string[] buttoncaptions)
 		{
-			return Message.Show(App.ApplicationName, caption, description, choice, icon, buttoncaptions);
+			return Velmelia.Affinity.UI.Dialogs.Message.Show(App.ApplicationName, caption, description, choice, icon, buttoncaptions);
 		}
 
 		public MessageChoice ShowError(string caption, string description)
