@@ -51,9 +51,15 @@ namespace Velmelia.Windows.UI.Studio.Controls
             }
             if (!double.IsNaN(site.FloatingLeft) && !double.IsNaN(site.FloatingTop))
             {
+                // The profile keeps the place relative to the display the window stood on.
+                Point position = MonitorHelper.RelativePositionToAbsolutePosition(site.Display, site.FloatingLeft, site.FloatingTop);
                 WindowStartupLocation = WindowStartupLocation.Manual;
-                Left = site.FloatingLeft;
-                Top = site.FloatingTop;
+                Left = position.X;
+                Top = position.Y;
+            }
+            else
+            {
+                WindowStartupLocation = WindowStartupLocation.CenterOwner;
             }
             Content = StudioControlFactory.CreateControl(site);
         }
@@ -71,8 +77,12 @@ namespace Velmelia.Windows.UI.Studio.Controls
         protected override void OnLocationChanged(EventArgs e)
         {
             base.OnLocationChanged(e);
-            PageSite.FloatingLeft = Left;
-            PageSite.FloatingTop = Top;
+            int display = PageSite.Display;
+            Rect relative = Rect.Empty;
+            MonitorHelper.AbsoluteRectToRelativeRect(Left, Top, ActualWidth, ActualHeight, ref display, ref relative);
+            PageSite.Display = display;
+            PageSite.FloatingLeft = relative.Left;
+            PageSite.FloatingTop = relative.Top;
         }
 
         protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo)
