@@ -207,6 +207,7 @@ namespace Velmelia.Interop.Persona
     public class NodesEffectTransformedNotificationEventArgs : HandledEventArgs { }
     public class NodesSnappableChangedNotificationEventArgs : HandledEventArgs { }
     public class NodesVisibilityChangedNotificationEventArgs : HandledEventArgs { }
+    public class NotificationEventArgs : HandledEventArgs { }
     public class OpenAssetLoginNotificationEventArgs : HandledEventArgs { }
     public class OpenAssetLoginResponseNotificationEventArgs : HandledEventArgs { }
     public class OpenDocumentFailedNotificationEventArgs : HandledEventArgs { }
@@ -229,6 +230,7 @@ namespace Velmelia.Interop.Persona
     public class RemoteInferenceEndedNotificationEventArgs : HandledEventArgs { }
     public class RemoteInferenceStartedNotificationEventArgs : HandledEventArgs { }
     public class RenameArtboardNotificationEventArgs : HandledEventArgs { }
+    public class RenameArtboardNotificationEventArgs2 : HandledEventArgs { }
     public class RendererCacheControlNotificationEventArgs : HandledEventArgs { }
     public class RequestFolderAccessNotificationEventArgs : HandledEventArgs { }
     public class RequestOpenDocumentNotificationEventArgs : HandledEventArgs { }
