@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 namespace Velmelia.Windows
@@ -24,6 +26,15 @@ namespace Velmelia.Windows
         protected bool AssignAndNotify<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             return AssignAndNotify(ref field, value, new[] { propertyName });
+        }
+
+        /// <summary>
+        /// Puts the value in the field and announces the property that the expression reads
+        /// (() => Name) when it differs from what the field held. True when it changed.
+        /// </summary>
+        protected bool AssignAndNotify<T>(ref T field, T value, Expression<Func<T>> property)
+        {
+            return AssignAndNotify(ref field, value, new[] { ((MemberExpression)property.Body).Member.Name });
         }
 
         /// <summary>

@@ -102,6 +102,12 @@ namespace Velmelia.Windows.UI
             return false;
         }
 
+        /// <summary>The middle of the rectangle.</summary>
+        public static Point Center(this Rect rect)
+        {
+            return new Point(rect.Left + rect.Width / 2, rect.Top + rect.Height / 2);
+        }
+
         private const uint GW_HWNDPREV = 3;
         private const uint SWP_NOSIZE = 0x0001;
         private const uint SWP_NOZORDER = 0x0004;

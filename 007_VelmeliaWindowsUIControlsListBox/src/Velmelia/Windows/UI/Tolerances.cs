@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 
 namespace Velmelia.Windows.UI
 {
@@ -20,6 +21,16 @@ namespace Velmelia.Windows.UI
             double tolerance = (Math.Abs(value1) + Math.Abs(value2) + 10.0) * Epsilon;
             double delta = value1 - value2;
             return -tolerance < delta && tolerance > delta;
+        }
+
+        public static bool AreClose(Size size1, Size size2)
+        {
+            return AreClose(size1.Width, size2.Width) && AreClose(size1.Height, size2.Height);
+        }
+
+        public static bool AreClose(Vector vector1, Vector vector2)
+        {
+            return AreClose(vector1.X, vector2.X) && AreClose(vector1.Y, vector2.Y);
         }
 
         public static bool LessThanOrClose(double value1, double value2)
