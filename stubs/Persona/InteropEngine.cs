@@ -1,0 +1,33 @@
+// Stands in for the native engine: the requests of the interop service that the engine answers
+// (studio links, group transforms, the repeatable command, placing vector images). It computes
+// nothing: each answer is the default, and the files to place are kept. The licence checks stay
+// in force: no other product is licensed, so no studio link is available.
+using System.Collections.Generic;
+
+namespace Velmelia.Interop.Persona.Services
+{
+    internal static class InteropEngine
+    {
+        private static readonly List<string> s_placedFiles = new List<string>();
+
+        internal static bool StudioLinkAvailable(Application.ProductID product)
+        {
+            return false;
+        }
+
+        internal static bool CanGroupTransform(Document document)
+        {
+            return false;
+        }
+
+        internal static string GetLastRepeatableCommandName(IDocumentView view)
+        {
+            return null;
+        }
+
+        internal static void PlaceVectorImage(IDocumentView view, string[] filePaths)
+        {
+            s_placedFiles.AddRange(filePaths);
+        }
+    }
+}
