@@ -28,7 +28,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// Asks the engine for another view of the view's document.
         /// </summary>
-        public static void CreateView(IDocumentView view)
+        public static void CreateView(object view)
         {
         }
 

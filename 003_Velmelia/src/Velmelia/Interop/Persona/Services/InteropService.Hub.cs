@@ -304,7 +304,7 @@ namespace Velmelia.Interop.Persona.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool StudioLinkAvailable(Application.ProductID product)
         {
-            return InteropEngine.StudioLinkAvailable(product);
+            return InteropEngine.StudioLinkAvailable((int)product);
         }
 
         /// <summary>
