@@ -28,14 +28,14 @@ namespace Velmelia.Affinity.Services
                 if (m_namesById == null)
                 {
                     m_namesById = new Dictionary<uint, string>();
-                    foreach (FieldInfo field in typeof(PageIds).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    foreach (FieldInfo constant in typeof(PageIds).GetFields(BindingFlags.Public | BindingFlags.Static))
                     {
-                        if (field.IsLiteral && field.FieldType == typeof(uint) && field.Name != nameof(PageIds.Separator))
+                        if (constant.IsLiteral && constant.FieldType == typeof(uint) && constant.Name != nameof(PageIds.Separator))
                         {
-                            uint id = (uint)field.GetRawConstantValue();
+                            uint id = (uint)constant.GetRawConstantValue();
                             if (!m_namesById.ContainsKey(id))
                             {
-                                m_namesById.Add(id, field.Name);
+                                m_namesById.Add(id, constant.Name);
                             }
                         }
                     }
@@ -73,8 +73,8 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// The page of the identifier in the current studio, or null when the studio has none.
-        /// A page that only floats for the moment (in a floating window of its own, not docked in
-        /// the studio) is passed over unless returnWhenTransient.
+        /// A page that only floats for the moment (in a floating site, not docked in the studio) is
+        /// passed over unless returnWhenTransient.
         /// </summary>
         public StudioPage FindStudioPage(uint uid, bool returnWhenTransient = true)
         {
@@ -84,11 +84,26 @@ namespace Velmelia.Affinity.Services
                 return null;
             }
             StudioPage page = profile.Find(x => x is StudioPage studioPage && studioPage.UId == uid) as StudioPage;
-            if (page != null && !returnWhenTransient && PageManager.Instance.FloatingWindowManager.ContainsFloatingHandle(System.Windows.Window.GetWindow(page)))
+            if (page != null && !returnWhenTransient && IsFloating(page))
             {
                 return null;
             }
             return page;
+        }
+
+        /// <summary>
+        /// Whether the page stands in a floating site rather than in the docked studio.
+        /// </summary>
+        private static bool IsFloating(StudioObject page)
+        {
+            for (StudioGroup group = page.Parent; group != null; group = group.Parent)
+            {
+                if (group is StudioFloatSite)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

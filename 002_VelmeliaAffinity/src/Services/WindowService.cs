@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows;
+using Velmelia.Affinity.Settings;
 using Velmelia.Affinity.UI;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Resources.Schemes;

@@ -1,28 +1,32 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
 using System.Windows.Media;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
+using Velmelia.Windows.UI.Studio;
+using Velmelia.Windows.UI.Studio.Controls;
 
 namespace Velmelia.Affinity.UI
 {
     /// <summary>
     /// The main window of the program. It puts up the current workspace: its menu and toolbar at
-    /// the top, its tools at the left, its studio at the right and the current document view in
-    /// the middle. The window service makes it; the workspace owner service puts each workspace
-    /// up in it.
+    /// the top, its tools at the left and its studio (the workspace's window profile, whose
+    /// document group holds a page for each open document view) in the rest. The window service
+    /// makes it; the workspace owner service puts each workspace up in it.
     /// </summary>
     public class AffinityWindow : Window, Velmelia.Interop.Persona.Services.IDocumentViewHostOwner
     {
         private readonly Menu m_menu = new Menu();
         private readonly ToolBar m_toolbar = new ToolBar();
         private readonly ToolHost m_toolHost = new ToolHost();
-        private readonly ContentControl m_studioHost = new ContentControl();
-        private readonly ContentControl m_documentHost = new ContentControl();
+        private readonly StudioHost m_studioHost = new StudioHost();
+        private readonly Dictionary<IDocumentView, StudioDocumentPage> m_documentPages = new Dictionary<IDocumentView, StudioDocumentPage>();
         private IWorkspace m_workspace;
         private bool m_isCustomisingToolbar;
 
@@ -35,23 +39,23 @@ namespace Velmelia.Affinity.UI
             DockPanel.SetDock(m_menu, Dock.Top);
             DockPanel.SetDock(m_toolbar, Dock.Top);
             DockPanel.SetDock(m_toolHost, Dock.Left);
-            DockPanel.SetDock(m_studioHost, Dock.Right);
             root.Children.Add(m_menu);
             root.Children.Add(m_toolbar);
             root.Children.Add(m_toolHost);
             root.Children.Add(m_studioHost);
-            root.Children.Add(m_documentHost);
             Content = root;
 
-            // The studio shows and hides with the studio commands.
-            m_studioHost.SetBinding(VisibilityProperty, new Binding("StudioVisible")
+            // A studio page gets the program's page of its identifier the first time it shows.
+            IPageService pageService = Application.Current.GetService<IPageService>();
+            PageManager.Instance.ContentFactory = page =>
             {
-                Source = Application.Current.InterfaceBindings,
-                Converter = new BooleanToVisibilityConverter()
-            });
+                Type pageType = pageService.GetPageTypeFromUID(page.UId);
+                return pageType != null ? Activator.CreateInstance(pageType) : null;
+            };
 
             IDocumentViewService documentViewService = Application.Current.GetService<IDocumentViewService>();
             documentViewService.CurrentViewChanged += (sender, e) => ShowCurrentView();
+            documentViewService.Views.CollectionChanged += (sender, e) => ShowCurrentView();
             Closed += (sender, e) => DisposeHost();
         }
 
@@ -82,12 +86,16 @@ namespace Velmelia.Affinity.UI
             m_workspace = workspace;
             m_menu.Items.Clear();
             m_toolHost.Tools = null;
-            m_studioHost.Content = null;
+            ReleaseDocumentPages();
             if (workspace is Workspace ws)
             {
                 AddMenuItems(m_menu.Items, ws.GetDefaultMenu());
                 m_toolHost.Tools = MakeTools(ws);
-                m_studioHost.Content = ws.WindowProfile;
+                PageManager.Instance.WindowProfile = ws.WindowProfile;
+            }
+            else
+            {
+                PageManager.Instance.WindowProfile = null;
             }
             UpdateToolbar();
             ShowCurrentView();
@@ -122,14 +130,57 @@ namespace Velmelia.Affinity.UI
         /// </summary>
         public void DisposeHost()
         {
-            m_documentHost.Content = null;
+            ReleaseDocumentPages();
         }
 
+        /// <summary>
+        /// The document group of the studio holds a page for each open view, and the current
+        /// view's page is selected; the pages of closed views leave it.
+        /// </summary>
         private void ShowCurrentView()
         {
-            IDocumentView view = Application.Current.GetService<IDocumentViewService>().CurrentView;
-            m_documentHost.Content = view?.RenderControl;
-            Application.Current.GetService<IWindowService>().UpdatePageTitle(view);
+            IDocumentViewService documentViewService = Application.Current.GetService<IDocumentViewService>();
+            IDocumentView current = documentViewService.CurrentView;
+            StudioDocumentGroup group = PageManager.Instance.WindowProfile?.Find(x => x is StudioDocumentGroup) as StudioDocumentGroup;
+            if (group != null)
+            {
+                foreach (IDocumentView closed in m_documentPages.Keys.Where(view => !documentViewService.Views.Contains(view)).ToList())
+                {
+                    group.Remove(m_documentPages[closed]);
+                    m_documentPages.Remove(closed);
+                }
+                foreach (IDocumentView view in documentViewService.Views)
+                {
+                    if (!m_documentPages.ContainsKey(view))
+                    {
+                        string path = view.Document?.Path;
+                        StudioDocumentPage page = new StudioDocumentPage("Document" + m_documentPages.Count)
+                        {
+                            Title = string.IsNullOrEmpty(path) ? Application.Current.Name : Path.GetFileName(path),
+                            Content = view.RenderControl
+                        };
+                        group.Add(page);
+                        m_documentPages.Add(view, page);
+                    }
+                }
+                if (current != null && m_documentPages.TryGetValue(current, out StudioDocumentPage currentPage))
+                {
+                    group.Select(currentPage);
+                }
+            }
+            Application.Current.GetService<IWindowService>().UpdatePageTitle(current);
+        }
+
+        /// <summary>
+        /// The pages of the document views leave the studio, whose layout is changing or closing.
+        /// </summary>
+        private void ReleaseDocumentPages()
+        {
+            foreach (StudioDocumentPage page in m_documentPages.Values)
+            {
+                page.Parent?.Remove(page);
+            }
+            m_documentPages.Clear();
         }
 
         /// <summary>
