@@ -724,7 +724,7 @@ internal partial class Module1
     internal static unsafe global::Scripting.LogHistoryView* dhxv(void* A_0)
     { return default; }
 
-    internal static unsafe global::NativeLayouts.MslBufferHandle* dhxw(void* A_0)
+    internal static unsafe global::Velmelia.Interop.Persona.Data.NativeLayouts.MslBufferHandle* dhxw(void* A_0)
     { return default; }
 
     internal static unsafe void dhxy(void* A_0)
