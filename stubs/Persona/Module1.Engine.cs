@@ -19,7 +19,7 @@ internal partial class Module1
     internal static unsafe void AttachController(void* A_0, void* A_1)
     {}
 
-    internal static unsafe void* bookCollectionGet()
+    internal static unsafe global::Book.BookCollection* bookCollectionGet()
     { return default; }
 
     internal static unsafe int bookCollectionGetBookCount(object A_0)
