@@ -22,9 +22,6 @@ internal partial class Module1
     internal static unsafe global::Book.BookCollection* bookCollectionGet()
     { return default; }
 
-    internal static unsafe int bookCollectionGetBookCount(object A_0)
-    { return default; }
-
     internal static unsafe int bookCollectionGetBookCount(void* A_0)
     { return default; }
 
@@ -38,9 +35,6 @@ internal partial class Module1
     {}
 
     internal static unsafe void bookCollectionSetUpdateNumbersBeforeOutput(void* A_0, bool A_1)
-    {}
-
-    internal static unsafe void bookCollectionSetUpdatePageNumbersAutomatically(object A_0, bool A_1)
     {}
 
     internal static unsafe void bookCollectionSetUpdatePageNumbersAutomatically(void* A_0, bool A_1)
@@ -162,9 +156,6 @@ internal partial class Module1
 
     internal static unsafe void cxag(void* A_0, void* A_1)
     {}
-
-    internal static unsafe string ddfd(object A_0)
-    { return default; }
 
     internal static unsafe string ddfd(void* A_0)
     { return default; }
@@ -394,9 +385,6 @@ internal partial class Module1
     internal static unsafe void dfjs(void* A_0, void* A_1)
     {}
 
-    internal static unsafe void dfjw(void* A_0, object A_1)
-    {}
-
     internal static unsafe void dfjw(void* A_0, void* A_1)
     {}
 
@@ -420,9 +408,6 @@ internal partial class Module1
 
     internal static unsafe void dfmw(void* A_0)
     {}
-
-    internal static unsafe global::NativeLayouts.NativeDocument* dfnt(void* A_0, object A_1)
-    { return default; }
 
     internal static unsafe global::NativeLayouts.NativeDocument* dfnt(void* A_0, void* A_1)
     { return default; }
@@ -583,9 +568,6 @@ internal partial class Module1
     internal static unsafe void dfta(void* A_0, object A_1, void* A_2)
     {}
 
-    internal static unsafe void dfta(void* A_0, void* A_1, void* A_2)
-    {}
-
     internal static unsafe void dgax(void* A_0)
     {}
 
@@ -604,9 +586,6 @@ internal partial class Module1
     internal static unsafe void dgcg(void* A_0)
     {}
 
-    internal static unsafe global::AssistantOptions* dggp(object A_0)
-    { return default; }
-
     internal static unsafe global::AssistantOptions* dggp(void* A_0)
     { return default; }
 
@@ -623,9 +602,6 @@ internal partial class Module1
     {}
 
     internal static unsafe void* dgks()
-    { return default; }
-
-    internal static unsafe bool dgkt(object A_0)
     { return default; }
 
     internal static unsafe bool dgkt(void* A_0)
@@ -805,9 +781,6 @@ internal partial class Module1
     internal static unsafe void djeg(void* A_0)
     {}
 
-    internal static unsafe void djkq(object A_0)
-    {}
-
     internal static unsafe void djkq(void* A_0)
     {}
 
@@ -970,25 +943,13 @@ internal partial class Module1
     internal static unsafe void dmlx(void* A_0, object A_1, void* A_2)
     {}
 
-    internal static unsafe void dmlx(void* A_0, void* A_1, void* A_2)
-    {}
-
     internal static unsafe void dmly(void* A_0, object A_1, void* A_2)
-    {}
-
-    internal static unsafe void dmly(void* A_0, void* A_1, void* A_2)
     {}
 
     internal static unsafe void dmlz(void* A_0, object A_1, void* A_2)
     {}
 
-    internal static unsafe void dmlz(void* A_0, void* A_1, void* A_2)
-    {}
-
     internal static unsafe void dmma(void* A_0, object A_1, void* A_2)
-    {}
-
-    internal static unsafe void dmma(void* A_0, void* A_1, void* A_2)
     {}
 
     internal static unsafe void dmmc(void* A_0, void* A_1, void* A_2)
@@ -1003,13 +964,7 @@ internal partial class Module1
     internal static unsafe void dmmh(void* A_0, object A_1, void* A_2)
     {}
 
-    internal static unsafe void dmmh(void* A_0, void* A_1, void* A_2)
-    {}
-
     internal static unsafe void dmmi(void* A_0, object A_1, void* A_2)
-    {}
-
-    internal static unsafe void dmmi(void* A_0, void* A_1, void* A_2)
     {}
 
     internal static unsafe void dmmj(void* A_0)
@@ -1141,9 +1096,6 @@ internal partial class Module1
     internal static unsafe void dnty(void* A_0, object A_1, void* A_2)
     {}
 
-    internal static unsafe void dnty(void* A_0, void* A_1, void* A_2)
-    {}
-
     internal static unsafe void dnuy(void* A_0)
     {}
 
@@ -1197,9 +1149,6 @@ internal partial class Module1
 
     internal static unsafe void dotm(void* A_0)
     {}
-
-    internal static unsafe int dotw(object A_0)
-    { return default; }
 
     internal static unsafe int dotw(void* A_0)
     { return default; }
@@ -1360,37 +1309,19 @@ internal partial class Module1
     internal static unsafe void dqwv(void* A_0)
     {}
 
-    internal static unsafe bool drbq(object A_0)
-    { return default; }
-
     internal static unsafe bool drbq(void* A_0)
-    { return default; }
-
-    internal static unsafe bool drbr(object A_0)
     { return default; }
 
     internal static unsafe bool drbr(void* A_0)
     { return default; }
 
-    internal static unsafe bool drbv(object A_0)
-    { return default; }
-
     internal static unsafe bool drbv(void* A_0)
-    { return default; }
-
-    internal static unsafe bool drcm(object A_0)
     { return default; }
 
     internal static unsafe bool drcm(void* A_0)
     { return default; }
 
-    internal static unsafe bool drcn(object A_0)
-    { return default; }
-
     internal static unsafe bool drcn(void* A_0)
-    { return default; }
-
-    internal static unsafe bool drco(object A_0)
     { return default; }
 
     internal static unsafe bool drco(void* A_0)
@@ -1651,9 +1582,6 @@ internal partial class Module1
     internal static unsafe void dtxa(void* A_0)
     {}
 
-    internal static unsafe bool duae(object A_0)
-    { return default; }
-
     internal static unsafe bool duae(void* A_0)
     { return default; }
 
@@ -1666,13 +1594,7 @@ internal partial class Module1
     internal static unsafe void dubl(void* A_0)
     {}
 
-    internal static unsafe bool duhg(object A_0)
-    { return default; }
-
     internal static unsafe bool duhg(void* A_0)
-    { return default; }
-
-    internal static unsafe bool duhh(object A_0)
     { return default; }
 
     internal static unsafe bool duhh(void* A_0)
@@ -1696,19 +1618,10 @@ internal partial class Module1
     internal static unsafe void duhs(void* A_0, bool A_1)
     {}
 
-    internal static unsafe int duid(object A_0)
-    { return default; }
-
     internal static unsafe int duid(void* A_0)
     { return default; }
 
-    internal static unsafe bool duie(object A_0)
-    { return default; }
-
     internal static unsafe bool duie(void* A_0)
-    { return default; }
-
-    internal static unsafe bool duif(object A_0)
     { return default; }
 
     internal static unsafe bool duif(void* A_0)
@@ -1890,9 +1803,6 @@ internal partial class Module1
 
     internal static unsafe void dzsp(void* A_0)
     {}
-
-    internal static unsafe bool? dzwe(object A_0)
-    { return default; }
 
     internal static unsafe bool? dzwe(void* A_0)
     { return default; }
@@ -2218,9 +2128,6 @@ internal partial class Module1
     internal static unsafe void* ehcb()
     { return default; }
 
-    internal static unsafe void ehcc(object A_0)
-    {}
-
     internal static unsafe void ehcc(void* A_0)
     {}
 
@@ -2284,13 +2191,7 @@ internal partial class Module1
     internal static unsafe void* GetCellTextStyle(void* A_0)
     { return default; }
 
-    internal static unsafe void* GetCollectionPointer(object A_0)
-    { return default; }
-
     internal static unsafe void* GetCollectionPointer(void* A_0)
-    { return default; }
-
-    internal static unsafe int GetCollectionSize(object A_0)
     { return default; }
 
     internal static unsafe int GetCollectionSize(void* A_0)
@@ -2305,13 +2206,7 @@ internal partial class Module1
     internal static unsafe void* GetStyleCollectionContents(void* A_0)
     { return default; }
 
-    internal static unsafe string GetStyleName(object A_0)
-    { return default; }
-
     internal static unsafe string GetStyleName(void* A_0)
-    { return default; }
-
-    internal static unsafe void* GetTextStyle(object A_0)
     { return default; }
 
     internal static unsafe void* GetTextStyle(void* A_0)
