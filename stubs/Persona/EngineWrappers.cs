@@ -25,3 +25,38 @@ namespace Velmelia.Interop.Persona
     {
     }
 }
+
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    public class CropMarksWrapper
+    {
+    }
+
+    public class PlacementWrapper
+    {
+    }
+
+    public class PdfDocumentWrapper
+    {
+    }
+}
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// A plug-in that the engine found; the stand-in finds none, so one made here has no name and
+    /// the default status.
+    /// </summary>
+    public class PhotoshopPluginWrapper
+    {
+        public string Name
+        {
+            get { return string.Empty; }
+        }
+
+        public PhotoshopPluginStatus Status
+        {
+            get { return default(PhotoshopPluginStatus); }
+        }
+    }
+}
