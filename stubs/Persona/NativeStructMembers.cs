@@ -1,10 +1,10 @@
-// Stands in for the native engine (Persona): the members of native C++ classes (and the one
-// progress function of the Kernel.Progress.external namespace) that the
-// interop layer calls on their declarations in 003_Velmelia/src. The engine is not rebuilt here:
-// reference counts, destructors and results stay with the engine that is not there, so these
-// calls change nothing; a conversion from a native base pointer hands back the pointer it is given,
-// a node copy copies the bytes of the declaration, a uid list that no engine fills holds no uid,
-// and a render window keeps the pixel selection it is given (its clip is never fixed here).
+// Stands in for the native engine (Persona): the members of native C++ classes that the interop
+// layer calls on their declarations in 003_Velmelia/src, and the one function of the native
+// Kernel.Progress.external namespace that it calls. The engine is not rebuilt here: reference
+// counts, destructors, results and progress stay with the engine that is not there, so these calls
+// change nothing; a conversion from a native base pointer hands back the pointer it is given, a
+// node copy copies the bytes of the declaration, a uid list that no engine fills holds no uid, and
+// a render window keeps the pixel selection it is given (its clip is never fixed here).
 
 namespace Affinity
 {
