@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -8,8 +7,8 @@ using Velmelia.Interop.Persona.Data;
 namespace Velmelia.Interop.Persona.Services
 {
     /// <summary>
-    /// The hub's subscriber lists, the events that no other part of the class declares, its
-    /// release, and the requests that it hands to the engine.
+    /// The hub's subscriber lists, the events that no other part of the class declares, and the
+    /// requests that it hands to the engine.
     /// </summary>
     public partial class InteropService
     {
@@ -181,7 +180,6 @@ namespace Velmelia.Interop.Persona.Services
         private OpenAssetLoginNotificationHandler openAssetLoginHandler;
         private OpenAssetLoginResponseNotificationHandler openAssetLoginResponseHandler;
         private OpenDocumentFailedNotificationHandler openDocumentFailedHandler;
-        private PackageSaveFailedNotificationHandler packageSaveFailedSubscribers;
         private PickColourResultNotificationHandler pickColourResultHandler;
         private PlaceToolPlacedNotificationHandler placeToolPlacedHandler;
         private PostSaveFileNotificationHandler postSaveFileHandler;
@@ -193,7 +191,6 @@ namespace Velmelia.Interop.Persona.Services
         private RecommendCloseDocumentNotificationHandler recommendCloseDocumentHandler;
         private RecommendDefaultToolNotificationHandler recommendDefaultToolHandler;
         private RecommendDefaultToolsetNotificationHandler recommendDefaultToolsetHandler;
-        private RecommendSpecificToolNotificationHandler recommendSpecificToolHandler;
         private RemoteInferenceEndedNotificationHandler remoteInferenceEndedHandler;
         private RemoteInferenceStartedNotificationHandler remoteInferenceStartedHandler;
         private RenameArtboardNotificationHandler renameArtboardHandler;
@@ -220,7 +217,6 @@ namespace Velmelia.Interop.Persona.Services
         private SpreadSamplersChangedNotificationHandler spreadSamplersChangedHandler;
         private StoryChangedNotificationHandler storyChangedHandler;
         private StoryCountsNotificationHandler storyCountsHandler;
-        private SuperResolutionPreviewResolutionChangedNotificationHandler superResolutionPreviewResolutionChangedHandler;
         private SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationHandler switchToAdjustmentBrushHandler;
         private SyncControlledContentChangedHandler syncControlledContentChangedHandler;
         private TableFormatsChangedNotificationHandler tableFormatsChangedHandler;
@@ -248,6 +244,7 @@ namespace Velmelia.Interop.Persona.Services
         private CloudSvcsWelvilorBrandKitTextStylesChangedHandler welvilorBrandKitTextStylesChangedHandler;
         private CloudSvcsWelvilorQuotasChangedHandler welvilorQuotasChangedHandler;
         private ZoomViewToFitNotificationHandler zoomViewToFitHandler;
+        private ZoomViewTo100NotificationHandler eizz;
         private ApplicationModeChangedNotificationHandler applicationModeChangedHandler;
         #endregion
 
@@ -278,23 +275,6 @@ namespace Velmelia.Interop.Persona.Services
             {
                 handler(sender, e);
             }
-        }
-
-        /// <summary>
-        /// Lets go of every subscriber, so that nothing is raised after the hub is released and
-        /// the subscribers are not kept alive by it.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        public void Dispose()
-        {
-            foreach (FieldInfo field in typeof(InteropService).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                if (typeof(Delegate).IsAssignableFrom(field.FieldType))
-                {
-                    field.SetValue(this, null);
-                }
-            }
-            GC.SuppressFinalize(this);
         }
 
         /// <summary>
