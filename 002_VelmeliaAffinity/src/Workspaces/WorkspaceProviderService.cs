@@ -14,6 +14,13 @@ namespace Velmelia.Affinity.Workspaces
     public class WorkspaceProviderService : Velmelia.Interop.Persona.Services.IWorkspaceProviderService
     {
         /// <summary>
+        /// The provider of the application's main workspaces, in the order given.
+        /// </summary>
+        public WorkspaceProviderService(System.Collections.Generic.IEnumerable<Workspace> workspaces) : base(workspaces)
+        {
+        }
+
+        /// <summary>
         /// Called when the menus are created/refreshed
         /// </summary>
         public override IWorkspace MakeWorkspace(String uid)
