@@ -112,11 +112,16 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The first of the main workspaces that this installation offers becomes current.
+        /// The first of the main workspaces that this installation offers becomes current. A
+        /// product that registers no workspaces has none.
         /// </summary>
         public void SwitchToDefaultWorkspace()
         {
             IWorkspaceProviderService provider = Application.Current.GetService<IWorkspaceProviderService>();
+            if (provider == null)
+            {
+                return;
+            }
             IWorkspace workspace = provider.MainWorkspaces.FirstOrDefault(w => !(w is Workspace ws) || ws.IsAvailable);
             if (workspace != null)
             {
