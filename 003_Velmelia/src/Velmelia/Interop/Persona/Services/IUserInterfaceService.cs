@@ -78,9 +78,12 @@ namespace Velmelia.Interop.Persona.Services
         int ShowLayerToModelDialog(List<string> models, int defaultIndex, BitmapSource thumbnail);
 
         void ShowStartup();
+        void ShowWelcome();
         void ShowNewDocumentDialogWithCategory(HomePageType cat);
         void ShowNewDocumentDialog();
         void CloseNewDocumentDialog();
+        void ShowNewDocumentDialogWithUserStatus();
+        void ShowNewDocumentDialogWithUserStatus(WebServicesPackUninstallationArgs packToHighlightForUninstallation);
 
         void ShowLinkAffinityIdDialog([MarshalAs(UnmanagedType.U1)]bool showLegacyPurchasesDialogOnSuccess);
         void ShowLegacyPurchasesDialog();
@@ -257,7 +260,7 @@ namespace Velmelia.Interop.Persona.Services
         /// renderingIntent, so the callee can replace all three. This overload takes ColourProfiles
         /// rather than one ColourProfile.
         /// </summary>
-        ColourProfile BrowseForICCProfile(ref RasterFormat format, ref bool blackPointCompensation, ref int renderingIntent, ColourProfiles curProfile, string OKText);
+        ColourProfile BrowseForICCProfile(ref RasterFormat format, ref bool blackPointCompensation, ref int renderingIntent, Velmelia.Interop.Persona.UserInterface.ColourProfiles curProfile, string OKText);
 
         [return: MarshalAs(UnmanagedType.U1)] bool ShowMacroSelectLayerDialog(MacroSelectLayerDataSource dataSource);
         void ShowFieldEditor();
