@@ -11,6 +11,7 @@ namespace Velmelia.Interop.Persona
     public class Document
     {
         private ToolType m_toolType;
+        private ToolPanelDataSource m_uncommittedToolPanelDataSource;
 
         public ToolType ToolType
         {
@@ -79,6 +80,15 @@ namespace Velmelia.Interop.Persona
         public RasterFormat Format
         {
             get { return default(RasterFormat); }
+        }
+
+        /// <summary>
+        /// The tool panel data source parked with this document while its panel is closed.
+        /// </summary>
+        public ToolPanelDataSource UncommittedToolPanelDataSource
+        {
+            get { return m_uncommittedToolPanelDataSource; }
+            set { m_uncommittedToolPanelDataSource = value; }
         }
 
         public FrameworkElement RenderControl
