@@ -145,4 +145,25 @@ namespace Velmelia.Interop.Persona
     internal class ToolHandle
     {
     }
+
+    internal unsafe class ImageBufferHandle : IDisposable
+    {
+        private void* m_ptr;
+
+        public ImageBufferHandle op_Assign(void* ptr)
+        {
+            m_ptr = ptr;
+            return this;
+        }
+
+        public void* op_MemberSelection()
+        {
+            return m_ptr;
+        }
+
+        public void Dispose()
+        {
+            m_ptr = null;
+        }
+    }
 }
