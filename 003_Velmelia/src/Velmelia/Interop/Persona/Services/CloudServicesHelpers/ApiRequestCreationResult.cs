@@ -13,6 +13,14 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
 		private ErrorInfoWrapper m_errorInfo;
 
 		/// <summary>
+		/// A request that could not be created, for the reason errorInfo gives.
+		/// </summary>
+		public ApiRequestCreationResult(ErrorInfoWrapper errorInfo)
+		{
+			m_errorInfo = errorInfo;
+		}
+
+		/// <summary>
 		/// Gets whether a request has been created.  If this is false, <see cref="ErrorInfo"/> describes the error.
 		/// </summary>
 		public bool RequestIsInProgress

@@ -1,6 +1,6 @@
 namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
 {
-    public class WelvilorProUpgradeContext
+    public class WelvilorAccountUpgradeContext
     {
         private string m_sourceForAnalytics;
         private Tool m_tool;
@@ -8,7 +8,7 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
         /// <summary>
         /// No validation here: a null or empty source is returned unchanged by SourceForAnalytics.
         /// </summary>
-        public WelvilorProUpgradeContext(string sourceForAnalytics)
+        public WelvilorAccountUpgradeContext(string sourceForAnalytics)
         {
             m_sourceForAnalytics = sourceForAnalytics;
         }
