@@ -173,6 +173,24 @@ namespace Velmelia.Interop.Persona
 
         public abstract bool IsChinaBuild { [return: MarshalAs(UnmanagedType.U1)] get; }
 
+        /// <summary>
+        /// True when the program does not check for its own updates (a store edition is updated
+        /// by the store).
+        /// </summary>
+        public abstract bool UpdateCheckDisabled { [return: MarshalAs(UnmanagedType.U1)] get; }
+
+        /// <summary>
+        /// Checks for an update now; the task's result is true when one was found.
+        /// </summary>
+        public abstract System.Threading.Tasks.Task<bool> ForceCheckForUpdates();
+
+        /// <summary>
+        /// Offers the update that the last check found; false, offering nothing, when it found
+        /// none.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public abstract bool PromptForUpdateIfAvailable();
+
         public ApplicationMode AppMode { get; set; }
         #endregion
 
