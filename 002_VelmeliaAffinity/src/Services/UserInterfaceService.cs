@@ -269,21 +269,6 @@ namespace Velmelia.Affinity.Services
             return false;
         }
 
-        /// <summary>
-        /// The program holds no apply master dialog: no master is applied.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool ShowApplyMasterDialog(ApplyMasterDataSource dataSource)
-        {
-            return false;
-        }
-
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool ShowApplyMasterToMasterDialog(ApplyMasterToMasterDataSource dataSource)
-        {
-            return ShowModal(new ApplyMasterToMasterDialog(dataSource));
-        }
-
         #endregion
 
         #region New documents

@@ -51,8 +51,6 @@ namespace Velmelia.Interop.Persona.Services
         [return: MarshalAs(UnmanagedType.U1)] bool ShowDeleteMasterPagesDialog(DeleteMasterPagesDataSource dataSource);
         [return: MarshalAs(UnmanagedType.U1)] bool ShowGotoPageDialog(GotoPageDataSource dataSource);
         [return: MarshalAs(UnmanagedType.U1)] bool ShowGotoMasterPageDialog(GotoMasterPageDataSource dataSource);
-        [return: MarshalAs(UnmanagedType.U1)] bool ShowApplyMasterDialog(ApplyMasterDataSource dataSource);
-        [return: MarshalAs(UnmanagedType.U1)] bool ShowApplyMasterToMasterDialog(ApplyMasterToMasterDataSource dataSource);
         /// <summary>
         /// Unlike the page dialogs, these New dialog methods take no input and return their data
         /// source directly.
