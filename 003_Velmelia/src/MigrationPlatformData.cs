@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using Affinity;
 using Velmelia;
 using Velmelia.Interop;
-using Velmelia.Interop.Extensibility;
-using Velmelia.Interop.Filters;
 using Velmelia.Interop.Persona;
 
 /// <summary>

@@ -2,8 +2,6 @@ using System.Runtime;
 using System.Runtime.InteropServices;
 using Velmelia;
 using Velmelia.Interop;
-using Velmelia.Interop.Extensibility;
-using Velmelia.Interop.Filters;
 using Velmelia.Interop.Persona;
 using Affinity;
 

@@ -1,5 +1,4 @@
 using System;
-using CoreDataStructures;
 
 namespace Velmelia.Interop.Persona
 {

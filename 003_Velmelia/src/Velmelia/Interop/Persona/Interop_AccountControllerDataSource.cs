@@ -1,5 +1,4 @@
 using System;
-using CoreDataStructures;
 using System.Windows;
 
 namespace Velmelia.Interop.Persona

@@ -1,6 +1,5 @@
 using System;
 
-using Affinity.CloudServices.Content;
 
 namespace Velmelia.Interop.Persona
 {

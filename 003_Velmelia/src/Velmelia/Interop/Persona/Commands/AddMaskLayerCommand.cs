@@ -1,6 +1,4 @@
-using Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Mask;
 
 namespace Velmelia.Interop.Persona.Commands
 {

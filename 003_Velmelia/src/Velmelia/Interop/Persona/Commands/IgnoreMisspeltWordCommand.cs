@@ -1,4 +1,3 @@
-using Velmelia.Data.SharedComponents.TextComponents;
 
 namespace Velmelia.Interop.Persona.Commands;
 

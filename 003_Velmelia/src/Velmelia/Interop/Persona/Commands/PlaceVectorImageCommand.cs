@@ -1,4 +1,3 @@
-using Interop.Velmelia.Persona.Filters;
 using System;
 using static Velmelia.Interop.Persona.Services.NotificationService;
 

@@ -1,4 +1,3 @@
-using Velmelia.Interop.Persona.Filters;
 
 namespace Velmelia.Interop.Persona.Commands
 {

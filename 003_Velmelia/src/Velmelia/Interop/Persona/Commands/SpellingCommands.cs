@@ -1,5 +1,4 @@
 using System;
-using Interop.Velmelia.Persona.Filters;
 using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Commands

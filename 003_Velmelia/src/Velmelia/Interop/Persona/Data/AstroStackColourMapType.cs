@@ -2,7 +2,6 @@ using Velmelia.Interop.Persona.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Media;
-using AutoArtAffinity.Commands;
 using Point = System.Drawing.Point;
 
 namespace Velmelia.Interop.Persona.Data

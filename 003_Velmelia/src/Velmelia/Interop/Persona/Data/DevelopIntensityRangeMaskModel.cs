@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 
-using EditLib;
 
 using Velmelia.Interop.Persona.Commands;
 

@@ -27,6 +27,26 @@ namespace Velmelia.Interop.Persona.Data
         private DelegateCommand m_endEditCommand;
         private DelegateCommand m_clearPreviewsCommand;
 
+        /// <summary>
+        /// An effect item of the given panel, with no parameters yet: each effect adds its own.
+        /// multipleAllowed tells whether the layer may carry the effect more than once, and index
+        /// which of those it is.
+        /// </summary>
+        protected EffectsDataSourceItemBase(EffectsDataSource parent, string title, bool compact, bool multipleAllowed, int index)
+        {
+            m_parent = parent;
+            m_title = title;
+            m_compact = compact;
+            m_multipleAllowed = multipleAllowed;
+            m_index = index;
+            m_params = new List<EffectsDataSourceItemParam>();
+        }
+
+        /// <summary>
+        /// The kind of layer effect this item stands for.
+        /// </summary>
+        public abstract FilterEffectsChangedNotification.EffectType GetEffectType();
+
         public virtual bool IsPreview
         {
             get
@@ -214,6 +234,113 @@ namespace Velmelia.Interop.Persona.Data
         }
         public virtual unsafe void UpdateWithEffect(EffectHandle* effect, EffectsDataSourceItemColourParam param)
         {
+        }
+        public virtual unsafe void UpdateWithEffect(EffectHandle* effect, EffectsDataSourceItemOpacityParam param)
+        {
+        }
+        /// <summary>
+        /// One overload per parameter kind, chosen by the static type of param. The base builds no
+        /// command and answers null; a subclass overrides the overloads for the parameters it applies.
+        /// </summary>
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemLightSourceParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemPhongBevelParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemProfileParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemDirectionParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemRadiusDepthParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemAmbientColourParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemSpecularColourParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemShadowColourParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemHighlightColourParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemStrokeFillStyleParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemBevelTypeParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemStrokeAlignmentParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemBlendModesParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemSoftenParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemOffsetToolParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemOffsetAngleParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemIsCentreParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemFillKnocksOutShadowParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemPreserveAlphaParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemIntensityParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemRadiusParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemGradientFillParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemContourFillParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemOpacityParam param)
+        {
+            return null;
+        }
+        public virtual unsafe cdr* GetApplyCommand(cdr* p0, EffectsDataSourceItemColourParam param)
+        {
+            return null;
         }
         /// <summary>
         /// Empty by default; override it in a subclass that needs work done when a tool starts.

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Effects;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Velmelia.Interop.CMX.Collections;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Units;
 

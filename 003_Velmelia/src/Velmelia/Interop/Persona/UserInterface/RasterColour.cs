@@ -1,4 +1,3 @@
-using Velmelia.Interop.CMX.Collections;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {

@@ -1,7 +1,3 @@
-using Velmelia.Interop.CMX.Collections;
-using Velmelia.Interop.CMX.Contours;
-using Velmelia.Interop.CMX.Effects;
-using Velmelia.Interop.Extensions;
 using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.UserInterface

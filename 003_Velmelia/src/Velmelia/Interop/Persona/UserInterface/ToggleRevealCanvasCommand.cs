@@ -1,4 +1,3 @@
-using Velmelia.Interop.CMX.Collections;
 using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.UserInterface
