@@ -1,5 +1,3 @@
-using Document = Velmelia.Zenith.WAM.Document;
-
 namespace Velmelia.Interop.Persona;
 
 public class DocumentHost2 : lve
