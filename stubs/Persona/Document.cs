@@ -20,14 +20,6 @@ namespace Velmelia.Interop.Persona
         }
 
         /// <summary>
-        /// The engine answers what is selected in the document; with no engine nothing is.
-        /// </summary>
-        public DocumentSelection Selection
-        {
-            get { return null; }
-        }
-
-        /// <summary>
         /// The engine answers the tool working in this document, which is the tool now in use.
         /// </summary>
         public Tool Tool
