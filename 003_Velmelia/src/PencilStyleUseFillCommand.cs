@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Model;
 using Velmelia.Interop.Persona.UserInterface;
 
 public class PencilStyleUseFillCommand : Command

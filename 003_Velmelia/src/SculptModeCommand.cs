@@ -1,4 +1,3 @@
-using Velmelia.Interop.Persona.Model;
 using Velmelia.Interop.Persona.UserInterface;
 
 public class SculptModeCommand : Velmelia.Interop.Persona.Commands.Command

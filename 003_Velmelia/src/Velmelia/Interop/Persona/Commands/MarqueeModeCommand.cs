@@ -1,8 +1,4 @@
-using Velmelia.Interop.Persona.DocumentViews;
 using Velmelia.Interop.Windows.Extensions;
-using Velmelia.Interop.Persona.Ink;
-using Velmelia.Interop.Persona.Web;
-using Velmelia.Interop.Windows;
 using Microsoft.Win32;
 using Velmelia.Interop.Persona;
 

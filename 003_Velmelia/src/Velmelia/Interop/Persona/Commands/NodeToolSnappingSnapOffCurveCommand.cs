@@ -1,8 +1,6 @@
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.XAML;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.UserInterface;
-using Velmelia.Interop.UtilsX;
 
 namespace Velmelia.Interop.Persona.Commands
 {

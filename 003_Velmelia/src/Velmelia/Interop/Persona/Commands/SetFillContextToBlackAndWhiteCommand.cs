@@ -1,6 +1,5 @@
 using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
-using Velmelia.Interop.Persona.Tools;
 
 namespace Velmelia.Interop.Persona.Commands
 {

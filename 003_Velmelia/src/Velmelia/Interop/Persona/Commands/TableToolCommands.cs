@@ -2,7 +2,6 @@ using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Extensibility;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Shims;
-using Velmelia.Interop.Persona.Tools;
 
 namespace Velmelia.Interop.Persona.Commands
 {
