@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public abstract class EffectToolPanelDataSource : ToolPanelDataSource
     {
-        private RasterBlendMode m_rasterBlendMode = RasterBlendMode.Normal;
+        private Persona.RasterBlendMode m_rasterBlendMode = Persona.RasterBlendMode.Normal;
 
         protected EffectToolPanelDataSource()
         {
@@ -21,7 +21,7 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// The blend mode with which the effect's result is laid over the layer.
         /// </summary>
-        public virtual RasterBlendMode RasterBlendMode
+        public virtual Persona.RasterBlendMode RasterBlendMode
         {
             get { return m_rasterBlendMode; }
             set

@@ -39,7 +39,7 @@ namespace Velmelia.Interop.Persona.Data {
 
             // Every update resets the blend mode to Normal, so a mode set elsewhere will not
             // survive an update of this panel.
-            RasterBlendMode = RasterBlendMode.Normal;
+            RasterBlendMode = Persona.RasterBlendMode.Normal;
 
         }
 
