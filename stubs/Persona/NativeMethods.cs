@@ -3,7 +3,7 @@
 // is the address of the engine's log handle; here it points at a handle of zero.
 using System.Runtime.InteropServices;
 
-internal static unsafe class NativeMethods
+internal static unsafe partial class NativeMethods
 {
     internal static readonly void* Log = NativeMemory.AllocZeroed(sizeof(long));
 

@@ -1,14 +1,8 @@
 using System.Runtime.InteropServices;
-using Avx;
-using Drawing.CoordinateSystems;
 using Kernel;
-using Kernel.Algorithms.Graph;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Commands;
-using Persona;
-using Persona.IPC;
-using Persona.UserInterface.Commands;
 
 namespace Velmelia.Interop.Persona.Commands
 {

@@ -1,4 +1,3 @@
-using Velmelia.Interop.Windows.Extensions;
 using Microsoft.Win32;
 using Velmelia.Interop.Persona;
 

@@ -1,4 +1,3 @@
-using Persona;
 using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Commands

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using VelmeliaHelpers.UIServices;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 

@@ -5,7 +5,6 @@ using System.Text;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.CodeDom.Compiler;
-using VelmeliaSystem;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop;
 using Velmelia.Interop.Persona;

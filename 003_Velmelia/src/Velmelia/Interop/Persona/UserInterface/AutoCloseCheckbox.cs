@@ -1,4 +1,3 @@
-using VelmeliaEssentials.WorkQueue;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;

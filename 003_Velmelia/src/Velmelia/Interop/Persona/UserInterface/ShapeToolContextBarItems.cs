@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona.Data;
-using VelmeliaDesktop;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {
