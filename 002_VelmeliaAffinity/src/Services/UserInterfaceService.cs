@@ -37,7 +37,7 @@ namespace Velmelia.Affinity.Services
     {
         private BrushEditor m_brushEditor;
         private LearnDialog m_learnDialog;
-        private SpotlightSearch m_spotlightSearch;
+        private Velmelia.Affinity.UI.Dialogs.SpotlightSearch.SpotlightSearch m_spotlightSearch;
         private Popup m_frameworkPopup;
 
         /// <summary>
@@ -1154,7 +1154,7 @@ namespace Velmelia.Affinity.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowExportListConflictsDialog(List<FileRec> files)
         {
-            return ShowModal(new ExportListConflictsDialog(files));
+            return ShowModal(new Velmelia.Affinity.UI.Dialogs.Export.ExportListConflictsDialog(files));
         }
 
         /// <summary>
@@ -1285,7 +1285,7 @@ namespace Velmelia.Affinity.Services
         {
             if (!IsOpen(m_spotlightSearch))
             {
-                m_spotlightSearch = new SpotlightSearch();
+                m_spotlightSearch = new Velmelia.Affinity.UI.Dialogs.SpotlightSearch.SpotlightSearch();
                 m_spotlightSearch.Closed += (sender, e) => m_spotlightSearch = null;
             }
             ShowModeless(m_spotlightSearch);
