@@ -376,10 +376,11 @@ namespace Velmelia.Affinity.Services
         #region Preferences and layers
 
         /// <summary>
-        /// The program holds no preferences dialog.
+        /// The preferences, open at the page of the given type (the first page without one).
         /// </summary>
         public void ShowPreferencesDialog(Type initialPage)
         {
+            ShowModal(new Velmelia.Affinity.UI.Dialogs.Preferences.PreferencesDialog(initialPage));
         }
 
         public void ShowPreferencesDialog()
