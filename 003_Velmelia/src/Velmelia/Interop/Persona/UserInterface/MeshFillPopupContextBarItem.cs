@@ -1,3 +1,5 @@
+using Velmelia.Interop.Persona.ColourToys.Internal;
+
 namespace Velmelia.Interop.Persona.UserInterface
 {
 	public class MeshFillPopupContextBarItem : FillPopupContextBarItem
@@ -14,7 +16,7 @@ namespace Velmelia.Interop.Persona.UserInterface
 		/// Fixes the colour context to Mesh, so colour edits from this bar apply to the mesh fill
 		/// rather than another context.
 		/// </summary>
-		protected override ColourContext Context
+		public override ColourContext Context
 		{
 			get { return ColourContext.Mesh; }
 		}

@@ -1,3 +1,5 @@
+using Velmelia.Interop.Persona.ColourToys.Internal;
+
 namespace Velmelia.Interop.Persona.UserInterface {
     /// <summary>
     /// Reuses the fill popup but reports the transparency colour context, so picks apply to
