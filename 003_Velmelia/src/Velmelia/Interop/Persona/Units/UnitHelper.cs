@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
+using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Interop.Persona.Units
 {
@@ -68,6 +71,69 @@ namespace Velmelia.Interop.Persona.Units
                 default:
                     return 0;
             }
+        }
+
+        /// <summary>
+        /// Steps <paramref name="value"/> up or down by <paramref name="step"/>, in the value's own
+        /// unit and never by less than <paramref name="smallChange"/>; the new value is rounded to
+        /// 1/<paramref name="precisionAmount"/> and kept within <paramref name="min"/> and
+        /// <paramref name="max"/> (either may be null), which are compared in
+        /// <paramref name="baseType"/>. For example 10 px stepped up by 1 with a maximum of 10.5 px
+        /// gives 10.5 px. Gives false, leaving <paramref name="result"/> as it is, when the value
+        /// cannot move, such as at a limit already.
+        /// </summary>
+        public static bool IncrementValue(UnitValue value, UnitValue smallChange, UnitValue max, UnitValue min, UnitConstants constants, UnitValueConverter converter, UnitType baseType, double step, double precisionAmount, bool up, ref UnitValue result)
+        {
+            if (value == null)
+                return false;
+
+            double delta = Math.Abs(step);
+            if (smallChange != null)
+            {
+                double smallest = Math.Abs(Convert(smallChange, value.UnitType, converter).Value);
+                if (delta < smallest)
+                    delta = smallest;
+            }
+
+            double next = value.Value + (up ? delta : -delta);
+            if (precisionAmount > 0)
+                next = Math.Round(next * precisionAmount) / precisionAmount;
+
+            UnitValue candidate = new UnitValue(next, value.UnitType);
+            double candidateInBase = Convert(candidate, baseType, converter).Value;
+            if (max != null && candidateInBase > Convert(max, baseType, converter).Value)
+                candidate = Convert(max, value.UnitType, converter);
+            else if (min != null && candidateInBase < Convert(min, baseType, converter).Value)
+                candidate = Convert(min, value.UnitType, converter);
+
+            if (candidate.Value == value.Value)
+                return false;
+
+            result = candidate;
+            return true;
+        }
+
+        /// <summary>
+        /// The units a document can be measured in, each with its name in the user's language, in
+        /// the order they are offered: pixels, points, picas, inches, millimetres, centimetres,
+        /// metres, kilometres, feet, yards, miles.
+        /// </summary>
+        public static List<UnitWrapper> GetDocumentUnitTypesAsLocalisedWrappers()
+        {
+            Application strings = Application.Current;
+            List<UnitWrapper> wrappers = new List<UnitWrapper>();
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Pixel, Text = strings.GetString("PreferencesDialog_Pixels") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Point, Text = strings.GetString("PreferencesDialog_Points") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Pica, Text = strings.GetString("PreferencesDialog_Picas") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Inch, Text = strings.GetString("PreferencesDialog_Inches") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Millimeter, Text = strings.GetString("PreferencesDialog_Millimetres") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Centimeter, Text = strings.GetString("PreferencesDialog_Centimetres") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Meter, Text = strings.GetString("PreferencesDialog_Metres") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Kilometer, Text = strings.GetString("PreferencesDialog_Kilometres") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Feet, Text = strings.GetString("PreferencesDialog_Feet") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Yard, Text = strings.GetString("PreferencesDialog_Yards") });
+            wrappers.Add(new UnitWrapper { UnitType = UnitType.Mile, Text = strings.GetString("PreferencesDialog_Miles") });
+            return wrappers;
         }
     }
 }
