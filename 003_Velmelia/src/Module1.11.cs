@@ -1197,7 +1197,7 @@ internal partial class Module1
 		int num;
 		// The && short-circuit means eers() is never called when there is no Application.Current.
 		// Swapping the operands would call it with no application present.
-		if (Application.Current != null && eers())
+		if (System.Windows.Application.Current != null && eers())
 		{
 			num = 1;
 		}

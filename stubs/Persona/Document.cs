@@ -8,7 +8,7 @@ using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Interop.Persona
 {
-    public class Document
+    public partial class Document
     {
         private ToolType m_toolType;
         private ToolPanelDataSource m_uncommittedToolPanelDataSource;
@@ -92,6 +92,15 @@ namespace Velmelia.Interop.Persona
         }
 
         public FrameworkElement RenderControl
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The engine wraps the document's native selection; the stand-in has no selection to
+        /// wrap, so the callers' null checks apply.
+        /// </summary>
+        public DocumentSelection Selection
         {
             get { return null; }
         }

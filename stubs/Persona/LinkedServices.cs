@@ -2,17 +2,17 @@
 // Dropbox client and no stored account, so the service is not offered and nothing is linked.
 internal static unsafe class LinkedServices
 {
-    internal static void* GetFlagStore()
+    internal static nint GetFlagStore()
     {
-        return null;
+        return 0;
     }
 
-    internal static void* GetDropboxFlag(void* flagStore)
+    internal static nint GetDropboxFlag(nint flagStore)
     {
-        return null;
+        return 0;
     }
 
-    internal static bool QueryFlagStateAsBool(void* flag)
+    internal static bool QueryFlagStateAsBool(nint flag)
     {
         return false;
     }

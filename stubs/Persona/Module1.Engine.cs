@@ -589,9 +589,6 @@ internal partial class Module1
     internal static unsafe global::AssistantOptions* dggp(void* A_0)
     { return default; }
 
-    internal static unsafe void dgip(object A_0)
-    {}
-
     internal static unsafe void dgip(void* A_0)
     {}
 
@@ -601,13 +598,18 @@ internal partial class Module1
     internal static unsafe void dgkp(void* A_0)
     {}
 
-    internal static unsafe void* dgks()
+    // The caller of dgks/dgkt (the generative image data source) reads no pointer: it only asks
+    // whether the account may run inference, which the stand-in refuses.
+    internal static nint dgks()
     { return default; }
 
-    internal static unsafe bool dgkt(void* A_0)
-    { return default; }
+    internal static bool dgkt(nint A_0)
+    { return false; }
 
     internal static unsafe global::Kernel.NativeLabelHandle* dgoq(void* A_0)
+    { return default; }
+
+    internal static unsafe global::Story.StyleType dgoz(void* A_0)
     { return default; }
 
     internal static unsafe void dgqv(void* A_0, void* A_1)
@@ -2176,19 +2178,16 @@ internal partial class Module1
     internal static unsafe void gbgj(void* A_0, void* A_1)
     {}
 
-    internal static unsafe void* gbhe(void* A_0, void* A_1)
-    { return default; }
-
     internal static unsafe global::NativeLayouts.NativeBlock16* gbhf(void* A_0, void* A_1)
     { return default; }
 
     internal static unsafe void gbnf(void* A_0, void* A_1)
     {}
 
-    internal static unsafe void* GetCellTextStyle(object A_0)
+    internal static unsafe void* GetCellTextStyle(void* A_0)
     { return default; }
 
-    internal static unsafe void* GetCellTextStyle(void* A_0)
+    internal static unsafe global::Kernel.ReflectedUnitRange* GetUnitRange(global::Kernel.RangeSource* A_0)
     { return default; }
 
     internal static unsafe void* GetCollectionPointer(void* A_0)

@@ -1,5 +1,5 @@
 using System;
-using Kernel;
+using NativeLayouts;
 
 namespace kl
 {

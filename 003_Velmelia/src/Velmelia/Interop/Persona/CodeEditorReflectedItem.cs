@@ -53,12 +53,12 @@ namespace Velmelia.Interop.Persona
 				handler(sender, e);
 		}
 
-		protected virtual void OnEditorChangedCommand(object parameter)
+		protected virtual unsafe void OnEditorChangedCommand(object parameter)
 		{
 			// Acts only when the reflected object is present; otherwise the editor change is
 			// ignored.
-			if (m_reflected)
-				Module1.dgip(m_reflected.MemberSelection);
+			if (m_reflected.op_Implicit())
+				Module1.dgip(m_reflected.op_MemberSelection());
 		}
 
 		/// <summary>

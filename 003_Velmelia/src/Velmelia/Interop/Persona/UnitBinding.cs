@@ -15,12 +15,12 @@ internal class UnitBinding : IDisposable
 
     public unsafe UnitBinding([In] Kernel.RangeSource* ptr)
     {
-        m_ptr = Kernel.GetUnitRange(ptr);
+        m_ptr = Module1.GetUnitRange(ptr);
         Kernel.ReflectedUnitRange* ptr2 = m_ptr;
         bool flag = ptr2 != null;
         if (flag)
         {
-            Kernel.AddRef((Kernel.Countable*)ptr2);
+            Global.AddRef((Kernel.Countable*)ptr2);
         }
         GC.KeepAlive(this);
     }
@@ -50,7 +50,7 @@ internal class UnitBinding : IDisposable
     [SpecialName]
     public unsafe UnitBinding op_Assign([In] Kernel.RangeSource* ptr)
     {
-        Reset(Kernel.GetUnitRange(ptr));
+        Reset(Module1.GetUnitRange(ptr));
         GC.KeepAlive(this);
         return this;
     }
@@ -73,14 +73,14 @@ internal class UnitBinding : IDisposable
             bool flag2 = ptr2 != null;
             if (flag2)
             {
-                Kernel.Release((Kernel.Countable*)ptr2);
+                Global.Release((Kernel.Countable*)ptr2);
             }
 
             m_ptr = ptr;
             bool flag3 = ptr != null;
             if (flag3)
             {
-                Kernel.AddRef((Kernel.Countable*)ptr);
+                Global.AddRef((Kernel.Countable*)ptr);
             }
 
             GC.KeepAlive(this);
