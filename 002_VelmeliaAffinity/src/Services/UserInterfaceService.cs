@@ -29,7 +29,7 @@ namespace Velmelia.Affinity.Services
     /// Shows the program's dialogs, messages, file pickers and pages for whoever asks: the engine
     /// through the interop layer, and the commands. A dialog is shown modally over the main window
     /// and its answer is given back; the panels that stay open beside the document (the brush
-    /// editor, the learn panel, spotlight search, the script editor) are kept, one of each, and
+    /// editor, the learn panel, spotlight search, the popups) are kept, one of each, and
     /// brought to the front when asked for again. A member whose dialog the program does not hold
     /// gives the answer of a cancelled dialog.
     /// </summary>
@@ -38,7 +38,7 @@ namespace Velmelia.Affinity.Services
         private BrushEditor m_brushEditor;
         private LearnDialog m_learnDialog;
         private Velmelia.Affinity.UI.Dialogs.SpotlightSearch.SpotlightSearch m_spotlightSearch;
-        private Popup m_frameworkPopup;
+        private Popup m_popup;
 
         /// <summary>
         /// The colour that the colour picker last gave; the engine reads it back.
@@ -1034,10 +1034,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no font variations popup.
+        /// The font's variation axes in a popup at the pointer over the view; it stays open while
+        /// the data source is locked open.
         /// </summary>
         public void ShowReflectedFontVariationsPopup(IDocumentView view, FontVariationsPopupDataSource dataSource)
         {
+            Velmelia.Affinity.UI.Controls.FontVariationsControl control = new Velmelia.Affinity.UI.Controls.FontVariationsControl { DataSource = dataSource };
+            Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), control);
+            popup.SetBinding(Popup.StaysOpenProperty, new System.Windows.Data.Binding(nameof(control.StaysOpen)) { Source = control });
         }
 
         public void ShowAddCaptionDialog(CaptionControllerDataSource dataSource)
@@ -1046,10 +1050,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no tab stop dialog for the engine's sink.
+        /// The tab stop of the given index in a popup at the pointer over the view; deleting the
+        /// stop closes it.
         /// </summary>
         public void ShowTabStopEditor(IDocumentView view, TabStopsSink sink, int index)
         {
+            Velmelia.Affinity.UI.Controls.Tabstop.TabStopEditor editor = new Velmelia.Affinity.UI.Controls.Tabstop.TabStopEditor(sink, index);
+            Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), editor);
+            editor.Dismiss += (sender, e) => popup.IsOpen = false;
         }
 
         /// <summary>
@@ -1431,31 +1439,48 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// A popup at the placement target whose content is the data source, drawn by the named
-        /// template of the application's resources; the previous popup closes first.
+        /// template of the application's resources.
         /// </summary>
         public void ShowFrameworkPopup(UIElement placementTarget, PlacementMode placementMode, Point pt, object dataSource, string contentTemplate)
         {
-            if (m_frameworkPopup != null)
-            {
-                m_frameworkPopup.IsOpen = false;
-            }
             ContentControl content = new ContentControl
             {
                 Content = dataSource,
                 ContentTemplate = string.IsNullOrEmpty(contentTemplate) ? null : App.TryFindResource(contentTemplate) as DataTemplate
             };
-            m_frameworkPopup = new Popup
+            OpenPopup(placementTarget, placementMode, pt, content);
+        }
+
+        /// <summary>
+        /// Opens a popup of the content, closing the one opened before; it closes when the user
+        /// clicks elsewhere. The placement target is the main window when none is given.
+        /// </summary>
+        private Popup OpenPopup(UIElement placementTarget, PlacementMode placementMode, Point offset, UIElement content)
+        {
+            if (m_popup != null)
             {
-                PlacementTarget = placementTarget,
+                m_popup.IsOpen = false;
+            }
+            Popup popup = new Popup
+            {
+                PlacementTarget = placementTarget ?? Owner,
                 Placement = placementMode,
-                HorizontalOffset = pt.X,
-                VerticalOffset = pt.Y,
+                HorizontalOffset = offset.X,
+                VerticalOffset = offset.Y,
                 StaysOpen = false,
                 AllowsTransparency = true,
                 Child = content
             };
-            m_frameworkPopup.Closed += (sender, e) => m_frameworkPopup = null;
-            m_frameworkPopup.IsOpen = true;
+            popup.Closed += (sender, e) =>
+            {
+                if (m_popup == popup)
+                {
+                    m_popup = null;
+                }
+            };
+            m_popup = popup;
+            popup.IsOpen = true;
+            return popup;
         }
 
         #endregion
