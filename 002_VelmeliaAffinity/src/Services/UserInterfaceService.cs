@@ -397,8 +397,8 @@ namespace Velmelia.Affinity.Services
         {
             RasteriseDialog dialog = new RasteriseDialog();
             RasteriseDialogModel model = dialog.Model;
-            // Preserving the layer effects is the opposite of rasterising the contents only.
-            model.PreserveLayerEffects = !contentsOnly;
+            // Rasterising the contents only leaves the layer effects in place.
+            model.PreserveLayerEffects = contentsOnly;
             model.ResampleChoice = resampleChoice;
             model.PreserveLayerEffectsEnabled = bEnableLayerFX;
             model.ResamplingEnabled = bEnableResampling;
@@ -406,7 +406,7 @@ namespace Velmelia.Affinity.Services
             {
                 return false;
             }
-            contentsOnly = !model.PreserveLayerEffects;
+            contentsOnly = model.PreserveLayerEffects;
             resampleChoice = model.ResampleChoice;
             return true;
         }
