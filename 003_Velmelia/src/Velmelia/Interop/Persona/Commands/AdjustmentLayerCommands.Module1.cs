@@ -5,12 +5,20 @@ namespace Velmelia.Interop.Persona.Commands
     /// <summary>
     /// AddAdjustmentLayerCommand class
     /// </summary>
-    public class AddAdjustmentLayerCommand : ViewCommand
+    public class AddAdjustmentLayerCommand : ViewCommand, System.IDisposable
     {
         /// <summary>
         /// The layer type is fixed by each subclass and cannot be changed after construction.
         /// </summary>
         private AdjustmentLayerType m_type;
+
+        /// <summary>
+        /// The adjustment panels make a command inside a using block only to read its Text; it
+        /// holds nothing to release.
+        /// </summary>
+        public void Dispose()
+        {
+        }
 
         // Constructor
         protected AddAdjustmentLayerCommand(AdjustmentLayerType type)

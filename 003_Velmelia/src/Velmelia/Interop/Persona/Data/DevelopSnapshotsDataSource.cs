@@ -66,7 +66,7 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
-		public DevelopSnapshotsDataSource( IServiceProvider serviceProvider )
+		public DevelopSnapshotsDataSource( Services.IServiceProvider serviceProvider )
             : base(serviceProvider)
 		{
             // -1 means no snapshot is selected, and CanDeleteSnapshot treats only -1 as nothing to
