@@ -581,12 +581,13 @@ namespace Velmelia.Affinity.Services
 
         public string ShowOpenDocumentDialog()
         {
-            return ShowOpenFileDialog(Owner, FileTypes.All, true, null);
+            return ShowOpenFileDialog(Owner, FileTypes.Documents, true, null);
         }
 
         public string ShowOpenDocumentOrTemplateDialog()
         {
-            return ShowOpenFileDialog(Owner, FileTypes.All, true, null);
+            List<string> extensions = new List<string>(FileTypes.Documents) { ".aftemplate" };
+            return ShowOpenFileDialog(Owner, extensions, true, null);
         }
 
         /// <summary>
@@ -783,6 +784,15 @@ namespace Velmelia.Affinity.Services
             return (string.IsNullOrEmpty(description) ? patterns : description) + "|" + patterns;
         }
 
+        /// <summary>
+        /// The filter text of the file types that the filter includes.
+        /// </summary>
+        private static string GetFilter(FileTypes.Filter filter)
+        {
+            int selectedFilterIndex = 0;
+            return FileTypes.GetFilterText(filter, ref selectedFilterIndex);
+        }
+
         private static bool? ShowFileDialog(Microsoft.Win32.FileDialog dialog, Window window)
         {
             Window owner = window ?? Owner;
@@ -820,7 +830,7 @@ namespace Velmelia.Affinity.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowOpenFileDialog(ref string[] filenames, Window window, FileTypes.Filter filter, [MarshalAs(UnmanagedType.U1)] bool checkPathExists, string initialDir)
         {
-            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(FileTypes.GetFilterText(filter), checkPathExists, initialDir, true);
+            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(GetFilter(filter), checkPathExists, initialDir, true);
             if (ShowFileDialog(dialog, window) != true)
             {
                 return false;
@@ -854,7 +864,7 @@ namespace Velmelia.Affinity.Services
 
         public string ShowOpenFileDialog(Window window, FileTypes.Filter filter, [MarshalAs(UnmanagedType.U1)] bool checkPathExists, string initialDir)
         {
-            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(FileTypes.GetFilterText(filter), checkPathExists, initialDir, false);
+            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(GetFilter(filter), checkPathExists, initialDir, false);
             return ShowFileDialog(dialog, window) == true ? dialog.FileName : null;
         }
 
