@@ -109,11 +109,11 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The snapping manager is shown by the panel service; no manager is handed out here.
+        /// The snapping options, as the snapping drop-down shows them.
         /// </summary>
         public object GetSnappingManager()
         {
-            return null;
+            return new Velmelia.Affinity.UI.Controls.SnappingManager();
         }
 
         /// <summary>
