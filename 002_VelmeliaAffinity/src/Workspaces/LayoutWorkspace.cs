@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Input;
 using ResourceStrings = Velmelia.Affinity.Resources.StringTable;
-using Colours = Velmelia.Interop.Persona.Commands.Colours;
 
 using Key = System.Windows.Input.Key;
 using System.Collections.ObjectModel;
