@@ -1,0 +1,10 @@
+namespace Velmelia.Interop.Persona
+{
+    /// <summary>
+    /// Base of DocumentPageRemovedEventArgs. The document is kept by the derived class;
+    /// this base adds no state or behaviour of its own.
+    /// </summary>
+    public abstract class DocumentPageRemovedNotification
+    {
+    }
+}
