@@ -62,6 +62,15 @@ namespace Velmelia.Interop.Persona
 			}
 		}
 		private Commands.DelegateCommand m_action;
+
+		/// <summary>
+		/// The item's Action runs Execute, which an item that acts overrides.
+		/// </summary>
+		public CommandReflectedItem()
+		{
+			m_action = new Commands.DelegateCommand(Execute);
+		}
+
 		public ICommand Action
 		{
 			get { return m_action; }

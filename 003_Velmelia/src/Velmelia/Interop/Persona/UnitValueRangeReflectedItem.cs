@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona {
 	public class UnitValueRangeReflectedItem : ReflectedItemViewModel
   {
     private UnitValue          m_value           = new UnitValue();
-    private UnitType           m_unitType        = UnitType.Pixels;
+    private UnitType           m_unitType        = UnitType.Pixel;
     /// <summary>
     /// The default precision is 10^-6, so 0.000001 is the smallest step.
     /// </summary>
