@@ -1,0 +1,9 @@
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// One symbol of a SymbolItems list.
+    /// </summary>
+    public class SymbolItem
+    {
+    }
+}
