@@ -15,7 +15,7 @@ namespace eq
         private readonly UnitCollection m_units;
 
         private readonly ToolHandle m_tool;
-        private UnitValue.UnitType m_unitType;
+        private Kernel.UnitValue.UnitType m_unitType;
 
         public void RefreshUnits()
         {
