@@ -5,4 +5,8 @@ using System.Runtime.InteropServices;
 [NativeCppClass]
 internal struct ExpressionConstantValues
 {
+	/// <summary>
+	/// How many constant values the block holds.
+	/// </summary>
+	internal uint numValues;
 }

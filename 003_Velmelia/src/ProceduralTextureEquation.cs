@@ -5,4 +5,8 @@ using System.Runtime.InteropServices;
 [NativeCppClass]
 internal struct ProceduralTextureEquation
 {
+	/// <summary>
+	/// The channels the equation reads, one bit a channel in the order of the colour format.
+	/// </summary>
+	internal int inputChannels;
 }

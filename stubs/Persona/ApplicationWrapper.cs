@@ -60,5 +60,15 @@ namespace Affinity
         public void DeferredDeactivateAllLicences()
         {
         }
+
+        /// <summary>
+        /// The state the licence flow starts in. The stand-in holds no licence, so the flow starts
+        /// where the product key is asked for, the first state (as the licence service of 002
+        /// answers).
+        /// </summary>
+        public static int GetInitialState()
+        {
+            return 0;
+        }
     }
 }

@@ -25,6 +25,20 @@ namespace Affinity
 	}
 }
 
+namespace Affinity
+{
+	public partial struct ContentImportResult
+	{
+		/// <summary>
+		/// The engine moves the other result's imported items and errors into this one and empties
+		/// the other; the declaration holds neither, so there is nothing to move.
+		/// </summary>
+		internal void MergeWithAndReset(ContentImportResult other)
+		{
+		}
+	}
+}
+
 internal partial struct DocumentPresetOptions
 {
 	internal static unsafe DocumentPresetOptions* FromNative(global::Kernel.PresetOptionsNative* native)

@@ -5,7 +5,7 @@ namespace Affinity
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
-	public struct ContentImportResult
+	public partial struct ContentImportResult
 	{
 	}
 }

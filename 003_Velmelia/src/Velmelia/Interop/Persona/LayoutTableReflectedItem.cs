@@ -160,7 +160,7 @@ namespace Velmelia.Interop.Persona
             // The handles are zeroed before being disposed, so later use of them sees 0 rather
             // than a released native value.
             m_layout.op_Assign(0L);
-            m_layoutSelector.op_Assign(0L);
+            m_layoutSelector.op_Assign(null);
 
             // By using a GC.KeepAlive we can ensure that the native object lifetime is controlled as we desire.
             // This is intended to cover model and rowModel, but there may also be other objects affected.

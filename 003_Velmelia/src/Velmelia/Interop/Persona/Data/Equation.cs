@@ -27,11 +27,11 @@ namespace Velmelia.Interop.Persona.Data
             get { return m_index; }
         }
 
-        public bool IsEnabled
+        public unsafe bool IsEnabled
         {
             // True whenever the native handle is non-null. The channel mask and the input channels
             // play no part in it.
-            get { return m_equation.op_Inequality(0L); }
+            get { return m_equation.op_Inequality(null); }
         }
 
         public virtual ObservableCollection<EquationChannel> Channels
@@ -61,7 +61,7 @@ namespace Velmelia.Interop.Persona.Data
             m_channels = new ObservableCollection<EquationChannel>();
             // With a null handle Channels stays an empty collection, not null, and the native
             // state is never dereferenced.
-            if (m_equation.op_Inequality(0L))
+            if (m_equation.op_Inequality(null))
             {
                 // Each format gives its channels bits 1, 2, 4 and so on, in order, and alpha takes
                 // the bit after the colour channels. Alpha is therefore bit 8 for RGB and LAB, 16

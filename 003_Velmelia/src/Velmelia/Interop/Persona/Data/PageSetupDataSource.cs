@@ -26,7 +26,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// <summary>
 		/// Unsubscribes from bitmap notifications and releases the preview, picker and selection.
 		/// </summary>
-		private void ReleaseResources()
+		private unsafe void ReleaseResources()
 		{
 			// Unsubscribing first stops bitmap notifications from reaching this object while the
 			// preview is being torn down.
@@ -47,7 +47,7 @@ namespace Velmelia.Interop.Persona.Data
 			m_spreadPickerReflectedItem = null;
 			// Releases what the selection handle holds; the handle object itself stays alive here
 			// and is disposed last, in Dispose.
-			m_selectionManager.op_Assign(0L);
+			m_selectionManager.op_Assign(null);
 		}
 
 		public virtual ObservableCollection<IReflectedItem> LhsProperties

@@ -1,0 +1,17 @@
+// Stands in for the native engine: the reference counting behind PreflightProfileHandle, kept
+// beside the handle so that it waits with it while the handle does not build.
+
+namespace Velmelia.Interop.Persona
+{
+    unsafe partial class PreflightProfileHandle
+    {
+        /// <summary>
+        /// The engine releases the profile held and takes a reference to the one given; the
+        /// stand-in counts no reference and only keeps the pointer.
+        /// </summary>
+        private void Reset(PreflightProfile* ptr)
+        {
+            m_ptr = ptr;
+        }
+    }
+}
