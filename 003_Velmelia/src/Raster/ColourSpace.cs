@@ -1,6 +1,6 @@
 namespace Raster
 {
-	internal enum ColourSpace
+	public enum ColourSpace
 	{
 		RGB,
 		CMYK,

@@ -64,7 +64,7 @@ namespace Velmelia.Interop.Persona
             {
                 // m_notification is inherited and is reinterpreted as a native
                 // DocumentNotification pointer, which is why the property is unsafe.
-                var isPreview = Module1.dfad((global::Velmelia.Interop.Persona.DocumentNotification*)this.m_notification);
+                var isPreview = Module1.dfad((global::DocumentNotification*)this.m_notification);
                 // Keeps this object reachable until the native call has returned, so the GC cannot
                 // treat it as dead while the pointer taken from m_notification is still in use.
                 GC.KeepAlive(this);

@@ -14,7 +14,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// <summary>
 		/// ColourSpace
 		/// </summary>
-		public Interop.Raster.ColourSpace ColourSpace;
+		public global::Raster.ColourSpace ColourSpace;
 
 		/// <summary>
 		/// Name of the ColourSpace
@@ -30,7 +30,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// </summary>
 		/// <param name="colourSpace"></param>
 		/// <param name="_name"></param>
-		public LevelsColourSpace (Interop.Raster.ColourSpace colourSpace, string _name)
+		public LevelsColourSpace (global::Raster.ColourSpace colourSpace, string _name)
 		{
 			name = _name;
 			ColourSpace = colourSpace;
