@@ -1,7 +1,7 @@
-// Stands in for the native engine: the managed holders of a scheduled native operation and a second
-// name of the scale binding of a reflected measure (ScaleBinding.cs), whose work (running,
-// completing and releasing the operation, following the reflected scale) is done by the engine.
-// The stand-in keeps the operation it is given and lets it go on disposal.
+// Stands in for the native engine: the managed holders of a scheduled native operation and the
+// scale binding of a reflected measure, whose work (running, completing and releasing the
+// operation, following the reflected scale) is done by the engine. The stand-in keeps the
+// operation it is given and lets it go on disposal; the bindings hold nothing.
 using System;
 using System.Runtime.InteropServices;
 
@@ -52,6 +52,16 @@ namespace Velmelia.Interop.Persona
     internal abstract unsafe class aeko : ManagedHandler
     {
         protected aeko(SchedulableOperation* operation) : base(operation)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The binding of a measure context bar item to the reflected drawing scale.
+    /// </summary>
+    internal class ScaleBinding : IDisposable
+    {
+        public void Dispose()
         {
         }
     }

@@ -76,4 +76,24 @@ internal static unsafe partial class NativeMethods
     {
         NativeMemory.Free(pointer);
     }
+
+    // The layout model that each set of print options was given, by the options' address.
+    private static readonly global::System.Collections.Generic.Dictionary<nint, global::Renderer.LayoutModelEnum> s_layoutModels = new global::System.Collections.Generic.Dictionary<nint, global::Renderer.LayoutModelEnum>();
+
+    internal static void SetToPrintOptions_BookLayoutModel(global::Renderer.PrintOptions* options, global::Renderer.LayoutModelEnum layoutModel)
+    {
+        lock (s_layoutModels)
+        {
+            s_layoutModels[(nint)options] = layoutModel;
+        }
+    }
+
+    internal static global::Renderer.LayoutModelEnum GetFromPrintOptions_BookLayoutModel(global::Renderer.PrintOptions* options)
+    {
+        lock (s_layoutModels)
+        {
+            s_layoutModels.TryGetValue((nint)options, out global::Renderer.LayoutModelEnum layoutModel);
+            return layoutModel;
+        }
+    }
 }
