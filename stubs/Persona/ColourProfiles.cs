@@ -1,10 +1,11 @@
 // Stands in for the native engine: the set of colour profiles that the engine converts colours
-// with. It keeps the document it was made for and converts nothing.
+// with. It keeps the document it was made for and converts nothing; disposing it lets the document
+// go, as the engine releases its profiles.
 namespace Velmelia.Interop.Persona.UserInterface
 {
-    public class ColourProfiles
+    public class ColourProfiles : System.IDisposable
     {
-        private readonly Document m_document;
+        private Document m_document;
 
         public ColourProfiles()
         {
@@ -13,6 +14,11 @@ namespace Velmelia.Interop.Persona.UserInterface
         public ColourProfiles(Document document)
         {
             m_document = document;
+        }
+
+        public void Dispose()
+        {
+            m_document = null;
         }
     }
 }

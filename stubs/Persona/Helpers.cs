@@ -16,7 +16,7 @@ internal static unsafe class Helpers
         return null;
     }
 
-    internal static global::ScriptDocument* GetScriptDocument(void* source)
+    internal static global::Affinity.ScriptDocument* GetScriptDocument(void* source)
     {
         return null;
     }

@@ -1,8 +1,0 @@
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-[NativeCppClass]
-public struct ScriptDocument
-{
-}
