@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona
 {
-  public class DocumentSelection : IDisposable
+  public partial class DocumentSelection : IDisposable
   {
     private readonly SelectionHandle m_selection;
 

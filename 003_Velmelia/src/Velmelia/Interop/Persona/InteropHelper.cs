@@ -1,6 +1,6 @@
 namespace Velmelia.Interop.Persona
 {
-    public static class InteropHelper
+    public static partial class InteropHelper
     {
         /// <summary>
         /// Each member's value follows its declaration order from zero, so inserting or reordering
