@@ -80,18 +80,22 @@ namespace Velmelia.Interop.Persona
         }
     }
 
-    internal unsafe class UnitRange : IDisposable
+    /// <summary>
+    /// A unit range of the engine. Its editors only ever assign null to it, from methods that are
+    /// not unsafe, so it takes the range as an object.
+    /// </summary>
+    internal class UnitRange : IDisposable
     {
-        private void* m_ptr;
+        private object m_range;
 
-        public void Assign(void* ptr)
+        public void Assign(object range)
         {
-            m_ptr = ptr;
+            m_range = range;
         }
 
         public void Dispose()
         {
-            m_ptr = null;
+            m_range = null;
         }
     }
 

@@ -7,11 +7,12 @@ namespace Velmelia.Interop.Persona
     {
         /// <summary>
         /// The engine releases the object held and takes a reference to the one given; the
-        /// stand-in counts no reference and only keeps the pointer.
+        /// stand-in counts no reference and only keeps the pointer. The handle only ever passes
+        /// null (as default), from methods that are not unsafe, so the pointer comes as a number.
         /// </summary>
-        private void Reset(Affinity.UIController* ptr)
+        private void Reset(nint ptr)
         {
-            m_ptr = ptr;
+            m_ptr = (Affinity.UIController*)ptr;
         }
     }
 }
