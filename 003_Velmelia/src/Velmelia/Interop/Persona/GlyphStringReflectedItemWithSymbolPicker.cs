@@ -53,7 +53,7 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		protected void OnFontChanged(object @params)
 		{
-			bool flag = this.m_reflected;
+			bool flag = !this.m_reflected.IsNull();
 			if (flag)
 			{
 				FontWrapper value = (FontWrapper)@params;
