@@ -873,10 +873,7 @@ internal partial class Module1
     internal static unsafe bool dlqb(void* A_0)
     { return default; }
 
-    internal static unsafe void dlth(void* A_0, object A_1)
-    {}
-
-    internal static unsafe void dlth(void* A_0, void* A_1)
+    internal static unsafe void dlth(void* A_0, global::Affinity.SaveLocationType A_1)
     {}
 
     internal static unsafe void dlti(void* A_0, bool A_1)
