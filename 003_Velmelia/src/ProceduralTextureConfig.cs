@@ -1,18 +1,23 @@
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 /// <summary>
-/// The engine's configuration of a procedural texture; the interop layer reads only the colour
-/// format its equations are written in.
+/// Native configuration of the procedural texture filter; the interop layer reads only its colour
+/// formats.
 /// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
 internal struct ProceduralTextureConfig
 {
-    internal enum ColourFormat
-    {
-        RGB,
-        CMYK,
-        LAB,
-        MONOCHROME,
-        GREYSCALE
-    }
+	/// <summary>
+	/// The colour format whose channels the equations address.
+	/// </summary>
+	internal enum ColourFormat
+	{
+		RGB,
+		CMYK,
+		LAB,
+		MONOCHROME,
+		GREYSCALE,
+	}
 }
