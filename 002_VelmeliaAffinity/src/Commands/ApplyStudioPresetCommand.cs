@@ -4,8 +4,6 @@ using Velmelia.Affinity.Services;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Controller;
-using Velmelia.Interop.Persona.Menus;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Workspaces;

@@ -1,12 +1,9 @@
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Commands.Shortcuts;
 using Velmelia.Interop.Persona.Services;
 
 using Velmelia.Affinity.Commands;
 using Velmelia.Interop.Persona;
 using Velmelia.Affinity.Services;
-using Velmelia.Interop.Persona.Capabilities;
-using Velmelia.Interop.Persona.FileFormats;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Affinity.UI.Studio;
 

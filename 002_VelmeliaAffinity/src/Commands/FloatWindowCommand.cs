@@ -2,7 +2,6 @@ using Velmelia.Affinity.Services;
 using Velmelia.Affinity.UI;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Log;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Windows.UI.Studio;

@@ -1,7 +1,6 @@
 using JetBrains.Annotations;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Contexts;
 using Velmelia.Affinity.Services;
 using Velmelia.Affinity.UI.Studio;
 using Velmelia.Windows.UI.Studio;

@@ -1,11 +1,6 @@
 using Velmelia.Affinity.UI.Studio;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Capabilities;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.DataMerge;
-using Velmelia.Interop.Persona.Database;
-using Velmelia.Interop.Persona.FileFormats;
-using Velmelia.Interop.Persona.Variables;
 using Velmelia.Windows.UI.Studio;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona.Services;

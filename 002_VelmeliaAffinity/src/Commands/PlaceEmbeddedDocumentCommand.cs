@@ -3,7 +3,6 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Controls.Elements;
 using System.Windows;
 using Microsoft.Win32;
 

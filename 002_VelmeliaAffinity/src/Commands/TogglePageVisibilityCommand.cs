@@ -2,7 +2,6 @@ using Velmelia.Affinity.Services;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Events;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;

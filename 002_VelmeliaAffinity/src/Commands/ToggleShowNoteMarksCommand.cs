@@ -1,7 +1,5 @@
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Controller;
-using Velmelia.Interop.Persona.Events;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Windows.UI.Studio;

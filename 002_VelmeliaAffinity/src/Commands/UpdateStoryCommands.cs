@@ -5,7 +5,6 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using System.Windows;
-using Velmelia.Interop.Persona.UI;
 using Velmelia.Affinity.UI.Studio.Index;
 
 namespace Velmelia.Affinity.Commands

@@ -12,6 +12,24 @@ using System.Windows.Threading;
 namespace Velmelia.Affinity.UI
 {
     /// <summary>
+    /// The About box. Its content is the layout that <see cref="AboutTemplateSelector"/> picks for
+    /// the product, shown over the dialog itself.
+    /// </summary>
+    public partial class AboutDialog : Velmelia.Affinity.UI.Dialogs.AffinityDialog
+    {
+        public AboutDialog(bool isModeless)
+        {
+            IsModeless = isModeless;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// True when the box is shown without blocking the program (the caller then closes it).
+        /// </summary>
+        public bool IsModeless { get; }
+    }
+
+    /// <summary>
     /// Chooses the About layout by product, looking up a resource named with the product id
     /// followed by "Template".
     /// </summary>

@@ -1,6 +1,5 @@
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.Tracking;
 
 namespace Velmelia.Affinity.UI
 {

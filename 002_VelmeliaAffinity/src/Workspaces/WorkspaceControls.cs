@@ -5,7 +5,6 @@ using Velmelia.Affinity.UI;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
-using Velmelia.Interop.Persona.Wrappers;
 
 namespace Velmelia.Affinity.Workspaces
 {

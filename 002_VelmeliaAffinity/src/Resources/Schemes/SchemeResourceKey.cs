@@ -51,6 +51,14 @@ namespace Velmelia.Affinity.Resources.Schemes
             _keyType = keyType;
         }
 
+        /// <summary>
+        /// Initializes a new instance of the SchemeResourceKey class in no category.
+        /// </summary>
+        public SchemeResourceKey(string name, SchemeResourceKeyType keyType)
+            : this(Guid.Empty, name, keyType)
+        {
+        }
+
         /// <inheritdoc/>
         public override bool Equals(object obj)
         {

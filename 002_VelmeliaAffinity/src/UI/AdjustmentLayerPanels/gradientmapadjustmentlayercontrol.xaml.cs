@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Content;
 using Velmelia.Affinity.UI.Controls;
 
 namespace Velmelia.Affinity.UI.AdjustmentLayerPanels

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interactivity;
 using System.Runtime.CompilerServices;
 using Velmelia.Affinity;
 using System.Windows.Media.Effects;

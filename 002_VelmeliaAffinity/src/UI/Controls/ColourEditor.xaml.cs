@@ -17,6 +17,9 @@ using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     public partial class ColourEditor : Grid, INotifyPropertyChanged
     {
         public static DependencyProperty BeginEditGlobalColourProperty = 

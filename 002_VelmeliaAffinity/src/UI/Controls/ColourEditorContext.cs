@@ -4,6 +4,9 @@ using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+	// The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+	using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
 	public class ColourEditorContext : IColourContext
 	{
 		public Colour Colour { get; set; }

@@ -11,6 +11,9 @@ using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     /// <summary>
     /// Interaction logic for ColourHueBox.xaml
     /// </summary>

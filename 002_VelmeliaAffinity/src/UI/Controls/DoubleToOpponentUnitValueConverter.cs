@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Data;
-using Velmelia.Interop.Persona.UI;
 using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Affinity.UI.Controls

@@ -1,4 +1,3 @@
-using System.Windows.Interactivity;
 using System.Windows;
 using System.Windows.Input;
 

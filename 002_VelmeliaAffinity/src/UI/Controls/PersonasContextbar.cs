@@ -11,6 +11,9 @@ using System.Windows.Media.Effects;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     public class PersonasContextbar : Control, INotifyPropertyChanged
     {
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using Velmelia.Affinity.UI.Converters;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Views;
 using Velmelia.Windows.DragDrop;
 using System.Windows;
 using System.Windows.Controls;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 using Velmelia.Affinity.UI.Dialogs;
-using System.Windows.Interactivity;
 using System.Runtime.CompilerServices;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Controls;

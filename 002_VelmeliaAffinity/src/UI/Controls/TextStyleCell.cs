@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona.Commands;
-using Velmelia.Interop.Persona.Controller;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows.UI;
 using System.Windows;

@@ -1,7 +1,6 @@
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Error;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.Workspaces;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
 using Velmelia.Affinity.UI.Dialogs;
-using System.Windows.Interactivity;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.UI.Studio;
 using Velmelia.Interop.Persona;

@@ -3,7 +3,6 @@ using System.Windows.Interop;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
-using System.Windows.Interactivity;
 using System.Runtime.CompilerServices;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.UI.Dialogs;

@@ -17,6 +17,9 @@ using System.Windows.Input;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     /// <summary>
 	/// Interaction logic for ColourChooser.xaml
 	/// </summary>

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Licensing;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {

@@ -2,9 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Expansion;
-using Velmelia.Interop.Persona.Library;
-using Velmelia.Interop.Persona.Licensing;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {

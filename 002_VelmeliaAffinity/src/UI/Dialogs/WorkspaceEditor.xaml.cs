@@ -16,6 +16,9 @@ using System.Windows.Input;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     public partial class WorkspaceEditor : AffinityDialog, INotifyPropertyChanged
     {
         #region Members

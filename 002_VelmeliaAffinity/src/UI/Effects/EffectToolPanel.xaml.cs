@@ -1,7 +1,6 @@
 using System.Windows;
 using Velmelia.Affinity.UI.ToolPanels;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Events;
 using Velmelia.Windows.UI;
 
 namespace Velmelia.Affinity.UI.Effects

@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Agnostic;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Types.Enums;
 using System.Collections.Generic;

@@ -599,7 +599,7 @@ namespace Velmelia.Affinity.UI.Pinning
             return addedAdorners;
         }
 
-        protected virtual void PrepareAdornerLayer(PinningAdornerWindow adornerLayer, Studio.StudioObject floatingElement)
+        protected virtual void PrepareAdornerLayer(PinningAdornerWindow adornerLayer, Velmelia.Windows.UI.Studio.StudioObject floatingElement)
         {
         }
 

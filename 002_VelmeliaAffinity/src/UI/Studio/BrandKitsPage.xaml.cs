@@ -9,7 +9,6 @@ using Velmelia.Affinity.UI.Controls;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Entity;
 using Velmelia.Interop.Persona.Resources.Schemes;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;

@@ -8,12 +8,10 @@ using System.Windows.Interop;
 using System.Windows.Controls;
 using WPF = System.Windows.Controls;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Libraries;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.DataModel.Layers;
 using Velmelia.Interop.Persona.Models.Studio;
-using Velmelia.Interop.Persona.Delegates;
 
 using Path = System.IO.Path;
 using System.Windows;

@@ -4,7 +4,6 @@ using Velmelia.Interop.Persona.Data;
 using System;
 using System.Windows;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.UI;
 
 namespace Velmelia.Affinity.UI.ToolPanels
 {

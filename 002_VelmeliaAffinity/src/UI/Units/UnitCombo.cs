@@ -797,7 +797,7 @@ namespace Velmelia.Affinity.UI.Units
                 // UnitValue is unchanged but any TextOverride set above stays.
                 UnitType outputUnitType = OutputUnitType.HasValue ? OutputUnitType.Value : 
                                           UnitValue != null ? UnitValue.UnitType :
-                                          UnitType.Millimetre;
+                                          UnitType.Millimeter;
                 UnitValue value = UnitHelper.Parse(newValue, UnitValue, outputUnitType, Constants, UnitValueConverter);
                 if (value != null)
                 {
@@ -839,9 +839,9 @@ namespace Velmelia.Affinity.UI.Units
         }
 
         /// <summary>
-        /// An explicit Precision wins. Otherwise the digits depend on the unit: caret 1,
-        /// millimetre-pixel 2, centimetre, inch and point 3, percent 4, and every other unit,
-        /// including pixel, 0.
+        /// An explicit Precision wins. Otherwise the digits depend on the unit: centimetre, inch
+        /// and point 3, percent 4, and every other unit, including pixel, 0. The engine's unit
+        /// types have no caret or millimetre-pixel unit.
         /// </summary>
         public uint GetPrecision(UnitValue inputValue)
         {
@@ -853,15 +853,11 @@ namespace Velmelia.Affinity.UI.Units
             {
                 switch (inputValue.UnitType)
                 {
-                    case UnitType.Caret:
-                        return 1;
-                    case UnitType.MillimetrePixelEquivilant:
-                        return 2;
-                    case UnitType.Centimetre:
+                    case UnitType.Centimeter:
                     case UnitType.Inch:
                     case UnitType.Point:
                         return 3;
-                    case UnitType.Percent:
+                    case UnitType.Percentage:
                         return 4;
                 }
             }

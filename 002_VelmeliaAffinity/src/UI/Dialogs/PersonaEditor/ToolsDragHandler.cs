@@ -19,7 +19,7 @@ namespace Velmelia.Affinity.UI.Dialogs.PersonaEditor
     /// Drag source for the tools page. Only tools not already in the tool pane can be dragged, and
     /// the payload is the underlying pane item.
     /// </summary>
-    public class ToolsDragHandler : Velmelia.Affinity.UI.Controls.Tools.ToolsDragHandler
+    public class ToolsDragHandler : DefaultDragHandler
     {
         public override bool CanStartDrag(IDragInfo dragInfo)
         {

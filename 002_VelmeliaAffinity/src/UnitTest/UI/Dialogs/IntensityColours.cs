@@ -8,6 +8,9 @@ namespace Velmelia.Affinity.UnitTest.UI.Dialogs
 namespace Velmelia.Affinity.UI.Dialogs
 #endif
 {
+   // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+   using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
    public class IntensityColour
    {
       public Colour Colour { get; set; }
