@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Settings;
 
 namespace Velmelia.Affinity
 {
