@@ -109,6 +109,16 @@ namespace Velmelia.Affinity.Services
         /// <summary>
         /// Whether the current studio holds the page of that name.
         /// </summary>
+        /// <summary>
+        /// The page whose content type is <typeparamref name="T"/>, found by the page id of the
+        /// type's name; null when the name is no page id or the page is not in the profile.
+        /// </summary>
+        public StudioPage FindStudioPage<T>(bool returnWhenTransient = true)
+        {
+            uint? uid = GetUID(typeof(T).Name);
+            return uid.HasValue ? FindStudioPage(uid.Value, returnWhenTransient) : null;
+        }
+
         public bool IsPageValid(string pageName)
         {
             uint? uid = GetUID(pageName);
