@@ -2,15 +2,15 @@ using System.Windows.Controls;
 
 namespace Velmelia.Affinity.UI.Studio
 {
-	/// <summary>
-	/// Content of the stroke studio page. The page service and the command that shows or hides the
-	/// page know it by its type; it shows nothing inside the page's frame.
-	/// </summary>
-	public partial class StrokePage : Border
-	{
-		public StrokePage()
-		{
-			InitializeComponent();
-		}
-	}
+    /// <summary>
+    /// The studio page of the stroke, found by its identifier in PageIds and shown or hidden by its
+    /// toggle command; nothing in the program reads more of it.
+    /// </summary>
+    public partial class StrokePage : Border
+    {
+        public StrokePage()
+        {
+            InitializeComponent();
+        }
+    }
 }

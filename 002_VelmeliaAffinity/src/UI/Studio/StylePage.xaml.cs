@@ -2,15 +2,15 @@ using System.Windows.Controls;
 
 namespace Velmelia.Affinity.UI.Studio
 {
-	/// <summary>
-	/// Content of the style studio page. The page service and the command that shows or hides the
-	/// page know it by its type; it shows nothing inside the page's frame.
-	/// </summary>
-	public partial class StylePage : Border
-	{
-		public StylePage()
-		{
-			InitializeComponent();
-		}
-	}
+    /// <summary>
+    /// The studio page of styles, found by its identifier in PageIds and shown or hidden by its
+    /// toggle command; nothing in the program reads more of it.
+    /// </summary>
+    public partial class StylePage : Border
+    {
+        public StylePage()
+        {
+            InitializeComponent();
+        }
+    }
 }
