@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Velmelia.Affinity.Settings;
@@ -5,9 +6,9 @@ using Xunit;
 
 namespace Velmelia.Tests
 {
-    public class DocumentSettingsTests
+    public class AffinitySettingsTests
     {
-        private static string Save(DocumentSettings settings)
+        private static string Save(Velmelia.Interop.Persona.Settings.Settings settings)
         {
             var text = new StringWriter();
             using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
@@ -17,14 +18,19 @@ namespace Velmelia.Tests
             return text.ToString();
         }
 
-        private static DocumentSettings Load(string xml)
+        private static T Load<T>(string xml) where T : Velmelia.Interop.Persona.Settings.Settings, new()
         {
-            var settings = new DocumentSettings();
+            var settings = new T();
             using (XmlReader reader = XmlReader.Create(new StringReader(xml), new XmlReaderSettings { IgnoreWhitespace = true }))
             {
                 Assert.True(settings.Load(reader));
             }
             return settings;
+        }
+
+        private static BenchmarkSettings.AdapterDriverPair Pair(string adapter, string driver)
+        {
+            return new BenchmarkSettings.AdapterDriverPair { AdapterName = adapter, DriverVersion = driver };
         }
 
         [Fact]
@@ -42,7 +48,7 @@ namespace Velmelia.Tests
                 NewDocVerticalPageStack = false,
             };
 
-            DocumentSettings loaded = Load(Save(saved));
+            DocumentSettings loaded = Load<DocumentSettings>(Save(saved));
 
             Assert.True(loaded.IsLoaded);
             Assert.Equal(3, loaded.DefaultDocumentSize);
@@ -67,10 +73,47 @@ namespace Velmelia.Tests
             // An entry that an older or newer version wrote, with content of its own.
             xml = xml.Replace("<NewDocPreset>", "<SomethingElse><Inner>1</Inner></SomethingElse><NewDocPreset>");
 
-            DocumentSettings loaded = Load(xml);
+            DocumentSettings loaded = Load<DocumentSettings>(xml);
 
             Assert.Equal(2, loaded.NewDocPreset);
             Assert.Equal(4, loaded.NewDocResample);
+        }
+
+        [Fact]
+        public void AdaptersComeBackInTheirOrderWithTheVersionAfterThem()
+        {
+            var saved = new BenchmarkSettings { ApplicationVersion = "2.1.0" };
+            saved.Adapters.Add(Pair("Second Card", "31.0"));
+            saved.Adapters.Add(Pair("First Card", "27.5"));
+
+            BenchmarkSettings loaded = Load<BenchmarkSettings>(Save(saved));
+
+            Assert.Equal(new[] { Pair("Second Card", "31.0"), Pair("First Card", "27.5") }, loaded.Adapters);
+            Assert.Equal("2.1.0", loaded.ApplicationVersion);
+        }
+
+        [Fact]
+        public void NoAdaptersLeaveAnEmptyListAndTheVersionStillLoads()
+        {
+            BenchmarkSettings loaded = Load<BenchmarkSettings>(Save(new BenchmarkSettings { ApplicationVersion = "2.1.0" }));
+
+            Assert.Empty(loaded.Adapters);
+            Assert.Equal("2.1.0", loaded.ApplicationVersion);
+        }
+
+        [Fact]
+        public void PairsSortByAdapterThenDriverVersion()
+        {
+            var pairs = new List<BenchmarkSettings.AdapterDriverPair>
+            {
+                Pair("B", "2"),
+                Pair("A", "9"),
+                Pair("B", "1"),
+            };
+
+            pairs.Sort(new BenchmarkSettings.AdapterDriverPairComparison());
+
+            Assert.Equal(new[] { Pair("A", "9"), Pair("B", "1"), Pair("B", "2") }, pairs);
         }
     }
 }
