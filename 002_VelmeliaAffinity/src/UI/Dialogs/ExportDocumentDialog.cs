@@ -10,6 +10,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Velmelia.Affinity.Resources;
 using Velmelia.Affinity.UI.Controls;
+using Velmelia.Affinity.UI.Controls.ZoomPan;
 using Velmelia.Affinity.UI.Converters;
 using Velmelia.Affinity.UI.Dialogs.Export;
 using Velmelia.Interop.Persona;

@@ -18,7 +18,7 @@ namespace Velmelia.Affinity.UI.Effects
         /// Routes mouse input for the panel: the right button or a held Space zooms and pans the
         /// view, and any other press is forwarded to the open document's active tool.
         /// </summary>
-        public class FFTDenoiseTool : Tool
+        public class FFTDenoiseTool : Controls.ZoomPan.Tool
         {
             private FFTDenoiseToolPanelDataSource m_dataSource;
             private bool m_mouseDownInPanel;
