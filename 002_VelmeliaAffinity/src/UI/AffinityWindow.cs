@@ -134,6 +134,14 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
+        /// The studio, whose document group shows the document views.
+        /// </summary>
+        public FrameworkElement GetHostControl()
+        {
+            return m_studioHost;
+        }
+
+        /// <summary>
         /// The document group of the studio holds a page for each open view, and the current
         /// view's page is selected; the pages of closed views leave it.
         /// </summary>

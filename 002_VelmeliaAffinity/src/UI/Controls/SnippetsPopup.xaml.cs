@@ -23,7 +23,7 @@ namespace Velmelia.Affinity.UI.Controls
         private static void StaysOpenChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             // Does nothing when the control is not inside a FrameworkPopup.
-            var popup = d.FindVisualAncestorOfType<UIElementPopupLayer.FrameworkPopup>();
+            var popup = d.FindVisualAncestorOfType<FrameworkPopup>();
             if (popup != null)
             {
                 popup.StaysOpen = (bool)e.NewValue;

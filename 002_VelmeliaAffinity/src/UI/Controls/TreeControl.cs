@@ -29,7 +29,7 @@ namespace Velmelia.Affinity.UI.Controls
 			DependencyProperty.Register(
 				nameof(ShowRootExpander),
 				typeof(bool),
-				typeof(VirtualizingTreeView),
+				typeof(TreeControl),
 				new FrameworkPropertyMetadata(true));
 
 		public static readonly DependencyProperty ItemsPathProperty =

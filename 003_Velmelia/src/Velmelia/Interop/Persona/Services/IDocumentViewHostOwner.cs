@@ -10,5 +10,10 @@ namespace Velmelia.Interop.Persona.Services
         /// Releases the owned host; callers should not use the host afterwards.
         /// </summary>
         void DisposeHost();
+
+        /// <summary>
+        /// The control that shows the document views, which pinned windows place themselves by.
+        /// </summary>
+        System.Windows.FrameworkElement GetHostControl();
     }
 }
