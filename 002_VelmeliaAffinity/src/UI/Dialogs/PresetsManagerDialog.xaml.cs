@@ -5,7 +5,6 @@ using System.Windows.Input;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
-using Velmelia.Interop.Persona.Data.Selection;
 using Velmelia.Windows;
 using Velmelia.Windows.DragDrop;
 using Velmelia.Windows.UI;

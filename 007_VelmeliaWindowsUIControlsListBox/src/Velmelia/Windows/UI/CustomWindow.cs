@@ -65,8 +65,14 @@ namespace Velmelia.Windows.UI
             TrackOwner();
         }
 
+        /// <summary>
+        /// Set once the window has closed; a closed window cannot be shown again.
+        /// </summary>
+        public bool IsClosed { get; private set; }
+
         protected override void OnClosed(EventArgs e)
         {
+            IsClosed = true;
             base.OnClosed(e);
             if (m_owner != null)
             {
