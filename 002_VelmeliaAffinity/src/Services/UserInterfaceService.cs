@@ -1272,7 +1272,7 @@ namespace Velmelia.Affinity.Services
             string[] arguments =
             {
                 App.Name,
-                StringResources.HelpCannotStartMessage,
+                StringResources.FailedToLaunchBrowser,
                 Path.Combine(App.InstallationDirectory, "Help"),
                 "index.html",
                 App.ResourcesDirectory,
