@@ -3,6 +3,6 @@ using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-public struct ReflectedBuffer
+public partial struct ReflectedBuffer
 {
 }

@@ -148,6 +148,10 @@ namespace Velmelia.Interop.Persona.Data
         DoesNotExist = 0,
         IsFile = 1,
         IsDirectory = 2,
+        // What the export's path check finds for each file it would write (FileRec.m_ePathResult).
+        e_Nothing = 3,
+        e_Fixable = 4,
+        e_MustBeRealative = 5,
     }
     public enum PathState
     {

@@ -38,6 +38,34 @@ namespace Velmelia.Interop.Persona.Data
 			}
 		}
 
+		/// <summary>
+		/// Takes the items that the engine's buffer holds, each by its uid: an item the sink already
+		/// holds under that uid is replaced and disposed, and an item the buffer no longer holds is
+		/// disposed and dropped.
+		/// </summary>
+		public unsafe void SyncReflecteds(ReflectedBuffer* reflecteds, DataSourceWithReflection dataSource)
+		{
+			HashSet<int> held = new HashSet<int>();
+			foreach (IReflectedItem item in reflecteds->GetItems())
+			{
+				int uid = (int)item.Uid;
+				held.Add(uid);
+				if (m_properties.TryGetValue(uid, out IReflectedItem old) && old != item)
+				{
+					old.Dispose();
+				}
+				m_properties[uid] = item;
+			}
+			foreach (int uid in new List<int>(m_properties.Keys))
+			{
+				if (!held.Contains(uid))
+				{
+					m_properties[uid].Dispose();
+					m_properties.Remove(uid);
+				}
+			}
+		}
+
 		private void DisposeProperties()
 		{
 			ReflectedDictionary properties = m_properties;

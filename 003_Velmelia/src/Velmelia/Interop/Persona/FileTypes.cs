@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Velmelia.Interop.Persona
+{
+    /// <summary>
+    /// The file types that the open and import dialogs offer. The program's own documents are
+    /// those of the application's extension; the formats that the engine reads are the engine's
+    /// and are not listed here, so a list without entries lets every file be picked.
+    /// </summary>
+    public static class FileTypes
+    {
+        /// <summary>
+        /// Which kinds of file a filter text includes.
+        /// </summary>
+        public class Filter
+        {
+            public bool includeImportableContent;
+
+            public void Clear()
+            {
+                includeImportableContent = false;
+            }
+        }
+
+        /// <summary>
+        /// The extensions of the program's own documents (".afpub").
+        /// </summary>
+        public static List<string> Documents => new List<string> { "." + Application.Current.ApplicationExtension };
+
+        /// <summary>
+        /// Every extension the program opens.
+        /// </summary>
+        public static List<string> All => Documents;
+
+        /// <summary>
+        /// The raster image extensions: the engine's, so none are listed.
+        /// </summary>
+        public static List<string> GetRaster(bool includeAll)
+        {
+            return new List<string>();
+        }
+
+        /// <summary>
+        /// One filter entry of the given extensions; with none, every file.
+        /// </summary>
+        public static string GetFilterText(List<string> extensions)
+        {
+            if (extensions == null || extensions.Count == 0)
+            {
+                return "*.*|*.*";
+            }
+            string patterns = string.Join(";", extensions.Select(extension => "*." + extension.TrimStart('*', '.')));
+            return patterns + "|" + patterns;
+        }
+
+        /// <summary>
+        /// The filter text of what the filter includes, with the entry to select (1-based). The
+        /// program's documents come first; importable content is the engine's and adds no entry.
+        /// </summary>
+        public static string GetFilterText(Filter filter, ref int selectedFilterIndex)
+        {
+            selectedFilterIndex = 1;
+            return GetFilterText(Documents) + "|*.*|*.*";
+        }
+    }
+}
