@@ -1,6 +1,7 @@
 // Stands in for the native engine: the scripting helpers that the interop layer reaches through
 // Helpers. The engine is not here: there is no script document, runner or log sink behind a
-// pointer, so each query answers the default value and each change does nothing.
+// pointer, so each query answers the default value and each change does nothing, except the
+// document flags (dirty, untrusted, module), which keep what they are set to.
 internal static unsafe class Helpers
 {
     internal static void AddRef(void* countable)
@@ -46,13 +47,36 @@ internal static unsafe class Helpers
         return 0;
     }
 
+    // The flags each script document was given, by the document's address.
+    private static readonly global::System.Collections.Generic.Dictionary<nint, bool> s_isDirty = new global::System.Collections.Generic.Dictionary<nint, bool>();
+    private static readonly global::System.Collections.Generic.Dictionary<nint, bool> s_untrusted = new global::System.Collections.Generic.Dictionary<nint, bool>();
+    private static readonly global::System.Collections.Generic.Dictionary<nint, bool> s_asModule = new global::System.Collections.Generic.Dictionary<nint, bool>();
+
+    private static bool ReadFlag(global::System.Collections.Generic.Dictionary<nint, bool> flags, void* document)
+    {
+        lock (flags)
+        {
+            flags.TryGetValue((nint)document, out bool value);
+            return value;
+        }
+    }
+
+    private static void WriteFlag(global::System.Collections.Generic.Dictionary<nint, bool> flags, void* document, bool value)
+    {
+        lock (flags)
+        {
+            flags[(nint)document] = value;
+        }
+    }
+
     internal static bool GetIsDirty(void* document)
     {
-        return false;
+        return ReadFlag(s_isDirty, document);
     }
 
     internal static void SetIsDirty(void* document, bool isDirty)
     {
+        WriteFlag(s_isDirty, document, isDirty);
     }
 
     internal static bool GetCanSave(void* document)
@@ -62,20 +86,22 @@ internal static unsafe class Helpers
 
     internal static bool GetUntrusted(void* document)
     {
-        return false;
+        return ReadFlag(s_untrusted, document);
     }
 
     internal static void SetUntrusted(void* document, bool untrusted)
     {
+        WriteFlag(s_untrusted, document, untrusted);
     }
 
     internal static bool GetAsModule(void* document)
     {
-        return false;
+        return ReadFlag(s_asModule, document);
     }
 
     internal static void SetAsModule(void* document, bool asModule)
     {
+        WriteFlag(s_asModule, document, asModule);
     }
 
     internal static void ReloadFromLibrary(void* document)

@@ -1,6 +1,7 @@
 // Stands in for the native engine: the entry points that the interop layer reaches through
-// NativeMethods. The engine is not here: each call does nothing and answers the default value. Log
-// is the address of the engine's log handle; here it points at a handle of zero.
+// NativeMethods. The engine is not here: each call does nothing and answers the default value,
+// except that a log keeps its tracing and timestamp switches and a set of print options its layout
+// model. Log is the address of the engine's log handle; here it points at a handle of zero.
 using System.Runtime.InteropServices;
 
 internal static unsafe partial class NativeMethods
@@ -28,22 +29,42 @@ internal static unsafe partial class NativeMethods
     {
     }
 
+    // The tracing and timestamp switches each log was given, by the log's handle.
+    private static readonly global::System.Collections.Generic.Dictionary<long, bool> s_logTracing = new global::System.Collections.Generic.Dictionary<long, bool>();
+    private static readonly global::System.Collections.Generic.Dictionary<long, bool> s_logTimestamps = new global::System.Collections.Generic.Dictionary<long, bool>();
+
     internal static bool GetLogTracing(long log)
     {
-        return false;
+        lock (s_logTracing)
+        {
+            s_logTracing.TryGetValue(log, out bool tracing);
+            return tracing;
+        }
     }
 
     internal static void SetLogTracing(long log, bool tracing)
     {
+        lock (s_logTracing)
+        {
+            s_logTracing[log] = tracing;
+        }
     }
 
     internal static bool GetLogTimestamps(long log)
     {
-        return false;
+        lock (s_logTimestamps)
+        {
+            s_logTimestamps.TryGetValue(log, out bool timestamps);
+            return timestamps;
+        }
     }
 
     internal static void SetLogTimestamps(long log, bool timestamps)
     {
+        lock (s_logTimestamps)
+        {
+            s_logTimestamps[log] = timestamps;
+        }
     }
 
     internal static bool ContainsUid(uint uid, void* list)
