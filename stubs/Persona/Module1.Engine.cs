@@ -1,6 +1,7 @@
 // Stands in for the native engine (Persona): the Module1 entry points that the interop layer calls
 // and that no file of the part defines. The engine is not rebuilt here: each call does nothing and
-// returns the default value; @new and delete take and free zeroed memory.
+// returns the default value; @new and delete take and free zeroed memory; a switch that one entry
+// point sets and another reads back (dmra/dmrb) keeps what it is set to.
 
 internal partial class Module1
 {
@@ -1002,11 +1003,14 @@ internal partial class Module1
     internal static unsafe double dmqx()
     { return default; }
 
+    // The engine-wide switch that dmra sets and dmrb reads back.
+    private static bool s_dmrb;
+
     internal static unsafe void dmra(bool A_0)
-    {}
+    { s_dmrb = A_0; }
 
     internal static unsafe bool dmrb()
-    { return default; }
+    { return s_dmrb; }
 
     internal static unsafe void dmrm(void* A_0)
     {}
