@@ -2116,9 +2116,6 @@ internal partial class Module1
     internal static unsafe bool eert()
     { return default; }
 
-    internal static unsafe bool eewt(object A_0)
-    { return default; }
-
     internal static unsafe bool eewt(void* A_0)
     { return default; }
 
