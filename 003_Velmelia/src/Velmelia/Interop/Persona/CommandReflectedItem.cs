@@ -75,18 +75,5 @@ namespace Velmelia.Interop.Persona
 		{
 			get { return m_action; }
 		}
-
-		/// <summary>
-		/// The button's Action runs Execute, which an item with something to do overrides (a
-		/// dialog button hands the click to its dialog).
-		/// </summary>
-		public CommandReflectedItem()
-		{
-			m_action = new Commands.DelegateCommand(Execute);
-		}
-
-		protected virtual void Execute(object parameter)
-		{
-		}
 	}
 }
