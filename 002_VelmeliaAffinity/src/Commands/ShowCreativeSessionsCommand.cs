@@ -1,5 +1,6 @@
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Services;
+using CloudServicesHelpers = Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 
 namespace Velmelia.Affinity.Commands
 {

@@ -12,6 +12,7 @@ using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
 using Windows.Foundation;
 using Windows.Management.Deployment;
+using CloudServicesHelpers = Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
