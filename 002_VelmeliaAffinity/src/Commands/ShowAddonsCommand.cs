@@ -10,9 +10,9 @@ namespace Velmelia.Affinity.Commands
     public class ShowAddonsCommand : ShowUrlWithTrackingCommand
     {
         /// <summary>
-        /// Tracked under the ShowAddons page id when opened.
+        /// Tracked under the Addons page id when opened.
         /// </summary>
-        public ShowAddonsCommand() : base(Application.Current.AddonsUrl, CloudServicesHelpers.TrackedWebPageId.ShowAddons)
+        public ShowAddonsCommand() : base(Application.Current.AddonsUrl, CloudServicesHelpers.TrackedWebPageId.Addons)
         {
         }
     }

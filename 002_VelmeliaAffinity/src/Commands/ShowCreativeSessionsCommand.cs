@@ -12,7 +12,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// Uses CreateSessionsUrl, which holds the creative sessions page address.
         /// </summary>
-        public ShowCreativeSessionsCommand() : base(Application.Current.CreateSessionsUrl, CloudServicesHelpers.TrackedWebPageId.ShowCreativeSessions)
+        public ShowCreativeSessionsCommand() : base(Application.Current.CreateSessionsUrl, CloudServicesHelpers.TrackedWebPageId.CreativeSessions)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// The URL is read once, when the command is built.
         /// </summary>
-        public ShowQuickStartCommand() : base(Application.Current.QuickStartUrl, CloudServicesHelpers.TrackedWebPageId.ShowQuickStart)
+        public ShowQuickStartCommand() : base(Application.Current.QuickStartUrl, CloudServicesHelpers.TrackedWebPageId.QuickStart)
         {
         }
     }

@@ -9,7 +9,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// Tracked link built from the application's short name and its SDK documentation address.
         /// </summary>
-        public ShowSdkDocumentationCommand() : base(Application.Current.ShortName, Application.Current.SdkDocumentationUrl, CloudServicesHelpers.TrackedWebPageId.DevHelpSplashPage)
+        public ShowSdkDocumentationCommand() : base(Application.Current.ShortName, Application.Current.SdkDocumentationUrl, CloudServicesHelpers.TrackedWebPageId.SdkDocumentation)
         {
         }
 

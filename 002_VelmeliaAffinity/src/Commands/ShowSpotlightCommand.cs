@@ -10,9 +10,9 @@ namespace Velmelia.Affinity.Commands
     public class ShowSpotlightCommand : ShowUrlWithTrackingCommand
     {
         /// <summary>
-        /// Tracked under the ShowSpotlight page id when opened.
+        /// Tracked under the Spotlight page id when opened.
         /// </summary>
-        public ShowSpotlightCommand() : base(Application.Current.SpotlightUrl, CloudServicesHelpers.TrackedWebPageId.ShowSpotlight)
+        public ShowSpotlightCommand() : base(Application.Current.SpotlightUrl, CloudServicesHelpers.TrackedWebPageId.Spotlight)
         {
         }
     }

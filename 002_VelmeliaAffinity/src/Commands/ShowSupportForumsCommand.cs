@@ -10,9 +10,9 @@ namespace Velmelia.Affinity.Commands
     public class ShowSupportForumsCommand : ShowUrlWithTrackingCommand
     {
         /// <summary>
-        /// Uses ForumUrl, tracked under the ShowSupportForums page id.
+        /// Uses ForumUrl, tracked under the Forum page id.
         /// </summary>
-        public ShowSupportForumsCommand() : base(Application.Current.ForumUrl, CloudServicesHelpers.TrackedWebPageId.ShowSupportForums)
+        public ShowSupportForumsCommand() : base(Application.Current.ForumUrl, CloudServicesHelpers.TrackedWebPageId.Forum)
         {
         }
     }

@@ -10,9 +10,9 @@ namespace Velmelia.Affinity.Commands
     public class ShowTutorialsCommand : ShowUrlWithTrackingCommand
     {
         /// <summary>
-        /// Tracked under the ShowTutorials page id when opened.
+        /// Tracked under the LearningPortal page id when opened.
         /// </summary>
-        public ShowTutorialsCommand() : base(Application.Current.TutorialsUrl, CloudServicesHelpers.TrackedWebPageId.ShowTutorials)
+        public ShowTutorialsCommand() : base(Application.Current.TutorialsUrl, CloudServicesHelpers.TrackedWebPageId.LearningPortal)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// Unlike the other pages, this one also passes the application's short name to the base.
         /// </summary>
-        public ShowWhatsNewCommand() : base(Application.Current.ShortName, Application.Current.WhatsNewUrl, CloudServicesHelpers.TrackedWebPageId.ShowWhatsNew)
+        public ShowWhatsNewCommand() : base(Application.Current.ShortName, Application.Current.WhatsNewUrl, CloudServicesHelpers.TrackedWebPageId.WhatsNew)
         {
         }
     }

@@ -75,7 +75,7 @@ namespace Velmelia.Affinity.UI.Controls
             set { SetValue(RemindMeLaterCommandProperty, value); }
         }
 
-        public ICommand ForgotPasswordCommand { get { return new DelegateCommand(x => Application.Current.ShowBrowserWithTracking("https://go.example/reset-password", TrackedWebPageId.CloudServicesResetPasswordPage, Application.Current.Name)); } }
+        public ICommand ForgotPasswordCommand { get { return new DelegateCommand(x => Application.Current.ShowBrowserWithTracking("https://go.example/reset-password", TrackedWebPageId.ResetPassword, Application.Current.Name)); } }
 
         /// <summary>
         /// These three values are set only once a validation token has arrived; before that they

@@ -70,7 +70,7 @@ namespace Velmelia.Affinity.UI.Dialogs
                 if (response == MessageChoice.SecondChoice)
                 {
                     // Open the feedback form in the browser instead
-                    Application.Current.ShowBrowserWithTracking(Application.Current.FeedbackUrl, Velmelia.Interop.Persona.Services.CloudServicesHelpers.TrackedWebPageId.Form_ProductFeedback);
+                    Application.Current.ShowBrowserWithTracking(Application.Current.FeedbackUrl, Velmelia.Interop.Persona.Services.CloudServicesHelpers.TrackedWebPageId.FeedbackForm);
                 }
             };
 
@@ -92,7 +92,7 @@ namespace Velmelia.Affinity.UI.Dialogs
         {
             {"1", new DelegateCommand( _ =>
                 {
-                    Application.Current.ShowBrowserWithTracking(Application.Current.FeedbackUrl, Velmelia.Interop.Persona.Services.CloudServicesHelpers.TrackedWebPageId.Form_ProductFeedback);
+                    Application.Current.ShowBrowserWithTracking(Application.Current.FeedbackUrl, Velmelia.Interop.Persona.Services.CloudServicesHelpers.TrackedWebPageId.FeedbackForm);
                 })
             }
         };

@@ -78,7 +78,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             {
                 Affinity.Application.Current.ShowBrowserWithTracking(
                     UpdateInfo.Uri,
-                    CloudServicesHelpers.TrackedWebPageId.AffinityRelease,
+                    CloudServicesHelpers.TrackedWebPageId.FullUpdateDownload,
                     Affinity.Application.Current.VersionName
                 );
                 this.Close(true);
