@@ -1,5 +1,6 @@
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Services;
+using CloudServicesHelpers = Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 
 namespace Velmelia.Affinity.Commands
 {
@@ -8,7 +9,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// Tracked link built from the application's short name and its SDK documentation address.
         /// </summary>
-        public ShowSdkDocumentationCommand() : base(Application.Current.ShortName, Application.Current.SdkDocumentationUrl, CloudServicesHelpers.TrackedWebPageId.DevHelpSplashPage)
+        public ShowSdkDocumentationCommand() : base(Application.Current.ShortName, Application.Current.SdkDocumentationUrl, CloudServicesHelpers.TrackedWebPageId.SdkDocumentation)
         {
         }
 

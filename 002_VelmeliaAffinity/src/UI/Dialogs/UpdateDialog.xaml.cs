@@ -12,6 +12,7 @@ using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
 using Windows.Foundation;
 using Windows.Management.Deployment;
+using CloudServicesHelpers = Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
@@ -77,7 +78,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             {
                 Affinity.Application.Current.ShowBrowserWithTracking(
                     UpdateInfo.Uri,
-                    CloudServicesHelpers.TrackedWebPageId.AffinityRelease,
+                    CloudServicesHelpers.TrackedWebPageId.FullUpdateDownload,
                     Affinity.Application.Current.VersionName
                 );
                 this.Close(true);
