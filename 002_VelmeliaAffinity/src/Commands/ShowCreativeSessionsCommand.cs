@@ -1,5 +1,6 @@
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Services;
+using CloudServicesHelpers = Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 
 namespace Velmelia.Affinity.Commands
 {
@@ -11,7 +12,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// Uses CreateSessionsUrl, which holds the creative sessions page address.
         /// </summary>
-        public ShowCreativeSessionsCommand() : base(Application.Current.CreateSessionsUrl, CloudServicesHelpers.TrackedWebPageId.ShowCreativeSessions)
+        public ShowCreativeSessionsCommand() : base(Application.Current.CreateSessionsUrl, CloudServicesHelpers.TrackedWebPageId.CreativeSessions)
         {
         }
     }
