@@ -6,6 +6,10 @@ public partial class EffectsDataSourceItemFillKnocksOutShadowParam : EffectsData
     {
     }
 
+    public EffectsDataSourceItemFillKnocksOutShadowParam(EffectsDataSourceItemFillKnocksOutShadowParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemFillKnocksOutShadowParam(this);

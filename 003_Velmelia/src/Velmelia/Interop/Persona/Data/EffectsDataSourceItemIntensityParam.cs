@@ -9,6 +9,10 @@ public partial class EffectsDataSourceItemIntensityParam : EffectsDataSourceItem
     {
     }
 
+    public EffectsDataSourceItemIntensityParam(EffectsDataSourceItemIntensityParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemIntensityParam(this);

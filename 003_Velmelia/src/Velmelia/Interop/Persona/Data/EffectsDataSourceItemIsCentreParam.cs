@@ -6,6 +6,10 @@ public partial class EffectsDataSourceItemIsCentreParam : EffectsDataSourceItemB
     {
     }
 
+    public EffectsDataSourceItemIsCentreParam(EffectsDataSourceItemIsCentreParam source) : base(source)
+    {
+    }
+
     /// <summary>
     /// Maps the bool to a list index: true is 0 and false is 1, so setting 0 gives true and any
     /// other number gives false.

@@ -6,6 +6,10 @@ public partial class EffectsDataSourceItemOffsetAngleParam : EffectsDataSourceIt
     {
     }
 
+    public EffectsDataSourceItemOffsetAngleParam(EffectsDataSourceItemOffsetAngleParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemOffsetAngleParam(this);

@@ -6,6 +6,10 @@ public partial class EffectsDataSourceItemOpacityParam : EffectsDataSourceItemDo
     {
     }
 
+    public EffectsDataSourceItemOpacityParam(EffectsDataSourceItemOpacityParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemOpacityParam(this);

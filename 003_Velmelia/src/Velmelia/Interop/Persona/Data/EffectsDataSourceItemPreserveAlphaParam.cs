@@ -6,6 +6,10 @@ public partial class EffectsDataSourceItemPreserveAlphaParam : EffectsDataSource
     {
     }
 
+    public EffectsDataSourceItemPreserveAlphaParam(EffectsDataSourceItemPreserveAlphaParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemPreserveAlphaParam(this);

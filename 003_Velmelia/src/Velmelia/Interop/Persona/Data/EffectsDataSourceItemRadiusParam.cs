@@ -9,6 +9,10 @@ public partial class EffectsDataSourceItemRadiusParam : EffectsDataSourceItemDou
     {
     }
 
+    public EffectsDataSourceItemRadiusParam(EffectsDataSourceItemRadiusParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemRadiusParam(this);

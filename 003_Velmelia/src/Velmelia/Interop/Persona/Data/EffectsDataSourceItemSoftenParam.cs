@@ -6,6 +6,10 @@ public partial class EffectsDataSourceItemSoftenParam : EffectsDataSourceItemDou
     {
     }
 
+    public EffectsDataSourceItemSoftenParam(EffectsDataSourceItemSoftenParam source) : base(source)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemSoftenParam(this);
