@@ -101,6 +101,15 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The data source lets go of the book and chapter it was opened on.
+        /// </summary>
+        private void DisposeUipData()
+        {
+            m_book = null;
+            m_chapter = null;
+        }
+
+        /// <summary>
         /// The HandleProcessCorruptedStateExceptions attribute lets this method see corrupted-state
         /// exceptions thrown from native code.
         /// </summary>

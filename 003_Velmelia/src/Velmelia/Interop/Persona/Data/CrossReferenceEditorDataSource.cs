@@ -106,6 +106,14 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// OK is offered while a target is selected.
+        /// </summary>
+        private void OnSelectedItemChanged()
+        {
+            m_bIsOKEnabled = m_selectedItem != null;
+        }
+
         private void DestroyNative()
         {
         }

@@ -86,6 +86,18 @@ namespace Velmelia.Interop.Persona.Data
             this.OnPropertyChanged("Size");
         }
 
+        /// <summary>
+        /// The engine's part of the export is freed once; a second call finds nothing.
+        /// </summary>
+        private unsafe void ReleaseResources()
+        {
+            if (m_pUnmanaged != null)
+            {
+                Velmelia_Functions.delete(m_pUnmanaged, (ulong)sizeof(ExportLUTUnmanaged));
+                m_pUnmanaged = null;
+            }
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {

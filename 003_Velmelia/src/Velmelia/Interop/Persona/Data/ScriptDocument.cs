@@ -186,6 +186,15 @@ namespace Velmelia.Interop.Persona.Data
             System.GC.KeepAlive(this);
         }
 
+        /// <summary>
+        /// A running script is stopped and the console it wrote to let go.
+        /// </summary>
+        public void Close()
+        {
+            Stop();
+            m_console = null;
+        }
+
         public unsafe void ReloadFromLibrary()
         {
             // After a reload, listeners are told about every library-sourced property. The list
