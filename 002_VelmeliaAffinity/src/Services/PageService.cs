@@ -16,6 +16,40 @@ namespace Velmelia.Affinity.Services
     {
         private const string PageNamespace = "Velmelia.Affinity.UI.Studio.";
 
+        // The identifiers that the workspaces' studio pages are made with, from PageIds.
+        public const uint NavigatorPageId = PageIds.NavigatorPage;
+        public const uint NotesPageId = PageIds.NotesPage;
+        public const uint PagesPageId = PageIds.PagesPage;
+        public const uint ParagraphPageId = PageIds.ParagraphPage;
+        public const uint PinToStoryPageId = PageIds.PinningPage;
+        public const uint PlaceToolSourcesPageId = PageIds.PlaceImageSourcesPage;
+        public const uint PlanesPageId = PageIds.PlanesPage;
+        public const uint PreflightPageId = PageIds.PreflightPage;
+        public const uint Preview32BitPageId = PageIds.Preview32BitPage;
+        public const uint QuickAdjustmentsPageId = PageIds.QuickAdjustmentsPage;
+        public const uint QuickExportPageId = PageIds.QuickExportPage;
+        public const uint ReadingOrderPageId = PageIds.ReadingOrderPage;
+        public const uint ScopePageId = PageIds.ScopePage;
+        public const uint ScriptEditorPageId = PageIds.ScriptEditorPage;
+        public const uint ScriptsLibraryPageId = PageIds.ScriptsLibraryPage;
+        public const uint SnapshotsPageId = PageIds.SnapshotsPage;
+        public const uint StockPageId = PageIds.StockPage;
+        public const uint StrokePageId = PageIds.StrokePage;
+        public const uint StylePageId = PageIds.StylesPage;
+        public const uint SwatchPageId = PageIds.SwatchPage;
+        public const uint SymbolsPageId = PageIds.SymbolsPage;
+        public const uint TableFormatPageId = PageIds.TableFormatsPage;
+        public const uint TablePageId = PageIds.TablePage;
+        public const uint TagsPageId = PageIds.TagsPage;
+        public const uint TextFramePageId = PageIds.TextFramePage;
+        public const uint TextStylesPageId = PageIds.TextStylesPage;
+        public const uint TocPageId = PageIds.TocPage;
+        public const uint ToneMapOverlaysPageId = PageIds.ToningOverlaysPage;
+        public const uint ToneMapPageId = PageIds.ToningBasicPage;
+        public const uint ToneMapPresetsPageId = PageIds.ToningPresetsPage;
+        public const uint TransformPageId = PageIds.TransformPage;
+        public const uint TypographyPageId = PageIds.TypographyPage;
+
         private Dictionary<uint, string> m_namesById;
 
         /// <summary>
