@@ -212,7 +212,7 @@ namespace Velmelia.Affinity.UI.Controls
 			// clear the keyboard focus first to ensure that SetFocus will work while the popup is open
 			// this is necessary because focusable content can be left focused when the document window
 			// is deactivated.
-			FocusManager.ReturnFocus(null);
+			Velmelia.Windows.FocusManager.ReturnFocus(null);
 
 			// give the popup focus and capture the mouse so we get subsequent mouse events
 			Child.Focusable = true;

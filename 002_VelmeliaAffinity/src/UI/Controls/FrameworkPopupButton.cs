@@ -34,7 +34,7 @@ namespace Velmelia.Affinity.UI.Controls
 				else
 				{
 					Mouse.Capture(null);
-					FocusManager.ReturnFocus(null);
+					Velmelia.Windows.FocusManager.ReturnFocus(null);
 				}
 			}
 		}
@@ -111,7 +111,7 @@ namespace Velmelia.Affinity.UI.Controls
 			{
 				if (Mouse.Captured == this)
 				{
-					FocusManager.ReturnFocus(this);
+					Velmelia.Windows.FocusManager.ReturnFocus(this);
 					IsOpen = false;
 				}
 			}

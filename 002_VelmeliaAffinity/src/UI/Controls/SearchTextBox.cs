@@ -12,7 +12,7 @@ namespace Velmelia.Affinity.UI.Controls
 	{
 		public static readonly DependencyProperty OverlayTextProperty =
 			DependencyProperty.Register("OverlayText", typeof(string), typeof(SearchTextBox),
-				new FrameworkPropertyMetadata(Resources.StringTable.SearchTextBox_OverlayText, FrameworkPropertyMetadataOptions.AffectsRender));
+				new FrameworkPropertyMetadata(Velmelia.Affinity.Resources.StringTable.SearchTextBox_OverlayText, FrameworkPropertyMetadataOptions.AffectsRender));
 
 		public string OverlayText
 		{
