@@ -1,5 +1,6 @@
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Services;
+using CloudServicesHelpers = Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 
 namespace Velmelia.Affinity.Commands
 {
@@ -11,7 +12,7 @@ namespace Velmelia.Affinity.Commands
         /// <summary>
         /// The URL is read once, when the command is built.
         /// </summary>
-        public ShowQuickStartCommand() : base(Application.Current.QuickStartUrl, CloudServicesHelpers.TrackedWebPageId.ShowQuickStart)
+        public ShowQuickStartCommand() : base(Application.Current.QuickStartUrl, CloudServicesHelpers.TrackedWebPageId.QuickStart)
         {
         }
     }
