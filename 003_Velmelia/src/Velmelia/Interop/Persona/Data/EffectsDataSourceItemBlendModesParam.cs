@@ -9,8 +9,8 @@ namespace Velmelia.Interop.Persona.Data;
 public class EffectsDataSourceItemBlendModesParam : EffectsDataSourceItemParam
 {
     private bool           m_isPreview;
-    private RasterBlendMode m_currentBlendMode;
-    private RasterBlendMode? m_highlightedBlendMode;
+    private Persona.RasterBlendMode m_currentBlendMode;
+    private Persona.RasterBlendMode? m_highlightedBlendMode;
 
     public EffectsDataSourceItemBlendModesParam(IEffectsDataSourceItem parent) : base(parent)
     {
@@ -31,7 +31,7 @@ public class EffectsDataSourceItemBlendModesParam : EffectsDataSourceItemParam
         get => m_isPreview;
     }
 
-    public RasterBlendMode CurrentBlendMode
+    public Persona.RasterBlendMode CurrentBlendMode
     {
         get => m_currentBlendMode;
         // Always notifies, even when the value is unchanged, and never sets m_modified.
@@ -42,7 +42,7 @@ public class EffectsDataSourceItemBlendModesParam : EffectsDataSourceItemParam
         }
     }
 
-    public RasterBlendMode? HighlightedBlendMode
+    public Persona.RasterBlendMode? HighlightedBlendMode
     {
         get => m_highlightedBlendMode;
         // Always notifies and starts or clears a preview, even when the value is unchanged.

@@ -37,6 +37,31 @@ namespace Velmelia.Interop.Persona.Data
                 }
             }
         }
+        /// <summary>
+        /// The properties become the items that the engine's buffer holds, in its order; an item
+        /// held before that the buffer no longer holds is disposed.
+        /// </summary>
+        public unsafe void SyncReflecteds(ReflectedBuffer* reflecteds, DataSourceWithReflection dataSource)
+        {
+            IReflectedItem[] items = reflecteds->GetItems();
+            if (m_properties == null)
+            {
+                m_properties = new ObservableCollection<IReflectedItem>();
+            }
+            foreach (IReflectedItem old in new List<IReflectedItem>(m_properties))
+            {
+                if (Array.IndexOf(items, old) < 0)
+                {
+                    old.Dispose();
+                }
+            }
+            m_properties.Clear();
+            foreach (IReflectedItem item in items)
+            {
+                m_properties.Add(item);
+            }
+        }
+
         private ObservableCollection<IReflectedItem> m_properties;
         private ReflectedLayoutGuideInterop m_layoutHelper;
 
