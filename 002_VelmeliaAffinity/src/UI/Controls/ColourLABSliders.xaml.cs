@@ -8,8 +8,6 @@ using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Colours;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
-using MP = Velmelia.Interop.Persona.UserInterface.ModifierProperties;
-using KO = Velmelia.Interop.Persona.UserInterface.KeyboardOverrides;
 
 namespace Velmelia.Affinity.UI.Controls
 {

@@ -100,7 +100,7 @@ namespace Velmelia.Affinity.UI.Controls
 				// Get window's location
 				System.Windows.Interop.HwndSource source = PresentationSource.FromVisual(this) as System.Windows.Interop.HwndSource;
 				Velmelia.Windows.RECT WindowRectangle = new Velmelia.Windows.RECT();
-				Velmelia.Windows.Win32Methods.GetWindowRect(source.Handle, out WindowRectangle);
+				Velmelia.Windows.Win32Methods.GetWindowRect(source.Handle, ref WindowRectangle);
 				Rect winPos = WindowRectangle.WPFRectValue;
 
 				// get popup button's width

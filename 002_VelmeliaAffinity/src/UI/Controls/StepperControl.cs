@@ -209,7 +209,7 @@ namespace Velmelia.Affinity.UI.Controls
                     // A string is treated as an element name and looked up in the parent's name
                     // scope; if there is no FrameworkElement parent or the name does not resolve
                     // to an IStepperClient, the client stays null and the buttons do nothing.
-                    var parent = this.GetParent();
+                    var parent = this.GetVisualOrLogicalParent();
                     if (parent != null && parent is FrameworkElement)
                     {
                         stepperClient = (parent as FrameworkElement).FindName(TargetElement as string) as IStepperClient;

@@ -35,6 +35,63 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// </summary>
         public bool OverrideFocus { get; set; }
 
+        /// <summary>
+        /// True when the dialog opens where a dialog of its class last closed, and keeps its place
+        /// in the window settings when it closes.
+        /// </summary>
+        public bool ShouldRememberPosition { get; set; }
+
+        /// <summary>
+        /// True (the default) when moving the dialog to an edge of the screen does not snap it to
+        /// that edge: while it is moved it takes no resizing, which is what snapping needs.
+        /// </summary>
+        public bool DisableAeroSnap { get; set; } = true;
+
+        private ResizeMode? m_resizeModeBeforeMove;
+
+        private static Velmelia.Affinity.Settings.WindowSettings GetWindowSettings()
+        {
+            return (System.Windows.Application.Current as Velmelia.Interop.Persona.Application)?.GetSettings<Velmelia.Affinity.Settings.WindowSettings>();
+        }
+
+        protected override void OnSourceInitialized(EventArgs e)
+        {
+            base.OnSourceInitialized(e);
+            if (ShouldRememberPosition)
+            {
+                GetWindowSettings()?.ApplyTo(this);
+            }
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            if (ShouldRememberPosition)
+            {
+                GetWindowSettings()?.SetFrom(this);
+            }
+            base.OnClosed(e);
+        }
+
+        protected override void WmMoving(ref bool handled)
+        {
+            base.WmMoving(ref handled);
+            if (DisableAeroSnap && m_resizeModeBeforeMove == null && ResizeMode != ResizeMode.NoResize)
+            {
+                m_resizeModeBeforeMove = ResizeMode;
+                ResizeMode = ResizeMode.NoResize;
+            }
+        }
+
+        protected override void WmExitSizeMove(ref bool handled)
+        {
+            base.WmExitSizeMove(ref handled);
+            if (m_resizeModeBeforeMove != null)
+            {
+                ResizeMode = m_resizeModeBeforeMove.Value;
+                m_resizeModeBeforeMove = null;
+            }
+        }
+
         private void AffinityDialog_Loaded(object sender, RoutedEventArgs e)
         {
             HookButtons();

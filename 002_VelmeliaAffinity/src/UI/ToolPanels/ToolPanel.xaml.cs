@@ -12,7 +12,7 @@ namespace Velmelia.Affinity.UI.ToolPanels
     /// <summary>
     /// Base class for an MVC style tool panel
     /// </summary>
-    public class ToolPanel : AffinityDialog
+    public class ToolPanel : AffinityDialog, IKeyboardFocusClient
     {
         /// <summary>
         /// Records how the panel is being closed; OnClosed reads it once and resets it to Close.
@@ -60,6 +60,14 @@ namespace Velmelia.Affinity.UI.ToolPanels
         {
             m_closeAction = CloseAction.Nothing;
             Close();
+        }
+
+        /// <summary>
+        /// A plain tool panel claims no key; the document keeps them.
+        /// </summary>
+        public virtual bool HandlesKey(System.Windows.Input.Key key)
+        {
+            return false;
         }
 
         /// <summary>
