@@ -39,5 +39,46 @@ namespace Velmelia.Interop.Persona.Data
                 OnPropertyChanged("CurrentCategory");
             }
         }
+
+        /// <summary>
+        /// The engine's resource manager changed the category it shows.
+        /// </summary>
+        internal void OnCategoryChanged()
+        {
+            OnPropertyChanged("CurrentCategory");
+        }
+
+        /// <summary>
+        /// The engine filled the resource list anew: everything bound is read again.
+        /// </summary>
+        internal void OnPopulateResources()
+        {
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The engine checked the listed resources again (links found or lost): everything bound
+        /// is read again.
+        /// </summary>
+        internal void OnRevisitResources()
+        {
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The selection of the document changed, and with it the resources it uses.
+        /// </summary>
+        internal void OnUpdateSelection()
+        {
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The engine made new thumbnails for the resources it names.
+        /// </summary>
+        internal unsafe void OnThumbnailsChanged(global::kjv* resources)
+        {
+            OnPropertyChanged(string.Empty);
+        }
     }
 }
