@@ -2292,4 +2292,7 @@ internal partial class Module1
 
     internal static unsafe void SetNativeHandle(void* A_0, int A_1)
     {}
+
+    internal static unsafe void PostSetReflectedNode(global::Affinity.NativeNode* A_0, bool A_1)
+    {}
 }

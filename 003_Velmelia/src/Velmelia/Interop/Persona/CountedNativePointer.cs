@@ -28,6 +28,14 @@ namespace Velmelia.Interop.Persona
             return result != 0;
         }
 
+        /// <summary>
+        /// The node held, as the address that the native entry points take.
+        /// </summary>
+        public unsafe IntPtr Self
+        {
+            get { return (IntPtr)this.m_ptr; }
+        }
+
         [SpecialName]
         public unsafe Affinity.NativeNode* op_MemberSelection()
         {

@@ -111,5 +111,36 @@ namespace Velmelia.Interop.Persona
 		// prevent multiple instances
 		private static ExceptionLogger instance = null;
 		private static object syncRoot = new Object();
+
+		/// <summary>
+		/// Writes a mini dump of the exception, launches the crash reporter and then ends the
+		/// program. Only the first crash is logged; a second one waiting on the lock finds the
+		/// flag set and returns.
+		/// </summary>
+		/// <param name="exceptionPointers">The exception being handled.</param>
+		public static unsafe void Log(_EXCEPTION_POINTERS* exceptionPointers)
+		{
+			lock (syncLog)
+			{
+				if (bLogged)
+				{
+					return;
+				}
+				bLogged = true;
+				try
+				{
+					MiniDumpWriter.Instance.Write(exceptionPointers);
+					RunCrashReport();
+				}
+				finally
+				{
+					// The program is in an unknown state, so it ends at once: nothing else runs.
+					using (Process process = Process.GetCurrentProcess())
+					{
+						process.Kill();
+					}
+				}
+			}
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.IO;
 using Microsoft.Win32;
@@ -67,5 +68,55 @@ namespace Velmelia.Interop.Persona
             return m_id;
         }
 		private static MiniDumpWriter m_instance = null;
+
+		/// <summary>
+		/// MINIDUMP_EXCEPTION_INFORMATION of dbghelp.h, which packs it on four bytes.
+		/// </summary>
+		[StructLayout(LayoutKind.Sequential, Pack = 4)]
+		private struct MinidumpExceptionInformation
+		{
+			public uint ThreadId;
+			public IntPtr ExceptionPointers;
+			public int ClientPointers;
+		}
+
+		[DllImport("dbghelp.dll", SetLastError = true)]
+		[return: MarshalAs(UnmanagedType.Bool)]
+		private static extern unsafe bool MiniDumpWriteDump(IntPtr hProcess, uint processId, Microsoft.Win32.SafeHandles.SafeFileHandle hFile, uint dumpType, MinidumpExceptionInformation* exceptionParam, IntPtr userStreamParam, IntPtr callbackParam);
+
+		[DllImport("kernel32.dll")]
+		private static extern uint GetCurrentThreadId();
+
+		/// <summary>
+		/// Writes a dump of this process, of the kind given, to the file of this writer. The
+		/// exception pointers, when given, must belong to the thread that calls, which is the one
+		/// handling the exception.
+		/// </summary>
+		/// <returns>Returns true if the dump was written, otherwise returns false.</returns>
+		internal unsafe bool Write(_MINIDUMP_TYPE dumpType, _EXCEPTION_POINTERS* exceptionPointers)
+		{
+			MinidumpExceptionInformation information;
+			information.ThreadId = GetCurrentThreadId();
+			information.ExceptionPointers = (IntPtr)exceptionPointers;
+			information.ClientPointers = 0;
+
+			try
+			{
+				using (FileStream file = new FileStream(m_pathName, FileMode.Create, FileAccess.ReadWrite, FileShare.Write))
+				using (Process process = Process.GetCurrentProcess())
+				{
+					return MiniDumpWriteDump(process.Handle, (uint)process.Id, file.SafeFileHandle, (uint)dumpType,
+						exceptionPointers != null ? &information : null, IntPtr.Zero, IntPtr.Zero);
+				}
+			}
+			catch (IOException)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
+			{
+				return false;
+			}
+		}
 	}
 }

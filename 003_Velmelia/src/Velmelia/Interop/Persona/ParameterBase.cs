@@ -346,6 +346,32 @@ namespace Velmelia.Interop.Persona
         {
         }
 
+        /// <summary>
+        /// Empty hook, called from SetName after a real change, before PropertyChanged; a
+        /// parameter that acts on a new name overrides it.
+        /// </summary>
+        protected virtual void OnNameChanged([MarshalAs(UnmanagedType.U1)] bool user)
+        {
+        }
+
+        /// <summary>
+        /// Empty hook, called by a parameter after a real change of its value, or after any user
+        /// set, before PropertyChanged.
+        /// </summary>
+        protected virtual void OnValueChanged([MarshalAs(UnmanagedType.U1)] bool user)
+        {
+        }
+
+        /// <summary>
+        /// Tells the node that a value was set on it: as a preview while the user is still
+        /// dragging, otherwise as the final value.
+        /// </summary>
+        protected unsafe void PostSet([MarshalAs(UnmanagedType.U1)] bool preview)
+        {
+            Module1.PostSetReflectedNode(this.m_reflected.op_MemberSelection(), preview);
+            GC.KeepAlive(this);
+        }
+
         public virtual event PropertyChangedEventHandler PropertyChanged
         {
             // Synchronized locks this instance, so concurrent subscribe and unsubscribe calls

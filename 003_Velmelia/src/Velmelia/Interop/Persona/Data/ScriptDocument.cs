@@ -13,6 +13,42 @@ namespace Velmelia.Interop.Persona.Data
 
         private IScriptLog m_console;
 
+        private ScriptDocument()
+        {
+            m_document = new Persona.DocumentHandle2();
+            m_scriptRunner = new Persona.ScriptRunnerHandle();
+            m_logSink = new Persona.LogSinkHandle();
+        }
+
+        /// <summary>
+        /// A new script document with no file behind it. The native engine makes the document
+        /// and hands it to the handle; without the engine (its stand-in) the handle stays empty.
+        /// </summary>
+        public static ScriptDocument CreateUntitled()
+        {
+            return new ScriptDocument();
+        }
+
+        /// <summary>
+        /// Stops a running script and lets go of the console; the finalizer calls this too.
+        /// </summary>
+        public void Close()
+        {
+            Stop();
+            m_console = null;
+        }
+
+        /// <summary>
+        /// The engine calls this when the script run is over: the runner is let go, so the
+        /// document can run again.
+        /// </summary>
+        internal unsafe void OnScriptEnded()
+        {
+            m_scriptRunner.op_Assign((void*)null);
+            OnPropertyChanged("CanRun");
+            System.GC.KeepAlive(this);
+        }
+
         public unsafe uint LeafUid
         {
             get
