@@ -30,15 +30,6 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Stops a running script and lets go of the console; the finalizer calls this too.
-        /// </summary>
-        public void Close()
-        {
-            Stop();
-            m_console = null;
-        }
-
-        /// <summary>
         /// The engine calls this when the script run is over: the runner is let go, so the
         /// document can run again.
         /// </summary>
