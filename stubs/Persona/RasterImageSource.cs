@@ -1,6 +1,7 @@
 // Stands in for the native engine: the image source that the engine renders previews into. The
 // stand-in renders nothing; its size is whatever a derived source reports.
 using System;
+using System.IO;
 using System.Windows;
 using System.Windows.Media.Imaging;
 
@@ -22,6 +23,15 @@ namespace Velmelia.Interop.Persona
         }
 
         private bool m_disposed;
+
+        /// <summary>
+        /// The engine decodes the image file into a raster; the stand-in decodes nothing and gives an
+        /// empty source for a file that exists, none for a file that does not.
+        /// </summary>
+        public static RasterImageSource Create(string fileName)
+        {
+            return File.Exists(fileName) ? new RasterImageSource() : null;
+        }
 
         public override double Width
         {

@@ -4,7 +4,7 @@ using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	public abstract class DeleteMasterPagesDataSource : DataSource
+	public abstract partial class DeleteMasterPagesDataSource : DataSource
 	{
 		#region Built in properties
 

@@ -4,7 +4,7 @@ using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	public abstract class GotoMasterPageDataSource : DataSource
+	public abstract partial class GotoMasterPageDataSource : DataSource
 	{
 		#region Built in properties
 

@@ -3,7 +3,7 @@ using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	public class GotoPageDataSource : DataSource
+	public partial class GotoPageDataSource : DataSource
 	{
 		#region Built in properties
 

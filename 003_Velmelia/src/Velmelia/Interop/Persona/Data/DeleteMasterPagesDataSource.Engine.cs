@@ -1,0 +1,28 @@
+// Stands in for the native engine: the part of DeleteMasterPagesDataSource that reads the master
+// pages of the engine document, kept beside the class so that it waits with it while it does not
+// build.
+using System.Collections.ObjectModel;
+
+namespace Velmelia.Interop.Persona.Data
+{
+	public abstract partial class DeleteMasterPagesDataSource
+	{
+		/// <summary>
+		/// The engine fills MasterPages and MasterSpreads from the document's master pages; the
+		/// stand-in holds no pages, so both start empty and the counts keep what they were given.
+		/// </summary>
+		private void Initialise()
+		{
+			MasterPages = new Collection<string>();
+			MasterSpreads = new ObservableCollection<SpreadThumbnailInfo>();
+		}
+
+		/// <summary>
+		/// The engine reads the page counts of the master at MasterIndex; the stand-in holds no
+		/// master, so PageCount and MaxPageCount keep what they were given.
+		/// </summary>
+		private void Update()
+		{
+		}
+	}
+}

@@ -1,0 +1,17 @@
+// Stands in for the native engine: the part of GotoPageDataSource that reads the current page and
+// the page count from the engine document, kept beside the class so that it waits with it while
+// it does not build.
+
+namespace Velmelia.Interop.Persona.Data
+{
+	public partial class GotoPageDataSource
+	{
+		/// <summary>
+		/// The engine sets Page and MaxPage from the current document; the stand-in has no document
+		/// to read, so both keep what the constructor gave them.
+		/// </summary>
+		private void Initialise()
+		{
+		}
+	}
+}
