@@ -209,6 +209,7 @@ using Persona.UserInterface;
             unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemRadiusDepthParam param );
             unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemAmbientColourParam param );
             unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemDiffuseParam param );
+            unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemShininessParam param );
             unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemSpecularParam param );
             unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemSpecularColourParam param );
             unsafe void UpdateWithEffect( Kernel.EffectHandle * effect, EffectsDataSourceItemShadowColourParam param );

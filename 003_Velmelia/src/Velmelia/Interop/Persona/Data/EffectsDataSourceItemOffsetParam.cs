@@ -5,6 +5,10 @@ namespace Velmelia.Interop.Persona.Data;
 /// </summary>
 public class EffectsDataSourceItemOffsetParam : EffectsDataSourceItemOffsetAngleParam
 {
+    public EffectsDataSourceItemOffsetParam(IEffectsDataSourceItem parent) : base(parent)
+    {
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemOffsetAngleParam(this);
