@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
-using PdfImport;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {

@@ -1,0 +1,7 @@
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    // Combo box picking the model used by generative expand
+    internal class GenerativeExpandModelComboBox : ComboBoxContextBarItem
+    {
+    }
+}
