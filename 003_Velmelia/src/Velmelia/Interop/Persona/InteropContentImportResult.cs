@@ -3,7 +3,7 @@ using Velmelia.Interop.Persona;
 
 namespace Velmelia.Interop.Persona
 {
-	public class InteropContentImportResult : IInteropContentImportResult
+	public partial class InteropContentImportResult : IInteropContentImportResult
 	{
 		/// <summary>
 		/// Throws InvalidCastException unless other is an InteropContentImportResult. The native

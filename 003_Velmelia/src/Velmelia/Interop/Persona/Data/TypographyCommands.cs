@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Data
     /// Toolbar command whose drop-down shows previews of alternate glyph styles, selected by the
     /// prefix from GetPrefix.
     /// </summary>
-    public abstract class TypographyCommandWithPreviews : Commands.TextCommand
+    public abstract partial class TypographyCommandWithPreviews : Commands.TextCommand
     {
         protected PreviewContextMenu m_contextMenu;
         protected List<PreviewMenuItem> m_items;

@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona.Data.Home
   /// <summary>
   /// A collection of folder categories.
   /// </summary>
-  [DefaultMember(nameof(Item))]
+  [DefaultMember("Item")]
   public class FolderCategoryCollection : DisposableCollection<UrlHomeCategory>
   {
     /// <summary>
