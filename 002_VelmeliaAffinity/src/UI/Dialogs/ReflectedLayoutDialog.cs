@@ -30,6 +30,23 @@ namespace Velmelia.Affinity.UI.Dialogs
         public bool CallerIsResponsibleForDataSource { get; set; }
 
         /// <summary>
+        /// The data source the dialog was made with.
+        /// </summary>
+        public DialogDataSourceWithReflection DataSource
+        {
+            get { return m_dataSource; }
+        }
+
+        /// <summary>
+        /// Releases the data source; the panel service calls this on a closed dialog before it
+        /// replaces it.
+        /// </summary>
+        public void Dispose()
+        {
+            m_dataSource.Dispose();
+        }
+
+        /// <summary>
         /// Closes the dialog as its OK button does (a double-click on a choice, for example).
         /// </summary>
         public ICommand CloseDialogCommand { get; private set; }
