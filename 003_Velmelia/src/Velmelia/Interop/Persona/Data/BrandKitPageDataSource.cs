@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     /// The data source of the brand kits page. The engine calls OnUpdateKits through the handle it
     /// holds to this source whenever its kits change.
     /// </summary>
-    public class BrandKitPageDataSource : INotifyPropertyChanged, IDisposable
+    public partial class BrandKitPageDataSource : INotifyPropertyChanged, IDisposable
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
