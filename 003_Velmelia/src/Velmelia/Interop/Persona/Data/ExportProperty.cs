@@ -23,6 +23,20 @@ namespace Velmelia.Interop.Persona.Data {
 		{
 		}
  
+		public ExportProperty(PropertyIds id, Renderer.FileExportOptionsChanges2.Flags flags2, Velmelia.Interop.Persona.Services.IStringService ss, System.Type type, PropertySubType subType)
+			: base(ss != null ? ss.GetString(id.ToString()) : "", type, subType)
+		{
+			// The first flag set starts with all flags on, as the second does in the constructors above.
+			m_flags1 = -1;
+			m_flags2 = (int)flags2;
+			m_id = id;
+		}
+ 
+		public ExportProperty(PropertyIds id, Renderer.FileExportOptionsChanges2.Flags flags2, Velmelia.Interop.Persona.Services.IStringService ss, System.Type type)
+			: this(id, flags2, ss, type, PropertySubType.None)
+		{
+		}
+ 
 		private PropertyIds m_id;
 		private int m_flags1;
 		private int m_flags2;

@@ -48,7 +48,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// <summary>
 		/// The the target scope that the summary is showing, e.g. selection or all pages
 		/// </summary>
-		public virtual Interop.Persona.PackageDocumentDataSource.eScope Scope
+		public virtual PackageDocumentDataSource.eScope Scope
 		{
 			get
 			{
