@@ -9,10 +9,27 @@ namespace Velmelia.Interop.Persona.Data
 	/// </summary>
 	public abstract partial class DevelopMaskModel : INotifyPropertyChanged
 	{
+		private bool m_isPreview;
+
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected DevelopMaskModel()
 		{
+		}
+
+		/// <summary>
+		/// True while an edit is under way, so that the parameters sent meanwhile are only previewed.
+		/// </summary>
+		public bool IsPreview
+		{
+			get { return m_isPreview; }
+			set
+			{
+				if (m_isPreview != value) {
+					m_isPreview = value;
+					OnPropertyChanged("IsPreview");
+				}
+			}
 		}
 
 		public virtual void OnParamsChanged()
