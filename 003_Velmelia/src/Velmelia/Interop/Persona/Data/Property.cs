@@ -51,7 +51,10 @@ namespace Velmelia.Interop.Persona.Data
 			get { return m_subType; }
 		}
 
-		public object CurrentValue
+		/// <summary>
+		/// The value of the property.
+		/// </summary>
+		public object V
 		{
 			get { return m_currentValue; }
 			set { SetCurrentValue(value); }
@@ -95,7 +98,7 @@ namespace Velmelia.Interop.Persona.Data
 		{
 			if (!object.Equals(m_currentValue, value)) {
 				m_currentValue = value;
-				OnPropertyChanged("CurrentValue");
+				OnPropertyChanged("V");
 			}
 			State = PropertyState.All;
 		}
