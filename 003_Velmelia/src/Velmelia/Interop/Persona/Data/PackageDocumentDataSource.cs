@@ -48,7 +48,7 @@ namespace Velmelia.Interop.Persona.Data
 				{
 					try
 					{
-						base.Dispose(A_0: true);
+						base.Dispose(true);
 					}
 					finally
 					{
@@ -58,7 +58,7 @@ namespace Velmelia.Interop.Persona.Data
 			}
 			else
 			{
-				base.Dispose(A_0: false);
+				base.Dispose(false);
 			}
 		}
 	}
