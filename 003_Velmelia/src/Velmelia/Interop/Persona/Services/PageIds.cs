@@ -17,7 +17,11 @@ namespace Velmelia.Interop.Persona.Services
         Retry = 0x40,
         ApplyToAll = 0x80,
         Always = 0x100,
-        Never = 0x200
+        Never = 0x200,
+
+        // The usual sets of buttons, OR'd from the choices above.
+        YesNo = Yes | No,
+        YesNoCancel = Yes | No | Cancel
     }
 
     /// <summary>
