@@ -59,7 +59,7 @@ namespace Velmelia.Interop.Persona.Data
       // Read fresh on every call, not stored, so the list follows the compatibility currently
       // selected.
       var compatibility = (Renderer.FileExportOptionsPDF.Compatibility) this.m_ds.GetProperty(PropertyIds.PdfCompatibility).V;
-      IStringService stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      IStringService stringService = Velmelia.Interop.Persona.Application.Current;
 
       items.Add(new PdfEmbedFontsItem(stringService.GetString("PdfEmbedFonts_EmbedAsCurves"), PdfEmbedFonts.EmbedAsCurves));
       items.Add(new PdfEmbedFontsItem(stringService.GetString("PdfEmbedFonts_EmbedAllFonts"), PdfEmbedFonts.EmbedAllFonts));
@@ -88,7 +88,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<EPUBCoverPageItem> CreateValues()
     {
       var items = new ObservableCollection<EPUBCoverPageItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new EPUBCoverPageItem(stringService.GetString("EPUBCoverPage_None"), EPUBCoverPage.None));
       items.Add(new EPUBCoverPageItem(stringService.GetString("EPUBCoverPage_Page"), EPUBCoverPage.Page));
       items.Add(new EPUBCoverPageItem(stringService.GetString("EPUBCoverPage_File"), EPUBCoverPage.File));
@@ -199,7 +199,7 @@ namespace Velmelia.Interop.Persona.Data
     internal ObservableCollection<PreservationStrategyItem> CreateValues()
     {
       var items = new ObservableCollection<PreservationStrategyItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new PreservationStrategyItem(stringService.GetString("PreservationStrategy_Accuracy"), PreservationStrategy.Accuracy));
       items.Add(new PreservationStrategyItem(stringService.GetString("PreservationStrategy_Editability"), PreservationStrategy.Editability));
       return items;
@@ -305,7 +305,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadVersionTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadVersionTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       // Entries appear in the order these calls are made, so the dropdown order can be changed by
       // reordering them.
       items.Add(new AcadVersionTypeItem(stringService.GetString("AcadVersionType_vAC15"), AcadVersionType.vAC15));
@@ -349,7 +349,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadLayerBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadLayerBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadLayerBehaviourTypeItem(stringService.GetString("AcadLayerBehaviourType_None"), AcadLayerBehaviourType.None));
       items.Add(new AcadLayerBehaviourTypeItem(stringService.GetString("AcadLayerBehaviourType_TopLevelOnly"), AcadLayerBehaviourType.TopLevelOnly));
       items.Add(new AcadLayerBehaviourTypeItem(stringService.GetString("AcadLayerBehaviourType_Any"), AcadLayerBehaviourType.Any));
@@ -381,7 +381,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadGradientStrokeBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadGradientStrokeBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadGradientStrokeBehaviourTypeItem(stringService.GetString("AcadGradientStrokeBehaviourType_Simplify"), AcadGradientStrokeBehaviourType.Simplify));
       items.Add(new AcadGradientStrokeBehaviourTypeItem(stringService.GetString("AcadGradientStrokeBehaviourType_ReplaceWithSolid"), AcadGradientStrokeBehaviourType.ReplaceWithSolid));
       items.Add(new AcadGradientStrokeBehaviourTypeItem(stringService.GetString("AcadGradientStrokeBehaviourType_Ignore"), AcadGradientStrokeBehaviourType.Ignore));
@@ -412,7 +412,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadGradientFillBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadGradientFillBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadGradientFillBehaviourTypeItem(stringService.GetString("AcadGradientFillBehaviourType_Simplify"), AcadGradientFillBehaviourType.Simplify));
       items.Add(new AcadGradientFillBehaviourTypeItem(stringService.GetString("AcadGradientFillBehaviourType_ReplaceWithSolid"), AcadGradientFillBehaviourType.ReplaceWithSolid));
       items.Add(new AcadGradientFillBehaviourTypeItem(stringService.GetString("AcadGradientFillBehaviourType_Ignore"), AcadGradientFillBehaviourType.Ignore));
@@ -447,7 +447,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadBitmapStrokeBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadBitmapStrokeBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadBitmapStrokeBehaviourTypeItem(stringService.GetString("AcadBitmapStrokeBehaviourType_ReplaceWithSolid"), AcadBitmapStrokeBehaviourType.ReplaceWithSolid));
       items.Add(new AcadBitmapStrokeBehaviourTypeItem(stringService.GetString("AcadBitmapStrokeBehaviourType_Ignore"), AcadBitmapStrokeBehaviourType.Ignore));
       return items;
@@ -477,7 +477,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadBitmapFillBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadBitmapFillBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadBitmapFillBehaviourTypeItem(stringService.GetString("AcadBitmapFillBehaviourType_ReplaceWithSolid"), AcadBitmapFillBehaviourType.ReplaceWithSolid));
       items.Add(new AcadBitmapFillBehaviourTypeItem(stringService.GetString("AcadBitmapFillBehaviourType_Ignore"), AcadBitmapFillBehaviourType.Ignore));
       return items;
@@ -511,7 +511,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadPressureBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadPressureBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadPressureBehaviourTypeItem(stringService.GetString("AcadPressureBehaviourType_ExpandStroke"), AcadPressureBehaviourType.ExpandStroke));
       items.Add(new AcadPressureBehaviourTypeItem(stringService.GetString("AcadPressureBehaviourType_IgnoreAndClamp"), AcadPressureBehaviourType.IgnoreAndClamp));
       return items;
@@ -541,7 +541,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadOverweightBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadOverweightBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadOverweightBehaviourTypeItem(stringService.GetString("AcadOverweightBehaviourType_ExpandStroke"), AcadOverweightBehaviourType.ExpandStroke));
       items.Add(new AcadOverweightBehaviourTypeItem(stringService.GetString("AcadOverweightBehaviourType_Clamp"), AcadOverweightBehaviourType.Clamp));
       return items;
@@ -571,7 +571,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<AcadDashedBehaviourTypeItem> CreateValues()
     {
       var items = new ObservableCollection<AcadDashedBehaviourTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new AcadDashedBehaviourTypeItem(stringService.GetString("AcadDashedBehaviourType_Keep"), AcadDashedBehaviourType.Keep));
       items.Add(new AcadDashedBehaviourTypeItem(stringService.GetString("AcadDashedBehaviourType_ExpandStroke"), AcadDashedBehaviourType.ExpandStroke));
       items.Add(new AcadDashedBehaviourTypeItem(stringService.GetString("AcadDashedBehaviourType_MakeContinuous"), AcadDashedBehaviourType.MakeContinuous));
@@ -606,7 +606,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<CicpTransferFunctionItem> CreateValues()
     {
       var items = new ObservableCollection<CicpTransferFunctionItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new CicpTransferFunctionItem(stringService.GetString("CicpTransferFunction_BT709"), CicpTransferFunction.BT709));
       items.Add(new CicpTransferFunctionItem(stringService.GetString("CicpTransferFunction_PQ"), CicpTransferFunction.PQ));
       items.Add(new CicpTransferFunctionItem(stringService.GetString("CicpTransferFunction_HLG"), CicpTransferFunction.HLG));
@@ -641,7 +641,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<CicpPrimariesItem> CreateValues()
     {
       var items = new ObservableCollection<CicpPrimariesItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new CicpPrimariesItem(stringService.GetString("CicpPrimaries_BT709"), CicpPrimaries.BT709));
       items.Add(new CicpPrimariesItem(stringService.GetString("CicpPrimaries_BT2020"), CicpPrimaries.BT2020));
       items.Add(new CicpPrimariesItem(stringService.GetString("CicpPrimaries_BT601_6"), CicpPrimaries.BT601_6));
@@ -678,7 +678,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<EPubPaginationSourceTypeItem> CreateValues()
     {
       var items = new ObservableCollection<EPubPaginationSourceTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new EPubPaginationSourceTypeItem(stringService.GetString("EPubPaginationSourceType_None"), EPubPaginationSourceType.None));
       items.Add(new EPubPaginationSourceTypeItem(stringService.GetString("EPubPaginationSourceType_ISBNNumber"), EPubPaginationSourceType.ISBNNumber));
       items.Add(new EPubPaginationSourceTypeItem(stringService.GetString("EPubPaginationSourceType_OtherSource"), EPubPaginationSourceType.OtherSource));
@@ -713,7 +713,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<ExrCompressionMethodTypeItem> CreateValues()
     {
       var items = new ObservableCollection<ExrCompressionMethodTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new ExrCompressionMethodTypeItem(stringService.GetString("ExrCompressionMethodType_None"), ExrCompressionMethodType.None));
       items.Add(new ExrCompressionMethodTypeItem(stringService.GetString("ExrCompressionMethodType_RLE"), ExrCompressionMethodType.RLE));
       items.Add(new ExrCompressionMethodTypeItem(stringService.GetString("ExrCompressionMethodType_ZIPS"), ExrCompressionMethodType.ZIPS));
@@ -754,7 +754,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<TiffCompressionMethodTypeItem> CreateValues()
     {
       var items = new ObservableCollection<TiffCompressionMethodTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new TiffCompressionMethodTypeItem(stringService.GetString("TiffCompressionMethodType_None"), TiffCompressionMethodType.None));
       items.Add(new TiffCompressionMethodTypeItem(stringService.GetString("TiffCompressionMethodType_LZW"), TiffCompressionMethodType.LZW));
       items.Add(new TiffCompressionMethodTypeItem(stringService.GetString("TiffCompressionMethodType_ZIP"), TiffCompressionMethodType.ZIP));
@@ -790,7 +790,7 @@ namespace Velmelia.Interop.Persona.Data
     internal static ObservableCollection<EPubCoverPageTypeItem> CreateValues()
     {
       var items = new ObservableCollection<EPubCoverPageTypeItem>();
-      var stringService = Velmelia.Interop.Persona.Services.Application.Current;
+      var stringService = Velmelia.Interop.Persona.Application.Current;
       items.Add(new EPubCoverPageTypeItem(stringService.GetString("EPubCoverPageType_None"), EPubCoverPageType.None));
       items.Add(new EPubCoverPageTypeItem(stringService.GetString("EPubCoverPageType_RasteriseFirst"), EPubCoverPageType.RasteriseFirst));
       items.Add(new EPubCoverPageTypeItem(stringService.GetString("EPubCoverPageType_Image"), EPubCoverPageType.Image));
