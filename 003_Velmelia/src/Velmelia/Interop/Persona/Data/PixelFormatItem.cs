@@ -23,5 +23,13 @@ namespace Velmelia.Interop.Persona.Data
         {
             get { return m_value; }
         }
+
+        /// <summary>
+        /// The format the item stands for, as Find compares it.
+        /// </summary>
+        public RasterFormat Get()
+        {
+            return m_value;
+        }
     }
 }
