@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    /// <summary>
+    /// The one context toolbar of the program, shared by every window: it holds the registered
+    /// containers of context bar items, one for each tool, and whether the toolbar is shown.
+    /// </summary>
+    public partial class ContextBarManager : INotifyPropertyChanged
+    {
+        private static readonly ContextBarManager s_instance = new ContextBarManager();
+
+        private readonly List<ContextBarItems> m_itemsContainers = new List<ContextBarItems>();
+        private bool m_isShowing = true;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private ContextBarManager()
+        {
+        }
+
+        public static ContextBarManager Instance
+        {
+            get { return s_instance; }
+        }
+
+        /// <summary>
+        /// Whether the context toolbar is shown; it is shown until it is turned off.
+        /// </summary>
+        public bool IsShowing
+        {
+            get { return m_isShowing; }
+            set
+            {
+                if (m_isShowing != value)
+                {
+                    m_isShowing = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsShowing)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds a container of context bar items; the same container is held once.
+        /// </summary>
+        public void RegisterItemsContainer(ContextBarItems itemsContainer)
+        {
+            if (itemsContainer != null && !m_itemsContainers.Contains(itemsContainer))
+                m_itemsContainers.Add(itemsContainer);
+        }
+    }
+}
