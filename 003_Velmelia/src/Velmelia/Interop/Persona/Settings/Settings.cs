@@ -153,6 +153,18 @@ namespace Velmelia.Interop.Persona.Settings
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>
+        /// Sets the field and tells of the change, only when the value differs.
+        /// </summary>
+        protected void SetValue<T>(ref T field, T value, string propertyName)
+        {
+            if (!System.Collections.Generic.EqualityComparer<T>.Default.Equals(field, value))
+            {
+                field = value;
+                OnPropertyChanged(propertyName);
+            }
+        }
+
         #endregion
         
         #region Reading

@@ -94,15 +94,6 @@ namespace Velmelia.Interop.Persona.Settings
             set { SetValue(ref m_autoCommitFilters, value, nameof(AutoCommitFilters)); }
         }
 
-        private void SetValue<T>(ref T field, T value, string propertyName)
-        {
-            if (!EqualityComparer<T>.Default.Equals(field, value))
-            {
-                field = value;
-                OnPropertyChanged(propertyName);
-            }
-        }
-
         protected override void ReadNode(XmlReader reader)
         {
             switch (reader.Name)
