@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Data source for the regions page of the AutoFocus persona panel
     /// </summary>
-    public class AutoFocusPageDataSource : PageDataSource
+    public partial class AutoFocusPageDataSource : PageDataSource
     {
         /// <summary>
         /// Flag to indicate if the show auto focus regions button should be enabled

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona.Data
 {
 	[System.Reflection.DefaultMember("Item")]
-	public class BrushCollection : VirtualizedCollection<IRasterBrushDataSource>
+	public partial class BrushCollection : VirtualizedCollection<IRasterBrushDataSource>
 	{
 		private IRasterBrushDataSource m_parent;
 

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.ExceptionServices;
 using System.Security;
 
@@ -8,6 +9,25 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class ConvertNotesDataSource : DialogDataSourceWithReflection
     {
+        /// <summary>
+        /// The dialog follows the recalculation of the notes to convert: each one refreshes the
+        /// state of its buttons.
+        /// </summary>
+        public ConvertNotesDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+        {
+            OnRecalculate += RefreshCommand;
+        }
+
+        /// <summary>
+        /// Raised when the notes that the dialog would convert have been counted again.
+        /// </summary>
+        public event EventHandler OnRecalculate;
+
+        private void RefreshCommand(object sender, EventArgs e)
+        {
+            UpdateEnabled();
+        }
+
         #region Dispose
 
         [HandleProcessCorruptedStateExceptions]

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.ExceptionServices;
@@ -169,6 +170,42 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         #endregion
+
+        private readonly List<CrossReferenceItem> m_selectedItems = new List<CrossReferenceItem>();
+
+        public CrossReferencePageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+        {
+        }
+
+        /// <summary>
+        /// Sorts the table by the field of the clicked column header: the table is read again in
+        /// that order.
+        /// </summary>
+        public void Sort(int field)
+        {
+            SortField = field;
+            PopulateTable();
+        }
+
+        /// <summary>
+        /// Follows the page's selection: removed rows leave it before added rows join it, and
+        /// HasSelectedItems tells whether any row is still selected.
+        /// </summary>
+        public void OnSelectionChanged(IList addedItems, IList removedItems)
+        {
+            foreach (object item in removedItems)
+            {
+                m_selectedItems.Remove(item as CrossReferenceItem);
+            }
+            foreach (object item in addedItems)
+            {
+                if (item is CrossReferenceItem crossReferenceItem && !m_selectedItems.Contains(crossReferenceItem))
+                {
+                    m_selectedItems.Add(crossReferenceItem);
+                }
+            }
+            HasSelectedItems = m_selectedItems.Count > 0;
+        }
 
         /// <summary>
         /// Handles the reflection items that have changed

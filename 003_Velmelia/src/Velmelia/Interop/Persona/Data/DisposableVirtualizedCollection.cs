@@ -60,8 +60,8 @@ namespace Velmelia.Interop.Persona.Data
         {
             // Takes a snapshot and empties the cache before disposing, so an item Dispose that
             // touches the cache does not break the loop.
-            List<T> items = m_dictionary.Values.ToList<T>();
-            m_dictionary.Clear();
+            List<T> items = itemCache.Values.ToList<T>();
+            itemCache.Clear();
             foreach (T item in items)
             {
                 IDisposable idisposable_item = item as IDisposable;

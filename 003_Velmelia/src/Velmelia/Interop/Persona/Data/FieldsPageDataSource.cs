@@ -18,6 +18,54 @@ namespace Velmelia.Interop.Persona.Data
 
         protected string m_contextLanguageId;
 
+        /// <summary>
+        /// The page follows the document's fields: it is filled now and again whenever the engine
+        /// reports a change to the documents, their defaults or their fields, and it looks again
+        /// at the language of the text where the selection or a story changes.
+        /// </summary>
+        public FieldsPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+            m_fields = new ObservableCollection<FieldViewModel>();
+            InstallNotifications(true);
+            OnPossibleLanguageChange();
+            Fill();
+        }
+
+        private void InstallNotifications(bool install)
+        {
+            Velmelia.Interop.Persona.Services.InteropService service = GetService<Velmelia.Interop.Persona.Services.InteropService>();
+            if (service == null)
+                return;
+            if (install)
+            {
+                service.DocumentDefaultsChangedNotification += OnDocumentDefaultsChangedNotification;
+                service.NewDocumentNotification += OnNewDocumentNotification;
+                service.CloseDocumentNotification += OnCloseDocumentNotification;
+                service.FieldChangedNotification += OnFieldChangedNotification;
+                service.AvailableFieldsChangedNotification += OnAvailableFieldsChangedNotification;
+                service.NewSelectionNotification += OnNewSelectionNotification;
+                service.StoryChangedNotification += OnStoryChangedNotification;
+            }
+            else
+            {
+                service.DocumentDefaultsChangedNotification -= OnDocumentDefaultsChangedNotification;
+                service.NewDocumentNotification -= OnNewDocumentNotification;
+                service.CloseDocumentNotification -= OnCloseDocumentNotification;
+                service.FieldChangedNotification -= OnFieldChangedNotification;
+                service.AvailableFieldsChangedNotification -= OnAvailableFieldsChangedNotification;
+                service.NewSelectionNotification -= OnNewSelectionNotification;
+                service.StoryChangedNotification -= OnStoryChangedNotification;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                InstallNotifications(false);
+            base.Dispose(disposing);
+        }
+
         public virtual ObservableCollection<FieldViewModel> Fields
         {
             get

@@ -5,6 +5,22 @@ using System.Collections.ObjectModel;
 namespace Velmelia.Interop.Persona.Data {
     public partial class FillerPreferencesDataSource : DataSource {
 
+        public FillerPreferencesDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider) {
+            try {
+                m_Languages = new ObservableCollection<LanguageViewModel>();
+                m_saveAsDefaultCommand = new DelegateCommand(OnSaveAsDefault, CanSaveAsDefault);
+                m_revertToDefaultCommand = new DelegateCommand(OnRevertToDefault, CanRevertToDefault);
+                m_factoryResetCommand = new DelegateCommand(OnFactoryReset);
+
+                Update();
+            }
+            catch {
+                Dispose(true);
+                throw;
+            }
+        }
+
         protected ObservableCollection<LanguageViewModel> m_Languages = null;
         public virtual ObservableCollection<LanguageViewModel> Languages {
             get { return m_Languages; }
@@ -80,6 +96,17 @@ namespace Velmelia.Interop.Persona.Data {
                     OnPropertyChanged("IsEnabled");
                 }
             }
+        }
+
+        /// <summary>
+        /// The chosen language as the list holds it; a language the list lacks, or none, gives the
+        /// list's first language, and an empty list gives none.
+        /// </summary>
+        protected LanguageViewModel ResolveSelectedLanguage(ObservableCollection<LanguageViewModel> languages, LanguageViewModel selected) {
+            if (languages == null || languages.Count == 0)
+                return null;
+            int index = selected != null ? languages.IndexOf(selected) : -1;
+            return languages[index >= 0 ? index : 0];
         }
 
         protected void Update() {

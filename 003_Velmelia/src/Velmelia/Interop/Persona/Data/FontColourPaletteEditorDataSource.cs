@@ -9,7 +9,7 @@ namespace Velmelia.Interop.Persona.Data
 	/// <summary>
 	/// Data source for the Font Colour Palette editor dialog
 	/// </summary>
-	public class FontColourPaletteEditorDataSource : DataSourceWithReflection
+	public partial class FontColourPaletteEditorDataSource : DataSourceWithReflection
 	{
 		FontColourPaletteDataSource m_colourPalette;
 		ICommand m_command;

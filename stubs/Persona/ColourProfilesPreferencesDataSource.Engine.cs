@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+// Stands in for the native engine: the list of ICC colour profiles that the engine's colour
+// management holds for a raster format. The engine is not here: it holds no profile, so each
+// list is empty.
+
+namespace Velmelia.Interop.Persona.Data
+{
+    public partial class ColourProfilesPreferencesDataSource
+    {
+        private List<ColourProfile> GetICCProfileItemsForFormat(Raster.Format format)
+        {
+            return new List<ColourProfile>();
+        }
+    }
+}
