@@ -212,6 +212,28 @@ namespace Velmelia.Interop.Persona.Data
 		/// Spread dimension and colour profile changes reload the pages the same way a document
 		/// change does.
 		/// </summary>
+		/// <summary>
+		/// Every page reads its fields again; the commands are enabled while a document is open.
+		/// </summary>
+		private void UpdatePages(bool isUserChange)
+		{
+			bool commandsEnabled = HasDocument;
+			if (m_commandsEnabled != commandsEnabled)
+			{
+				m_commandsEnabled = commandsEnabled;
+				OnPropertyChanged("CommandsEnabled");
+			}
+			foreach (ExifData data in m_dataCollection)
+			{
+				data.Update(isUserChange);
+			}
+		}
+
+		private void InteropService_EXIFDataChangedNotification(object sender, EXIFDataChangedNotificationEventArgs e)
+		{
+			UpdatePages(false);
+		}
+
 		private void InteropService_CurrentSpreadDimensionsChangedNotification(object sender, CurrentSpreadDimensionsChangedNotificationEventArgs e)
 		{
 			UpdatePages(false);
@@ -2054,6 +2076,14 @@ namespace Velmelia.Interop.Persona.Data
 			}
 
 			//
+			// Construct and destruct
+			//
+			public DetailExifData(ExifPageDataSource dataSource)
+				: base((string)Application.Current.FindResource("UI_Panel_EXIF_DetailCategory"), dataSource)
+			{
+			}
+
+			//
 			// Exported methods
 			//
 			public virtual MetadataTreeItem Tree
@@ -2082,6 +2112,14 @@ namespace Velmelia.Interop.Persona.Data
 
 		public partial class RawExifData : ExifData
 		{
+			//
+			// Construct and destruct
+			//
+			public RawExifData(ExifPageDataSource dataSource)
+				: base((string)Application.Current.FindResource("UI_Panel_EXIF_RawCategory"), dataSource)
+			{
+			}
+
 			//
 			// Exported methods
 			//

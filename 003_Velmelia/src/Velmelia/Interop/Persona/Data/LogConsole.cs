@@ -8,7 +8,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Snapshot of native log export records. The native records live for the lifetime of this object.
     /// </summary>
-    public sealed unsafe class LogConsoleExportSnapshot : System.IDisposable
+    public sealed unsafe partial class LogConsoleExportSnapshot : System.IDisposable
     {
         #region Data
 
@@ -188,9 +188,45 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// The row as one line of an exported log: its fields separated by tabs, the full message
+        /// last.
+        /// </summary>
+        public System.String ExportText
+        {
+            get
+            {
+                if (m_exportText != null) return m_exportText;
+                m_exportText = System.String.Join("\t", Time, LevelName, Thread, Category, SourceId, FullMessage);
+                return m_exportText;
+            }
+        }
+
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// The row shows the first line of the message; a message of more lines also gets the whole
+        /// text as its tooltip, a one-line message none.
+        /// </summary>
+        private void EnsureMessageStrings()
+        {
+            if (m_messageComputed) return;
+            System.String fullMessage = FullMessage ?? System.String.Empty;
+            int lineEnd = fullMessage.IndexOfAny(new char[] { '\r', '\n' });
+            if (lineEnd >= 0)
+            {
+                m_message = fullMessage.Substring(0, lineEnd);
+                m_messageTooltip = fullMessage;
+            }
+            else
+            {
+                m_message = fullMessage;
+                m_messageTooltip = null;
+            }
+            m_messageComputed = true;
+        }
 
         /// <summary>
         /// Resolves the log entry from the owned record on each call rather than storing the
