@@ -178,6 +178,21 @@ namespace Velmelia.Interop.Persona.Data
             SendCommand();
         }
 
+        protected void OnLinearChanged()
+        {
+            SendCommand();
+        }
+
+        protected void OnHighBandChanged()
+        {
+            SendCommand();
+        }
+
+        protected void OnLowBandChanged()
+        {
+            SendCommand();
+        }
+
         /// <summary>
         /// Sends the settings on each step of an edit, so the mask can be previewed while the curve
         /// is being dragged.

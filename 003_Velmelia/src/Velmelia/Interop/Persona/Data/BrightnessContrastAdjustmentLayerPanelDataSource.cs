@@ -103,6 +103,49 @@ public partial class BrightnessContrastAdjustmentLayerPanelDataSource : Adjustme
 	}
 
 	/// <summary>
+	/// Gets or sets a value indicating whether a change of brightness or contrast sets the other to
+	/// the same amount.
+	/// </summary>
+	public virtual bool LinkBrightnessAndContrast
+	{
+		[return: MarshalAs( UnmanagedType.U1 )]
+		get
+		{
+			return m_linkBrightnessAndContrast;
+		}
+		[param: MarshalAs( UnmanagedType.U1 )]
+		set
+		{
+			if( m_linkBrightnessAndContrast != value )
+			{
+				m_linkBrightnessAndContrast = value;
+				OnPropertyChanged("LinkBrightnessAndContrast");
+			}
+		}
+	}
+	/// <summary>
+	/// Gets or sets a value indicating whether linked brightness and contrast move in opposite
+	/// directions.
+	/// </summary>
+	public virtual bool LinkBrightnessAndContrastInReverse
+	{
+		[return: MarshalAs( UnmanagedType.U1 )]
+		get
+		{
+			return m_linkBrightnessAndContrastInReverse;
+		}
+		[param: MarshalAs( UnmanagedType.U1 )]
+		set
+		{
+			if( m_linkBrightnessAndContrastInReverse != value )
+			{
+				m_linkBrightnessAndContrastInReverse = value;
+				OnPropertyChanged("LinkBrightnessAndContrastInReverse");
+			}
+		}
+	}
+
+	/// <summary>
 	/// Called when brightness changes
 	/// </summary>
 	protected virtual void OnBrightnessChanged()
@@ -167,6 +210,8 @@ public partial class BrightnessContrastAdjustmentLayerPanelDataSource : Adjustme
 	private float m_brightness;
 	private float m_contrast;
 	private bool m_linear;
+	private bool m_linkBrightnessAndContrast;
+	private bool m_linkBrightnessAndContrastInReverse;
 }
 
 }

@@ -91,6 +91,23 @@ public partial class ChannelMixerAdjustmentLayerPanelDataSource : AdjustmentLaye
 	}
 
 	/// <summary>
+	/// Shows the channels of the selected colour space, each colour space holding its own, and
+	/// selects the channel at the colour space's index.
+	/// </summary>
+	protected void OnSelectedColourSpaceChanged()
+	{
+		if( m_selectedColourSpace == null )
+			return;
+
+		m_channels = m_selectedColourSpace.Channels;
+		m_channelIndices = m_selectedColourSpace.ChannelIndicies;
+		OnPropertyChanged("Channels");
+
+		int index = m_selectedColourSpace.Index;
+		SelectedChannel = ( index >= 0 && index < m_channels.Count ) ? m_channels[ index ] : null;
+	}
+
+	/// <summary>
 	/// Any change reported by a channel queues one command, whichever property changed.
 	/// </summary>
 	private void ChannelMixerChannelMix_PropertyChanged( object sender, PropertyChangedEventArgs e )

@@ -151,6 +151,11 @@ namespace Velmelia.Interop.Persona.Data
             OnParamsChanged();
         }
 
+        protected void OnLinearChanged()
+        {
+            OnParamsChanged();
+        }
+
         protected void OnContinueSplineEdit(object parameter)
         {
             OnParamsChanged();

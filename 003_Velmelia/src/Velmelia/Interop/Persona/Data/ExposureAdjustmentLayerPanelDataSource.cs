@@ -53,6 +53,10 @@ public partial class ExposureAdjustmentLayerPanelDataSource: AdjustmentLayerPane
             }
         }
     }
+     protected void OnFactorChanged()
+     {
+         EnqueueCommand();
+     }
   protected override
     Velmelia.Interop.Persona.CommonPropertyCollections.AdjustmentIndex.Value
     GetAdjustmentType() { return Velmelia.Interop.Persona.CommonPropertyCollections.AdjustmentIndex.Value.Exposure; }

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Data source for a tool panel for the Fill tool
     /// </summary>
-    public class FillToolPanelDataSource : EffectToolPanelDataSource
+    public partial class FillToolPanelDataSource : EffectToolPanelDataSource
     {
         /// <summary>
         /// Opacity of paint drawn by fill tool: 0.0 (transparent) to 1.0 (opaque)

@@ -266,6 +266,35 @@ namespace Velmelia.Interop.Persona.Data
             EnqueueCommand();
         }
 
+        public void OnWheelParamsChanged()
+        {
+            EnqueueCommand();
+        }
+
+        public void OnBarParamsChanged()
+        {
+            EnqueueCommand();
+        }
+
+        public void OnIsHsvModeChanged()
+        {
+            EnqueueCommand();
+        }
+
+        public void OnWheelRangeChanged()
+        {
+            EnqueueCommand();
+        }
+
+        /// <summary>
+        /// BeginTool depends on the bar range, so its command is told to ask again.
+        /// </summary>
+        public void OnBarRangeChanged()
+        {
+            m_beginToolCommand.RaiseCanExecuteChanged();
+            EnqueueCommand();
+        }
+
         public bool OnCanBeginTool(object parameter)
         {
             // BeginTool is enabled only when the bar range is positive.

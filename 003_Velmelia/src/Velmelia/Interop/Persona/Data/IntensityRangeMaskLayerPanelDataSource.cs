@@ -86,8 +86,8 @@ namespace Velmelia.Interop.Persona.Data
             {
                 if (!EqualityComparer<bool>.Default.Equals(this.m_linear, value))
                 {
-                    // No mask command is sent for this property, only the OnLinearChanged hook and
-                    // the notification.
+                    // The mask command is sent from the OnLinearChanged hook, before the
+                    // notification.
                     this.m_linear = value;
                     this.OnLinearChanged();
                     this.OnPropertyChanged("Linear");
@@ -211,6 +211,14 @@ namespace Velmelia.Interop.Persona.Data
         /// Called when the Invert property changes.
         /// </summary>
         protected void OnInvertChanged()
+        {
+            this.SendCommand();
+        }
+
+        /// <summary>
+        /// Called when the Linear property changes.
+        /// </summary>
+        protected void OnLinearChanged()
         {
             this.SendCommand();
         }

@@ -2,7 +2,7 @@ using Velmelia.Interop.Persona.Colours;
 
 namespace Velmelia.Interop.Persona.Data
 {
-    public class MatteToolPanelDataSource : EffectToolPanelDataSource
+    public partial class MatteToolPanelDataSource : EffectToolPanelDataSource
     {
         public MatteToolPanelDataSource() : base()
         {

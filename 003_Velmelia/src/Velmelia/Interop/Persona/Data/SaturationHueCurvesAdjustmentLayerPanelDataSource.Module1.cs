@@ -426,6 +426,12 @@ namespace Velmelia.Interop.Persona.Data
             SendCommand();
         }
 
+        // Method OnModeChanged
+        protected void OnModeChanged()
+        {
+            SendCommand();
+        }
+
         // Method OnSelectedNodeChanged
         protected void OnSelectedNodeChanged()
         {

@@ -3,7 +3,7 @@
 namespace Velmelia.Interop.Persona.Data
 {
   //***************************************************************************
-  public class TwirlToolPanelDataSource: EffectToolPanelDataSource
+  public partial class TwirlToolPanelDataSource: EffectToolPanelDataSource
   {
     #region member variables
     private double m_angle;

@@ -3,7 +3,7 @@
 namespace Velmelia.Interop.Persona.Data
 {
   //***************************************************************************
-  public class VoronoiToolPanelDataSource: EffectToolPanelDataSource
+  public partial class VoronoiToolPanelDataSource: EffectToolPanelDataSource
   {
     #region member variables
     private double m_cellSize;

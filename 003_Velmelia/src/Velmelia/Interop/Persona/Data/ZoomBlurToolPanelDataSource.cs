@@ -3,7 +3,7 @@
 namespace Velmelia.Interop.Persona.Data
 {
   //***************************************************************************
-  public class ZoomBlurToolPanelDataSource: EffectToolPanelDataSource
+  public partial class ZoomBlurToolPanelDataSource: EffectToolPanelDataSource
   {
     #region member variables
     private double m_radius;
