@@ -9,7 +9,7 @@ namespace Velmelia.Interop.Persona.Data
     /// View model for a hue-range mask: radius, inversion, a color-wheel selection and in/out ramp
     /// splines, each ramp edited through begin/continue/end/cancel commands.
     /// </summary>
-    public class DevelopHueRangeMaskModel : DevelopMaskModel
+    public partial class DevelopHueRangeMaskModel : DevelopMaskModel
     {
         System.Boolean m_invert;
         System.Double m_radius;
