@@ -25,6 +25,18 @@ namespace Velmelia.Interop.Persona.Data
 		private readonly DelegateCommand m_subtractFromRasterSelectionCommand;
 		private readonly DelegateCommand m_intersectWithRasterSelectionCommand;
 
+		public ChannelsDataSourceNormalItem(ChannelsPageDataSource parent, int index)
+			:
+			base(parent, index)
+		{
+			m_singleClickCommand = new DelegateCommand(OnSingleClick);
+			m_saveAsSpareCommand = new DelegateCommand(OnSaveAsSpare);
+			m_loadToRasterSelectionCommand = new DelegateCommand(OnLoadToRasterSelection);
+			m_addToRasterSelectionCommand = new DelegateCommand(OnAddToRasterSelection);
+			m_subtractFromRasterSelectionCommand = new DelegateCommand(OnSubtractFromRasterSelection);
+			m_intersectWithRasterSelectionCommand = new DelegateCommand(OnIntersectWithRasterSelection);
+		}
+
 		public virtual DelegateCommand SaveAsSpareCommand
 		{
 			get { return m_saveAsSpareCommand; }
@@ -149,6 +161,16 @@ namespace Velmelia.Interop.Persona.Data
 		private readonly DelegateCommand m_fillCommand;
 		private readonly DelegateCommand m_createGreyCommand;
 
+		public ChannelsDataSourceSelectionItem(ChannelsPageDataSource parent, int index)
+			:
+			base(parent, index)
+		{
+			m_saveAsSpareCommand = new DelegateCommand(OnSaveAsSpare);
+			m_clearCommand = new DelegateCommand(OnClear);
+			m_fillCommand = new DelegateCommand(OnFill);
+			m_createGreyCommand = new DelegateCommand(OnCreateGrey);
+		}
+
 		/// <summary>
 		/// Save current state a a spare channel
 		/// </summary>
@@ -218,6 +240,29 @@ namespace Velmelia.Interop.Persona.Data
 		private readonly DelegateCommand m_saveAsSpareCommand;
 		private readonly DelegateCommand m_selectAllCommand;
 		private readonly DelegateCommand m_deselectCommand;
+		private readonly DelegateCommand m_invertCommand;
+		private readonly DelegateCommand m_quickMaskCommand;
+
+		public ChannelsDataSourceRasterSelectionItem(ChannelsPageDataSource parent, int index)
+			:
+			base(parent, index)
+		{
+			m_saveAsSpareCommand = new DelegateCommand(OnSaveAsSpare);
+			m_selectAllCommand = new DelegateCommand(OnSelectAll);
+			m_deselectCommand = new DelegateCommand(OnDeselect);
+			m_invertCommand = new DelegateCommand(OnInvert);
+			m_quickMaskCommand = new DelegateCommand(OnQuickMask);
+		}
+
+		public virtual DelegateCommand InvertCommand
+		{
+			get { return m_invertCommand; }
+		}
+
+		public virtual DelegateCommand QuickMaskCommand
+		{
+			get { return m_quickMaskCommand; }
+		}
 
 		/// <summary>
 		/// Select all
@@ -292,6 +337,16 @@ namespace Velmelia.Interop.Persona.Data
 		private void OnDeselect(object parameter)
 		{
 			this.Deselect();
+		}
+
+		private void OnInvert(object parameter)
+		{
+			this.Invert();
+		}
+
+		private void OnQuickMask(object parameter)
+		{
+			this.ToggleQuickMask();
 		}
 
 		#endregion

@@ -207,6 +207,16 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// The channels of the document, the selection channels, the pixel selection and the spare
+        /// channels follow one another with a separator between the groups, so the last spare
+        /// channel's index ends the list.
+        /// </summary>
+        public int GetItemCount()
+        {
+            return this.m_iLastSpareIndex;
+        }
+
         public string GetString(string stringName)
         {
             // The string is looked up through the service provider on every call, with no caching.

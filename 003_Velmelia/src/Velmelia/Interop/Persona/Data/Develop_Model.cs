@@ -403,6 +403,16 @@ namespace Velmelia.Interop.Persona.Data
             base.Detach();
         }
 
+        /// <summary>
+        /// The presets were changed (added, removed or renamed): the lists are read again and the
+        /// active preset selected in them.
+        /// </summary>
+        private void InteropService_PropertyCollectionChanged(object sender, PropertyCollectionChangeNotificationEventArgs e)
+        {
+            m_presetSelection.RefreshCategories();
+            RefreshSelection();
+        }
+
         private void RefreshSelection()
         {
             // Update the UI categories list to the correct category - find the category of the selected preset

@@ -241,7 +241,7 @@ namespace Velmelia.Interop.Persona.Data
                 {
                     switch (app)
                     {
-                        case AppIdentifier.Draw:
+                        case AppIdentifier.Designer:
                             output.Add( "DrawPersona" );
                             break;
 

@@ -72,6 +72,21 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// A document change rebuilds the targets, but the selection is not reapplied here.
         /// </summary>
+        private void InteropService_NewSelectionNotification(object sender, NewSelectionNotificationEventArgs e)
+        {
+            UpdateFromSelection();
+        }
+
+        private void InteropService_DocumentHistoryChangedNotification(object sender, DocumentHistoryChangedNotificationEventArgs e)
+        {
+            UpdateFromSelection();
+        }
+
+        private void InteropService_DocumentHistoryIndexChangedNotification(object sender, DocumentHistoryIndexChangedNotificationEventArgs e)
+        {
+            UpdateFromSelection();
+        }
+
         protected override void OnCurrentDocumentChanged()
         {
             base.OnCurrentDocumentChanged();
@@ -127,7 +142,7 @@ namespace Velmelia.Interop.Persona.Data
                 if(!Equals(m_targets, value))
                 {
                     m_targets = value;
-                    OnPropertyChanged();
+                    OnPropertyChanged(nameof(Targets));
                 }
             }
         }
@@ -136,8 +151,39 @@ namespace Velmelia.Interop.Persona.Data
 
         #region TypedLinkTargets
 
+        /// <summary>
+        /// The link target of one interface of the selected objects (transform, blend mode, ...):
+        /// its title and tooltip are the strings of the given name and of that name with
+        /// "_ToolTip".
+        /// </summary>
+        public class TypedLinkTarget : LinkTarget
+        {
+            public TypedLinkTarget(string stringId)
+                : base(Application.Current.GetString(stringId), Application.Current.GetString(stringId + "_ToolTip"))
+            {
+            }
+        }
+
+        public class TransformLinkTarget : TypedLinkTarget { public TransformLinkTarget(string stringId) : base(stringId) { } }
+        public class MutableRasterLinkTarget : TypedLinkTarget { public MutableRasterLinkTarget(string stringId) : base(stringId) { } }
+        public class BlendModeLinkTarget : TypedLinkTarget { public BlendModeLinkTarget(string stringId) : base(stringId) { } }
+        public class VisibilityLinkTarget : TypedLinkTarget { public VisibilityLinkTarget(string stringId) : base(stringId) { } }
+        public class FilterEffectsLinkTarget : TypedLinkTarget { public FilterEffectsLinkTarget(string stringId) : base(stringId) { } }
+        public class ShapeLinkTarget : TypedLinkTarget { public ShapeLinkTarget(string stringId) : base(stringId) { } }
+        public class MutableCurvesLinkTarget : TypedLinkTarget { public MutableCurvesLinkTarget(string stringId) : base(stringId) { } }
+        public class AdjustmentParamsLinkTarget : TypedLinkTarget { public AdjustmentParamsLinkTarget(string stringId) : base(stringId) { } }
+        public class BrushFillLinkTarget : TypedLinkTarget { public BrushFillLinkTarget(string stringId) : base(stringId) { } }
+        public class LineStyleLinkTarget : TypedLinkTarget { public LineStyleLinkTarget(string stringId) : base(stringId) { } }
+        public class FilterParamsLinkTarget : TypedLinkTarget { public FilterParamsLinkTarget(string stringId) : base(stringId) { } }
+        public class StoryLinkTarget : TypedLinkTarget { public StoryLinkTarget(string stringId) : base(stringId) { } }
+
         public class TypedLinkTarget_All : LinkTarget
         {
+            public TypedLinkTarget_All()
+                : base(Application.Current.GetString("LinkTarget_All"), Application.Current.GetString("LinkTarget_All_ToolTip"))
+            {
+            }
+
             /// <summary>
             /// Marks this entry as fixed, unlike the per-interface targets that follow.
             /// </summary>
