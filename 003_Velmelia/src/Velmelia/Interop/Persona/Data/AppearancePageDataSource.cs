@@ -253,6 +253,30 @@ namespace Velmelia.Interop.Persona.Data
 			Repopulate(false);
 		}
 
+		/// <summary>
+		/// A fill or a stroke can be added while something is selected.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool CanAddStrokeCommand(object param)
+		{
+			return HasSelection;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool CanAddFillCommand(object param)
+		{
+			return HasSelection;
+		}
+
+		/// <summary>
+		/// Like duplicating, removing needs a selection and a chosen row.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool CanRemoveItemCommand(object param)
+		{
+			return HasSelection && m_selectedIndex != -1;
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool CanDuplicateItemCommand(object param)
 		{

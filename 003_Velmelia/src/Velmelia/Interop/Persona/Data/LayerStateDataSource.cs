@@ -17,6 +17,26 @@ public partial class LayerStateDataSource : DisposableVirtualizedCollection<Laye
 {
 	public delegate void LayerStateAdded(LayerStateItem item);
 
+	/// <summary>
+	/// The sections of the layer states page, numbered as the items' categories: the queries
+	/// (smart items, category 1) and the captured states (category 2).
+	/// </summary>
+	public enum LayerStateSections
+	{
+		Queries = 1,
+		CurrentStates = 2
+	}
+
+	/// <summary>
+	/// The page's collection of layer states; the engine's layer states controller fills it once
+	/// the page installs its notifications.
+	/// </summary>
+	public LayerStateDataSource()
+	{
+		m_controller = new LayerStatesControllerHandle();
+		m_observer = new CallbackHelperHandle();
+	}
+
 	private LayerStateAdded m_layerStateAdded;
 
 	private PropertyChangedEventHandler m_propertyChanged;
