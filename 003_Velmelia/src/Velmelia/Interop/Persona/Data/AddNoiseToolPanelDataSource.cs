@@ -7,6 +7,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class AddNoiseToolPanelDataSource : EffectToolPanelDataSource
     {
+        public AddNoiseToolPanelDataSource(bool live) : base(live) { }
+
         double m_intensity;
         int m_gaussian;
         bool m_mono;

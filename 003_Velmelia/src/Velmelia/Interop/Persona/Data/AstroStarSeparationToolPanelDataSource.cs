@@ -8,6 +8,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class AstroStarSeparationToolPanelDataSource : EffectToolPanelDataSource
     {
+        public AstroStarSeparationToolPanelDataSource(bool live) : base(live) { }
+
         private Double m_balance;
         /// <summary>
         /// balance - Balance the number of stars left with the amount that are removed

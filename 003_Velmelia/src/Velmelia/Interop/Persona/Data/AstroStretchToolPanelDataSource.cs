@@ -9,6 +9,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class AstroStretchToolPanelDataSource : EffectToolPanelDataSource
     {
+        public AstroStretchToolPanelDataSource(bool live) : base(live) { }
+
         private Double m_strength;
         /// <summary>
         /// strength - How much stretch to apply, the higher the value the more stretch

@@ -8,6 +8,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class AstroStructureToolPanelDataSource : EffectToolPanelDataSource
     {
+        public AstroStructureToolPanelDataSource(bool live) : base(live) { }
+
         private Double m_strength;
         /// <summary>
         /// strength - How much structure to put in - stronger values may cause star rings and noise

@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class BilateralBlurToolPanelDataSource : EffectToolPanelDataSource
     {
+        public BilateralBlurToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Blur radius in the panel's own units; changes are raised only when the new value
         /// differs.

@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class BoxBlurToolPanelDataSource : EffectToolPanelDataSource
     {
+        public BoxBlurToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// The box blur keeps only a radius, with the same change-only notification as the
         /// bilateral panel.

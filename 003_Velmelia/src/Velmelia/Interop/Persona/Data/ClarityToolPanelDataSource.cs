@@ -10,6 +10,8 @@ namespace Velmelia.Interop.Persona.Data
 	// ReSharper disable once RedundantExtendsListEntry
 	public partial class ClarityToolPanelDataSource : EffectToolPanelDataSource
 	{
+		public ClarityToolPanelDataSource(bool live) : base(live) { }
+
 		#region Member variables
 
 		private double m_radius;

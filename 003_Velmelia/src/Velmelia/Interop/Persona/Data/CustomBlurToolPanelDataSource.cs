@@ -10,6 +10,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class CustomBlurToolPanelDataSource : EffectToolPanelDataSource
     {
+        public CustomBlurToolPanelDataSource(bool live) : base(live) { }
+
         #region Properties
         /// <summary>
         /// Kernel0 through Kernel24 expose the 25 cells of a 5×5 kernel as separate bindable

@@ -7,6 +7,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class DeformToolPanelDataSource : EffectToolPanelDataSource
     {
+        public DeformToolPanelDataSource(bool live) : base(live) { }
+
         // Properties
         public virtual double Master
         {

@@ -8,6 +8,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class DefringeToolPanelDataSource : EffectToolPanelDataSource
     {
+        public DefringeToolPanelDataSource(bool live) : base(live) { }
+
         // Properties
         public virtual double Radius
         {

@@ -7,6 +7,8 @@ using Velmelia.Interop.Persona.Commands;
 namespace Velmelia.Interop.Persona.Data {
     public partial class DepthOfFieldToolPanelDataSource : global::Velmelia.Interop.Persona.Data.EffectToolPanelDataSource {
 
+        public DepthOfFieldToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Radius, Vibrance and Clarity are doubles compared through Equals; Mode is an int
         /// compared with !=.

@@ -2,6 +2,8 @@ namespace Velmelia.Interop.Persona.Data;
 
 public partial class DiffuseGlowToolPanelDataSource : EffectToolPanelDataSource
 {
+    public DiffuseGlowToolPanelDataSource(bool live) : base(live) { }
+
     private double m_radius;
     private double m_intensity;
     private double m_threshold;

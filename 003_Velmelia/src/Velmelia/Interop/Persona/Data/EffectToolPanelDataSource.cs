@@ -9,6 +9,11 @@ namespace Velmelia.Interop.Persona.Data
     {
         private Persona.RasterBlendMode m_rasterBlendMode = Persona.RasterBlendMode.Normal;
 
+        /// <summary>
+        /// True when the panel edits a live filter layer rather than applying the effect once.
+        /// </summary>
+        protected readonly bool m_live;
+
         protected EffectToolPanelDataSource()
         {
         }
@@ -16,6 +21,11 @@ namespace Velmelia.Interop.Persona.Data
         protected EffectToolPanelDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
             : base(serviceProvider)
         {
+        }
+
+        protected EffectToolPanelDataSource(bool live)
+        {
+            m_live = live;
         }
 
         /// <summary>

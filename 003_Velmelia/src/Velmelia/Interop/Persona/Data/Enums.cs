@@ -8,6 +8,7 @@ namespace Velmelia.Interop.Persona.Data
 		Shadows,
 		Midtones,
 		Highlights,
+		Invalid,
 	}
 
 	/// <summary>

@@ -7,6 +7,8 @@ using Velmelia.Interop.Persona.Commands;
 namespace Velmelia.Interop.Persona.Data {
     public partial class FieldBlurToolPanelDataSource : global::Velmelia.Interop.Persona.Data.EffectToolPanelDataSource {
 
+        public FieldBlurToolPanelDataSource(bool live) : base(live) { }
+
         double m_radius;
 
         public virtual double Radius {

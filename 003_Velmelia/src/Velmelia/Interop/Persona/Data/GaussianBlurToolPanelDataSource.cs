@@ -4,6 +4,8 @@ namespace Velmelia.Interop.Persona.Data
 {
 public partial class GaussianBlurToolPanelDataSource: EffectToolPanelDataSource
 {
+            public GaussianBlurToolPanelDataSource(bool live) : base(live) { }
+
             private double m_radius;
      public virtual double Radius
     {

@@ -8,6 +8,8 @@ namespace Velmelia.Interop.Persona.Data
 {
    public partial class LensBlurToolPanelDataSource : EffectToolPanelDataSource
    {
+      public LensBlurToolPanelDataSource(bool live) : base(live) { }
+
       /// <summary>
       /// Each field is read only through its property below, so a value stored here is the one
       /// bindings and the change hooks see.

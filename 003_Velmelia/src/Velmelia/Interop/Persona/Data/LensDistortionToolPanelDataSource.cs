@@ -8,6 +8,8 @@ namespace Velmelia.Interop.Persona.Data
 {
    public partial class LensDistortionToolPanelDataSource : EffectToolPanelDataSource
    {
+      public LensDistortionToolPanelDataSource(bool live) : base(live) { }
+
       private double m_distortion;
 
       public virtual double Distortion

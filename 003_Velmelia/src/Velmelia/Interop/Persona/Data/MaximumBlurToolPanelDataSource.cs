@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class MaximumBlurToolPanelDataSource : EffectToolPanelDataSource
     {
+        public MaximumBlurToolPanelDataSource(bool live) : base(live) { }
+
         private double m_radius;
         private bool m_circular;
 

@@ -4,6 +4,8 @@ namespace Velmelia.Interop.Persona.Data
 {
 	public partial class MedianBlurToolPanelDataSource : EffectToolPanelDataSource
 	{
+        public MedianBlurToolPanelDataSource(bool live) : base(live) { }
+
         private double m_radius;
 
         public virtual double Radius

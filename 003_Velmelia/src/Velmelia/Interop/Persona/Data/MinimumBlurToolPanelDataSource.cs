@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class MinimumBlurToolPanelDataSource : EffectToolPanelDataSource
     {
+        public MinimumBlurToolPanelDataSource(bool live) : base(live) { }
+
         private double m_radius;
         private bool m_circular;
 

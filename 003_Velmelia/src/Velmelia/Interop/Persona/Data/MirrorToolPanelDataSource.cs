@@ -6,6 +6,8 @@ namespace Velmelia.Interop.Persona.Data
 {
 	public partial class MirrorToolPanelDataSource : EffectToolPanelDataSource
 	{
+		public MirrorToolPanelDataSource(bool live) : base(live) { }
+
 		//////////////////////////////////////////////////////////////////////
 		#region Fields.
 

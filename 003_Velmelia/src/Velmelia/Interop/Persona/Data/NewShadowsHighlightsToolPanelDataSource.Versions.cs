@@ -9,6 +9,7 @@ public partial class NewShadowsHighlightsToolPanelDataSource
     /// settings, then the default one. A new panel shows the default version.
     /// </summary>
     public NewShadowsHighlightsToolPanelDataSource( bool live )
+        : base( live )
     {
         m_models = new List<ShadowsHighlightsModel>
         {

@@ -7,6 +7,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class NoiseReductionToolPanelDataSource : EffectToolPanelDataSource
     {
+        public NoiseReductionToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Each setter below stores the value, runs its On...Changed hook, then raises
         /// PropertyChanged, so the hook sees the new value before the interface is told.

@@ -2,6 +2,8 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class PerlinNoiseToolPanelDataSource : EffectToolPanelDataSource
     {
+        public PerlinNoiseToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Settings change only through the property setters below, so each write reaches the
         /// effect hook before bound views are notified.

@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class PerspectiveToolPanelDataSource : EffectToolPanelDataSource
     {
+        public PerspectiveToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// The commands and capability flags have no setters here; they stay null or false unless
         /// assigned elsewhere in the class.

@@ -2,6 +2,8 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class PinchPunchToolPanelDataSource : EffectToolPanelDataSource
     {
+        public PinchPunchToolPanelDataSource(bool live) : base(live) { }
+
         private double m_intensity = 0.0;
         private double m_radius = 0.0;
 

@@ -4,6 +4,8 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class PixelateToolPanelDataSource : EffectToolPanelDataSource
     {
+        public PixelateToolPanelDataSource(bool live) : base(live) { }
+
         private double m_quantisation = 0.0;
 
         public virtual double Quantisation

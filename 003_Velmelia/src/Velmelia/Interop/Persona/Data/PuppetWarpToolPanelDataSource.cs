@@ -10,6 +10,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class PuppetWarpToolPanelDataSource : EffectToolPanelDataSource
     {
+        public PuppetWarpToolPanelDataSource(bool live) : base(live) { }
+
         // Properties
         public virtual int Mode
         {

@@ -2,6 +2,8 @@ namespace Velmelia.Interop.Persona.Data;
 
 public partial class RadialBlurToolPanelDataSource : EffectToolPanelDataSource
 {
+    public RadialBlurToolPanelDataSource(bool live) : base(live) { }
+
     private double m_angle;
     public virtual double Angle
     {

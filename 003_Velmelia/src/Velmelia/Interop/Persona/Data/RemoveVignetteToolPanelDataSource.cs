@@ -2,6 +2,8 @@ namespace Velmelia.Interop.Persona.Data;
 
 public partial class RemoveVignetteToolPanelDataSource : EffectToolPanelDataSource
 {
+    public RemoveVignetteToolPanelDataSource(bool live) : base(live) { }
+
     private double m_intensity;
     public virtual double Intensity
     {

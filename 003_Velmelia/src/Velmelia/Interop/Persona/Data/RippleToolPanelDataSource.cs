@@ -9,6 +9,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class RippleToolPanelDataSource : EffectToolPanelDataSource
     {
+        public RippleToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Gets/sets intensity
         /// </summary>

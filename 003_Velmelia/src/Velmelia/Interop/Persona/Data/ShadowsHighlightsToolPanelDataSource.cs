@@ -8,6 +8,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class ShadowsHighlightsToolPanelDataSource : EffectToolPanelDataSource
     {
+        public ShadowsHighlightsToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Gets/sets shadows strength
         /// </summary>

@@ -10,6 +10,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public class ShearToolPanelDataSource : EffectToolPanelDataSource
     {
+        public ShearToolPanelDataSource(bool live) : base(live) { }
+
         /// <summary>
         /// Gets/sets spline set
         /// </summary>

@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
   //***************************************************************************
   public partial class TwirlToolPanelDataSource: EffectToolPanelDataSource
   {
+    public TwirlToolPanelDataSource(bool live) : base(live) { }
+
     #region member variables
     private double m_angle;
     private double m_radius;

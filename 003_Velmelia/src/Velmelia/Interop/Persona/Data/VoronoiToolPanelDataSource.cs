@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
   //***************************************************************************
   public partial class VoronoiToolPanelDataSource: EffectToolPanelDataSource
   {
+    public VoronoiToolPanelDataSource(bool live) : base(live) { }
+
     #region member variables
     private double m_cellSize;
     private double m_lineWidth;

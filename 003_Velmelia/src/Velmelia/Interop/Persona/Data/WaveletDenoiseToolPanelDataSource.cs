@@ -4,6 +4,8 @@ namespace Velmelia.Interop.Persona.Data
 
 	public partial class WaveletDenoiseToolPanelDataSource : EffectToolPanelDataSource
 	{
+		public WaveletDenoiseToolPanelDataSource(bool live) : base(live) { }
+
 		private double m_lumaSigma;
 		private double m_chromaSigma;
 		private double m_lumaLevels;

@@ -5,6 +5,8 @@ namespace Velmelia.Interop.Persona.Data
   //***************************************************************************
   public partial class ZoomBlurToolPanelDataSource: EffectToolPanelDataSource
   {
+    public ZoomBlurToolPanelDataSource(bool live) : base(live) { }
+
     #region member variables
     private double m_radius;
     #endregion
