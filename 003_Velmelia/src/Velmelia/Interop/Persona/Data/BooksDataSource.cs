@@ -786,6 +786,20 @@ namespace Velmelia.Interop.Persona.Data
         /// Each book refreshes its own chapters first, so the flat list rebuilt afterwards reflects
         /// the refreshed entries.
         /// </summary>
+        private void PopulateChapters()
+        {
+            if( m_currentBook != null )
+            {
+                Chapters = m_currentBook.Chapters;
+                SelectedChapters = m_currentBook.SelectedChapters;
+            }
+            else
+            {
+                Chapters = new List<BookChapterEntry>();
+                SelectedChapters = new List<BookChapterEntry>();
+            }
+        }
+
         protected void UpdateChapters()
         {
             foreach( BookEntry book in m_books )
@@ -858,6 +872,53 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         private void OnDocumentSaveNotification( object @object, DocumentSaveNotificationEventArgs args )
         {
+            UpdateCommands();
+        }
+
+        private void OnChapterChangedNotification( object @object, ChapterChangedNotificationEventArgs args )
+        {
+            UpdateChapters();
+            UpdateCommands();
+        }
+
+        private void OnBookChangedNotification( object @object, BookChangedNotificationEventArgs args )
+        {
+            UpdateBooks();
+        }
+
+        private void OnBookClosedNotification( object @object, BookClosedNotificationEventArgs args )
+        {
+            UpdateBooks();
+        }
+
+        private void OnBookSavedNotification( object @object, BookSavedNotificationEventArgs args )
+        {
+            UpdateBookNames();
+            UpdateCommands();
+        }
+
+        private void OnCurrentBookChangedNotification( object @object, CurrentBookChangedNotificationEventArgs args )
+        {
+            UpdateBooks();
+        }
+
+        private void OnNewBookNotification( object @object, NewBookNotificationEventArgs args )
+        {
+            UpdateBooks();
+        }
+
+        private void OnNewSelectionNotification( object @object, NewSelectionNotificationEventArgs args )
+        {
+            UpdateCommands();
+        }
+
+        /// <summary>
+        /// The chapter lists follow the current book: its chapters and its selected chapters, or
+        /// none without a book.
+        /// </summary>
+        private void OnCurrentBookChanged()
+        {
+            PopulateChapters();
             UpdateCommands();
         }
         #endregion
@@ -992,6 +1053,12 @@ namespace Velmelia.Interop.Persona.Data
         private bool CanOpenBook( object @object )
         {
             return true;
+        }
+
+        [return: MarshalAs( UnmanagedType.U1 )]
+        private bool CanSaveBook( object @object )
+        {
+            return m_currentBook != null;
         }
 
         [return: MarshalAs( UnmanagedType.U1 )]
@@ -1246,6 +1313,29 @@ namespace Velmelia.Interop.Persona.Data
                 }
             }
             
+            return true;
+        }
+
+        /// <summary>
+        /// The book's chapters can be preflighted, exported or printed when it has chapters and
+        /// every one of them is valid.
+        /// </summary>
+        [return: MarshalAs( UnmanagedType.U1 )]
+        private bool HasValidChapters( object @object )
+        {
+            if( m_currentBook == null || m_currentBook.Chapters.Count == 0 )
+            {
+                return false;
+            }
+
+            foreach( BookChapterEntry chapter in m_currentBook.Chapters )
+            {
+                if( !chapter.IsValid )
+                {
+                    return false;
+                }
+            }
+
             return true;
         }
 
