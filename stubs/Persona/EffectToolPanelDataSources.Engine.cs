@@ -5,6 +5,14 @@
 
 namespace Velmelia.Interop.Persona.Data
 {
+    public partial class ApplyImageToolPanelDataSource
+    {
+        // The engine takes the dropped layer as the image to apply.
+        public void OnDrop(LayersDataSourceItem item)
+        {
+        }
+    }
+
     public partial class AddNoiseToolPanelDataSource
     {
         protected void OnGaussianChanged()
