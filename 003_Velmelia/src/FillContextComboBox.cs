@@ -5,7 +5,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
 
-internal class FillContextComboBox : ComboBoxContextBarItem
+internal partial class FillContextComboBox : ComboBoxContextBarItem
 {
     /// <summary>
     /// Builds a throwaway combo box and runs Update(false) on it so the default fill type comes

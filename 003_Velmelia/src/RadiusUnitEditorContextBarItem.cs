@@ -4,7 +4,7 @@ using Velmelia.Interop.Persona;namespace Velmelia.Interop.Persona.UserInterface
     /// <summary>
     /// Editable slider for one corner's radius, bound to the corner set at construction.
     /// </summary>
-    public class RadiusUnitEditorContextBarItem : UnitEditorEditableSliderContextBarItem
+    public partial class RadiusUnitEditorContextBarItem : UnitEditorEditableSliderContextBarItem
     {
         private CornerPosition m_cornerPosition;
 

@@ -89,6 +89,21 @@ namespace Velmelia.Interop.Persona.Colours
             return 0.0;
         }
 
+        public double GetR(Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
+        {
+            return 0.0;
+        }
+
+        public double GetG(Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
+        {
+            return 0.0;
+        }
+
+        public double GetB(Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
+        {
+            return 0.0;
+        }
+
         protected void OnPropertyChanged(string propertyName)
         {
             PropertyChangedEventHandler handler = PropertyChanged;

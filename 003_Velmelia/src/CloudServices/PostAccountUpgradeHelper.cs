@@ -23,7 +23,7 @@ namespace CloudServices
         {
             // Only a completed upgrade of this same account proceeds; any other result, or a
             // different account, ends silently.
-            if (result == Velmelia.Interop.Persona.Services.CloudServicesHelpers.WelvilorAccountUpgradeResult.Completed && differentAccountWasUpgraded == false)
+            if (result == Velmelia.Interop.Persona.Services.CloudServicesHelpers.WelvilorAccountUpgradeResult.AccountUpgraded && differentAccountWasUpgraded == false)
             {
                 // Queued on the dispatcher instead of running inline in the callback.
                 Velmelia.Interop.Persona.Application.Current.Dispatcher.BeginInvoke(new System.Action(DoStep3));

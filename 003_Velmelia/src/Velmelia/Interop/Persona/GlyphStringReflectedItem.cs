@@ -194,7 +194,7 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		protected void OnGlyphCommitted(object param)
 		{
-			bool flag = this.m_reflected;
+			bool flag = !this.m_reflected.IsNull();
 			if (flag)
 			{
 				this.SetTokens(param as List<object>, true, false);

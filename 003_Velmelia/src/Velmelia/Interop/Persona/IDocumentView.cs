@@ -78,5 +78,10 @@ namespace Velmelia.Interop.Persona
         void ZoomTo400();
         void ZoomTo800();
         void ResetRotation();
+
+        /// <summary>
+        /// Turns the view by the angle, in radians; a positive angle turns it clockwise.
+        /// </summary>
+        void RotateBy(double radians);
     }
 }

@@ -20,5 +20,11 @@ namespace Velmelia.Interop.Persona
         Top,
         
         NextSibling,
+
+        BehindAll,
+
+        TopOfLayer,
+
+        Inside,
     }
 }

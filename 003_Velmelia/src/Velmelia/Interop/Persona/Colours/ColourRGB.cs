@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Colours
     /// Represents a colour in the RGB colour space. Properties are dirty flagged and the final
     /// colour computed only when required using the active colour profiles.
     /// </summary>
-    public class ColourRGB : Colour
+    public partial class ColourRGB : Colour
     {
         /// <summary>
         /// Copies the pending edits and their dirty flags, so a clone keeps unapplied changes

@@ -28,7 +28,7 @@ namespace Velmelia.Interop.Persona.Commands
     {
     }
 
-    public class ShowProgressBarCommand : Command
+    public partial class ShowProgressBarCommand : Command
     {
         /// <summary>
         /// Stays 0 until the first timer tick, which sets it to 1 so that the next tick ends the
@@ -274,7 +274,7 @@ namespace Velmelia.Interop.Persona.Commands
     {
     }
 
-    public class QuickMaskPopupCommand : ViewCommand
+    public partial class QuickMaskPopupCommand : ViewCommand
     {
         public override string IconName => "editselectionaslayer";
 

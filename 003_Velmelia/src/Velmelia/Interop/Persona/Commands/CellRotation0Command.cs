@@ -4,7 +4,7 @@ namespace Velmelia.Interop.Persona.Commands;
 /// Base for the four fixed-angle cell rotation commands. Each subclass passes its angle, in
 /// radians, to ValidateIsChecked.
 /// </summary>
-public abstract class CellRotationBaseCommand : TextCommand
+public abstract partial class CellRotationBaseCommand : TextCommand
 {
     private CellRotationCommand m_parent;
 

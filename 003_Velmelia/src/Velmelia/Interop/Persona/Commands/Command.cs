@@ -234,6 +234,27 @@ namespace Velmelia.Interop.Persona.Commands
         }
 
         /// <summary>
+        /// The selection of the current document, or null when there is no document.
+        /// </summary>
+        protected DocumentSelection GetCurrentSelection()
+        {
+            Document document = GetCurrentDocument();
+            DocumentSelection result = document != null ? document.Selection : null;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// The application's settings of the given kind.
+        /// </summary>
+        protected T GetSettings<T>() where T : class, Velmelia.Interop.Persona.Settings.ISettings
+        {
+            T result = GetService<ISettingsService>().GetSettings<T>();
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
         /// The tool of the current view, or null when there is no view.
         /// </summary>
         protected Tool GetCurrentTool()

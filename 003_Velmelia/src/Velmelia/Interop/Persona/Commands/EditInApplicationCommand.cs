@@ -6,7 +6,7 @@ using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Commands
 {
-	public abstract class EditInCommand : Command
+	public abstract partial class EditInCommand : Command
 	{
 	}
 

@@ -10,7 +10,7 @@ namespace Velmelia.Interop.Persona.Commands
     /// <summary>
     /// Commands related to navigating, adding, or deleting pages in a document
     /// </summary>
-    public abstract class PageCommand : Command
+    public abstract partial class PageCommand : Command
     {
         /// <summary>
         /// Null means the command acts on whichever view is current.

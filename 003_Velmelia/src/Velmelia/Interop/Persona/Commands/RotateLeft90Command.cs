@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Commands {
 	public class RotateLeft90Command : ViewCommand {
 		
 		public override void Execute(object parameter) {
-			ViewControl currentView = GetCurrentView();
+			IDocumentView currentView = GetCurrentView();
 			// Negative angle of pi/2 radians turns the view a quarter turn counter-clockwise,
 			// undoing one right rotation.
 			currentView.RotateBy(-Math.PI / 2.0);

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Commands {
 	public class RotateRight90Command : ViewCommand {
 		
 		public override void Execute(object parameter) {
-			ViewControl currentView = GetCurrentView();
+			IDocumentView currentView = GetCurrentView();
 			// Positive pi/2 radians gives a clockwise quarter turn; four repeats restore the
 			// original orientation.
 			currentView.RotateBy(Math.PI / 2.0);

@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Commands
     /// <summary>
     /// Command to set the image rendering to be K only
     /// </summary>
-    public class SetImageKOnlyCommand : CheckedViewCommand
+    public partial class SetImageKOnlyCommand : CheckedViewCommand
     {
         /// <summary>
         /// Constructor

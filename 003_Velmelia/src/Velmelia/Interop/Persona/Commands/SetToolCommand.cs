@@ -3,11 +3,12 @@ using System;
 namespace Velmelia.Interop.Persona.Commands
 {
     /// <summary>
-    /// Selects a tool in the current view; the command parameter names the tool.
+    /// Selects a tool in the current view; the command parameter names the tool. The destructive
+    /// filter commands make one to open their filter's tool.
     /// </summary>
-    public abstract class SetToolCommand : ViewCommand
+    public partial class SetToolCommand : ViewCommand
     {
-        protected SetToolCommand()
+        public SetToolCommand()
         {
         }
 

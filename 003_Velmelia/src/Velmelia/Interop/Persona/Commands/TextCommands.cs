@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Commands
     /// Shared base for text formatting commands. Executability is a stored flag that subclasses
     /// set, not something worked out in CanExecute.
     /// </summary>
-    public abstract class TextCommand : CheckedViewCommand
+    public abstract partial class TextCommand : CheckedViewCommand
     {
         public override bool CanExecute(object parameter) => m_canExecute;
         /// <summary>

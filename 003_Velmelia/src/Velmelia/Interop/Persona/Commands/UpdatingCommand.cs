@@ -8,7 +8,7 @@ using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Interop.Persona.Commands
 {
-	public class SetHyperlinkCommand : SelectionCommand
+	public partial class SetHyperlinkCommand : SelectionCommand
 	{
 		public override void Execute(Object parameter)
 		{

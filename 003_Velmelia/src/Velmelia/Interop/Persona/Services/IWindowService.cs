@@ -19,7 +19,8 @@ namespace Velmelia.Interop.Persona.Services
         ResourceManagerText,
         MachineLearning,
         WelvilorAccountUpgradeResult,
-        WelvilorAccountSettings
+        WelvilorAccountSettings,
+        WelvilorAccountUpgrade2Result
     };
 
     public interface IWindowService : IService

@@ -370,6 +370,15 @@ namespace Velmelia.Interop.Persona.Settings
             return XmlReaderUtils.ReadIntegerList(reader);
         }
 
+        /// <summary>
+        /// Reads the list element the reader is on as a list of items, each in its XmlSerializer
+        /// form under the element name <paramref name="itemName"/>.
+        /// </summary>
+        protected List<T> ReadEnumList<T>(XmlReader reader, string listName, string itemName)
+        {
+            return XmlReaderUtils.ReadEnumList<T>(reader, listName, itemName);
+        }
+
         #endregion
 
         #region Writing
@@ -534,6 +543,14 @@ namespace Velmelia.Interop.Persona.Settings
         protected void WriteIntegerList(XmlWriter writer, string name, List<int> list)
         {
             XmlWriterUtils.WriteIntegerList(writer, name, list);
+        }
+
+        /// <summary>
+        /// Writes a list of items, each in its XmlSerializer form, to an Xml stream.
+        /// </summary>
+        protected void WriteEnumList<T>(XmlWriter writer, string name, IEnumerable<T> list)
+        {
+            XmlWriterUtils.WriteEnumList(writer, name, list);
         }
 
         #endregion

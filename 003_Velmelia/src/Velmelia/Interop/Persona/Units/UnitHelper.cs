@@ -22,6 +22,16 @@ namespace Velmelia.Interop.Persona.Units
         }
 
         /// <summary>
+        /// The sides of <paramref name="value"/> in pixels, written into the engine's rectangle
+        /// <paramref name="rect"/>, which is given back.
+        /// </summary>
+        public static unsafe global::Kernel.bvp* GetAsBasePixels(global::Kernel.bvp* rect, UnitRect value, UnitValueConverter converter)
+        {
+            global::Libansi.Kernel.bvp_set(rect, GetAsBasePixels(value.m_left, converter), GetAsBasePixels(value.m_top, converter), GetAsBasePixels(value.m_right, converter), GetAsBasePixels(value.m_bottom, converter));
+            return rect;
+        }
+
+        /// <summary>
         /// A copy of <paramref name="value"/> in <paramref name="unitType"/>; null when there is no value.
         /// </summary>
         public static UnitValue Convert(UnitValue value, UnitType unitType, UnitValueConverter converter)

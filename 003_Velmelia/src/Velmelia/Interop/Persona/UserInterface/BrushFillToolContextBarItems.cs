@@ -1,4 +1,5 @@
 using System;
+using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.UserInterface

@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona.UserInterface
     /// <summary>
     /// A context bar item that opens a popup for editing a fill in one colour context.
     /// </summary>
-    public class FillPopupContextBarItem : ContextBarItem
+    public partial class FillPopupContextBarItem : ContextBarItem
     {
         private ColourContext m_context;
         private bool m_solidFillOnly;

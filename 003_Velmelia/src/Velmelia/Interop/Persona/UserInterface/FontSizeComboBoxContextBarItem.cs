@@ -2,7 +2,7 @@ using System;
 
 namespace Velmelia.Interop.Persona.UserInterface
 {
-    internal class FontSizeComboBoxContextBarItem : UnitComboBoxContextBarItem
+    internal partial class FontSizeComboBoxContextBarItem : UnitComboBoxContextBarItem
     {
         private Kernel.UnitValue.UnitType m_unitType;
 

@@ -73,7 +73,7 @@ namespace Velmelia.Interop.Persona.UserInterface
 			if (parameter is Item item)
 			{
 				SetKerning(item.Text, preview: false);
-				Update(force: false);
+				Update(false);
 			}
 		}
 	}
@@ -98,7 +98,7 @@ namespace Velmelia.Interop.Persona.UserInterface
 			if (parameter is Item item)
 			{
 				SetLeadingOverride(item.Text, preview: false);
-				Update(force: false);
+				Update(false);
 			}
 		}
 	}
