@@ -3,8 +3,10 @@
 namespace Velmelia.Interop.Persona.Data
 {
   //***************************************************************************
-  public class TwirlToolPanelDataSource: EffectToolPanelDataSource
+  public partial class TwirlToolPanelDataSource: EffectToolPanelDataSource
   {
+    public TwirlToolPanelDataSource(bool live) : base(live) { }
+
     #region member variables
     private double m_angle;
     private double m_radius;

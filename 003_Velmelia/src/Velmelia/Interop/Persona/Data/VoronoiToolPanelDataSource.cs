@@ -3,8 +3,10 @@
 namespace Velmelia.Interop.Persona.Data
 {
   //***************************************************************************
-  public class VoronoiToolPanelDataSource: EffectToolPanelDataSource
+  public partial class VoronoiToolPanelDataSource: EffectToolPanelDataSource
   {
+    public VoronoiToolPanelDataSource(bool live) : base(live) { }
+
     #region member variables
     private double m_cellSize;
     private double m_lineWidth;

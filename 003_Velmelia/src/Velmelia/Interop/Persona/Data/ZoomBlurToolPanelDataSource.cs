@@ -3,8 +3,10 @@
 namespace Velmelia.Interop.Persona.Data
 {
   //***************************************************************************
-  public class ZoomBlurToolPanelDataSource: EffectToolPanelDataSource
+  public partial class ZoomBlurToolPanelDataSource: EffectToolPanelDataSource
   {
+    public ZoomBlurToolPanelDataSource(bool live) : base(live) { }
+
     #region member variables
     private double m_radius;
     #endregion
