@@ -7,7 +7,7 @@ using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Data
 {
-    public class ColumnsTableReflectedItem : ReflectedCustomPlaceholderItem
+    public partial class ColumnsTableReflectedItem : ReflectedCustomPlaceholderItem
     {
         private void dispose_PartCompleteObject()
         {

@@ -54,6 +54,14 @@ namespace Velmelia.Interop.Persona.Data
             return result;
         }
 
+        /// <summary>
+        /// The provider the data source was given, or the application when it was given none.
+        /// </summary>
+        public Velmelia.Interop.Persona.Services.IServiceProvider GetServiceProvider()
+        {
+            return m_serviceProvider ?? Application.Current;
+        }
+
         protected virtual void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

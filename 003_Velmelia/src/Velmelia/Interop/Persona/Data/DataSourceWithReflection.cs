@@ -260,6 +260,15 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The key under which a page keeps its controller's state in the settings; the base keeps
+        /// none.
+        /// </summary>
+        protected virtual string GetSettingsKey()
+        {
+            return null;
+        }
+
+        /// <summary>
         /// A hook for the data sources that follow their visibility; the base does nothing.
         /// </summary>
         protected virtual void OnIsVisibleChanged()

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Threading;
+using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -39,6 +40,54 @@ namespace Velmelia.Interop.Persona.Data
         private DispatcherTimer m_thumbnailTimer;
 
         private DragDropFileInfo m_infoCache;
+
+        /// <summary>
+        /// uidsToInclude names the reflected items the page shows; null shows them all. The page
+        /// starts with no items and without notifications, until InstallNotifications is called.
+        /// </summary>
+        public QuickExportDataSource(IEnumerable<string> uidsToInclude)
+        {
+            m_uidsToInclude = uidsToInclude;
+            m_controller = new QuickExportControllerHandle();
+            m_observer = new CallbackHelperHandle();
+            m_thumbnailTimer = new DispatcherTimer();
+            m_thumbnailTimer.Interval = TimeSpan.FromMilliseconds(500);
+            m_thumbnailTimer.Tick += OnThumbnailCacheTimer;
+        }
+
+        /// <summary>
+        /// Subscribes to the selection and attribute notifications while installed; installing
+        /// twice or removing twice changes nothing.
+        /// </summary>
+        public void InstallNotifications([MarshalAs(UnmanagedType.U1)] bool install)
+        {
+            if (m_installed == install)
+                return;
+            InteropService interopService = Application.Current.GetService<InteropService>();
+            if (install)
+            {
+                interopService.NewSelectionNotification += OnNewSelectionNotification;
+                interopService.NodesAttributesChangedNotification += OnNodesAttributesChangedNotification;
+            }
+            else
+            {
+                interopService.NewSelectionNotification -= OnNewSelectionNotification;
+                interopService.NodesAttributesChangedNotification -= OnNodesAttributesChangedNotification;
+            }
+            m_installed = install;
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Stops listening and the thumbnail timer, then releases every reflected item.
+        /// </summary>
+        private void DisposeResources()
+        {
+            InstallNotifications(false);
+            m_thumbnailTimer.Stop();
+            m_thumbnailTimer.Tick -= OnThumbnailCacheTimer;
+            ClearReflection(true);
+        }
 
         public unsafe void SignIn()
         {

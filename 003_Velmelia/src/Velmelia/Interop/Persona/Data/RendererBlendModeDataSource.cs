@@ -35,4 +35,60 @@ public partial class RendererBlendModeDataSource : ObservableCollection<Renderer
         }
         return null;
     }
+
+    /// <summary>
+    /// Fills the list in menu order: PassThrough first when asked for, then the modes grouped
+    /// darken, lighten, contrast, comparison and component, then Erase and Mask when asked for.
+    /// </summary>
+    private void AddDefault(bool includeErase, bool includeMask, bool includePassthrough)
+    {
+        if (includePassthrough)
+        {
+            AddMode(RendererBlendModeType.PassThrough, "BlendModePassThrough");
+        }
+
+        AddMode(RendererBlendModeType.Normal, "BlendModeNormal");
+        AddMode(RendererBlendModeType.Darken, "BlendModeDarken");
+        AddMode(RendererBlendModeType.DarkerColor, "BlendModeDarkerColor");
+        AddMode(RendererBlendModeType.Multiply, "BlendModeMultiply");
+        AddMode(RendererBlendModeType.ColorBurn, "BlendModeColorBurn");
+        AddMode(RendererBlendModeType.Lighten, "BlendModeLighten");
+        AddMode(RendererBlendModeType.LighterColor, "BlendModeLighterColor");
+        AddMode(RendererBlendModeType.Screen, "BlendModeScreen");
+        AddMode(RendererBlendModeType.ColorDodge, "BlendModeColorDodge");
+        AddMode(RendererBlendModeType.Add, "BlendModeAdd");
+        AddMode(RendererBlendModeType.Overlay, "BlendModeOverlay");
+        AddMode(RendererBlendModeType.SoftLight, "BlendModeSoftLight");
+        AddMode(RendererBlendModeType.HardLight, "BlendModeHardLight");
+        AddMode(RendererBlendModeType.VividLight, "BlendModeVividLight");
+        AddMode(RendererBlendModeType.PinLight, "BlendModePinLight");
+        AddMode(RendererBlendModeType.LinearLight, "BlendModeLinearLight");
+        AddMode(RendererBlendModeType.HardMix, "BlendModeHardMix");
+        AddMode(RendererBlendModeType.Difference, "BlendModeDifference");
+        AddMode(RendererBlendModeType.Exclusion, "BlendModeExclusion");
+        AddMode(RendererBlendModeType.Subtract, "BlendModeSubtract");
+        AddMode(RendererBlendModeType.Hue, "BlendModeHue");
+        AddMode(RendererBlendModeType.Saturation, "BlendModeSaturation");
+        AddMode(RendererBlendModeType.Luminosity, "BlendModeLuminosity");
+        AddMode(RendererBlendModeType.Color, "BlendModeColor");
+        AddMode(RendererBlendModeType.Average, "BlendModeAverage");
+        AddMode(RendererBlendModeType.Negation, "BlendModeNegation");
+        AddMode(RendererBlendModeType.Reflect, "BlendModeReflect");
+        AddMode(RendererBlendModeType.Glow, "BlendModeGlow");
+
+        if (includeErase)
+        {
+            AddMode(RendererBlendModeType.Erase, "BlendModeErase");
+        }
+
+        if (includeMask)
+        {
+            AddMode(RendererBlendModeType.Mask, "BlendModeMask");
+        }
+    }
+
+    private void AddMode(RendererBlendModeType mode, string titleName)
+    {
+        Add(new RendererBlendMode(mode, Velmelia.Interop.Persona.Application.Current.GetString(titleName)));
+    }
 }

@@ -5,7 +5,7 @@ using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Interop.Persona.Data
 {
-    public class ResizeCanvasDataSource : DataSource
+    public partial class ResizeCanvasDataSource : DataSource
     {
         UnitWrapper m_documentUnits;
 
@@ -27,6 +27,47 @@ namespace Velmelia.Interop.Persona.Data
         double m_originalDpi;
 
         SpatialAnchorType m_spatialAnchor;
+
+        /// <summary>
+        /// Opens on the current document's size in its own units, the ratio unlocked and the
+        /// anchor last chosen.
+        /// </summary>
+        public ResizeCanvasDataSource(Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+            CreateUnits();
+
+            Kernel.UnitValue.UnitType documentUnits = ReadDocument();
+            m_documentUnits = FindUnits(documentUnits) ?? FindUnits(Kernel.UnitValue.UnitType.Pixels);
+
+            m_aspect = m_originalWidth / m_originalHeight;
+            m_unitValueConverter = new UnitValueConverter(m_originalDpi);
+
+            m_width = new UnitValue(m_originalWidth, UnitType.Pixel);
+            m_height = new UnitValue(m_originalHeight, UnitType.Pixel);
+            m_width.ConvertToType(m_documentUnits.UnitType, m_unitValueConverter);
+            m_height.ConvertToType(m_documentUnits.UnitType, m_unitValueConverter);
+
+            int? anchor = GetService<Services.ISettingsService>().GetSettings<Settings.IDocumentSettings>().NewDocAnchor;
+            m_spatialAnchor = anchor.HasValue ? (SpatialAnchorType)anchor.Value : SpatialAnchorType.None;
+
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Resizes the canvas to the chosen size about the anchor and keeps the anchor as the
+        /// default for the next time.
+        /// </summary>
+        public void Apply()
+        {
+            SaveDefaults();
+
+            double width = UnitHelper.GetAsBasePixels(m_width, m_unitValueConverter);
+            double height = UnitHelper.GetAsBasePixels(m_height, m_unitValueConverter);
+            ResizeCanvas(width, height, m_spatialAnchor);
+
+            GC.KeepAlive(this);
+        }
 
         public virtual UnitWrapper DocumentUnits
         {
@@ -177,7 +218,7 @@ namespace Velmelia.Interop.Persona.Data
         void SaveDefaults()
         {
             var settings = GetService<Services.ISettingsService>();
-            var documentSettings = settings.GetSettings<Settings.DocumentSettings>();
+            var documentSettings = settings.GetSettings<Settings.IDocumentSettings>();
             // Only the anchor is saved as a default. It is stored as its integer value.
             documentSettings.NewDocAnchor = (int)m_spatialAnchor;
 

@@ -34,6 +34,51 @@ namespace Velmelia.Interop.Persona.Data
         double m_originalHeight;
         double m_originalDpi;
 
+        /// <summary>
+        /// Opens on the current document as it stands: its size in its own units, its resolution,
+        /// resampling on with the resampler last chosen, and the ratio locked.
+        /// </summary>
+        public ResizeDocumentDataSource(Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+            CreateUnits();
+
+            Kernel.UnitValue.UnitType documentUnits = ReadDocument();
+            m_documentUnits = FindUnits(documentUnits) ?? FindUnits(Kernel.UnitValue.UnitType.Pixels);
+
+            m_aspect = m_originalWidth / m_originalHeight;
+            m_unitValueConverter = new UnitValueConverter(m_originalDpi);
+            m_resolution = new UnitValue(m_originalDpi, Kernel.UnitValue.UnitType.DPI);
+
+            m_width = new UnitValue(m_originalWidth, UnitType.Pixel);
+            m_height = new UnitValue(m_originalHeight, UnitType.Pixel);
+            m_width.ConvertToType(m_documentUnits.UnitType, m_unitValueConverter);
+            m_height.ConvertToType(m_documentUnits.UnitType, m_unitValueConverter);
+
+            m_resample = true;
+            m_ratioLocked = true;
+
+            int? resample = GetService<Services.ISettingsService>().GetSettings<Settings.IDocumentSettings>().NewDocResample;
+            m_resampleType = resample.HasValue ? (ResamplerType)resample.Value : ResamplerType.Bilinear;
+
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Resizes the document to the chosen size and resolution and keeps the resampler as the
+        /// default for the next time.
+        /// </summary>
+        public void Apply()
+        {
+            SaveDefaults();
+
+            double width = UnitHelper.GetAsBasePixels(m_width, m_unitValueConverter);
+            double height = UnitHelper.GetAsBasePixels(m_height, m_unitValueConverter);
+            ResizeDocument(width, height, m_resolution.Value, m_resample, m_resampleType);
+
+            GC.KeepAlive(this);
+        }
+
         public virtual UnitWrapper DocumentUnits
         {
             get { return m_documentUnits; }
@@ -208,7 +253,7 @@ namespace Velmelia.Interop.Persona.Data
         void SaveDefaults()
         {
             var settings = GetService<Services.ISettingsService>();
-            var documentSettings = settings.GetSettings<Settings.DocumentSettings>();
+            var documentSettings = settings.GetSettings<Settings.IDocumentSettings>();
             // Only the resampler type is saved as a default. It is stored as its integer value.
             documentSettings.NewDocResample = (int)ResampleType;
 
@@ -288,6 +333,57 @@ namespace Velmelia.Interop.Persona.Data
             // IsRatioLocked depends on m_resample, so bound views must be told it may have
             // changed.
             OnPropertyChanged("IsRatioLocked");
+        }
+
+        void OnResolutionChanged()
+        {
+            // Lengths convert to pixels at the chosen resolution from here on.
+            m_unitValueConverter.Dpi = m_resolution.Value;
+
+            SynchroniseSizeAndDpi(false);
+
+            OnPropertyChanged("Description");
+        }
+
+        /// <summary>
+        /// Keeps size and resolution consistent. With resampling the pixel count may change, so
+        /// size and resolution are free. Without it the pixel count stays the original: a new size
+        /// (sizeChanged) gives the resolution that fits the original pixels into it, so 3000 pixels
+        /// made 10 inches wide give 300 dpi; a new resolution gives the size of the original pixels
+        /// at it, so 3000 pixels at 300 dpi are 10 inches wide.
+        /// </summary>
+        void SynchroniseSizeAndDpi(bool sizeChanged)
+        {
+            if (m_resample)
+            {
+                return;
+            }
+
+            if (sizeChanged)
+            {
+                UnitValue widthInInches = m_width.Clone();
+                widthInInches.ConvertToType(UnitType.Inch, m_unitValueConverter);
+                if (widthInInches.Value <= 0)
+                {
+                    return;
+                }
+
+                double dpi = m_originalWidth / widthInInches.Value;
+                m_resolution = new UnitValue(dpi, m_resolution.UnitType);
+                m_unitValueConverter.Dpi = dpi;
+
+                OnPropertyChanged("Resolution");
+            }
+            else
+            {
+                m_width = new UnitValue(m_originalWidth, UnitType.Pixel);
+                m_height = new UnitValue(m_originalHeight, UnitType.Pixel);
+                m_width.ConvertToType(m_documentUnits.UnitType, m_unitValueConverter);
+                m_height.ConvertToType(m_documentUnits.UnitType, m_unitValueConverter);
+
+                OnPropertyChanged("Width");
+                OnPropertyChanged("Height");
+            }
         }
 
         void OnDocumentUnitsChanged()

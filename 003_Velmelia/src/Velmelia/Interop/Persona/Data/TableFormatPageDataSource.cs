@@ -126,6 +126,14 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// A change to the document's table formats reloads the list.
+        /// </summary>
+        protected void OnTableFormatsChangedNotification(object sender, TableFormatsChangedNotificationEventArgs e)
+        {
+            UpdateTableFormats();
+        }
+
+        /// <summary>
         /// Selection changes affect whether formats can be taken from the selection, so every
         /// command that depends on it is re-queried.
         /// </summary>

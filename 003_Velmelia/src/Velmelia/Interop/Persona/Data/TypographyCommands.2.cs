@@ -72,7 +72,7 @@ namespace Velmelia.Interop.Persona.Data
 	/// <summary>
 	/// Command to insert a caps typography
 	/// </summary>		
-	public abstract class CapsTypographyCommand : TextCommand
+	public abstract partial class CapsTypographyCommand : TextCommand
 	{
 		
 	}

@@ -25,6 +25,19 @@ namespace Velmelia.Interop.Persona.Data
 
 		private DispatcherTimer m_timer;
 
+		/// <summary>
+		/// Starts with an empty list, no category collapsed and empty handles; the engine attaches
+		/// its binding and observer to the handles.
+		/// </summary>
+		public OpenTypeDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+			this.m_dataBinding = new DataBindingHandle();
+			this.m_observer = new ObserverHandle();
+			this.m_items = new ObservableCollection<OpenTypeListItemViewModel>();
+			this.m_collapsedCategories = new HashSet<int>();
+		}
+
 		public virtual ObservableCollection<OpenTypeListItemViewModel> Items
 		{
 			get

@@ -137,6 +137,16 @@ namespace Velmelia.Interop.Persona.Units
             return string.IsNullOrEmpty(suffix) ? number : number + " " + suffix;
         }
 
+        /// <summary>
+        /// As ToString, with the number rounded to the given count of decimal places.
+        /// </summary>
+        public string ToString(int decimals)
+        {
+            string suffix = GetSuffix(m_unitType);
+            string number = Math.Round(m_value, decimals).ToString(CultureInfo.CurrentCulture);
+            return string.IsNullOrEmpty(suffix) ? number : number + " " + suffix;
+        }
+
         private enum UnitKind
         {
             Other,

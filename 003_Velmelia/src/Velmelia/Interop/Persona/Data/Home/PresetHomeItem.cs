@@ -6,7 +6,7 @@ using Affinity;
 
 namespace Velmelia.Interop.Persona.Data.Home
 {
-    public class PresetHomeItem : DocumentHomeItem
+    public partial class PresetHomeItem : DocumentHomeItem
     {
         private string m_iconName;
         private string m_subTitle;

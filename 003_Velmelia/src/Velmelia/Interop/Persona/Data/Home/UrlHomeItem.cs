@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel;
 using System.IO;
 
+using Velmelia.Interop.Persona.Services;
+
 namespace Velmelia.Interop.Persona.Data.Home
 {
     public partial class UrlHomeItem : DocumentHomeItem
@@ -14,6 +16,16 @@ namespace Velmelia.Interop.Persona.Data.Home
         private bool m_isStorePath;
         private bool m_isTemplate;
         private BackgroundWorker m_bgw;
+
+        /// <summary>
+        /// An entry for the file at the path; a template opens as a new untitled document.
+        /// </summary>
+        public UrlHomeItem(int id, HomeCategory parent, string title, string path, bool isTemplate)
+            : base(id, parent, title)
+        {
+            m_path = path;
+            m_isTemplate = isTemplate;
+        }
 
         public virtual string Path
         {
@@ -95,6 +107,16 @@ namespace Velmelia.Interop.Persona.Data.Home
                 return result;
             }
 
+            GC.KeepAlive(this);
+            return true;
+        }
+
+        /// <summary>
+        /// Opens the file and adds it to the recent list; a template opens as an untitled copy.
+        /// </summary>
+        public override bool CreateDocument()
+        {
+            Application.Current.GetService<IDocumentViewService>().LoadDocument(Path, true, false, IsTemplate);
             GC.KeepAlive(this);
             return true;
         }

@@ -1,0 +1,43 @@
+// Stands in for the native engine: the half of the table formats page that reads the document's
+// table formats and the format of the selected table from the engine, applies a chosen format to
+// the selected table, makes a format from the selection or a new one, and saves one as the
+// default, kept beside the class so that it waits with it while it does not build. The engine is
+// not here: the document holds no format and no table is selected, so the list and the current
+// format stay as they are and a format can't be taken from the selection.
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    public partial class TableFormatPageDataSource
+    {
+        protected void UpdateTableFormats()
+        {
+        }
+
+        protected void UpdateCurrentFormat()
+        {
+        }
+
+        protected void OnFormatChanged()
+        {
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        protected bool CanAddFormatFromSelection(object @object)
+        {
+            return false;
+        }
+
+        protected void OnAddFormatFromSelection(object @object)
+        {
+        }
+
+        protected void OnCreateNewFormat(object @object)
+        {
+        }
+
+        protected void OnSaveAsDefault(object @object)
+        {
+        }
+    }
+}
