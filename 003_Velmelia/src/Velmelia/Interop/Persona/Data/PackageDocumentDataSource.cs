@@ -18,6 +18,14 @@ namespace Velmelia.Interop.Persona.Data
 		private PackageCategoryListItem m_categoryList;
 		private readonly NativePackageHandle m_pResourceInfo;
 
+		/// <summary>
+		/// The engine's record of the document's fonts and images that the pages read and set.
+		/// </summary>
+		internal unsafe PackageManagerInfo* GetResourceInfo()
+		{
+			return m_pResourceInfo.GetPointer();
+		}
+
 		private void ReleaseManagedResources()
 		{
 		}

@@ -13,7 +13,7 @@ namespace Velmelia.Interop.Persona.Data
 	/// <summary>
 	/// Current selection when browsing fonts.
 	/// </summary>
-	public class PackageDocumentFonts : PackageDocumentPage
+	public partial class PackageDocumentFonts : PackageDocumentPage
 	{
 		// internal data
 		protected List<PackageInfoFont> m_fonts;

@@ -5,7 +5,7 @@ using Velmelia.Interop;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	public class PackageDocumentSummary : PackageDocumentPage
+	public partial class PackageDocumentSummary : PackageDocumentPage
 	{
 		#region Member Variables
 

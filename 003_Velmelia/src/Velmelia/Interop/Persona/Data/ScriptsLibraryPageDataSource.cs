@@ -978,6 +978,13 @@ namespace Velmelia.Interop.Persona.Data
         {
             Update();
         }
+        /// <summary>
+        /// A change to a collection of the library's properties can change the scripts shown.
+        /// </summary>
+        protected void InteropService_PropertyCollectionChanged(object sender, PropertyCollectionChangeNotificationEventArgs e)
+        {
+            Update();
+        }
         [return: MarshalAs(UnmanagedType.U1)]
         private bool CanDeleteCategory(object parameter)
         {
