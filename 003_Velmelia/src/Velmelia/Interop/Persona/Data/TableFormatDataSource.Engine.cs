@@ -1,0 +1,31 @@
+// Stands in for the native engine: the half of the table format data source that its cell
+// formats call: the document's paragraph styles a cell may take, the redraw of the format's
+// preview and thumbnails after a cell format changed, and the selection of a cell format's cells
+// in the preview; kept beside the class so that it waits with the cell formats while they do not
+// build. The engine is not here: the document lists no paragraph style, and there is no preview
+// to redraw or select in.
+
+namespace Velmelia.Interop.Persona.Data
+{
+    public partial class TableFormatDataSource
+    {
+        /// <summary>
+        /// The paragraph style of the given name, or null when the document has none of that name.
+        /// </summary>
+        public CellParagraphStyle FindParagraphStyle(string name)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// commit is true for a change made, false for a preview of one.
+        /// </summary>
+        public void CurrentFormatChanged(bool commit, bool updateAll)
+        {
+        }
+
+        public void SetSelectedCellFormat(CellFormatDataSource cellFormat)
+        {
+        }
+    }
+}
