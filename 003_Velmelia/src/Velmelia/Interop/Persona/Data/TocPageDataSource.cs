@@ -7,6 +7,13 @@ namespace Velmelia.Interop.Persona.Data
     {
         protected TocTextStylesTableReflectedItem m_tableModel;
 
+        /// <summary>
+        /// The page finds its services through the application, as every reflected page does.
+        /// </summary>
+        public TocPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+        {
+        }
+
         public override unsafe void OnReflectedValuesChanged(NativeLayouts.UidList* uids)
         {
             base.OnReflectedValuesChanged(uids);
