@@ -8,7 +8,7 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class AutoFocusPageDataSource
     {
-        private void Update()
+        public void Update()
         {
         }
 

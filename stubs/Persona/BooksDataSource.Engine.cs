@@ -4,7 +4,8 @@
 // synchronise the chapters or their settings with it, migrate master pages, save or close the
 // chapters open as documents, set page number options, update page, list, note and all numbers,
 // insert or update endnotes, update cross references, merge or pad stray pages, preflight,
-// package, export or print the chapters, and show a chapter's file. The engine also tells whether
+// package, export or print the chapters, show a chapter's file, move the selected chapters to where
+// they are dropped and add dropped files as chapters there. The engine also tells whether
 // chapters are open and whether they hold endnotes or cross references to update. The engine is
 // not here: no book is open, so the list keeps what it holds, no chapter is open or holds notes or
 // references, and no command reaches a book.
@@ -27,6 +28,15 @@ namespace Velmelia.Interop.Persona.Data
 
         private void UpdateAllNumbers(bool updateAll)
         {
+        }
+
+        public void Drop(BookChapterEntry target)
+        {
+        }
+
+        public bool DropFiles(BookChapterEntry target, System.Collections.Generic.List<string> files)
+        {
+            return false;
         }
 
         private bool CanSaveOpenChapters(object parameter)

@@ -1,6 +1,6 @@
 namespace Velmelia.Interop.Persona.Data
 {
-    public class EditTextStyleDataSource : DataSourceWithReflection
+    public partial class EditTextStyleDataSource : DataSourceWithReflection
     {
 		public static int m_currentCategoryIndex 		= 0;
 		public static int m_currentEditCategoryIndex 	= 0;
@@ -18,6 +18,18 @@ namespace Velmelia.Interop.Persona.Data
 		}
 
 		public virtual bool IsFormatPicker { get {return m_isFormatPicker;}}
+
+		/// <summary>
+		/// The document whose text style is edited: the current one.
+		/// </summary>
+		public Document Document
+		{
+			get
+			{
+				Velmelia.Interop.Persona.Services.IDocumentViewService service = GetService<Velmelia.Interop.Persona.Services.IDocumentViewService>();
+				return service != null ? service.CurrentDocument : null;
+			}
+		}
 		
 		public virtual double UnitPrecision
 		{

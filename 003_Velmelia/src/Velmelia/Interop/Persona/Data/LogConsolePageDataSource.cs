@@ -8,12 +8,22 @@ using NativeLayouts;
 
 namespace Velmelia.Interop.Persona.Data;
 
-public class LogConsolePageDataSource : PageDataSource
+public partial class LogConsolePageDataSource : PageDataSource
 {
     private readonly LogHistoryHandle m_history;
     private ObservableCollection<LogConsoleRow> m_rows;
 
     public virtual ObservableCollection<LogConsoleRow> Rows => m_rows;
+
+    /// <summary>
+    /// Starts with no rows; the rows follow the engine's log history once it is attached.
+    /// </summary>
+    public LogConsolePageDataSource()
+    {
+        this.m_history = new LogHistoryHandle();
+        this.m_rows = new ObservableCollection<LogConsoleRow>();
+        this.AttachHistory();
+    }
 
     /// <summary>
     /// Does nothing when no history is attached.
