@@ -6,6 +6,9 @@ using Velmelia.Interop.Persona.UserInterface;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     /// <summary>
     /// Base class of the sliders that edit a colour in one colour model's components. It holds the
     /// colour and profile being edited and an HSL copy of the colour that the sliders change; a new

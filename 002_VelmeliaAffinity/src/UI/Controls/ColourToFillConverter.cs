@@ -6,6 +6,9 @@ using Velmelia.Interop.Persona.UserInterface;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     /// <summary>
     /// The multi-binding order is profile first, colour second. A missing profile uses a default
     /// ColourProfiles, and a non-Colour value yields null.

@@ -6,6 +6,9 @@ using System.Windows.Media;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+	// The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+	using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
 	public class ColourToSolidColorBrushConverter : IMultiValueConverter
 	{
 		/// <summary>
