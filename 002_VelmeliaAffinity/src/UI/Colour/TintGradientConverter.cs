@@ -38,7 +38,7 @@ namespace Velmelia.Affinity.UI.Colour
 
             // The colour is converted to HSL through the supplied profiles so the tint stops share
             // its hue, saturation and lightness.
-            ColourHSL hsl = Velmelia.Interop.Persona.Colours.Colour.Convert(ColourSpace.kHSLSpace, col, cs) as ColourHSL;
+            ColourHSL hsl = Velmelia.Interop.Persona.Colours.Colour.Convert(ColourSpace.HSL, col, cs) as ColourHSL;
 
             double via = hsl.GetH(cs);
             double sat = hsl.GetS(cs);

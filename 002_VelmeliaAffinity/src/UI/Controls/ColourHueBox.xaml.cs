@@ -32,7 +32,7 @@ namespace Velmelia.Affinity.UI.Controls
         /// <summary>
         /// Dependency property for <see cref="ColourSpace"/>.
         /// </summary>
-        public static DependencyProperty ColourSpaceProperty = DependencyProperty.Register("ColourSpace", typeof(ColourSpace), typeof(ColourHueBox), new PropertyMetadata(ColourSpace.HLS, OnColourChanged));
+        public static DependencyProperty ColourSpaceProperty = DependencyProperty.Register("ColourSpace", typeof(ColourSpace), typeof(ColourHueBox), new PropertyMetadata(ColourSpace.HSL, OnColourChanged));
         /// <summary>
         /// Dependency property for <see cref="BeginSliderEditCommand"/>.
         /// </summary>
@@ -123,7 +123,7 @@ namespace Velmelia.Affinity.UI.Controls
                     if (Colour is ColourHSL)
                         _colourHSL = Colour.Clone() as ColourHSL;
                     else
-                        _colourHSL = Colour.Convert(Velmelia.Interop.Persona.Data.ColourSpace.HLS, Colour, ColourProfile) as ColourHSL;
+                        _colourHSL = Colour.Convert(Velmelia.Interop.Persona.Data.ColourSpace.HSL, Colour, ColourProfile) as ColourHSL;
                     // Every rebuilt copy gets Tint 1, whatever the source held.
                     _colourHSL.Tint = 1;
                 }

@@ -29,7 +29,7 @@ namespace Velmelia.Affinity.UI.Controls
             // Labels are read from the string table when the object is built, so a later culture
             // change is not reflected until a new instance is made.
             _items.Add(new Tuple<ColourSpace, string>(ColourSpace.RGB, Resources.StringTable.ColourSpaceRGBLabel));
-            _items.Add(new Tuple<ColourSpace, string>(ColourSpace.RGBHEX, Resources.StringTable.ColourSpaceRGBHEXLabel));
+            _items.Add(new Tuple<ColourSpace, string>(ColourSpace.RGBHex, Resources.StringTable.ColourSpaceRGBHEXLabel));
             _items.Add(new Tuple<ColourSpace, string>(ColourSpace.HSL, Resources.StringTable.ColourSpaceHSLLabel));
             _items.Add(new Tuple<ColourSpace, string>(ColourSpace.CMYK, Resources.StringTable.ColourSpaceCMYKLabel));
             _items.Add(new Tuple<ColourSpace, string>(ColourSpace.LAB, Resources.StringTable.ColourSpaceLABLabel));

@@ -180,7 +180,7 @@ namespace Velmelia.Affinity.UI.Controls
         {
             // The highlight resource must be a SolidColorBrush. If it is not, b is null, b.Color
             // throws, and the type cannot be initialised.
-            SolidColorBrush b = Application.Current.FindResource(Resources.Schemes.SchemeManager.Brush_ListBoxHighlight) as SolidColorBrush;
+            SolidColorBrush b = Application.Current.FindResource(Velmelia.Affinity.Resources.Schemes.SchemeManager.Brush_ListBoxHighlight) as SolidColorBrush;
             m_Pen = new Pen(b, 2);
             m_Pen.Freeze();
 

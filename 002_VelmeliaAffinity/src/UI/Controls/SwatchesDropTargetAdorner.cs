@@ -36,7 +36,7 @@ namespace Velmelia.Affinity.UI.Controls
 		/// </summary>
 		static SwatchesDropTargetAdorner()
 		{
-			SolidColorBrush MyResourceBrush = Application.Current.FindResource(Resources.Schemes.SchemeManager.Brush_ListBoxHighlight) as SolidColorBrush;
+			SolidColorBrush MyResourceBrush = Application.Current.FindResource(Velmelia.Affinity.Resources.Schemes.SchemeManager.Brush_ListBoxHighlight) as SolidColorBrush;
 			m_Pen = new Pen(MyResourceBrush, 2.0);
 			m_Pen.Freeze();
 

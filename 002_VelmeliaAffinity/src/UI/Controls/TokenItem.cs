@@ -123,7 +123,7 @@ namespace Velmelia.Affinity.UI.Controls
 
             // DoDragDrop blocks until the drop or cancel, so EndDrag below runs once the drag is
             // over.
-            DragDrop.DoDragDrop(this, dataObject, DragDropEffects.Copy | DragDropEffects.Move);
+            System.Windows.DragDrop.DoDragDrop(this, dataObject, DragDropEffects.Copy | DragDropEffects.Move);
 
             EndDrag();
         }

@@ -4,12 +4,23 @@ using System;
 namespace Velmelia.Affinity.UI.Dialogs
 {
     /// <summary>
-    /// Adds nothing beyond AddPagesDataSource; the constructor only forwards the service provider.
+    /// All dialog state comes from AddPagesDataSource; this subclass makes the thumbnail view models
+    /// that the data source asks for, one for each master spread, and finds them by index.
     /// </summary>
     public class AddPagesDialogViewModel : AddPagesDataSource
     {
         public AddPagesDialogViewModel(Velmelia.Interop.Persona.Services.IServiceProvider provider) : base(provider)
         {
+        }
+
+        protected override SpreadThumbnailInfo CreateViewModel()
+        {
+            return new SpreadThumbnailInfo();
+        }
+
+        protected override SpreadThumbnailInfo GetViewModel(int index)
+        {
+            return MasterSpreads[index];
         }
     }
 }

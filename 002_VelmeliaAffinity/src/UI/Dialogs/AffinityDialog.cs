@@ -154,7 +154,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             {
                 return;
             }
-            CloseAs(true);
+            Close(true);
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// </summary>
         protected virtual void CloseWindow()
         {
-            CloseAs(false);
+            Close(false);
         }
 
         /// <summary>
@@ -193,10 +193,13 @@ namespace Velmelia.Affinity.UI.Dialogs
         protected void OnRequestClose(object sender, EventArgs e)
         {
             DismissEventArgs dismiss = e as DismissEventArgs;
-            CloseAs(dismiss != null && dismiss.IsOK);
+            Close(dismiss != null && dismiss.IsOK);
         }
 
-        private void CloseAs(bool accepted)
+        /// <summary>
+        /// Closes the dialog without asking Validate or PerformCancel, giving accepted to ShowDialog.
+        /// </summary>
+        protected void Close(bool accepted)
         {
             m_isClosingHandled = true;
             try

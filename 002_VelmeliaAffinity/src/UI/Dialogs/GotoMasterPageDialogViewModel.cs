@@ -4,13 +4,23 @@ using System;
 namespace Velmelia.Affinity.UI.Dialogs
 {
     /// <summary>
-    /// Adds no members of its own; all dialog state and behaviour comes from
-    /// GotoMasterPageDataSource.
+    /// All dialog state comes from GotoMasterPageDataSource; this subclass makes the thumbnail view models
+    /// that the data source asks for, one for each master spread, and finds them by index.
     /// </summary>
     public class GotoMasterPageDialogViewModel : GotoMasterPageDataSource
     {
         public GotoMasterPageDialogViewModel(Velmelia.Interop.Persona.Services.IServiceProvider provider) : base(provider)
         {
+        }
+
+        protected override SpreadThumbnailInfo CreateViewModel()
+        {
+            return new SpreadThumbnailInfo();
+        }
+
+        protected override SpreadThumbnailInfo GetViewModel(int index)
+        {
+            return MasterSpreads[index];
         }
     }
 }
