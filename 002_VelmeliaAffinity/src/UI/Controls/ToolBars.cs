@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using System.Windows.Threading;
 
@@ -155,6 +156,56 @@ namespace Velmelia.Affinity.UI.Controls
                         }
                     }));
                 }
+            }
+        }
+
+        /// <summary>
+        /// Sizes the selection highlight to the item and slides it there; on a first placement
+        /// (jump) it is put there at once.
+        /// </summary>
+        private void StartSelectionStoryboard(Rectangle selection, FrameworkElement item, bool jump)
+        {
+            UIElement selectionParent = VisualTreeHelper.GetParent(selection) as UIElement;
+            Point position = item.TranslatePoint(new Point(0, 0), selectionParent ?? this);
+
+            selection.Width = item.ActualWidth;
+            selection.Height = item.ActualHeight;
+
+            TranslateTransform transform = selection.RenderTransform as TranslateTransform;
+            if (transform == null)
+            {
+                transform = new TranslateTransform();
+                selection.RenderTransform = transform;
+            }
+
+            if (jump)
+            {
+                transform.BeginAnimation(TranslateTransform.XProperty, null);
+                transform.BeginAnimation(TranslateTransform.YProperty, null);
+                transform.X = position.X;
+                transform.Y = position.Y;
+            }
+            else
+            {
+                Duration slide = new Duration(TimeSpan.FromMilliseconds(150));
+                transform.BeginAnimation(TranslateTransform.XProperty, new DoubleAnimation(position.X, slide));
+                transform.BeginAnimation(TranslateTransform.YProperty, new DoubleAnimation(position.Y, slide));
+            }
+        }
+
+        /// <summary>
+        /// Stops the highlight where its slide has got to.
+        /// </summary>
+        private void StopSelectionStoryboard()
+        {
+            if (PART_Selection != null && PART_Selection.RenderTransform is TranslateTransform transform)
+            {
+                double x = transform.X;
+                double y = transform.Y;
+                transform.BeginAnimation(TranslateTransform.XProperty, null);
+                transform.BeginAnimation(TranslateTransform.YProperty, null);
+                transform.X = x;
+                transform.Y = y;
             }
         }
     }

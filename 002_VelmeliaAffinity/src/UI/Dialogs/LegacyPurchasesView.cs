@@ -12,6 +12,7 @@ using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Services.CloudServicesHelpers;
 using Velmelia.Affinity.UI.Controls;
+using Velmelia.Affinity.UI.Dialogs.NewDocument;
 using Velmelia.Windows.UI;
 
 namespace Velmelia.Affinity.UI.Dialogs
