@@ -45,7 +45,7 @@ namespace Velmelia.Affinity.UI.DragDrop
 
 			_insertionDragData._style = SwatchInsertionDragAdornerStyle.None;
 
-			var highlightColour = ((Application)Application.Current).FindResource(Resources.Schemes.SchemeManager.Brush_ListBoxHighlight) as SolidColorBrush;
+			var highlightColour = ((Application)Application.Current).FindResource(Velmelia.Affinity.Resources.Schemes.SchemeManager.Brush_ListBoxHighlight) as SolidColorBrush;
 
 			_pen = new Pen(highlightColour, 1);
 			var col = highlightColour.Color;

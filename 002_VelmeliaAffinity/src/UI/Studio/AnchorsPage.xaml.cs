@@ -136,7 +136,7 @@ namespace Velmelia.Affinity.UI.Studio
 
                     PreviewMouseDownSelectedItem = null;
                     // Every selected item is dragged, not only the one under the pointer.
-                    DragDrop.DoDragDrop(TreeView, TreeView.SelectedItems, DragDropEffects.Move | DragDropEffects.Link);
+                    System.Windows.DragDrop.DoDragDrop(TreeView, TreeView.SelectedItems, DragDropEffects.Move | DragDropEffects.Link);
                     e.Handled = true;
                 }
             }

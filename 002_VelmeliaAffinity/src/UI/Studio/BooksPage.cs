@@ -309,7 +309,7 @@ namespace Velmelia.Affinity.UI.Studio
 
             // The payload is the data source's selected chapter list. A drop on the list reads the
             // selection from the data source, not from this payload.
-            DragDrop.DoDragDrop(this, DataSource.SelectedChapters, DragDropEffects.Move);
+            System.Windows.DragDrop.DoDragDrop(this, DataSource.SelectedChapters, DragDropEffects.Move);
 
             // The timer is stopped only after DoDragDrop returns, so auto-scroll covers the whole
             // drag.

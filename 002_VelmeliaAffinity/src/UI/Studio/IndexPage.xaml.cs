@@ -80,7 +80,7 @@ namespace Velmelia.Affinity.UI.Studio
                     // reselecting after the drag.
                     previewMouseDownSelectedItem = null;
                     // The whole current selection is dragged, allowing either a move or a link.
-                    DragDrop.DoDragDrop(TreeView,TreeView.SelectedItems,DragDropEffects.Move | DragDropEffects.Link);
+                    System.Windows.DragDrop.DoDragDrop(TreeView,TreeView.SelectedItems,DragDropEffects.Move | DragDropEffects.Link);
                 }
             }
         }

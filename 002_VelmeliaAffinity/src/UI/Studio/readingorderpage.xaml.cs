@@ -265,7 +265,7 @@ namespace Velmelia.Affinity.UI.Studio
 
                 // Drags the whole current selection. Only Move and Link are offered, matching what
                 // DragOver reports.
-                DragDrop.DoDragDrop(TreeView, TreeView.SelectedItems, DragDropEffects.Move | DragDropEffects.Link);
+                System.Windows.DragDrop.DoDragDrop(TreeView, TreeView.SelectedItems, DragDropEffects.Move | DragDropEffects.Link);
             }
 
             // These steps run only after DoDragDrop returns. The timer must stop here or it keeps
