@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Affinity.Commands

@@ -9,7 +9,7 @@ namespace Velmelia.Affinity.Commands
         public override bool CanExecute(object parameter)
         {
             // Enabled only while a document is open.
-            return HasDocument;
+            return GetCurrentDocument() != null;
         }
 
         public override void Execute(object parameter)

@@ -22,10 +22,10 @@ namespace Velmelia.Affinity.Commands
         /// </summary>
         public override void Execute(object parameter)
         {
-            // The second choice is labelled with the sign-out text, and only Choice1 carries on.
-            // Cancel or closing the dialog changes nothing.
-            var result = Application.Current.GetService<IUserInterfaceService>().ShowMessage(CloudStrings.SignOutPromptTitle, CloudStrings.SignOutPromptText, MessageChoice.OKCancel, MessageIcon.Question, CloudStrings.SignOutButtonText, Resources.StringTable.Cancel);
-            if (result == MessageChoice.Choice1)
+            // The OK button is labelled with the sign-out text, and only OK carries on. Cancel or
+            // closing the dialog changes nothing.
+            var result = Application.Current.GetService<IUserInterfaceService>().ShowMessage(CloudStrings.SignOutPromptTitle, CloudStrings.SignOutPromptText, MessageChoice.OK | MessageChoice.Cancel, MessageIcon.Question, CloudStrings.SignOutButtonText, Resources.StringTable.Cancel);
+            if (result == MessageChoice.OK)
             {
                 // The flag is set before the window closes, so the quit path can see that it must
                 // sign out.

@@ -72,6 +72,17 @@ namespace Velmelia.Affinity.Commands
             Workspace workspace = Workspace;
             return workspace != null && GetService<IWorkspaceOwnerService>().CurrentWorkspace == workspace;
         }
+
+        /// <summary>
+        /// Asked before switching to a workspace that is offered only on a condition (its product
+        /// licensed beside this one): true when the workspace is there and available, so that the
+        /// switch may go on.
+        /// </summary>
+        protected bool PreSwitchToConditionalWorkspace(object parameter)
+        {
+            Workspace workspace = Workspace;
+            return workspace != null && workspace.IsAvailable;
+        }
     }
 
     /// <summary>
