@@ -20,7 +20,7 @@ namespace Velmelia.Affinity.Commands
             {
                 // ShowDialog returns a nullable bool, so only an explicit true commits; closing or
                 // cancelling leaves the settings unapplied.
-                if (new InsertAnchorDialog { DataContext = InsertAnchorDialogDataSource }.ShowDialog() == true)
+                if (new InsertAnchorDialog(InsertAnchorDialogDataSource).ShowDialog() == true)
                 {
                     InsertAnchorDialogDataSource.Commit();
                 }
