@@ -22,7 +22,7 @@ namespace Velmelia.Affinity.Commands
         public override bool CanExecute(object parameter)
         {
             IDocumentViewService view = Application.Current.GetService<IDocumentViewService>();
-            DocumentView document = view.CurrentView as DocumentView;
+            IDocumentView document = view.CurrentView;
 
             return document != null && document.RenderControl != null && FloatingWindow.GetIsFloating(document.RenderControl) == true;
 
@@ -37,7 +37,7 @@ namespace Velmelia.Affinity.Commands
             // Docks into the first document group found in the main site.
             StudioDocumentGroup group = window.GetMainSite().Find((i) => { return i is StudioDocumentGroup; }) as StudioDocumentGroup;
 
-            DocumentView document = view.CurrentView as DocumentView;
+            IDocumentView document = view.CurrentView;
 
             // If there is no group, no view, no render control or no StudioDocumentPage, the
             // command does nothing.

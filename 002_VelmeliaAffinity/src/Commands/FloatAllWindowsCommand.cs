@@ -26,7 +26,7 @@ namespace Velmelia.Affinity.Commands
       {
          WindowService windowService = Application.Current.GetService<IWindowService>() as WindowService;
          IDocumentViewService docService = Application.Current.GetService<IDocumentViewService>();
-         var docView = docService.CurrentView as UI.DocumentView;
+         var docView = docService.CurrentView;
          // Stays at its default lengths when there is no current view or render control, and every
          // floated page then gets those defaults.
          SplitterLengths docSize = new SplitterLengths();

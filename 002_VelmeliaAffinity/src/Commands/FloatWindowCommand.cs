@@ -22,7 +22,7 @@ namespace Velmelia.Affinity.Commands
         public override bool CanExecute(object parameter)
         {
             IDocumentViewService view = Application.Current.GetService<IDocumentViewService>();
-            DocumentView document = view.CurrentView as DocumentView;
+            IDocumentView document = view.CurrentView;
 
             return document != null && 
                    document.RenderControl != null && 
@@ -32,7 +32,7 @@ namespace Velmelia.Affinity.Commands
         public override void Execute(object parameter)
         {
             IDocumentViewService view = Application.Current.GetService<IDocumentViewService>();
-            DocumentView document = view.CurrentView as DocumentView;
+            IDocumentView document = view.CurrentView;
             // Nothing happens when the render control's data context is not a StudioDocumentPage.
             StudioDocumentPage page = document.RenderControl.DataContext as StudioDocumentPage;
             if (page != null)
