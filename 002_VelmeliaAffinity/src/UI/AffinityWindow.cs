@@ -36,9 +36,9 @@ namespace Velmelia.Affinity.UI
             Icon = Application.Current.Icon;
 
             DockPanel root = new DockPanel { LastChildFill = true };
-            DockPanel.SetDock(m_menu, Dock.Top);
-            DockPanel.SetDock(m_toolbar, Dock.Top);
-            DockPanel.SetDock(m_toolHost, Dock.Left);
+            DockPanel.SetDock(m_menu, System.Windows.Controls.Dock.Top);
+            DockPanel.SetDock(m_toolbar, System.Windows.Controls.Dock.Top);
+            DockPanel.SetDock(m_toolHost, System.Windows.Controls.Dock.Left);
             root.Children.Add(m_menu);
             root.Children.Add(m_toolbar);
             root.Children.Add(m_toolHost);

@@ -18,6 +18,7 @@ using System.Windows.Threading;
 using System.Windows.Media;
 using Velmelia.Windows.UI;
 using Velmelia.Affinity.UI.Controls;
+using Velmelia.Affinity.UI.Dialogs.NewDocument;
 using Velmelia.Affinity.Resources;
 using System.Text;
 using Microsoft.Toolkit.Win32.UI.Controls.Interop.WinRT;
