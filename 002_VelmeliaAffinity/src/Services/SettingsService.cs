@@ -38,13 +38,18 @@ namespace Velmelia.Affinity.Services
             m_sharedDirectory = sharedDirectory;
         }
 
+        /// <summary>
+        /// The running application's data folder; a service given its folders never asks for it.
+        /// </summary>
+        private static string ApplicationDataDirectory => Velmelia.Interop.Persona.Application.Current.ApplicationDataDirectory;
+
         private string Directory
         {
             get
             {
                 if (m_directory == null)
                 {
-                    m_directory = Path.Combine(Application.Current.ApplicationDataDirectory, "Settings");
+                    m_directory = Path.Combine(ApplicationDataDirectory, "Settings");
                 }
                 return m_directory;
             }
@@ -56,7 +61,7 @@ namespace Velmelia.Affinity.Services
             {
                 if (m_sharedDirectory == null)
                 {
-                    m_sharedDirectory = Path.Combine(Path.GetDirectoryName(Application.Current.ApplicationDataDirectory), "Shared", "Settings");
+                    m_sharedDirectory = Path.Combine(Path.GetDirectoryName(ApplicationDataDirectory), "Shared", "Settings");
                 }
                 return m_sharedDirectory;
             }
