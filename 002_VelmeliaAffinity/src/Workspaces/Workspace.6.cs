@@ -522,6 +522,13 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
+        /// The entries of the top toolbar as the toolbar customisation sees them.
+        /// </summary>
+        public IEnumerable<IWorkspaceToolbarItem> DefaultToolbar => GetDefaultToolbar();
+
+        public IEnumerable<IWorkspaceToolbarItem> AvailableToolbar => GetAvailableToolbar();
+
+        /// <summary>
         /// The kind of brush the workspace's brush tools start with; none for a plain workspace.
         /// </summary>
         public virtual PreferredBrushType PreferredBrush

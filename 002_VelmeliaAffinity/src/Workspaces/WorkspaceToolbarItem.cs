@@ -4,6 +4,7 @@ using System.Windows.Media;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows;
 
 namespace Velmelia.Affinity.Workspaces
@@ -12,7 +13,7 @@ namespace Velmelia.Affinity.Workspaces
     /// An entry of a workspace's top toolbar: a group of buttons, a button, or a space. Every
     /// entry knows the control type it was made for, which is what the workspace saves.
     /// </summary>
-    public abstract class WorkspaceToolbarItem : NotifyPropertyChanged
+    public abstract class WorkspaceToolbarItem : NotifyPropertyChanged, IWorkspaceToolbarItem
     {
         private static readonly Dictionary<object, uint> s_ids = new Dictionary<object, uint>();
 
@@ -61,6 +62,8 @@ namespace Velmelia.Affinity.Workspaces
         {
             get { return Array.Empty<WorkspaceToolbarItem>(); }
         }
+
+        IEnumerable<IWorkspaceItem> IWorkspaceToolbarItem.Children => Children;
 
         /// <summary>
         /// The same for every entry of one command (or, without a command, of one control type),

@@ -3,6 +3,7 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
+using Velmelia.Interop.Persona.WebServicesHelpers;
 using Velmelia.Win32;
 using System;
 using System.Collections.Generic;
