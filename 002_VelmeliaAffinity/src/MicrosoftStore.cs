@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using Windows.Services.Store;
+using WinRT;
 using Velmelia.Affinity.Resources;
 
 namespace Velmelia.Affinity
@@ -134,7 +135,7 @@ namespace Velmelia.Affinity
                 // The cast goes through COM QueryInterface on the WinRT StoreContext. In a desktop
                 // app the store has no CoreWindow, so its dialogs need an owner HWND set before
                 // any purchase or review request.
-                IInitializeWithWindow result = (IInitializeWithWindow)this.m_context;
+                IInitializeWithWindow result = this.m_context.As<IInitializeWithWindow>();
                 result.Initialize(hwnd);
                 // The window is stored only after Initialize succeeds, so a failed call leaves the
                 // previous owner in place.
