@@ -158,6 +158,15 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
+        /// The identifier of the page whose control class has the given name (a studio page's
+        /// Id); 0, which names no page, for any other name.
+        /// </summary>
+        public uint GetUIDFromPageType(string pageType)
+        {
+            return GetUID(pageType) ?? 0;
+        }
+
+        /// <summary>
         /// The page of the identifier in the current studio, or null when the studio has none.
         /// A page that only floats for the moment (in a floating site, not docked in the studio) is
         /// passed over unless returnWhenTransient.
@@ -193,9 +202,6 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// Whether the current studio holds the page of that name.
-        /// </summary>
-        /// <summary>
         /// The page whose content type is <typeparamref name="T"/>, found by the page id of the
         /// type's name; null when the name is no page id or the page is not in the profile.
         /// </summary>
@@ -205,6 +211,9 @@ namespace Velmelia.Affinity.Services
             return uid.HasValue ? FindStudioPage(uid.Value, returnWhenTransient) : null;
         }
 
+        /// <summary>
+        /// Whether the current studio holds the page of that name.
+        /// </summary>
         public bool IsPageValid(string pageName)
         {
             uint? uid = GetUID(pageName);

@@ -4,7 +4,10 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Media;
+using Velmelia.Affinity.Commands;
 using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
 
@@ -656,6 +659,127 @@ namespace Velmelia.Affinity.Workspaces
         /// </summary>
         public virtual void OnClosing(CancelEventArgs e)
         {
+        }
+
+        #endregion
+
+        #region What the workspaces of the products ask of the base
+
+        /// <summary>
+        /// True while the workspace is closed without asking the user (its OnClosing then keeps
+        /// nothing open for an answer).
+        /// </summary>
+        public bool SuppressClosingCheck { get; set; }
+
+        /// <summary>
+        /// True for the first of the main workspaces, the one the program starts in.
+        /// </summary>
+        protected bool IsDefaultWorkspace
+        {
+            get
+            {
+                IWorkspaceProviderService provider = Application.Current.GetService<IWorkspaceProviderService>();
+                return provider != null && provider.MainWorkspaces.FirstOrDefault() == this;
+            }
+        }
+
+        /// <summary>
+        /// True when the product of the given identifier is the one running, or is linked to it,
+        /// so that its workspace can be offered.
+        /// </summary>
+        protected bool CheckAvailable(Velmelia.Interop.Persona.Application.ProductID product)
+        {
+            Application application = Application.Current;
+            return application.GetProductID() == product || application.GetService<InteropService>().StudioLinkAvailable(product);
+        }
+
+        /// <summary>
+        /// Adds the control of the given tool at the end of the list when the list holds none;
+        /// true when it was added.
+        /// </summary>
+        protected bool AddTool(List<WorkspaceToolPaneControl> controls, WorkspaceToolPaneItemId id)
+        {
+            if (controls.Any(control => control != null && control.Id == id))
+            {
+                return false;
+            }
+            WorkspaceToolPaneControl added = WorkspaceToolPaneControlFactory.Create(id, this);
+            if (added == null)
+            {
+                return false;
+            }
+            controls.Add(added);
+            return true;
+        }
+
+        /// <summary>
+        /// Gives each tool's tooltip the key of its tool, when the shortcuts give it one.
+        /// </summary>
+        public void SetToolPaneItemToolTips(IEnumerable<WorkspaceToolPaneControl> controls)
+        {
+            List<WorkspaceToolTypeShortcut> toolKeys = Shortcuts.ToolTypes;
+            foreach (WorkspaceToolPaneControl control in controls)
+            {
+                WorkspaceToolTypeShortcut shortcut = toolKeys?.FirstOrDefault(key => key.ToolType == control.ToolType);
+                control.ToolTip = shortcut == null ? null : control.Text + " (" + ShortcutManager.GetShortcutText(new Shortcut(shortcut.Key, (short)shortcut.Char, shortcut.ModifierKeys)) + ")";
+            }
+        }
+
+        /// <summary>
+        /// The keys of the tools' own functions; no function has one until the user gives it one.
+        /// </summary>
+        protected List<WorkspaceToolKeyShortcut> CreateToolKeysShortcuts()
+        {
+            return new List<WorkspaceToolKeyShortcut>();
+        }
+
+        /// <summary>
+        /// The entry that opens the document in Publisher, in the products that can.
+        /// </summary>
+        protected WorkspaceMenuItem CreateEditInPublisherCommand()
+        {
+            return new OptionalMenuItem(typeof(EditInPublisherCommand), () => Application.Current.CanEditInPublisher);
+        }
+
+        /// <summary>
+        /// The entry that opens the document in Photo, in the products that can.
+        /// </summary>
+        protected WorkspaceMenuItem CreateEditInPhotoCommand()
+        {
+            return new OptionalMenuItem(typeof(EditInPhotoCommand), () => Application.Current.CanEditInPhoto);
+        }
+
+        /// <summary>
+        /// The entry that signs the user out and ends the program, while the user is signed in.
+        /// </summary>
+        protected WorkspaceMenuItem CreateSignOutAndExitCommand()
+        {
+            return new OptionalMenuItem(typeof(SignOutAndExitCommand), () => WebServicesInterface.HasSession());
+        }
+
+        /// <summary>
+        /// A command entry shown only while its condition holds, asked each time the menu opens.
+        /// </summary>
+        private class OptionalMenuItem : WorkspaceDynamicMenuItems
+        {
+            private readonly WorkspaceMenuItem m_item;
+            private readonly Func<bool> m_isShown;
+
+            public OptionalMenuItem(Type commandType, Func<bool> isShown)
+            {
+                m_item = new WorkspaceMenuItem(commandType);
+                m_isShown = isShown;
+            }
+
+            public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
+            {
+                return m_isShown() ? new[] { m_item } : Array.Empty<WorkspaceMenuItem>();
+            }
+
+            public override void SetGestureText(Dictionary<Type, List<WorkspaceCommandShortcut>> commandShortcutMap)
+            {
+                m_item.SetGestureText(commandShortcutMap);
+            }
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using Velmelia.Interop.Persona.Services;
 using System.Collections.Generic;
 using Data = Velmelia.Interop.Persona.Data;
-using Settings = Velmelia.Interop.Persona.Settings;
 
 namespace Velmelia.Affinity.Workspaces
 {
@@ -17,7 +16,7 @@ namespace Velmelia.Affinity.Workspaces
         public WorkspacePluginsMenuItem()
         {
             // Subscribes for the item's lifetime, so toggling unknown plugins rebuilds the menu.
-            Settings.PhotoshopPluginsSettings pluginsSettings = Application.Current.GetSettings<Settings.PhotoshopPluginsSettings>();
+            Velmelia.Interop.Persona.Settings.PhotoshopPluginsSettings pluginsSettings = Application.Current.GetSettings<Velmelia.Interop.Persona.Settings.PhotoshopPluginsSettings>();
             pluginsSettings.PropertyChanged += Settings_PropertyChanged;
         }
         private void Settings_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -42,7 +41,7 @@ namespace Velmelia.Affinity.Workspaces
         /// </summary>
         private IEnumerable<WorkspaceMenuItem> CreateItems()
         {
-            bool allowUnknownPlugins = Application.Current.GetSettings<Settings.PhotoshopPluginsSettings>().AllowUnknownPlugins;
+            bool allowUnknownPlugins = Application.Current.GetSettings<Velmelia.Interop.Persona.Settings.PhotoshopPluginsSettings>().AllowUnknownPlugins;
             List<WorkspaceMenuItem> SubItems = new List<WorkspaceMenuItem>();
             List<string> categories = Data.PhotoshopPlugins.GetCategoryNames();
             foreach (string cat in categories)
