@@ -363,6 +363,30 @@ namespace Velmelia.Interop.Persona.Data
         #endregion
 
 
+        #region Construction
+
+        /// <summary>
+        /// The page makes one while it is shown: it follows the histogram of the current document
+        /// until it is disposed.
+        /// </summary>
+        public HistogramPageDataSource()
+        {
+            Application.Current.GetService<Services.InteropService>().DocumentHistogramChangedNotification += InteropService_DocumentHistogramChangedNotification;
+            Update();
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                Application.Current.GetService<Services.InteropService>().DocumentHistogramChangedNotification -= InteropService_DocumentHistogramChangedNotification;
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+
         #region Event Handling
 
         protected override void OnCurrentDocumentChanged()
