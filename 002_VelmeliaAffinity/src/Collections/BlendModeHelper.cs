@@ -63,7 +63,7 @@ namespace Velmelia.Affinity.Collections
             blendModes.Add(new RasterBlendMode(RasterBlendModeType.Negation, StringTable.BlendModeNegation));
             blendModes.Add(new RasterBlendMode(RasterBlendModeType.Reflect, StringTable.BlendModeReflect));
 			blendModes.Add(new RasterBlendMode(RasterBlendModeType.Glow, StringTable.BlendModeGlow));
-			blendModes.Add(new RasterBlendMode(RasterBlendModeType.ContrastNegate, "Contrast Negate"));
+			blendModes.Add(new RasterBlendMode(RasterBlendModeType.ContrastInvert, "Contrast Negate"));
 			return blendModes;
         }
     }
