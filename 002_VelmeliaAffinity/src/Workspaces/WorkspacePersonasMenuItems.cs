@@ -39,7 +39,7 @@ namespace Velmelia.Affinity.Workspaces
             var PersonaService = Application.Current.GetService<IWorkspaceProviderService>();
             for (int i = 0; i < PersonaService.MainWorkspaces.Count; i++)
             {
-                var Workspace = (Workspace)PersonaService.MainWorkspaces[i];
+                var Workspace = (Velmelia.Affinity.Workspaces.Workspace)PersonaService.MainWorkspaces[i];
                 if (!Workspace.IsPersistent)
                 {
                     continue;
@@ -91,7 +91,7 @@ namespace Velmelia.Affinity.Workspaces
                 {
                     // From position 8 on, one command class is shared and told which workspace by
                     // its index.
-                    NewItem = new WorkspaceMenuItem(Workspace.LocalName, new SwitchToWorkspaceCommand(i))
+                    NewItem = new WorkspaceMenuItem(Workspace.LocalName, new Velmelia.Affinity.Commands.SwitchToWorkspaceCommand(i))
                     {
                         Text = Workspace.LocalName,
                         ShortcutText = Workspace.LocalName,
