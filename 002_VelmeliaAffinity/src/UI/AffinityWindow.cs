@@ -224,6 +224,11 @@ namespace Velmelia.Affinity.UI
                 InputGestureText = item.GestureText,
                 Tag = item
             };
+            if (item is WorkspaceTagMenuItem tagItem)
+            {
+                // A tag colour's entry shows a swatch of the colour.
+                menuItem.Icon = new Border { Width = 12, Height = 12, Background = tagItem.TagBrush };
+            }
             if (item.Items != null && item.Items.Count > 0)
             {
                 // A placeholder gives the item its arrow; the real items are made as it opens, so

@@ -155,7 +155,7 @@ namespace Velmelia.Affinity.Workspaces
                         new WorkspaceMenuSeparator(),
                         new WorkspaceMenuItem(typeof(AddPagesFromFileCommand)),
                         new WorkspaceMenuSeparator(),
-                        new ConvertArtboardsToSpreadsMenuItem(),
+                        new WorkspaceConvertToSpreadsMenuItem(),
                         new WorkspaceMenuDynamicSeparator(),
                         new DynamicWorkspaceMenuItem(typeof(FirstSpreadCommand)),
                         new DynamicWorkspaceMenuItem(typeof(PreviousSpreadCommand)),
