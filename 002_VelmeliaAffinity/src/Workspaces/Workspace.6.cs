@@ -532,6 +532,15 @@ namespace Velmelia.Affinity.Workspaces
         public IEnumerable<IWorkspaceToolbarItem> AvailableToolbar => GetAvailableToolbar();
 
         /// <summary>
+        /// The toolbar goes back to the workspace's default entries, which the main window shows
+        /// again. The workspace keeps no toolbar of the user's besides them.
+        /// </summary>
+        public void ResetToolbar()
+        {
+            (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
+        }
+
+        /// <summary>
         /// The kind of brush the workspace's brush tools start with; none for a plain workspace.
         /// </summary>
         public virtual PreferredBrushType PreferredBrush
