@@ -29,6 +29,11 @@ namespace Velmelia.Interop.Persona
         public static List<string> Documents => new List<string> { "." + Application.Current.ApplicationExtension };
 
         /// <summary>
+        /// The extension of the books, which gather documents as chapters.
+        /// </summary>
+        public static List<string> Books => new List<string> { ".afbook" };
+
+        /// <summary>
         /// Every extension the program opens.
         /// </summary>
         public static List<string> All => Documents;

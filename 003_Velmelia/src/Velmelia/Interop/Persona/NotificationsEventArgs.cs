@@ -189,7 +189,6 @@ namespace Velmelia.Interop.Persona
     public class InvalidateRasterSelectionNotificationEventArgs : HandledEventArgs { }
     public class InvalidateToolAllNotificationEventArgs : HandledEventArgs { }
     public class LessonsChangedNotificationEventArgs : HandledEventArgs { }
-    public class LineStyleChangedNotificationEventArgs : HandledEventArgs { }
     public class LinkedServicesChangedNotificationEventArgs : HandledEventArgs { }
     public class LinkedTextChangedNotificationEventArgs : HandledEventArgs { }
     public class LoadingItemsNotificationEventArgs : HandledEventArgs { }
@@ -297,6 +296,17 @@ namespace Velmelia.Interop.Persona
         public string ProductID => m_productID;
 
         public string AccessToken => m_accessToken;
+    }
+
+    /// <summary>
+    /// The line style of the selection changed; IsPreview is true while the user is still
+    /// dragging a setting, so that the change is only shown, not yet committed.
+    /// </summary>
+    public class LineStyleChangedNotificationEventArgs : HandledEventArgs
+    {
+        private bool m_isPreview;
+
+        public bool IsPreview => m_isPreview;
     }
 
     /// <summary>

@@ -2,6 +2,10 @@ namespace Velmelia.Interop.Persona.Data
 {
     public class CrossReferenceStringsEditorDataSource : DialogDataSourceWithReflection
     {
+        public CrossReferenceStringsEditorDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+        {
+        }
+
         /// <summary>
         /// Same pattern as the other dialogs: the base is always disposed, native teardown only
         /// when disposing.

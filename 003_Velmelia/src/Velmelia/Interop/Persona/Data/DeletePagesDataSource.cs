@@ -3,7 +3,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// The data source of the dialog that deletes pages.
     /// </summary>
-    public class DeletePagesDataSource : DataSource
+    public partial class DeletePagesDataSource : DataSource
     {
         public DeletePagesDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
             : base(serviceProvider)

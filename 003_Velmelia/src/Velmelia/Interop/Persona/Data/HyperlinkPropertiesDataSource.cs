@@ -11,6 +11,10 @@ namespace Velmelia.Interop.Persona.Data
 {
 	public class HyperlinkPropertiesDataSource : DialogDataSourceWithReflection
 	{
+		public HyperlinkPropertiesDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+		{
+		}
+
 		private void ReleaseResources()
 		{
 		}

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     /// The data source of the panel of a mask layer (intensity range, hue range, band pass); each
     /// change of a setting is handed to the engine.
     /// </summary>
-    public abstract class MaskLayerPanelDataSource : ToolPanelDataSource
+    public abstract partial class MaskLayerPanelDataSource : ToolPanelDataSource
     {
         private bool m_isPreview;
 

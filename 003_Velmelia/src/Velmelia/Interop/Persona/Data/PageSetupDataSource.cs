@@ -24,6 +24,17 @@ namespace Velmelia.Interop.Persona.Data
 		private readonly SelectionHandle m_selectionManager;
 
 		/// <summary>
+		/// The data source of the dialog that the given command opens. It holds its own selection
+		/// handle and follows the cache bitmap notifications that redraw the spread preview, until
+		/// ReleaseResources unsubscribes.
+		/// </summary>
+		public PageSetupDataSource(Velmelia.Interop.Persona.Commands.Command command)
+		{
+			m_selectionManager = new SelectionHandle();
+			Application.Current.GetService<InteropService>().DocumentCacheBitmapChangedNotification += new DocumentCacheBitmapChangedNotificationHandler(OnDocumentCacheBitmapChangedNotification);
+		}
+
+		/// <summary>
 		/// Unsubscribes from bitmap notifications and releases the preview, picker and selection.
 		/// </summary>
 		private unsafe void ReleaseResources()

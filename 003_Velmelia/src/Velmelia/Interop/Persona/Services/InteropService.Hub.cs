@@ -61,6 +61,7 @@ namespace Velmelia.Interop.Persona.Services
         private CloudSvcsContentResyncStartedHandler contentResyncStartedHandler;
         private CloudSvcsContentSyncingFailingHandler contentSyncingFailingHandler;
         private CloudSvcsContentSyncingStartedHandler contentSyncingStartedHandler;
+        private ContentSyncStatusRequiresUpdateHandler contentSyncStatusRequiresUpdateHandler;
         private CurrentArtboardChangedNotificationHandler currentArtboardChangedHandler;
         private CurrentSpreadChangedNotificationHandler currentSpreadChangedHandler;
         private CurrentSpreadDimensionsChangedNotificationHandler currentSpreadDimensionsChangedHandler;
@@ -199,6 +200,7 @@ namespace Velmelia.Interop.Persona.Services
         private RequestOpenDocumentNotificationHandler requestOpenDocumentHandler;
         private RequestPdfPasswordsNotificationHandler requestPdfPasswordsHandler;
         private CloudSvcsSamplesChangedHandler samplesChangedHandler;
+        private CloudSvcsStorageQuotaChangedHandler storageQuotaChangedHandler;
         private ScaleOverrideSettingsChangedNotificationHandler scaleOverrideSettingsChangedHandler;
         private SelectShapesAfterCreationChangedNotificationHandler selectShapesAfterCreationChangedHandler;
         private SetDetachLinkedAttributesOnEditChangedNotificationHandler setDetachLinkedAttributesOnEditChangedHandler;
@@ -278,6 +280,63 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
+        /// Raised when the storage quota of the signed-in cloud account changes.
+        /// </summary>
+        public event CloudSvcsStorageQuotaChangedHandler CloudSvcsStorageQuotaChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                storageQuotaChangedHandler = (CloudSvcsStorageQuotaChangedHandler)Delegate.Combine(storageQuotaChangedHandler, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                storageQuotaChangedHandler = (CloudSvcsStorageQuotaChangedHandler)Delegate.Remove(storageQuotaChangedHandler, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        protected void raise_CloudSvcsStorageQuotaChanged(object sender, CloudSvcsStorageQuotaChangedEventArgs e)
+        {
+            CloudSvcsStorageQuotaChangedHandler handler = storageQuotaChangedHandler;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// Raised when the status of the content sync has changed so that what shows it must be
+        /// read again.
+        /// </summary>
+        public event ContentSyncStatusRequiresUpdateHandler ContentSyncStatusRequiresUpdate
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                contentSyncStatusRequiresUpdateHandler = (ContentSyncStatusRequiresUpdateHandler)Delegate.Combine(contentSyncStatusRequiresUpdateHandler, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                contentSyncStatusRequiresUpdateHandler = (ContentSyncStatusRequiresUpdateHandler)Delegate.Remove(contentSyncStatusRequiresUpdateHandler, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        protected void raise_ContentSyncStatusRequiresUpdate(object sender, ContentSyncStatusRequiresUpdateEventArgs e)
+        {
+            ContentSyncStatusRequiresUpdateHandler handler = contentSyncStatusRequiresUpdateHandler;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
+        }
+
+        /// <summary>
         /// Whether the other product is installed and licensed beside this one, so that its
         /// features are linked in. The licence decides.
         /// </summary>
@@ -336,6 +395,28 @@ namespace Velmelia.Interop.Persona.Services
             }
             bool? result = owner != null ? dialog.ShowDialog(owner) : dialog.ShowDialog();
             return result == true ? dialog.FolderName : null;
+        }
+
+        /// <summary>
+        /// Asks the user for a book file to open. On true path holds the file chosen; when the
+        /// dialog is cancelled it returns false and path keeps its value.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool ShowOpenBookDialog(ref string path)
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+            dialog.Filter = FileTypes.GetFilterText(FileTypes.Books);
+            dialog.CheckFileExists = true;
+            if (!string.IsNullOrEmpty(path))
+            {
+                dialog.FileName = path;
+            }
+            if (dialog.ShowDialog() != true)
+            {
+                return false;
+            }
+            path = dialog.FileName;
+            return true;
         }
     }
 }

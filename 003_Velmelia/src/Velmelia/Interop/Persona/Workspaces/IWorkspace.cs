@@ -41,5 +41,10 @@ namespace Velmelia.Interop.Persona.Workspaces
         [return: MarshalAs(UnmanagedType.U1)] bool EnforceClipToCanvas([MarshalAs(UnmanagedType.U1)] bool defaultValue);
         [return: MarshalAs(UnmanagedType.U1)] bool SupportsLiveFilters([MarshalAs(UnmanagedType.U1)] bool defaultValue);
         [return: MarshalAs(UnmanagedType.U1)] bool SupportsLiveMasks([MarshalAs(UnmanagedType.U1)] bool defaultValue);
+
+        /// <summary>
+        /// Whether the workspace works with layers and marquee selections.
+        /// </summary>
+        bool SupportsLayersAndMarquees { [return: MarshalAs(UnmanagedType.U1)] get; }
     }
 }
