@@ -1,6 +1,7 @@
 // Stands in for the native engine: the half of the ui commands that asks the engine about the
 // document and hands it the command: the text and table cell states that check a command, the
-// master page and K-only render states of the view, the selection's hyperlink, the command strings
+// master page and K-only render states of the view, the selection's hyperlink and anchor, the
+// cross reference states of the text cursor, the command strings
 // of the engine's command table, the progress bar test, the quick mask colour, the hand-off of a
 // document to another application and the destructive filter mode of a tool switch. The engine is
 // not here: there is no text, table, master page, hyperlink or other application, so nothing is
@@ -16,6 +17,44 @@ namespace Velmelia.Interop.Persona.Commands
         /// they differ among themselves. No text is selected here, so none matches.
         /// </summary>
         private protected bool? Validate(Story.ParagraphAtt.Int attribute, int value)
+        {
+            return false;
+        }
+    }
+
+    public partial class InsertAnchorCommand
+    {
+        /// <summary>
+        /// The engine tells whether the selected text holds an anchor; there is no text here.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool SelectionHasAnchor()
+        {
+            return false;
+        }
+    }
+
+    public partial class InsertCrossReferenceCommand
+    {
+        /// <summary>
+        /// The engine tells whether a cross reference can be inserted at the text cursor; there
+        /// is no text here.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool CanExecute()
+        {
+            return false;
+        }
+    }
+
+    public partial class EditCrossReferenceCommand
+    {
+        /// <summary>
+        /// The engine tells whether the text cursor is in a cross reference; there is no text
+        /// here.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static bool CanExecute()
         {
             return false;
         }
@@ -50,7 +89,7 @@ namespace Velmelia.Interop.Persona.Commands
         /// The engine tells whether the selected text holds a hyperlink; there is no text here.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static bool SelectionHasHyperlink()
+        public static bool SelectionHasHyperlink()
         {
             return false;
         }

@@ -1,6 +1,6 @@
 // Stands in for the native engine: the entry points that the interop layer reaches through
 // NativeMethods. The engine is not here: each call does nothing and answers the default value,
-// except that a log keeps its tracing and timestamp switches and a set of print options its layout
+// and a written log line goes nowhere, except that a log keeps its tracing and timestamp switches and a set of print options its layout
 // model. Log is the address of the engine's log handle; here it points at a handle of zero.
 using System.Runtime.InteropServices;
 
@@ -26,6 +26,10 @@ internal static unsafe partial class NativeMethods
     }
 
     internal static void FlushLog(long log)
+    {
+    }
+
+    internal static void WriteLog(long log, string line)
     {
     }
 

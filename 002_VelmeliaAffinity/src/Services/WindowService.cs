@@ -10,6 +10,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Resources.Schemes;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
+using Velmelia.Windows.UI.Studio;
 
 namespace Velmelia.Affinity.Services
 {
@@ -171,6 +172,15 @@ namespace Velmelia.Affinity.Services
         {
             return view != null && m_mainWindow != null && m_mainWindow.IsActive
                 && ReferenceEquals(Application.Current.GetService<IDocumentViewService>().CurrentView, view);
+        }
+
+        /// <summary>
+        /// The main site of the current window profile: the part of the studio docked in the main
+        /// window, without its floating windows; null while no workspace is up.
+        /// </summary>
+        public StudioMainSite GetMainSite()
+        {
+            return PageManager.Instance.WindowProfile?.Find(item => item is StudioMainSite) as StudioMainSite;
         }
 
         public void RegisterDropTarget(IDocumentViewDropTarget target)

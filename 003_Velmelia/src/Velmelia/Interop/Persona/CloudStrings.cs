@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona
 	/// <summary>
 	/// Abstract, so only derived types can be created.
 	/// </summary>
-	public abstract class CloudStrings
+	public abstract partial class CloudStrings
 	{
 		/// <summary>
 		/// Has no state.

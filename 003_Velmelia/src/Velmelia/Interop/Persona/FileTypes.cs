@@ -47,6 +47,41 @@ namespace Velmelia.Interop.Persona
         }
 
         /// <summary>
+        /// Every extension the program opens, the engine's formats included when asked: those are
+        /// the engine's, so the program's own documents are listed.
+        /// </summary>
+        public static List<string> GetAll(bool includeAll)
+        {
+            return All;
+        }
+
+        /// <summary>
+        /// The raster and raw camera image extensions: the engine's, so none are listed.
+        /// </summary>
+        public static List<string> GetRasterAndRaw(bool includeAll)
+        {
+            return new List<string>();
+        }
+
+        // The formats that the engine reads and imports (text to place, FITS images, brushes,
+        // palettes, assets, styles, macros and fonts): the engine's, so none are listed.
+        public static List<string> Text => new List<string>();
+
+        public static List<string> FITS => new List<string>();
+
+        public static List<string> Brushes => new List<string>();
+
+        public static List<string> Palettes => new List<string>();
+
+        public static List<string> Assets => new List<string>();
+
+        public static List<string> Styles => new List<string>();
+
+        public static List<string> Macros => new List<string>();
+
+        public static List<string> AffinityFont => new List<string>();
+
+        /// <summary>
         /// One filter entry of the given extensions; with none, every file.
         /// </summary>
         public static string GetFilterText(List<string> extensions)

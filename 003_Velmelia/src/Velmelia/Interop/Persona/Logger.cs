@@ -8,6 +8,13 @@ namespace Velmelia.Interop.Persona {
             NativeMethods.CloseLog(*(long*)NativeMethods.Log);
         }
 
+        /// <summary>
+        /// Writes one line to the native log.
+        /// </summary>
+        public static unsafe void WriteLine(string line) {
+            NativeMethods.WriteLog(*(long*)NativeMethods.Log, line);
+        }
+
         public static unsafe void Flush() {
             NativeMethods.FlushLog(*(long*)NativeMethods.Log);
         }

@@ -191,7 +191,7 @@ namespace Velmelia.Interop.Persona
 		/// <summary>
 		/// Registration fails at once: the services are not reached.
 		/// </summary>
-		public static Tuple<bool, ErrorInfoWrapper> BeginRegistration(string source, string licenceKey)
+		public static Tuple<bool, ErrorInfoWrapper> BeginRegistration(PurchaseSource source, string licenceKey)
 		{
 			return Unavailable();
 		}

@@ -5,7 +5,7 @@ using Velmelia.Interop.Persona.UserInterface;
 
 namespace Velmelia.Interop.Persona.Commands
 {
-	public class InsertAnchorCommand : SelectionCommand
+	public partial class InsertAnchorCommand : SelectionCommand
 	{
 		public override void Execute(object parameter)
 		{

@@ -7,5 +7,11 @@ namespace Velmelia.Interop.Persona.Commands
     public abstract class InsertTextCommand : TextCommand
     {
         public override bool CanRepeat => true;
+
+        /// <summary>
+        /// Whether the command may insert while a master page is edited; true unless a subclass
+        /// clears it.
+        /// </summary>
+        protected bool AllowOnMaster { get; set; } = true;
     }
 }

@@ -3,7 +3,7 @@ namespace Velmelia.Interop.Persona.Commands
     /// <summary>
     /// Adds no members; everything is inherited from ViewCommand, with no premium icon override.
     /// </summary>
-    public class SelectDetectedRegionCommand : ViewCommand
+    public partial class SelectDetectedRegionCommand : ViewCommand
 	{
 	}
 }

@@ -31,11 +31,11 @@ public class GotoNoteReferenceCommand : TextCommand
 {
 }
 
-public class InsertCrossReferenceCommand : TextCommand
+public partial class InsertCrossReferenceCommand : TextCommand
 {
 }
 
-public class EditCrossReferenceCommand : TextCommand
+public partial class EditCrossReferenceCommand : TextCommand
 {
 }
 

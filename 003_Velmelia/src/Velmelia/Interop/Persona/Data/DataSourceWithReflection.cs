@@ -260,6 +260,17 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The same, for a data source that asks its services of the given provider.
+        /// </summary>
+        public DataSourceWithReflection(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+            m_controller = new UIControllerHandle();
+            m_observer = new CallbackHelperHandle();
+            m_sinks = new List<IReflectedPropertySink>();
+        }
+
+        /// <summary>
         /// The key under which a page keeps its controller's state in the settings; the base keeps
         /// none.
         /// </summary>

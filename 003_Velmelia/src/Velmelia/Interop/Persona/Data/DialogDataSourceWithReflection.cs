@@ -14,6 +14,15 @@ namespace Velmelia.Interop.Persona.Data
 		private DialogButtonReflectedItem m_cancelButton;
 		protected bool m_requestedClose;
 
+		public DialogDataSourceWithReflection()
+		{
+		}
+
+		public DialogDataSourceWithReflection(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+		}
+
 		private void ClearButtons()
 		{
 			ObservableCollectionExtensions.Clear(m_leftButtons);

@@ -6,7 +6,7 @@ using System.Windows.Media;
 
 namespace Velmelia.Interop.Persona.Data
 {
-    public partial class MasterPlacementDialogDataSource : DataSourceWithTool
+    public partial class MasterPlacementDialogDataSource : DialogDataSourceWithReflection
     {
         #region Built in properties
 

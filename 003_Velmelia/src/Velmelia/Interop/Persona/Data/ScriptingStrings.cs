@@ -2,7 +2,7 @@ using System;
 
 namespace Velmelia.Interop.Persona.Data
 {
-    public abstract class ScriptingStrings
+    public abstract partial class ScriptingStrings
     {
         public ScriptingStrings()
         {

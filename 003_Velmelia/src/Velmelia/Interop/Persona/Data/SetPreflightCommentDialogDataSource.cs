@@ -5,9 +5,14 @@ using Velmelia.Interop.Persona.Controls;
 
 namespace Velmelia.Interop.Persona.Data
 {
-   public class SetPreflightCommentDialogDataSource : DataSource
+   public partial class SetPreflightCommentDialogDataSource : DataSource
    {
       private String m_commentText; 
+
+      public SetPreflightCommentDialogDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+         : base(serviceProvider)
+      {
+      }
 
       public virtual String CommentText
       {

@@ -3,7 +3,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// The data source of a palette of swatches.
     /// </summary>
-    public class SwatchPaletteDataSource : DataSource
+    public partial class SwatchPaletteDataSource : DataSource
     {
         public SwatchPaletteDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
             : base(serviceProvider)

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona.Services
 {
     /// <summary>
-    /// Implicit values run 0 to 9 in declaration order. Generic is 0 and so the default of an
+    /// Implicit values run 0 to 17 in declaration order. Generic is 0 and so the default of an
     /// unassigned field.
     /// </summary>
     public enum ToastType
@@ -20,7 +20,14 @@ namespace Velmelia.Interop.Persona.Services
         MachineLearning,
         WelvilorAccountUpgradeResult,
         WelvilorAccountSettings,
-        WelvilorAccountUpgrade2Result
+        WelvilorAccountUpgrade2Result,
+        Default,
+        Completion,
+        Font,
+        Person,
+        ResourceMapped,
+        LocateMissingResource,
+        UpdateAvailable
     };
 
     public interface IWindowService : IService

@@ -31,6 +31,19 @@ namespace Velmelia.Interop.Persona.Services
         /// </summary>
         public List<IWorkspace> MainWorkspaces => m_mainWorkspaces;
 
+        /// <summary>
+        /// The number of main workspaces.
+        /// </summary>
+        public int Count => m_mainWorkspaces.Count;
+
+        /// <summary>
+        /// The main workspace at the index, in their order.
+        /// </summary>
+        public IWorkspace Get(int index)
+        {
+            return m_mainWorkspaces[index];
+        }
+
         public IWorkspace DevelopWorkspace { get; set; }
 
         public IWorkspace ToneMapWorkspace { get; set; }

@@ -21,7 +21,16 @@ namespace Velmelia.Interop.Persona.Services
 
         // The usual sets of buttons, OR'd from the choices above.
         YesNo = Yes | No,
-        YesNoCancel = Yes | No | Cancel
+        YesNoCancel = Yes | No | Cancel,
+
+        // Other names of the same bits: Ok is OK; a message of two custom buttons answers its
+        // first button as ChoiceOne (OK) and its second as SecondChoice (Cancel), and ChoiceThree
+        // (1 | 2) asks for both.
+        Ok = OK,
+        OkCancel = OK | Cancel,
+        ChoiceOne = OK,
+        SecondChoice = Cancel,
+        ChoiceThree = ChoiceOne | SecondChoice
     }
 
     /// <summary>
