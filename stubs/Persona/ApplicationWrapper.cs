@@ -62,6 +62,32 @@ namespace Affinity
         }
 
         /// <summary>
+        /// The licence of the running program: there is none, from no source, so it is not in
+        /// force.
+        /// </summary>
+        public global::Velmelia.Interop.Persona.InteropLicenceInfo GetLicenceInfoForCurrentApp()
+        {
+            return new global::Velmelia.Interop.Persona.InteropLicenceInfo
+            {
+                source = global::Velmelia.Interop.Persona.InteropLicenceSource.None,
+                kind = global::Velmelia.Interop.Persona.InteropLicenceKind.None,
+                status = global::Velmelia.Interop.Persona.InteropLicenceStatus.Expired
+            };
+        }
+
+        public bool HasEntitlementToRunApplication()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A store purchase handed to the provider is refused: no licence is made from it.
+        /// </summary>
+        public void UpdateAppStoreLicence(string productId, string customerId)
+        {
+        }
+
+        /// <summary>
         /// The state the licence flow starts in. The stand-in holds no licence, so the flow starts
         /// where the product key is asked for, the first state (as the licence service of 002
         /// answers).

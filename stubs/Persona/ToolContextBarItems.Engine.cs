@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.UserInterface
 {
     public abstract partial class LiquifyToolContextBarItems
     {
-        private void Apply()
+        public static void Apply()
         {
         }
 

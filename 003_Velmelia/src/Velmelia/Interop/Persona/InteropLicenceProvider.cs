@@ -49,6 +49,25 @@ namespace Velmelia.Interop.Persona
 			ApplicationWrapper.GetApplication()->GetLicenceProvider()->DeferredDeactivateAllLicences();
 		}
 		
+		public static unsafe InteropLicenceInfo GetLicenceInfoForCurrentApp()
+		{
+			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->GetLicenceInfoForCurrentApp();
+		}
+
+		public static unsafe bool HasEntitlementToRunApplication()
+		{
+			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->HasEntitlementToRunApplication();
+		}
+
+		/// <summary>
+		/// Hands the store's purchase of the product, made by the store customer, to the engine's
+		/// licence provider, which checks it.
+		/// </summary>
+		public static unsafe void UpdateAppStoreLicence(string productId, string customerId)
+		{
+			ApplicationWrapper.GetApplication()->GetLicenceProvider()->UpdateAppStoreLicence(productId, customerId);
+		}
+
 		public static InteropAcquireLicenceState GetInitialState()
 		{
 			// The managed enum must share the native numbering for this cast to hold.

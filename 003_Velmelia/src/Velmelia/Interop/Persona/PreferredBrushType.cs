@@ -11,5 +11,12 @@ namespace Velmelia.Interop.Persona
         PreferredBrushTypeVector = 1,
         
         PreferredBrushTypeRaster = 2,
+
+        // The pixel art and picture frame brushes; Raster is another name of the raster brush.
+        Pixel = 3,
+
+        PictureFrameBrush = 4,
+
+        Raster = PreferredBrushTypeRaster,
     }
 }

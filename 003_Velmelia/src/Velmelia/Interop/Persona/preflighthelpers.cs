@@ -739,6 +739,11 @@ namespace Velmelia.Interop.Persona
         /// </summary>
         public partial class PreflightPageDataSource : DataSourceWithTool
         {
+            public PreflightPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+                : base(serviceProvider)
+            {
+            }
+
             #region Properties
 
             /// <summary>

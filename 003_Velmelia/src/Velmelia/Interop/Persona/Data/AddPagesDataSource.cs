@@ -6,6 +6,11 @@ namespace Velmelia.Interop.Persona.Data
 {
 	public abstract partial class AddPagesDataSource : DataSourceWithTool
 	{
+		protected AddPagesDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+		}
+
 		#region Built in properties
 
 

@@ -4,6 +4,11 @@ namespace Velmelia.Interop.Persona.Data
 {
     public class CaptionControllerDataSource : DialogDataSourceWithReflection
     {
+        public CaptionControllerDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+
         public static bool CanAddCaption()
         {
             // Passes false as the module's only argument. The result is read fresh on every call

@@ -5,6 +5,11 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public class DataMergeManagerDataSource : DataSourceWithReflection
     {
+        public DataMergeManagerDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+
         /// <summary>
         /// Lets corrupted state exceptions raised during disposal reach this method instead of
         /// ending the process first.

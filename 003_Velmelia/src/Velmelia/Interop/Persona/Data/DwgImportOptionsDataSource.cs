@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Data source defining the current options set for AutoCAD (&amp;DWG) import
     /// </summary>
-    public class DwgImportOptionsDataSource : DataSourceWithReflection
+    public partial class DwgImportOptionsDataSource : DataSourceWithReflection
     {
         private void DisposeManaged()
         {

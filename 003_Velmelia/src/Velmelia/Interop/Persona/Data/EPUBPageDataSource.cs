@@ -5,6 +5,11 @@ namespace Velmelia.Interop.Persona.Data
 {
     public class EPUBPageDataSource : DataSourceWithReflection
     {
+        public EPUBPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {

@@ -194,6 +194,8 @@ namespace Velmelia.Interop.Persona.Data
         WorkingWithSandboxException = 1,
         Broken = 2,
         Unknown = 3,
+        // A working plugin is a valid one.
+        Valid = Working,
     }
     public enum PopupMode
     {
@@ -305,6 +307,7 @@ namespace Velmelia.Interop.Persona.Data
         LAB = 4,
         Greyscale = 5,
         TotalInk = 6,
+        Grayscale = Greyscale,
     }
     public enum SaturationHueCurvesMode
     {

@@ -12,7 +12,7 @@ namespace Velmelia.Interop.Persona.Data
     /// value differs, and null to non-null counts as a change. The transfer state drives the button
     /// icon, tooltip, progress flags and enabled state.
     /// </summary>
-    public class ExplorerPackNode : ExplorerNode, IDisposable
+    public partial class ExplorerPackNode : ExplorerNode, IDisposable
     {
         private readonly NativeBuffer m_packUid;
         private string m_iconName;

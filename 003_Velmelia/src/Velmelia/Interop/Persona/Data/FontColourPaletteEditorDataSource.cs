@@ -11,6 +11,11 @@ namespace Velmelia.Interop.Persona.Data
 	/// </summary>
 	public partial class FontColourPaletteEditorDataSource : DataSourceWithReflection
 	{
+		public FontColourPaletteEditorDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+		}
+
 		FontColourPaletteDataSource m_colourPalette;
 		ICommand m_command;
 		ICommand m_previewCommand;

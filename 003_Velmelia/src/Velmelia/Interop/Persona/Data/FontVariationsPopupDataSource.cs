@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// The data source of the popup that sets the variation axes of a variable font.
     /// </summary>
-    public class FontVariationsPopupDataSource : DataSource
+    public partial class FontVariationsPopupDataSource : DataSource
     {
         private bool m_lockOpen;
 

@@ -17,6 +17,11 @@ namespace Velmelia.Interop.Persona.Data
 	/// </summary>
 	public class NotesPageDataSource : DataSourceWithReflection
 	{
+		public NotesPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+		}
+
 		//----------------------------------------------------------------
 		/// <summary>
 		/// Clean up the object.

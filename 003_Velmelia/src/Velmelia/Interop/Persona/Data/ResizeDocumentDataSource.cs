@@ -424,7 +424,7 @@ namespace Velmelia.Interop.Persona.Data
         }
     };
 
-    public class ResizePixelArtDocumentDataSource : DataSource
+    public partial class ResizePixelArtDocumentDataSource : DataSource
     {
         /// <summary>
         /// The pixel-art dialog starts with a scale of 2 and a method of 2 until the user changes

@@ -2,7 +2,7 @@ using Velmelia.Interop.Persona;
 
 namespace Velmelia.Interop.Persona.Data
 {
-    public class ScriptedDialogDataSource : DialogDataSourceWithReflection
+    public partial class ScriptedDialogDataSource : DialogDataSourceWithReflection
     {
         private void ReleaseManagedResources()
         {

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     /// Holds the three table sort flags; each setter raises a change only when the value actually
     /// differs.
     /// </summary>
-    public class TableSortOptionsDataSource : DataSource
+    public partial class TableSortOptionsDataSource : DataSource
     {
         protected bool m_isCaseSensitive;
         protected bool m_isIncludeHeaders;

@@ -6,6 +6,11 @@ namespace Velmelia.Interop.Persona.Data
 {
     public class TagsPageDataSource : DataSourceWithReflection
     {
+        public TagsPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Data
     /// The data source of a tool panel: the panel that a tool opens over a document view, closed by
     /// applying or cancelling the tool's work.
     /// </summary>
-    public abstract class ToolPanelDataSource : DataSource
+    public abstract partial class ToolPanelDataSource : DataSource
     {
         private IDocumentView m_documentView;
         protected string m_title;

@@ -61,6 +61,49 @@ namespace Velmelia.Interop.Persona.Services
 		}
 
 		/// <summary>
+		/// No account, so no teams.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool HasAcsTeams()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// No account, so no entitlement of any kind.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool HasEntitlement(string entitlement)
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// No account, so no font sync.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool HasFontSyncFeature()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// No account, so no linked account id.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool HasLinkedAffinityID()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// With no linked account id there is nothing to unlink, so nothing is asked.
+		/// </summary>
+		public void PromptToUnlinkAffinityId()
+		{
+		}
+
+		/// <summary>
 		/// Signing in is refused: the services are not reached.
 		/// </summary>
 		public ApiRequestCreationResult BeginSession(string username, string password, string challengeResponse, [MarshalAs(UnmanagedType.U1)] bool rememberMe, ApiRequestTag tag)

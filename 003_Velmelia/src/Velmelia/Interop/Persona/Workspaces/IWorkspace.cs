@@ -19,6 +19,34 @@ namespace Velmelia.Interop.Persona.Workspaces
         /// </summary>
         string LocalName { get; }
 
+        // What the user names and sees of the workspace, which the workspace editor sets.
+        string Name { get; set; }
+
+        string Description { get; set; }
+
+        string IconName { get; set; }
+
+        System.Windows.Media.ImageSource Icon { get; set; }
+
+        bool UseMonoIcon { get; set; }
+
+        bool DrawColourContextAsLine { get; set; }
+
+        /// <summary>
+        /// Whether the workspace is switched on (shown among the workspaces).
+        /// </summary>
+        bool IsOn { get; set; }
+
+        /// <summary>
+        /// Every toolbar entry that the workspace offers, for the toolbar to be customised from.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IWorkspaceToolbarItem> AvailableToolbar { get; }
+
+        /// <summary>
+        /// Puts the workspace's toolbar back to its default entries.
+        /// </summary>
+        void ResetToolbar();
+
         /// <summary>
         /// Saves the workspace's layout.
         /// </summary>

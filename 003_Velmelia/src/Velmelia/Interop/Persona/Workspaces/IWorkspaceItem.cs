@@ -20,6 +20,12 @@ namespace Velmelia.Interop.Persona.Workspaces
     /// </summary>
     public interface IWorkspaceToolbarItem : IWorkspaceItem
     {
+        Velmelia.Interop.Persona.Commands.Command Command { get; }
+
+        System.Windows.Media.ImageSource Image { get; }
+
+        string ToolTip { get; }
+
         IEnumerable<IWorkspaceItem> Children { get; }
     }
 

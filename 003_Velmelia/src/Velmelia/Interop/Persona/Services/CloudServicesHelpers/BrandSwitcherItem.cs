@@ -16,6 +16,11 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
 		public string Name { get; }
 
 		/// <summary>
+		/// Whether the team is the one the account works in now.
+		/// </summary>
+		public bool IsCurrent { get; set; }
+
+		/// <summary>
 		/// The team switcher's list shows the team's name.
 		/// </summary>
 		public override string ToString()

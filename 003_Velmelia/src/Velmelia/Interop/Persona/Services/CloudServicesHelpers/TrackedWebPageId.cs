@@ -49,6 +49,7 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
         StockTermsAndConditions,
         HelpExternalLink,
         FeedbackForm,
-        SdkDocumentation
+        SdkDocumentation,
+        WelvilorStudioMembershipHelp
     };
 }

@@ -5,7 +5,12 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
     {
         AccountUpgraded,
         AccountNotUpgraded,
-        FallbackTriggered
+        FallbackTriggered,
+        // The upgrade could not be made: the services answered with an error, or the account's
+        // registration failed. Complete is another name of AccountUpgraded.
+        Error,
+        RegistrationError,
+        Complete = AccountUpgraded
     };
 
     /// <summary>

@@ -1,0 +1,153 @@
+// Stands in for the native engine: the halves of dialog, popup and panel data sources that hand
+// the user's choices to the engine or ask it about the document: a tool panel shown, DWG import
+// options read from the file, a pixel art resize, a table sort, a LUT export, a cross reference
+// picked or sorted, the font variation and preset popups filled, a picture frame's properties
+// read, the place tool's selected sources, the script dialog's layout and the stacked astro
+// result applied. The engine is not here: there is no document, file or script, so
+// nothing is read or applied, and a question about the document is answered with no.
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    public abstract partial class ToolPanelDataSource
+    {
+        /// <summary>
+        /// The engine starts the tool's work on the view when its panel shows.
+        /// </summary>
+        public void OnShow()
+        {
+        }
+    }
+
+    public partial class DwgImportOptionsDataSource
+    {
+        /// <summary>
+        /// The engine tells whether it read the options of the file to import; it read none.
+        /// </summary>
+        public bool IsLoaded
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return false; }
+        }
+    }
+
+    public partial class ResizePixelArtDocumentDataSource
+    {
+        /// <summary>
+        /// The engine resizes the document as the dialog says; there is no document here.
+        /// </summary>
+        public void Apply()
+        {
+        }
+    }
+
+    public partial class TableSortOptionsDataSource
+    {
+        /// <summary>
+        /// The engine sorts the selected table as the dialog says; there is no table here.
+        /// </summary>
+        public void OnOK()
+        {
+        }
+    }
+
+    public partial class ExportLUTDataSource
+    {
+        /// <summary>
+        /// The engine writes the LUT of the adjustment; there is no adjustment here.
+        /// </summary>
+        public void DoExport()
+        {
+        }
+    }
+
+    public partial class CrossReferenceEditorDataSource
+    {
+        /// <summary>
+        /// The engine inserts the selected cross reference and tells whether the dialog may
+        /// close; there is no text to insert it into.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool DoubleClick()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The engine sorts the list of targets by the field; the stand-in lists none.
+        /// </summary>
+        public void Sort(int field)
+        {
+        }
+    }
+
+    public partial class FontVariationsPopupDataSource
+    {
+        /// <summary>
+        /// The engine fills the popup with the variations of the selected font; there is none.
+        /// </summary>
+        public void Init()
+        {
+        }
+    }
+
+    public partial class PresetsPopupDataSource
+    {
+        /// <summary>
+        /// The engine fills the popup with the presets of its kind; it holds none here.
+        /// </summary>
+        public void Init()
+        {
+        }
+    }
+
+    public partial class PictureFramePropertiesDataSource
+    {
+        /// <summary>
+        /// The engine reads the selected picture frame's properties once the editor is loaded;
+        /// there is no picture frame here.
+        /// </summary>
+        public void OnLoaded()
+        {
+        }
+    }
+
+    public partial class PlaceToolSourcesPageDataSource
+    {
+        /// <summary>
+        /// The engine takes the selected sources as those that the place tool places next.
+        /// </summary>
+        public void UpdatePlaceToolSelection(List<PlaceToolPreviewViewModel> selectedItems)
+        {
+        }
+    }
+
+    public partial class ScriptedDialogDataSource
+    {
+        // The layout that the script gives its dialog; with no script, the engine's defaults of
+        // a fixed dialog of one column and no width of its own.
+        public bool IsResizable
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return false; }
+        }
+
+        public int InitialWidth => 0;
+
+        public int ColumnCount => 1;
+    }
+}
+
+namespace Velmelia.Interop.Persona.UserInterface
+{
+    public abstract partial class AstroStackToolContextBarItems
+    {
+        /// <summary>
+        /// The engine applies the stacked result; there is none here.
+        /// </summary>
+        public static void Apply()
+        {
+        }
+    }
+}
