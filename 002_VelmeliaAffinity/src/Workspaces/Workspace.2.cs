@@ -70,7 +70,7 @@ namespace Velmelia.Affinity.Workspaces
                     new WorkspaceMenuSeparator(),
                     new WorkspaceMenuItem(StringTable.Workspace_MenuItem_ImportContent, new List<WorkspaceMenuItem>
                     {
-                        new WorkspaceMenuItem(typeof(ImportContentFromFileCommand)),
+                        new WorkspaceMenuItem(typeof(ImportContentCommand)),
                         new WorkspaceMenuItem(typeof(ImportContentFromV2Command)),
                     }),
                     new WorkspaceMenuItem(typeof(ImportICCProfileCommand)),

@@ -35,7 +35,7 @@ namespace Velmelia.Affinity.Workspaces
             items.Add(new WorkspaceMenuItem(StringTable.Workspace_MenuItem_GlitchLiveFilter, typeof(AddGlitchLiveFilterCommand)));
             items.Add(new WorkspaceMenuItem(StringTable.Workspace_MenuItem_MeshWarpLiveFilter, typeof(AddMeshWarpLiveFilterCommand)));
             // Liquify is the one live entry with no item in the destructive Distort list. On that
-            // side it is reached through SwitchToLiquifyWorkspaceCommand near the end of
+            // side it is reached through LiquifyImageCommand near the end of
             // CreateFiltersMenu.
             items.Add(new WorkspaceMenuItem(StringTable.Workspace_MenuItem_LiquifyLiveFilter, typeof(AddLiquifyLiveFilterCommand)));
             return new WorkspaceMenuItem(StringTable.Workspace_MenuItem_Distort, items);
@@ -219,9 +219,9 @@ namespace Velmelia.Affinity.Workspaces
             items.Add(new WorkspaceMenuItem(StringTable.Workspace_MenuItem_HazeRemovalFilter, typeof(AddHazeRemovalFilterCommand)));
             items.Add(new WorkspaceMenuSeparator());
             // The persona switches are built from a command type alone, with no StringTable label.
-            items.Add(new DynamicWorkspaceMenuItem(typeof(SwitchToDevelopWorkspaceCommand)));
-            items.Add(new DynamicWorkspaceMenuItem(typeof(SwitchToLiquifyWorkspaceCommand)));
-            items.Add(new DynamicWorkspaceMenuItem(typeof(SwitchToToneMapWorkspaceCommand)));
+            items.Add(new DynamicWorkspaceMenuItem(typeof(DevelopImageCommand)));
+            items.Add(new DynamicWorkspaceMenuItem(typeof(LiquifyImageCommand)));
+            items.Add(new DynamicWorkspaceMenuItem(typeof(ToneMapImageCommand)));
             items.Add(new WorkspaceMenuSeparator());
             // The check runs each time the menu is built, so the Plugins submenu is present only
             // when SupportsPhotoshopPlugins is true at that moment. When it is false, the list

@@ -139,7 +139,7 @@ namespace Velmelia.Affinity.Workspaces
 				new WorkspaceCommandShortcut(typeof(CycleSelectionBoxCommand), Key.OemPeriod, ModifierKeys.None),
 				new WorkspaceCommandShortcut(typeof(SetSelectionBoxCommand), Key.OemPeriod, ModifierKeys.Control),
 				new WorkspaceCommandShortcut(typeof(RepeatLastCommandCommand), Key.F, ModifierKeys.Alt | ModifierKeys.Control),
-				new WorkspaceCommandShortcut(typeof(SwitchToDevelopWorkspaceCommand), Key.A, ModifierKeys.Control | ModifierKeys.Shift),
+				new WorkspaceCommandShortcut(typeof(DevelopImageCommand), Key.A, ModifierKeys.Control | ModifierKeys.Shift),
 				new WorkspaceCommandShortcut(typeof(AddLiquifyLiveFilterCommand), Key.X, ModifierKeys.Control | ModifierKeys.Shift),
 				new WorkspaceCommandShortcut(typeof(ZoomInCommand), Key.OemPlus, ModifierKeys.Control, Key.Add, ModifierKeys.Control),
 				new WorkspaceCommandShortcut(typeof(ZoomOutCommand), Key.OemMinus, ModifierKeys.Control, Key.Subtract, ModifierKeys.Control),

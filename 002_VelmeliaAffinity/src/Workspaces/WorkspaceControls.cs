@@ -103,7 +103,7 @@ namespace Velmelia.Affinity.Workspaces
 
                 case ToolbarControlType.InsertionTargetGroup:
                     return new WorkspaceToolbarGroup(controlType, StringTable.InsertionTargetGroup_Text,
-                        new List<WorkspaceToolbarButton>() { new WorkspaceToolbarButton(typeof(InsertBehindCommand)), new WorkspaceToolbarButton(typeof(InsertTopCommand)), new WorkspaceToolbarButton(typeof(InsertInsideCommand)) });
+                        new List<WorkspaceToolbarButton>() { new WorkspaceToolbarButton(typeof(InsertTargetBehindCommand)), new WorkspaceToolbarButton(typeof(InsertTargetTopCommand)), new WorkspaceToolbarButton(typeof(InsertTargetInsideCommand)) });
 
                 case ToolbarControlType.TransformGroup:
                     // The transform group also includes the same two rotate commands that make up
@@ -204,13 +204,13 @@ namespace Velmelia.Affinity.Workspaces
                     return new WorkspaceToolbarButton(controlType, typeof(CombineCommand));
 
                 case ToolbarControlType.InsertBehind:
-                    return new WorkspaceToolbarButton(controlType, typeof(InsertBehindCommand));
+                    return new WorkspaceToolbarButton(controlType, typeof(InsertTargetBehindCommand));
 
                 case ToolbarControlType.InsertTop:
-                    return new WorkspaceToolbarButton(controlType, typeof(InsertTopCommand));
+                    return new WorkspaceToolbarButton(controlType, typeof(InsertTargetTopCommand));
 
                 case ToolbarControlType.InsertInside:
-                    return new WorkspaceToolbarButton(controlType, typeof(InsertInsideCommand));
+                    return new WorkspaceToolbarButton(controlType, typeof(InsertTargetInsideCommand));
 
                 case ToolbarControlType.Snapping:
                     // This is the Velmelia.Interop.Persona SnappingCommand. The Snapping and

@@ -5,7 +5,8 @@ namespace Velmelia.Interop.Persona.UserInterface
 {
     /// <summary>
     /// The one context toolbar of the program, shared by every window: it holds the registered
-    /// containers of context bar items, one for each tool, and whether the toolbar is shown.
+    /// containers of context bar items, one for each tool, and whether the toolbar is shown and
+    /// docked.
     /// </summary>
     public partial class ContextBarManager : INotifyPropertyChanged
     {
@@ -13,6 +14,7 @@ namespace Velmelia.Interop.Persona.UserInterface
 
         private readonly List<ContextBarItems> m_itemsContainers = new List<ContextBarItems>();
         private bool m_isShowing = true;
+        private bool m_isDocked = true;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -37,6 +39,23 @@ namespace Velmelia.Interop.Persona.UserInterface
                 {
                     m_isShowing = value;
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsShowing)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the context toolbar is docked in the window rather than floating; it is docked
+        /// until it is undocked.
+        /// </summary>
+        public bool IsDocked
+        {
+            get { return m_isDocked; }
+            set
+            {
+                if (m_isDocked != value)
+                {
+                    m_isDocked = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsDocked)));
                 }
             }
         }

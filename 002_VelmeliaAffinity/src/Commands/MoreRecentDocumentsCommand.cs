@@ -1,0 +1,24 @@
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Data.Home;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Affinity.Commands
+{
+    /// <summary>
+    /// Lists all the recent documents: opens the new-document dialog on its Home category, which holds
+    /// them. It needs no open document.
+    /// </summary>
+    public class MoreRecentDocumentsCommand : Command
+    {
+        public override bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public override void Execute(object parameter)
+        {
+            GetService<IUserInterfaceService>().ShowNewDocumentDialogWithCategory(HomePageType.Home);
+        }
+    }
+}
