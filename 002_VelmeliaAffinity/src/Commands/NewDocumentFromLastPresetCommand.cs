@@ -1,7 +1,9 @@
-namespace Velmelia.Interop.Persona.Commands
+using Velmelia.Interop.Persona.Commands;
+
+namespace Velmelia.Affinity.Commands
 {
     /// <summary>
-    /// Makes a new document from the preset used last; the engine carries it out. Needs no open
+    /// Makes a new document from the preset used last; the engine carries it out. It needs no open
     /// document.
     /// </summary>
     public class NewDocumentFromLastPresetCommand : Command
