@@ -5,7 +5,7 @@ namespace Velmelia.Affinity.Commands
 {
     /// <summary>
     /// Adds a caption to the selected picture; enabled when the engine says that the selection can
-    /// take one. The engine carries it out and shows the caption dialog with its data source.
+    /// take one. The engine carries it out.
     /// </summary>
     public class AddCaptionCommand : Command
     {

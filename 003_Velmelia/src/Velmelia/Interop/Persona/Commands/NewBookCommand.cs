@@ -1,8 +1,7 @@
 namespace Velmelia.Interop.Persona.Commands
 {
     /// <summary>
-    /// Makes a new book; the engine carries it out and tells the books page by its new book
-    /// notification. Needs no open document.
+    /// Makes a new book; the engine carries it out. Needs no open document.
     /// </summary>
     public class NewBookCommand : Command
     {
