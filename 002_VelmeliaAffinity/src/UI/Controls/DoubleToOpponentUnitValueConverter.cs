@@ -20,7 +20,7 @@ namespace Velmelia.Affinity.UI.Controls
 
             var sliderValue = OpponentToSlider(significantOpponentValue);
             var scrollerValue = SliderToScroller(sliderValue);
-            UnitValue logicalValue = new UnitValue(scrollerValue, UnitType.None);
+            UnitValue logicalValue = new UnitValue(scrollerValue, UnitType.Number);
             return logicalValue;
         }
 
