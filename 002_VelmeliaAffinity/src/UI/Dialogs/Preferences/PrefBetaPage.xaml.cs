@@ -54,12 +54,12 @@ public partial class PrefBetaPage : PreferencesPage
 
     private void ResetBetaToFactory()
     {
-        MessageChoice choice = Application.Current.GetService<IUserInterfaceService>().ShowMessage(StringTable.PreferencesDialog_ResetBetaToFactory_AlertTitle, StringTable.PreferencesDialog_ResetBetaToFactory_AlertText, MessageChoice.OkCancel, MessageIcon.Warning, new string[2]
+        MessageChoice choice = Application.Current.GetService<IUserInterfaceService>().ShowMessage(StringTable.PreferencesDialog_ResetBetaToFactory_AlertTitle, StringTable.PreferencesDialog_ResetBetaToFactory_AlertText, MessageChoice.OK | MessageChoice.Cancel, MessageIcon.Warning, new string[2]
         {
             StringTable.PreferencesDialog_ResetBetaToFactory_ResetButtonText,
             StringTable.Cancel
         });
-        if (choice != MessageChoice.Ok)
+        if (choice != MessageChoice.OK)
         {
             return;
         }
@@ -79,12 +79,12 @@ public partial class PrefBetaPage : PreferencesPage
         // estimate reads as none needed.
         text = ((num >= 1048576ul) ? string.Format("{0}\n\n{1}", text, string.Format(StringTable.PreferencesDialog_ResetBetaToRelease_AdditionalDiskSpaceNote, ContentExplorerDataSource.FileSizeConverter(num))) : string.Format("{0}\n\n{1}", text, StringTable.PreferencesDialog_ResetBetaToRelease_NoAdditionalDiskSpaceNote));
         IUserInterfaceService service = Application.Current.GetService<IUserInterfaceService>();
-        MessageChoice choice = service.ShowMessage(StringTable.PreferencesDialog_ResetBetaToRelease_AlertTitle, text, MessageChoice.OkCancel, MessageIcon.Warning, new string[2]
+        MessageChoice choice = service.ShowMessage(StringTable.PreferencesDialog_ResetBetaToRelease_AlertTitle, text, MessageChoice.OK | MessageChoice.Cancel, MessageIcon.Warning, new string[2]
         {
             StringTable.PreferencesDialog_ResetBetaToRelease_CopyButtonText,
             StringTable.Cancel
         });
-        if (choice != MessageChoice.Ok)
+        if (choice != MessageChoice.OK)
         {
             return;
         }
@@ -96,7 +96,7 @@ public partial class PrefBetaPage : PreferencesPage
         }
         else
         {
-            service.ShowMessage(StringTable.PreferencesDialog_ResetBetaToRelease_AlertTitle, StringTable.PreferencesDialog_ResetBetaToRelease_InsufficientDiskSpaceNote, MessageChoice.Ok, MessageIcon.Error);
+            service.ShowMessage(StringTable.PreferencesDialog_ResetBetaToRelease_AlertTitle, StringTable.PreferencesDialog_ResetBetaToRelease_InsufficientDiskSpaceNote, MessageChoice.OK, MessageIcon.Error);
         }
     }
 }
