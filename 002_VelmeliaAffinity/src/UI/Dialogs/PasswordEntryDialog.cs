@@ -32,7 +32,7 @@ namespace Velmelia.Affinity.UI.Dialogs
                 var element = (FrameworkElement)ReflectedItems.ItemContainerGenerator.ContainerFromIndex(index);
                 if (element.DataContext as PasswordStringReflectedItem != null)
                 {
-                    var passwordBox = element.FindFirstVisualDescendentOfType<PasswordBox>();
+                    var passwordBox = element.FindVisualDescendentOfType<PasswordBox>();
                     Keyboard.Focus(passwordBox);
                     break;
                 }
