@@ -914,7 +914,7 @@ namespace Velmelia.Affinity.UI.Units
                 return string.Empty;
             }
 
-            return inputValue.ToString(GetPrecision(inputValue));
+            return inputValue.ToString((int)GetPrecision(inputValue));
         }
 
         // Methods that need to interact with the instance go here - they are the wrappers around the static DependencyProperty
