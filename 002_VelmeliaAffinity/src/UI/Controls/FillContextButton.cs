@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Controls.Primitives;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.UserInterface;
+using Velmelia.Interop.Persona.Controls;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Windows.Data;

@@ -1,5 +1,6 @@
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.UserInterface;
 using System.Windows;
 
 namespace Velmelia.Affinity.UI.Controls
