@@ -1,10 +1,10 @@
 // Stands in for the native engine: the halves of dialog, popup and panel data sources that hand
 // the user's choices to the engine or ask it about the document: a tool panel shown, DWG import
-// options read from the file, a pixel art resize, a table sort, a LUT export, a cross reference
-// picked or sorted, the font variation and preset popups filled, a picture frame's properties
-// read, the place tool's selected sources, the script dialog's layout and the stacked astro
-// result applied. The engine is not here: there is no document, file or script, so
-// nothing is read or applied, and a question about the document is answered with no.
+// options read from the file, a document merge's page ranges checked, a pixel art resize, a
+// table sort, the font variation and preset popups filled, a picture frame's properties read,
+// the place tool's selected sources, the script dialog's layout and the stacked astro result
+// applied. The engine is not here: there is no document, file or script, so nothing is read or
+// applied, and a question about the document is answered with no.
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
@@ -32,6 +32,20 @@ namespace Velmelia.Interop.Persona.Data
         }
     }
 
+    public partial class MergeDocumentDataSource
+    {
+        /// <summary>
+        /// The engine checks the page ranges against the source document and this one; there
+        /// is no source document here to take pages from, so the source pages fail.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Validate()
+        {
+            m_error = ErrorType.SourcePages;
+            return false;
+        }
+    }
+
     public partial class ResizePixelArtDocumentDataSource
     {
         /// <summary>
@@ -48,36 +62,6 @@ namespace Velmelia.Interop.Persona.Data
         /// The engine sorts the selected table as the dialog says; there is no table here.
         /// </summary>
         public void OnOK()
-        {
-        }
-    }
-
-    public partial class ExportLUTDataSource
-    {
-        /// <summary>
-        /// The engine writes the LUT of the adjustment; there is no adjustment here.
-        /// </summary>
-        public void DoExport()
-        {
-        }
-    }
-
-    public partial class CrossReferenceEditorDataSource
-    {
-        /// <summary>
-        /// The engine inserts the selected cross reference and tells whether the dialog may
-        /// close; there is no text to insert it into.
-        /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
-        public bool DoubleClick()
-        {
-            return false;
-        }
-
-        /// <summary>
-        /// The engine sorts the list of targets by the field; the stand-in lists none.
-        /// </summary>
-        public void Sort(int field)
         {
         }
     }

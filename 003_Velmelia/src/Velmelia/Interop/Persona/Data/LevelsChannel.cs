@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
@@ -12,6 +13,17 @@ namespace Velmelia.Interop.Persona.Data
         private bool m_inDrag;
 
         public virtual event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised when the Alt key is pressed or let go over the levels panel, which shows the
+        /// channel otherwise while it is held.
+        /// </summary>
+        public event EventHandler AltChanged;
+
+        public void Raise_AltChanged()
+        {
+            AltChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public virtual bool InDrag
         {

@@ -3,7 +3,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// The data source of the dialog that merges another document's pages into this one.
     /// </summary>
-    public class MergeDocumentDataSource : DataSource
+    public partial class MergeDocumentDataSource : DataSource
     {
         /// <summary>
         /// What made the last validation fail.
