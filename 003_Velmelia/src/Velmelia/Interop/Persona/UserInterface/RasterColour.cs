@@ -7,10 +7,10 @@ namespace Velmelia.Interop.Persona.UserInterface
     {
         public RasterColour(double x1, double x2, double x3, double x4)
         {
-            Component1 = x1;
-            Component2 = x2;
-            Component3 = x3;
-            Component4 = x4;
+            this.x1 = x1;
+            this.x2 = x2;
+            this.x3 = x3;
+            this.x4 = x4;
             noise = 0;
             alpha = 1;
             position = 0;
@@ -23,10 +23,10 @@ namespace Velmelia.Interop.Persona.UserInterface
         /// </summary>
         public RasterColour(double alpha, double noise)
         {
-            Component1 = 0;
-            Component2 = 0;
-            Component3 = 0;
-            Component4 = 0;
+            x1 = 0;
+            x2 = 0;
+            x3 = 0;
+            x4 = 0;
             this.noise = noise;
             this.alpha = alpha;
             position = 0;
@@ -40,10 +40,10 @@ namespace Velmelia.Interop.Persona.UserInterface
         public RasterColour()
         {
 
-            Component1 = 0;
-            Component2 = 0;
-            Component3 = 0;
-            Component4 = 0;
+            x1 = 0;
+            x2 = 0;
+            x3 = 0;
+            x4 = 0;
             noise = 0;
             alpha = 1;
             position = 0;
@@ -51,10 +51,10 @@ namespace Velmelia.Interop.Persona.UserInterface
 
         }
 
-        public double Component1;
-        public double Component2;
-        public double Component3;
-        public double Component4;
+        public double x1;
+        public double x2;
+        public double x3;
+        public double x4;
         public double noise;
         public double alpha;
 
