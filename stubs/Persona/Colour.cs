@@ -1,5 +1,5 @@
 // Stands in for the native engine: the colour value that the engine holds and converts between
-// colour spaces. The stand-in converts nothing; a component query answers zero.
+// colour spaces. The stand-in converts nothing; a component query answers zero; a tint is kept.
 using System.ComponentModel;
 using Velmelia.Interop.Persona.Data;
 
@@ -9,6 +9,7 @@ namespace Velmelia.Interop.Persona.Colours
     {
         private readonly string m_name;
         private double m_alpha;
+        private double m_tint = 1.0;
 
         protected Colour()
         {
@@ -20,6 +21,7 @@ namespace Velmelia.Interop.Persona.Colours
             {
                 m_name = source.m_name;
                 m_alpha = source.m_alpha;
+                m_tint = source.m_tint;
             }
         }
 
@@ -41,6 +43,15 @@ namespace Velmelia.Interop.Persona.Colours
             set { m_alpha = value; }
         }
 
+        /// <summary>
+        /// How strongly a global colour is laid down, from 0 to 1; full strength until set.
+        /// </summary>
+        public double Tint
+        {
+            get { return m_tint; }
+            set { m_tint = value; }
+        }
+
         public bool IsNone
         {
             get { return false; }
@@ -52,6 +63,24 @@ namespace Velmelia.Interop.Persona.Colours
         public static Colour Convert(ColourSpace colourSpace, Colour colour, Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
         {
             return null;
+        }
+
+        /// <summary>
+        /// The engine makes the colour of a fill (its first stop, for a gradient); the stand-in
+        /// makes none, as it converts nothing.
+        /// </summary>
+        public static Colour Make(IFillDataSource fill, bool A_1)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The engine maps the colour to the screen through the profiles; the stand-in has no
+        /// colour management, so it gives the colour as it is.
+        /// </summary>
+        public System.Windows.Media.Color GetWPFColour(Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
+        {
+            return WPFColour;
         }
 
         public System.Windows.Media.Color WPFColour

@@ -40,7 +40,9 @@ using Persona.UserInterface;
             None = 0,
             DropDown,
             Split,
-            Corner
+            Corner,
+            // The drop-down is a gallery, opened from a chevron beside the button.
+            GalleryWithChevron
         }
 
         /// <summary>

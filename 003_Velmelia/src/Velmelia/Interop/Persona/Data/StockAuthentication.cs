@@ -3,7 +3,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Holds no state and has only an empty public constructor.
     /// </summary>
-    public class StockAuthentication
+    public partial class StockAuthentication
     {
         public StockAuthentication()
         {

@@ -35,6 +35,15 @@ namespace Velmelia.Interop.Persona.UserInterface
         /// the latest value.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
+        /// <summary>
+        /// Where the rendered page is drawn in the control: fitted and centred, as the document
+        /// preview does it.
+        /// </summary>
+        public System.Windows.Rect FitRect(System.Windows.Rect outer, System.Windows.Rect inner)
+        {
+            return DocumentPreviewControlHelper.FitRectInto(outer, inner);
+        }
+
         public bool HasLoaded()
         {
             Monitor.Enter(this);

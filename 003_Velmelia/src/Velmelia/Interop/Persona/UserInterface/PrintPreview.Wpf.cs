@@ -11,7 +11,7 @@ namespace Velmelia.Interop.Persona.UserInterface
   /// Holds the document and page index for a print preview, plus an abort flag that drawing code
   /// can check.
   /// </summary>
-  public class DocumentPreviewControlHelper: IDisposable
+  public partial class DocumentPreviewControlHelper: IDisposable
   {
     // Protected member variables.
     //***************************************************************************
@@ -57,6 +57,28 @@ namespace Velmelia.Interop.Persona.UserInterface
     public void CancelDrawSpread()
     {
       m_bAbort = true;
+    }
+
+    //***********************************************************************************************
+    /// <summary>
+    /// Where a bitmap of the inner size is drawn in the outer rectangle: scaled to fit it with its
+    /// aspect kept, and centred in it.
+    /// </summary>
+    public Rect FitRect(Rect outer, Rect inner)
+    {
+      return FitRectInto(outer, inner);
+    }
+
+    internal static Rect FitRectInto(Rect outer, Rect inner)
+    {
+      if (inner.Width <= 0 || inner.Height <= 0)
+      {
+        return new Rect(outer.X + outer.Width / 2, outer.Y + outer.Height / 2, 0, 0);
+      }
+      double scale = Math.Min(outer.Width / inner.Width, outer.Height / inner.Height);
+      double width = inner.Width * scale;
+      double height = inner.Height * scale;
+      return new Rect(outer.X + (outer.Width - width) / 2, outer.Y + (outer.Height - height) / 2, width, height);
     }
 
     // Implement IDisposable. Do not make this method virtual.
