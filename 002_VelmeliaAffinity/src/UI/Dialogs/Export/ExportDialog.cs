@@ -10,6 +10,8 @@ namespace Velmelia.Affinity.UI.Dialogs.Export
 	using System.Windows.Controls;
 	using System.Windows.Data;
 	using System.Windows.Input;
+	using Application = Velmelia.Interop.Persona.Application;
+	using CursorType = Velmelia.Interop.Persona.CursorType;
 
 	/// <summary>
 	/// Interaction logic for ExportDialog.xaml

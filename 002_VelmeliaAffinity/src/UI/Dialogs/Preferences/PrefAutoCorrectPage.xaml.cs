@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Application = Velmelia.Interop.Persona.Application;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {

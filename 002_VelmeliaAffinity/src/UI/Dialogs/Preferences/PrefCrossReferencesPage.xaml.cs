@@ -2,6 +2,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using System.Windows;
 using System.Windows.Controls.Primitives;
+using Application = Velmelia.Interop.Persona.Application;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {

@@ -1,6 +1,7 @@
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using System.Windows;
+using Application = Velmelia.Interop.Persona.Application;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {

@@ -1,4 +1,5 @@
 using Velmelia.Interop.Persona.Data;
+using Application = Velmelia.Interop.Persona.Application;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {

@@ -3,6 +3,7 @@ using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 using System.Windows;
 using System.Windows.Controls;
+using Application = Velmelia.Interop.Persona.Application;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {

@@ -1,5 +1,6 @@
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
+using Application = Velmelia.Interop.Persona.Application;
 
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {
