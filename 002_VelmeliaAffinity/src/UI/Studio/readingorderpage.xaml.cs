@@ -15,6 +15,7 @@ using System.Windows.Controls.Primitives;
 using Velmelia.Windows.DragDrop.Utilities;
 using Velmelia.Windows.UI;
 using Velmelia.Windows.UI.Controls;
+using VelmeliaApplication = Velmelia.Affinity.Application;
 
 namespace Velmelia.Affinity.UI.Studio
 {

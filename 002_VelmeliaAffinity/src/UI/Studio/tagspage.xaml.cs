@@ -4,6 +4,7 @@ using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 
 using System.Windows.Forms;
+using VelmeliaApplication = Velmelia.Affinity.Application;
 
 namespace Velmelia.Affinity.UI.Studio
 {

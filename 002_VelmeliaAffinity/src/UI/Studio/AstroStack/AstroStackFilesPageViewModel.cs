@@ -133,7 +133,7 @@ namespace Velmelia.Affinity.UI.Studio.AstroStack
             m_selectedFiles = indexSet;
 
             // CreateItem applies the same rule to items built later.
-            foreach (var file in m_items.Values)
+            foreach (var file in itemCache.Values)
             {
                 file.IsSelected = !AstroStackDataSource.GetShowStackedImage(GetCurrentTool()) && indexSet.Contains(file.Index);
             }

@@ -108,7 +108,7 @@ namespace Velmelia.Affinity.UI.Studio.AstroStack
         {
             m_selectedFiles = indexSet;
 
-            foreach (var x in m_items.Values)
+            foreach (var x in itemCache.Values)
             {
                 x.IsSelected = AstroStackDataSource.GetShowStackedImage(GetCurrentTool()) && indexSet.Contains(x.Index);
             }
