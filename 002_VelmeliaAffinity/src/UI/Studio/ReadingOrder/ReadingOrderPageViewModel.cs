@@ -1,0 +1,259 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows.Controls;
+using Velmelia.Interop.Persona.Data;
+
+namespace Velmelia.Affinity.UI.Studio.ReadingOrder
+{
+    /// <summary>
+    /// Flattens the reading order tree into Items for display and keeps drop highlighting on at
+    /// most one row, or on the whole page, at a time. The selection is the list's: the rows
+    /// selected in TreeView.
+    /// </summary>
+    class ReadingOrderPageViewModel : ReadingOrderPageDataSource
+    {
+        public ReadingOrderPageViewModel(Velmelia.Interop.Persona.Services.IServiceProvider provider) : base(provider)
+        {
+        }
+
+        /// <summary>
+        /// The list that shows Items; its selected rows are the selection.
+        /// </summary>
+        public ListBox TreeView { get; set; }
+
+        /// <summary>
+        /// Every visibility update re-flattens the tree into Items, and rows rebuilt this way lose
+        /// any rename in progress.
+        /// </summary>
+        public override void UpdateVisibility()
+        {
+            base.UpdateVisibility();
+
+            SyncTreeNodes();
+        }
+
+        /// <summary>
+        /// Scrolls the list to the entry's row; an entry without a row is ignored.
+        /// </summary>
+        public override void ScrollIntoView(ReadingOrderEntryModel model)
+        {
+            base.ScrollIntoView(model);
+
+            var container = GetContainerForModel(model);
+            if (container != null && TreeView != null)
+            {
+                TreeView.ScrollIntoView(container);
+            }
+        }
+
+        /// <summary>
+        /// A double click goes to the entry in the document, when that can be done.
+        /// </summary>
+        internal void DoubleClick(ReadingOrderEntryModel item)
+        {
+            if (ArticleSourceCommand.CanExecute(item))
+            {
+                ArticleSourceCommand.Execute(item);
+            }
+        }
+
+        internal void BeginEdit(ReadingOrderEntryModel model)
+        {
+            // Only rows present in Items can enter edit mode; an entry that has no row is ignored.
+            var container = GetContainerForModel(model);
+
+            if (container != null)
+            {
+                container.EditMode = true;
+            }
+        }
+
+        #region Tree management
+
+        private ObservableCollection<ReadingOrderTreeNodeViewModel> items = new ObservableCollection<ReadingOrderTreeNodeViewModel>();
+        public ObservableCollection<ReadingOrderTreeNodeViewModel> Items
+        {
+            get { return items; }
+            set
+            {
+                if (items != value)
+                {
+                    items = value;
+                    OnPropertyChanged("Items");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reuses existing row view models by position instead of recreating them, then trims the
+        /// surplus. The root itself gets no row; its children sit at level 0.
+        /// </summary>
+        private void SyncTreeNodes()
+        {
+            int index = 0;
+
+            AddViewModels(ref index, 0, m_root);
+
+            while (Items.Count > index)
+            {
+                Items.RemoveAt(Items.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// index is shared by reference, so each child's rows follow its parent's row immediately
+        /// and the flat list keeps tree order.
+        /// </summary>
+        private void AddViewModels(ref int index, int level, ReadingOrderEntryModel node)
+        {
+            foreach (ReadingOrderEntryModel child in node.VisibleChildren)
+            {
+                ReadingOrderTreeNodeViewModel viewModel;
+
+                if (index < Items.Count)
+                {
+                    viewModel = Items[index];
+                }
+                else
+                {
+                    viewModel = new ReadingOrderTreeNodeViewModel();
+                    Items.Add(viewModel);
+                }
+
+                viewModel.Source = child;
+                viewModel.HasChildren = child.Children.Count > 0;
+                viewModel.Level = level;
+                viewModel.EditMode = false;
+
+                index++;
+
+                AddViewModels(ref index, level + 1, child);
+            }
+        }
+
+        #endregion
+
+        #region Drag drop
+
+        /// <summary>
+        /// Highlights the target container.
+        /// </summary>
+        internal void PreviewDrop(ReadingOrderTreeNodeViewModel targetContainer)
+        {
+            if (highlighted == targetContainer)
+            {
+                return;
+            }
+
+            // Clearing first keeps at most one row highlighted and turns off the page highlight.
+            ClearPreviewDrop();
+
+            if (targetContainer == null)
+            {
+                return;
+            }
+
+            targetContainer.IsHighlighted = true;
+            highlighted = targetContainer;
+        }
+
+        /// <summary>
+        /// Highlights the container for the target.
+        /// </summary>
+        internal void PreviewDrop(ReadingOrderEntryModel target)
+        {
+            PreviewDrop(GetContainerForModel(target));
+        }
+
+        /// <summary>
+        /// Highlights the whole page: a drop there goes before every article when atTop is set,
+        /// else after them.
+        /// </summary>
+        internal void PreviewDrop(ReadingOrderPageViewModel targetView, bool atTop)
+        {
+            ClearPreviewDrop();
+
+            dropAtTop = atTop;
+            IsHighlighted = true;
+        }
+
+        /// <summary>
+        /// Removes any highlighting previously done.
+        /// </summary>
+        internal void ClearPreviewDrop()
+        {
+            if (highlighted != null)
+            {
+                highlighted.IsHighlighted = false;
+                highlighted = null;
+            }
+            IsHighlighted = false;
+        }
+
+        /// <summary>
+        /// Drops the selection onto the target article, or with no target onto the page, at its
+        /// top or bottom as last previewed. A target that cannot take the selection takes nothing.
+        /// </summary>
+        internal void Drop(ReadingOrderEntryModel target, bool link)
+        {
+            List<ReadingOrderEntryModel> selection = GetSelection().ToList();
+
+            if (selection.Count > 0 && (target == null || CanDropOn(selection, target)))
+            {
+                Drop(selection, target, target == null && dropAtTop, link);
+            }
+
+            ClearPreviewDrop();
+        }
+
+        /// <summary>
+        /// Returns the selected entries, in list order.
+        /// </summary>
+        internal IEnumerable<ReadingOrderEntryModel> GetSelection()
+        {
+            if (TreeView == null)
+            {
+                return Enumerable.Empty<ReadingOrderEntryModel>();
+            }
+
+            // Materialised so later changes to the list do not alter it.
+            return Items.Where(i => TreeView.SelectedItems.Contains(i)).Select(i => i.Source).ToList();
+        }
+
+        /// <summary>
+        /// Returns the container for the given target, or null when the entry has no row.
+        /// </summary>
+        internal ReadingOrderTreeNodeViewModel GetContainerForModel(ReadingOrderEntryModel target)
+        {
+            return Items.FirstOrDefault(i => i.Source == target);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Invoked when the selection state has changed on the tree.
+        /// </summary>
+        internal void SelectionChanged()
+        {
+            OnSelectedReadingModelsChanged();
+        }
+
+        private ReadingOrderTreeNodeViewModel highlighted;
+        private bool dropAtTop;
+        private bool isHighlighted;
+
+        public bool IsHighlighted
+        {
+            get { return isHighlighted; }
+            set
+            {
+                if (isHighlighted != value)
+                {
+                    isHighlighted = value;
+                    OnPropertyChanged("IsHighlighted");
+                }
+            }
+        }
+    }
+}
