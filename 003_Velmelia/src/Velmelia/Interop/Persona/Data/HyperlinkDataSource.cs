@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// The data source of the hyperlinks page: the document's hyperlinks and those selected in the
+    /// page's list. It follows the document only while the page is visible.
+    /// </summary>
+    public partial class HyperlinkDataSource : DataSource
+    {
+        private bool m_isVisible;
+        private List<HyperlinkEntry> m_selectedHyperlinks = new List<HyperlinkEntry>();
+
+        public HyperlinkDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+        }
+
+        /// <summary>
+        /// Is the page visible; showing it connects the page to the document's hyperlinks and
+        /// hiding it disconnects it.
+        /// </summary>
+        public virtual bool IsVisible
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return m_isVisible; }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_isVisible != value)
+                {
+                    m_isVisible = value;
+                    if (value)
+                    {
+                        Connect();
+                    }
+                    else
+                    {
+                        Disconnect();
+                    }
+                    OnPropertyChanged("IsVisible");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The hyperlinks selected in the page's list; never null.
+        /// </summary>
+        public virtual List<HyperlinkEntry> SelectedHyperlinks
+        {
+            get { return m_selectedHyperlinks; }
+            set
+            {
+                if (m_selectedHyperlinks != value)
+                {
+                    m_selectedHyperlinks = value ?? new List<HyperlinkEntry>();
+                    OnPropertyChanged("SelectedHyperlinks");
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Stands in for the native engine: the halves of the hyperlinks page's data source and of its
+// entries that connect the page to the document's hyperlinks, sort them by a column and open the
+// properties of one. The engine is not here: the document holds no hyperlink, so there is nothing
+// to list, sort or edit.
+
+namespace Velmelia.Interop.Persona.Data
+{
+    public partial class HyperlinkDataSource
+    {
+        void Connect()
+        {
+        }
+
+        void Disconnect()
+        {
+        }
+
+        public void Sort(string column)
+        {
+        }
+    }
+
+    public partial class HyperlinkEntry
+    {
+        public void EditHyperlinkProperties()
+        {
+        }
+    }
+}
