@@ -10,8 +10,6 @@ using WPF = System.Windows.Controls;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.DataModel.Layers;
-using Velmelia.Interop.Persona.Models.Studio;
 
 using Path = System.IO.Path;
 using System.Windows;
@@ -30,8 +28,8 @@ namespace Velmelia.Affinity.UI.Studio
 
                 return new List<GroupDef>
                 {
-                    new GroupDef(queriesHeaderText, (uint)LayerStateDataSource.LayerStateSections.Queries),
-                    new GroupDef(capturedStatesHeaderText, (uint)LayerStateDataSource.LayerStateSections.CurrentStates)
+                    new GroupDef(queriesHeaderText, (int)LayerStateDataSource.LayerStateSections.Queries),
+                    new GroupDef(capturedStatesHeaderText, (int)LayerStateDataSource.LayerStateSections.CurrentStates)
                 };
             }
         }
