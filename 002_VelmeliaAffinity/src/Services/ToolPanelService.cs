@@ -281,19 +281,19 @@ namespace Velmelia.Affinity.Services
 
 			switch (toolType)
 			{
-				case ToolType.RefineEdgeSelectionTool:
+				case ToolType.RefineSelection:
 					return new RefineSelectionToolPanel();
-				case ToolType.GrowSelectionTool:
+				case ToolType.GrowShrinkSelection:
 				// These four tools share one panel class, which uses toolType to tell them apart.
-				case ToolType.ShrinkSelectionTool:
-				case ToolType.SelectionFeatherTool:
-				case ToolType.SelectionChannelTool:
+				case ToolType.SmoothSelection:
+				case ToolType.FeatherSelection:
+				case ToolType.OutlineSelection:
 					return new ModifySelectionToolPanel(toolType);
-				case ToolType.SelectColorSampleTool:
+				case ToolType.SelectSampledColour:
 					return new SelectSampledColourToolPanel();
-				case ToolType.GenerativeRasterizeTool:
+				case ToolType.GenerativeRasteriseEffect:
 					return new GenerativeRasteriseToolPanel();
-				case ToolType.GenerativeReplaceTool:
+				case ToolType.GenerativeInpaintingTool:
 					return new GenerativeInpaintingToolPanel();
 				default:
 					return CreateEffectToolPanel(tool);
@@ -314,205 +314,205 @@ namespace Velmelia.Affinity.Services
 			EffectToolPanelDataSource dataSource = null;
 			switch (toolType)
 			{
-				case ToolType.GaussianBlurTool:
+				case ToolType.GaussianEffect:
 					dataSource = new GaussianBlurToolPanelDataSource(live);
 					break;
-				case ToolType.BoxBlurTool:
+				case ToolType.BoxEffect:
 					dataSource = new BoxBlurToolPanelDataSource(live);
 					break;
-				case ToolType.RadialBlurTool:
+				case ToolType.RadialBlurEffect:
 					dataSource = new RadialBlurToolPanelDataSource(live);
 					break;
-				case ToolType.ZoomBlurTool:
+				case ToolType.ZoomBlurEffect:
 					dataSource = new ZoomBlurToolPanelDataSource(live);
 					break;
-				case ToolType.MedianBlurTool:
+				case ToolType.MedianEffect:
 					dataSource = new MedianBlurToolPanelDataSource(live);
 					break;
-				case ToolType.BilateralBlurTool:
+				case ToolType.BilateralEffect:
 					dataSource = new BilateralBlurToolPanelDataSource(live);
 					break;
-				case ToolType.MotionBlurTool:
+				case ToolType.MotionBlurEffect:
 					dataSource = new MotionBlurToolPanelDataSource(live);
 					break;
-				case ToolType.LensBlurTool:
+				case ToolType.LensBlurEffect:
 					dataSource = new LensBlurToolPanelDataSource(live);
 					break;
-				case ToolType.DepthOfFieldBlurTool:
+				case ToolType.DepthOfFieldEffect:
 					dataSource = new DepthOfFieldToolPanelDataSource(live);
 					break;
-				case ToolType.FieldBlurTool:
+				case ToolType.FieldBlurEffect:
 					dataSource = new FieldBlurToolPanelDataSource(live);
 					break;
-				case ToolType.MinimumBlurTool:
+				case ToolType.MinimumEffect:
 					dataSource = new MinimumBlurToolPanelDataSource(live);
 					break;
-				case ToolType.MaximumBlurTool:
+				case ToolType.MaximumEffect:
 					dataSource = new MaximumBlurToolPanelDataSource(live);
 					break;
-				case ToolType.CustomBlurTool:
+				case ToolType.CustomBlurEffect:
 					dataSource = new CustomBlurToolPanelDataSource(live);
 					break;
-				case ToolType.OutlineGlowTool:
+				case ToolType.DiffuseGlowEffect:
 					dataSource = new DiffuseGlowToolPanelDataSource(live);
 					break;
-				case ToolType.BloomTool:
+				case ToolType.BloomEffect:
 					dataSource = new BloomToolPanelDataSource(live);
 					break;
-				case ToolType.ClarityTool:
+				case ToolType.ClarityEffect:
 					dataSource = new ClarityToolPanelDataSource(live);
 					break;
-				case ToolType.UnsharpMaskTool:
+				case ToolType.UnsharpMaskEffect:
 					dataSource = new UnsharpMaskToolPanelDataSource(live);
 					break;
-				case ToolType.HighPassTool:
+				case ToolType.HighPassEffect:
 					dataSource = new HighPassToolPanelDataSource(live);
 					break;
-				case ToolType.RippleFilterTool:
+				case ToolType.RippleEffect:
 					dataSource = new RippleToolPanelDataSource(live);
 					break;
-				case ToolType.TwirlFilterTool:
+				case ToolType.TwirlEffect:
 					dataSource = new TwirlToolPanelDataSource(live);
 					break;
-				case ToolType.SphereFilterTool:
+				case ToolType.SphereEffect:
 					dataSource = new SphereToolPanelDataSource(live);
 					break;
-				case ToolType.DisplaceFilterTool:
+				case ToolType.DisplacementMapEffect:
 					dataSource = new DisplaceToolPanelDataSource(live);
 					break;
-				case ToolType.PinchPunchFilterTool:
+				case ToolType.PinchPunchEffect:
 					dataSource = new PinchPunchToolPanelDataSource(live);
 					break;
-				case ToolType.LensDistortionFilterTool:
+				case ToolType.LensDistortionEffect:
 					dataSource = new LensDistortionToolPanelDataSource(live);
 					break;
-				case ToolType.LensCorrectionFilterTool:
+				case ToolType.LensCorrectionEffect:
 					dataSource = new LensCorrectionToolPanelDataSource(live);
 					break;
-				case ToolType.PerspectiveTool:
+				case ToolType.PerspectiveEffect:
 					dataSource = new PerspectiveToolPanelDataSource(live);
 					break;
-				case ToolType.CellNoiseTool:
+				case ToolType.DenoiseEffect:
 					dataSource = new DenoiseToolPanelDataSource(live);
 					break;
-				case ToolType.AddNoiseTool:
+				case ToolType.NoiseEffect:
 					dataSource = new AddNoiseToolPanelDataSource(live);
 					break;
-				case ToolType.DiffuseTool:
+				case ToolType.DiffuseEffect:
 					dataSource = new DiffuseToolPanelDataSource(live);
 					break;
-				case ToolType.VignetteTool:
+				case ToolType.VignetteEffect:
 					dataSource = new VignetteToolPanelDataSource(live);
 					break;
-				case ToolType.DefringeTool:
+				case ToolType.DefringeEffect:
 					dataSource = new DefringeToolPanelDataSource(live);
 					break;
-				case ToolType.LightingTool:
+				case ToolType.LightingEffect:
 					dataSource = new LightingToolPanelDataSource(live);
 					break;
-				case ToolType.ShadowsHighlightsTool:
+				case ToolType.ShadowsHighlightsEffect:
 					dataSource = new ShadowsHighlightsToolPanelDataSource(live);
 					break;
-				case ToolType.DeformFilterTool:
+				case ToolType.DeformEffect:
 					dataSource = new DeformToolPanelDataSource(live);
 					break;
-				case ToolType.PuppetWarpTool:
+				case ToolType.PuppetWarpEffect:
 					dataSource = new PuppetWarpToolPanelDataSource(live);
 					break;
-				case ToolType.PixelateTool:
+				case ToolType.PixelateEffect:
 					dataSource = new PixelateToolPanelDataSource(live);
 					break;
-				case ToolType.GeometricTransform:
+				case ToolType.ShearEffect:
 					dataSource = new ShearToolPanelDataSource(live);
 					break;
-				case ToolType.MirrorTool:
+				case ToolType.MirrorEffect:
 					dataSource = new MirrorToolPanelDataSource(live);
 					break;
-				case ToolType.AffineTransformTool:
+				case ToolType.AffineEffect:
 					dataSource = new AffineToolPanelDataSource(live);
 					break;
-				case ToolType.FillTextureTool:
+				case ToolType.PerlinNoiseEffect:
 					dataSource = new PerlinNoiseToolPanelDataSource(live);
 					break;
-				case ToolType.RemoveVignetteTool:
+				case ToolType.RemoveVignetteEffect:
 					dataSource = new RemoveVignetteToolPanelDataSource(live);
 					break;
-				case ToolType.EmbossFilterTool:
+				case ToolType.EmbossEffect:
 					dataSource = new EmbossToolPanelDataSource(live);
 					break;
-				case ToolType.FrequencySeparationTool:
+				case ToolType.FrequencySeparationEffect:
 					dataSource = new FrequencySeparationToolPanelDataSource(live);
 					break;
-				case ToolType.ApplyImageTool:
+				case ToolType.ApplyImageEffect:
 					dataSource = new ApplyImageToolPanelDataSource(live);
 					break;
-				case ToolType.HazeRemovalTool:
+				case ToolType.HazeRemovalEffect:
 					dataSource = new HazeRemovalToolPanelDataSource(live);
 					break;
-				case ToolType.FFTDenoiseTool:
+				case ToolType.FFTDenoiseEffect:
 					dataSource = new FFTDenoiseToolPanelDataSource(live);
 					break;
-				case ToolType.DustAndScratchesTool:
+				case ToolType.DustAndScratchEffect:
 					dataSource = new DustAndScratchesToolPanelDataSource(live);
 					break;
-				case ToolType.HalftoneTool:
+				case ToolType.HalftoneEffect:
 					dataSource = new HalftoneToolPanelDataSource(live);
 					break;
-				case ToolType.VoronoiTool:
+				case ToolType.VoronoiEffect:
 					dataSource = new VoronoiToolPanelDataSource(live);
 					break;
-				case ToolType.ColoriseTool:
+				case ToolType.ColouriseEffect:
 					dataSource = new ColouriseToolPanelDataSource();
 					break;
-				case ToolType.DeblurTool:
+				case ToolType.DeblurEffect:
 					dataSource = new DeblurToolPanelDataSource();
 					break;
-				case ToolType.SDRToHDRTool:
+				case ToolType.SDRToHDREffect:
 					dataSource = new SDRToHDRToolPanelDataSource();
 					break;
-				case ToolType.ML_DenoiseTool:
+				case ToolType.MLDenoiseEffect:
 					dataSource = new MLDenoiseToolPanelDataSource();
 					break;
-				case ToolType.ML_AutoMaskTool:
+				case ToolType.MixedIlluminantEffect:
 					dataSource = new MixedIlluminantToolPanelDataSource();
 					break;
-				case ToolType.ML_UpscaleTool:
+				case ToolType.GenerativeUpscaleEffect:
 					dataSource = new GenerativeUpscaleToolPanelDataSource();
 					break;
-				case ToolType.FadeRewindTool:
+				case ToolType.FadeRewindEffect:
 					dataSource = new FadeRewindToolPanelDataSource();
 					break;
-				case ToolType.FillColourTool:
+				case ToolType.FillEffect:
 					dataSource = new FillToolPanelDataSource();
 					break;
-				case ToolType.AddMatteTool:
+				case ToolType.MatteEffect:
 					dataSource = new MatteToolPanelDataSource();
 					break;
-				case ToolType.MacroTool:
+				case ToolType.MacroEffect:
 					dataSource = new MacroToolPanelDataSource();
 					break;
-				case ToolType.EquationTool:
+				case ToolType.EquationsEffect:
 					dataSource = new EquationToolPanelDataSource(live);
 					break;
-				case ToolType.ProceduralTextureTool:
+				case ToolType.ProceduralTexture:
 					dataSource = new ProceduralTextureToolPanelDataSource(live);
 					break;
-				case ToolType.ShadowsHighlightsToolV2:
+				case ToolType.NewShadowsHighlightsEffect:
 					dataSource = new NewShadowsHighlightsToolPanelDataSource(live);
 					break;
-				case ToolType.ClarityToolV2:
+				case ToolType.NewClarityEffect:
 					dataSource = new NewClarityToolPanelDataSource(live);
 					break;
-				case ToolType.NoiseReductionTool:
+				case ToolType.NoiseReductionEffect:
 					dataSource = new NoiseReductionToolPanelDataSource(live);
 					break;
-				case ToolType.AstroRemoveBackgroundTool:
+				case ToolType.AstroRemoveBackgroundEffect:
 					dataSource = new AstroRemoveBackgroundToolPanelDataSource();
 					break;
-				case ToolType.DevelopFITs:
+				case ToolType.DevelopFITSEffect:
 					dataSource = new DevelopFITSToolPanelDataSource();
 					break;
-				case ToolType.PortraitBlurTool:
+				case ToolType.PortraitBlur:
 					dataSource = new PortraitBlurToolPanelDataSource();
 					break;
 				case ToolType.SelectSampledDepth:
@@ -521,34 +521,34 @@ namespace Velmelia.Affinity.Services
 				case ToolType.SuperResolutionTool:
 					dataSource = new SuperResolutionEffectToolPanelDataSource();
 					break;
-				case ToolType.MultiBandSharpenTool:
+				case ToolType.MultiBandSharpenEffect:
 					dataSource = new MultiBandSharpenToolPanelDataSource(live);
 					break;
-				case ToolType.GlitchTool:
+				case ToolType.GlitchEffect:
 					dataSource = new GlitchToolPanelDataSource(live);
 					break;
-				case ToolType.VectoriseTool:
+				case ToolType.VectoriseEffect:
 					dataSource = new VectoriseEffectPanelDataSource();
 					break;
-				case ToolType.PortraitLightingTool:
+				case ToolType.PortraitLightingEffect:
 					dataSource = new PortraitLightingToolPanelDataSource(live);
 					break;
-				case ToolType.SuperResolveEffectTool:
+				case ToolType.SuperResolveEffect:
 					dataSource = new SuperResolveEffectToolPanelDataSource();
 					break;
-				case ToolType.TextureEffectTool:
+				case ToolType.TextureEffect:
 					dataSource = new TextureToolPanelDataSource(live);
 					break;
-				case ToolType.AstroStretchTool:
+				case ToolType.AstroStretchEffect:
 					dataSource = new AstroStretchToolPanelDataSource(live);
 					break;
-				case ToolType.AstroStructureTool:
+				case ToolType.AstroStructureEffect:
 					dataSource = new AstroStructureToolPanelDataSource(live);
 					break;
-				case ToolType.AstroStarSeparationTool:
+				case ToolType.AstroStarSeparationEffect:
 					dataSource = new AstroStarSeparationToolPanelDataSource(live);
 					break;
-				case ToolType.WaveletDenoiseEffectTool:
+				case ToolType.WaveletDenoiseEffect:
 					dataSource = new WaveletDenoiseToolPanelDataSource(live);
 					break;
 			}

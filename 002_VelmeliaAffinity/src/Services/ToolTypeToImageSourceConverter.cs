@@ -18,39 +18,39 @@ namespace Velmelia.Affinity.Services
 			// unboxed here.
 			switch ((ToolType)value)
 			{
-				case ToolType.BrushTool:
+				case ToolType.RasterPaintBrush:
 					resource = "tools/brushtool"; break;
 				case ToolType.GenerativePixelTool:
 					resource = "tools/pixeltool"; break;
-				case ToolType.EraseBrushTool:
+				case ToolType.RasterEraseBrush:
 					resource = "tools/erasebrushtool"; break;
-				case ToolType.ColorReplacementBrushTool:
+				case ToolType.RasterColourReplacementBrush:
 					resource = "tools/colourreplacementbrush"; break;
-				case ToolType.PaintMixingTool:
+				case ToolType.RasterPaintMixerBrush:
 					resource = "tools/paintmixertool"; break;
-				case ToolType.BackgroundEraseBrushTool:
+				case ToolType.RasterBackgroundEraseBrush:
 					resource = "tools/backgrounderasebrushtool"; break;
-				case ToolType.DodgeBrushTool:
+				case ToolType.RasterDodgeBrush:
 					resource = "tools/dodgebrushtool"; break;
-				case ToolType.BurnBrushTool:
+				case ToolType.RasterBurnBrush:
 					resource = "tools/burnbrushtool"; break;
-				case ToolType.SpongeBrushTool:
+				case ToolType.RasterSpongeBrush:
 					resource = "tools/spongebrushtool"; break;
-				case ToolType.SharpenBrushTool:
+				case ToolType.RasterSharpenBrush:
 					resource = "tools/sharpenbrushtool"; break;
-				case ToolType.SmudgeBrushTool:
+				case ToolType.RasterSmudgeBrush:
 					resource = "tools/smudgebrushtool"; break;
-				case ToolType.BlurBrushTool:
+				case ToolType.RasterBlurBrush:
 					resource = "tools/blurbrushtool"; break;
-				case ToolType.MedianBrushTool:
+				case ToolType.RasterMedianBrush:
 					resource = "tools/medianbrushtool"; break;
-				case ToolType.CloneTool:
+				case ToolType.RasterCloneBrush:
 					resource = "tools/clonetool"; break;
-				case ToolType.HealBrushTool:
+				case ToolType.RasterHealingBrush:
 					resource = "tools/healingbrushtool"; break;
-				case ToolType.InpaintingBrushTool:
+				case ToolType.RasterInpaintingBrush:
 					resource = "tools/inpaintingbrushtool"; break;
-				case ToolType.UndoHistoryBrushTool:
+				case ToolType.RasterUndoBrush:
 					resource = "tools/undobrushtool"; break;
 			}
 			return resource;

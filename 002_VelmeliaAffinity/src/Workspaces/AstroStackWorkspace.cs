@@ -210,9 +210,9 @@ namespace Velmelia.Affinity.Workspaces
 
                 ToolTypes = new List<WorkspaceToolTypeShortcut>
                 {
-                    new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.Hand, Key.H),
+                    new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.AstroStackHand, Key.H),
                     new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.Zoom, Key.Z),
-                    new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.Crop, Key.C),
+                    new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.AstroStackCrop, Key.C),
                     new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.Brush, Key.B)
                 },
                 ToolKeys = CreateToolKeysShortcuts()

@@ -33,7 +33,7 @@ public class LayoutWorkspace : Workspace
 		get
 		{
 			// The node tool is the tool selected on entry to this workspace.
-			return ToolType.NodeTool;
+			return ToolType.Node;
 		}
 	}
 
@@ -1514,21 +1514,21 @@ public class LayoutWorkspace : Workspace
 			},
 			ToolTypes = new List<WorkspaceToolTypeShortcut>
 			{
-				new WorkspaceToolTypeShortcut(ToolType.NodeTool, Key.V),
-				new WorkspaceToolTypeShortcut(ToolType.ZoomTool, Key.A),
-				new WorkspaceToolTypeShortcut(ToolType.MeasureTool, Key.P),
-				new WorkspaceToolTypeShortcut(ToolType.CropTool, Key.G),
-				new WorkspaceToolTypeShortcut(ToolType.PlaceVectorTool, Key.Y),
-				new WorkspaceToolTypeShortcut(ToolType.ShapeRectangleTool, Key.M),
-				new WorkspaceToolTypeShortcut(ToolType.ShapeEllipseTool, Key.M),
-				new WorkspaceToolTypeShortcut(ToolType.ShapePolygonTool, Key.M),
-				new WorkspaceToolTypeShortcut(ToolType.ArtisticTextTool, Key.T),
-				new WorkspaceToolTypeShortcut(ToolType.FrameTextTool, Key.T),
-				new WorkspaceToolTypeShortcut( ToolType.TableTextTool, Key.T ),
-				new WorkspaceToolTypeShortcut(ToolType.FuzzySelectTool, Key.I),
-				new WorkspaceToolTypeShortcut(ToolType.PenTool, Key.H),
+				new WorkspaceToolTypeShortcut(ToolType.Node, Key.V),
+				new WorkspaceToolTypeShortcut(ToolType.Zoom, Key.A),
+				new WorkspaceToolTypeShortcut(ToolType.Measure, Key.P),
+				new WorkspaceToolTypeShortcut(ToolType.VectorCrop, Key.G),
+				new WorkspaceToolTypeShortcut(ToolType.VectorPlaceImage, Key.Y),
+				new WorkspaceToolTypeShortcut(ToolType.ShapeRectangle, Key.M),
+				new WorkspaceToolTypeShortcut(ToolType.ShapeEllipse, Key.M),
+				new WorkspaceToolTypeShortcut(ToolType.ShapePolygon, Key.M),
+				new WorkspaceToolTypeShortcut(ToolType.ArtText, Key.T),
+				new WorkspaceToolTypeShortcut(ToolType.FrameText, Key.T),
+				new WorkspaceToolTypeShortcut( ToolType.TableText, Key.T ),
+				new WorkspaceToolTypeShortcut(ToolType.RasterFloodSelect, Key.I),
+				new WorkspaceToolTypeShortcut(ToolType.Pen, Key.H),
 				new WorkspaceToolTypeShortcut(ToolType.FillTool, Key.Z),
-				new WorkspaceToolTypeShortcut(ToolType.FormatDropperTool, Key.F),
+				new WorkspaceToolTypeShortcut(ToolType.FormatDropper, Key.F),
 				new WorkspaceToolTypeShortcut(ToolType.ColourPicker, Key.F),
 			},
 			ToolKeys = CreateToolKeysShortcuts()

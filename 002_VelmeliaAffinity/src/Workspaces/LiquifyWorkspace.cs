@@ -331,10 +331,10 @@ namespace Velmelia.Affinity.Workspaces
 
             // Tool shortcuts are single letters with no modifier. They only avoid clashes with
             // Ctrl+Z, Ctrl+Shift+H and Alt+Ctrl+T because those command shortcuts require
-            // modifiers. Eraser and Erase are separate tool types on F and W.
+            // modifiers. Eraser and RasterEraseBrush are separate tool types on F and W.
             shortcuts.ToolTypes = new List<WorkspaceToolTypeShortcut>
             {
-                new WorkspaceToolTypeShortcut(ToolType.Hand, Key.H),
+                new WorkspaceToolTypeShortcut(ToolType.LiquifyHand, Key.H),
                 new WorkspaceToolTypeShortcut(ToolType.Zoom, Key.Z),
                 new WorkspaceToolTypeShortcut(ToolType.Pen, Key.P),
                 new WorkspaceToolTypeShortcut(ToolType.AreaSelect, Key.L),
@@ -345,7 +345,7 @@ namespace Velmelia.Affinity.Workspaces
                 new WorkspaceToolTypeShortcut(ToolType.Shapes, Key.C),
                 new WorkspaceToolTypeShortcut(ToolType.RetouchTool, Key.R),
                 new WorkspaceToolTypeShortcut(ToolType.Eraser, Key.F),
-                new WorkspaceToolTypeShortcut(ToolType.Erase, Key.W),
+                new WorkspaceToolTypeShortcut(ToolType.RasterEraseBrush, Key.W),
             };
 
             // The per-tool key shortcuts come from the shared helper and are not listed here.

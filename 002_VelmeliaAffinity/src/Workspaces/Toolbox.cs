@@ -251,10 +251,10 @@ namespace Velmelia.Affinity.Workspaces
             // Ctrl+Shift+H, separated by modifier alone.
             shortcuts.ToolTypes = new List<WorkspaceToolTypeShortcut>()
             {
-                new WorkspaceToolTypeShortcut(ToolType.RedEye, Key.H),
-                new WorkspaceToolTypeShortcut(ToolType.ZoomTool, Key.Z),
-                new WorkspaceToolTypeShortcut(ToolType.BrushTool, Key.B),
-                new WorkspaceToolTypeShortcut(ToolType.EraserTool, Key.E),
+                new WorkspaceToolTypeShortcut(ToolType.RedEyeRemoval, Key.H),
+                new WorkspaceToolTypeShortcut(ToolType.Zoom, Key.Z),
+                new WorkspaceToolTypeShortcut(ToolType.RasterPaintBrush, Key.B),
+                new WorkspaceToolTypeShortcut(ToolType.RasterEraseBrush, Key.E),
                 new WorkspaceToolTypeShortcut(ToolType.FillTool, Key.G),
                 new WorkspaceToolTypeShortcut(ToolType.SplitTool, Key.S),
             };

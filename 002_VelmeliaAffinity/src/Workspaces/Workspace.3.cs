@@ -93,8 +93,8 @@ namespace Velmelia.Affinity.Workspaces
                     new WorkspaceMenuItem(StringTable.Workspace_MenuItem_TextureFilter, typeof(AddTextureFilterCommand)),
                     new WorkspaceMenuItem(StringTable.Workspace_MenuItem_HighPassFilter, typeof(AddHighPassFilterCommand)),
                     new WorkspaceMenuItem(StringTable.Workspace_MenuItem_MultiBandSharpenFilter, typeof(AddMultiBandSharpenFilterCommand)),
-                    new WorkspaceWelvilorAIMenuItem(StringTable.Workspace_MenuItem_SuperResolveFilter, typeof(SetNeedsRasteriseToolCommand), ToolType.SuperResolve),
-                    new WorkspaceWelvilorAIMenuItem(StringTable.Workspace_MenuItem_GenerativeUpscaleFilter, typeof(SetNeedsRasteriseToolCommand), ToolType.GenerativeUpscale)
+                    new WorkspaceWelvilorAIMenuItem(StringTable.Workspace_MenuItem_SuperResolveFilter, typeof(SetNeedsRasteriseToolCommand), ToolType.SuperResolveEffect),
+                    new WorkspaceWelvilorAIMenuItem(StringTable.Workspace_MenuItem_GenerativeUpscaleFilter, typeof(SetNeedsRasteriseToolCommand), ToolType.GenerativeUpscaleEffect)
                 }));
             // The destructive Distort submenu has 18 entries, more than the live list in
             // CreateDistortMenuItem. Changes here are not reflected there.

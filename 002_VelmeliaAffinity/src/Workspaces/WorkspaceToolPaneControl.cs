@@ -211,10 +211,10 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.ShapeSpline:
 				case ToolType.ShapePolygon:
 				case ToolType.ShapeStar:
-				case ToolType.ShapeDoughnut:
+				case ToolType.ShapeDonut:
 				case ToolType.ShapeRegularPolygon:
 				case ToolType.ShapeEquation:
-				case ToolType.ShapeCalloutRectangle:
+				case ToolType.ShapeCalloutRoundRect:
 				case ToolType.ShapeRightArrow:
 				case ToolType.ShapeDownArrow:
 				case ToolType.ShapeLeftArrow:
@@ -227,11 +227,11 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.ShapeCalloutEllipse:
 					// The Shape kinds share one naming rule that strips the prefix from the enum
 					// name. Renaming one of these enum members changes its image path.
-					if (ToolType.ShapeDoughnut == ToolType)
+					if (ToolType.ShapeDonut == ToolType)
 					{
 						imageName = Path.Combine("Shapes", "Shape_Doughnut");
 					}
-					else if (ToolType.ShapeCalloutRectangle == ToolType)
+					else if (ToolType.ShapeCalloutRoundRect == ToolType)
 					{
 						imageName = Path.Combine("Shapes", "Shape_CalloutRectangle");
 					}
@@ -250,7 +250,7 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.ShapeBuilder:
 					imageName = Path.Combine("Tools", "shapebuildertool");
 					break;
-				case ToolType.PlaceImage:
+				case ToolType.VectorPlaceImage:
 					imageName = Path.Combine("Tools", "placeimagetool");
 					break;
 				// Several kinds map to an image name that another kind also uses, so the mapping
@@ -264,214 +264,214 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.ObjectSelection:
 					imageName = Path.Combine("Tools", "objectselectiontool");
 					break;
-				case ToolType.Pixel:
+				case ToolType.RasterPixel:
 					imageName = Path.Combine("Tools", "pixeltool");
 					break;
 				case ToolType.Brush:
 					imageName = Path.Combine("Tools", "brushtool");
 					break;
-				case ToolType.EraseBrush:
+				case ToolType.RasterEraseBrush:
 					imageName = Path.Combine("Tools", "erasebrushtool");
 					break;
 				case ToolType.VectorFill:
 					imageName = Path.Combine("Tools", "vectorfilltool");
 					break;
-				case ToolType.DodgeBrush:
+				case ToolType.RasterDodgeBrush:
 					imageName = Path.Combine("Tools", "dodgebrushtool");
 					break;
-				case ToolType.FloodErase:
+				case ToolType.RasterFloodErase:
 					imageName = Path.Combine("Tools", "flooderasetool");
 					break;
-				case ToolType.BurnBrush:
+				case ToolType.RasterBurnBrush:
 					imageName = Path.Combine("Tools", "burnbrushtool");
 					break;
-				case ToolType.SmudgeBrush:
+				case ToolType.RasterSmudgeBrush:
 					imageName = Path.Combine("Tools", "smudgebrushtool");
 					break;
-				case ToolType.BlurBrush:
+				case ToolType.RasterBlurBrush:
 					imageName = Path.Combine("Tools", "blurbrushtool");
 					break;
-				case ToolType.SharpenBrush:
+				case ToolType.RasterSharpenBrush:
 					imageName = Path.Combine("Tools", "sharpenbrushtool");
 					break;
-				case ToolType.VectorSelect:
+				case ToolType.Select:
 					imageName = Path.Combine("Tools", "selecttool");
 					break;
-				case ToolType.FloodSelect:
+				case ToolType.RasterFloodSelect:
 					imageName = Path.Combine("Tools", "floodselecttool");
 					break;
-				case ToolType.Gradient:
+				case ToolType.RasterGradient:
 					imageName = Path.Combine("Tools", "gradienttool");
 					break;
-				case ToolType.PaintMixer:
+				case ToolType.RasterPaintMixerBrush:
 					imageName = Path.Combine("Tools", "paintmixertool");
 					break;
-				case ToolType.Clone:
+				case ToolType.RasterCloneBrush:
 					imageName = Path.Combine("Tools", "clonetool");
 					break;
-				case ToolType.UndoBrush:
+				case ToolType.RasterUndoBrush:
 					imageName = Path.Combine("Tools", "undobrushtool");
 					break;
-				case ToolType.HealingBrush:
+				case ToolType.RasterHealingBrush:
 					imageName = Path.Combine("Tools", "healingbrushtool");
 					break;
-				case ToolType.ColourReplacementBrush:
+				case ToolType.RasterColourReplacementBrush:
 					imageName = Path.Combine("Tools", "colourreplacementbrush");
 					break;
-				case ToolType.BackgroundEraseBrush:
+				case ToolType.RasterBackgroundEraseBrush:
 					imageName = Path.Combine("Tools", "backgrounderasebrushtool");
 					break;
-				case ToolType.Sponge:
+				case ToolType.RasterSpongeBrush:
 					imageName = Path.Combine("Tools", "spongebrushtool");
 					break;
-				case ToolType.MedianBrush:
+				case ToolType.RasterMedianBrush:
 					imageName = Path.Combine("Tools", "medianbrushtool");
 					break;
-				case ToolType.InpaintingBrush:
+				case ToolType.RasterInpaintingBrush:
 					imageName = Path.Combine("Tools", "inpaintingbrushtool");
 					break;
 				case ToolType.PerspectiveEffect:
 					imageName = Path.Combine("Filters", "perspectiveeffect");
 					break;
-				case ToolType.Gaussian:
+				case ToolType.GaussianEffect:
 					imageName = Path.Combine("Filters", "GaussianEffect");
 					break;
-				case ToolType.DiffuseGlow:
+				case ToolType.DiffuseGlowEffect:
 					imageName = Path.Combine("Filters", "DiffuseGlowEffect");
 					break;
-				case ToolType.BoxFilter:
+				case ToolType.BoxEffect:
 					imageName = Path.Combine("Filters", "BoxEffect");
 					break;
-				case ToolType.MotionBlur:
+				case ToolType.MotionBlurEffect:
 					imageName = Path.Combine("Filters", "MotionBlurEffect");
 					break;
-				case ToolType.RadialBlur:
+				case ToolType.RadialBlurEffect:
 					imageName = Path.Combine("Filters", "RadialBlurEffect");
 					break;
-				case ToolType.ZoomBlur:
+				case ToolType.ZoomBlurEffect:
 					imageName = Path.Combine("Filters", "ZoomBlurEffect");
 					break;
-				case ToolType.LensBlur:
+				case ToolType.LensBlurEffect:
 					imageName = Path.Combine("Filters", "LensBlurEffect");
 					break;
-				case ToolType.DepthOfField:
+				case ToolType.DepthOfFieldEffect:
 					imageName = Path.Combine("Filters", "DepthOfFieldEffect");
 					break;
-				case ToolType.FieldBlurFilter:
+				case ToolType.FieldBlurEffect:
 					imageName = Path.Combine("Filters", "FieldBlurEffect");
 					break;
-				case ToolType.MaximumFilter:
+				case ToolType.MaximumEffect:
 					imageName = Path.Combine("Filters", "MaximumEffect");
 					break;
-				case ToolType.MinimumFilter:
+				case ToolType.MinimumEffect:
 					imageName = Path.Combine("Filters", "MinimumEffect");
 					break;
-				case ToolType.MedianFilter:
+				case ToolType.MedianEffect:
 					imageName = Path.Combine("Filters", "MedianEffect");
 					break;
-				case ToolType.CustomBlur:
+				case ToolType.CustomBlurEffect:
 					imageName = Path.Combine("Filters", "CustomBlurEffect");
 					break;
-				case ToolType.UnsharpMask:
+				case ToolType.UnsharpMaskEffect:
 					imageName = Path.Combine("Filters", "UnsharpMaskEffect");
 					break;
-				case ToolType.Clarity:
+				case ToolType.ClarityEffect:
 					imageName = Path.Combine("Filters", "ClarityEffect");
 					break;
 				case ToolType.TextureClarity:
 					imageName = Path.Combine("Filters", "ClarityEffect");
 					break;
-				case ToolType.HighPass:
+				case ToolType.HighPassEffect:
 					imageName = Path.Combine("Filters", "HighPassEffect");
 					break;
-				case ToolType.DeformationTool:
+				case ToolType.DeformEffect:
 					imageName = Path.Combine("Filters", "DeformEffect");
 					break;
-				case ToolType.Twirl:
+				case ToolType.TwirlEffect:
 					imageName = Path.Combine("Filters", "TwirlEffect");
 					break;
-				case ToolType.PinchPunch:
+				case ToolType.PinchPunchEffect:
 					imageName = Path.Combine("Filters", "PinchPunchEffect");
 					break;
-				case ToolType.Sphere:
+				case ToolType.SphereEffect:
 					imageName = Path.Combine("Filters", "SphereEffect");
 					break;
-				case ToolType.Ripple:
+				case ToolType.RippleEffect:
 					imageName = Path.Combine("Filters", "RippleEffect");
 					break;
-				case ToolType.LensDistortion:
+				case ToolType.LensDistortionEffect:
 					imageName = Path.Combine("Filters", "LensDistortionEffect");
 					break;
-				case ToolType.LensCorrection:
+				case ToolType.LensCorrectionEffect:
 					imageName = Path.Combine("Filters", "LensCorrectionEffect");
 					break;
-				case ToolType.PixelateFilter:
+				case ToolType.PixelateEffect:
 					imageName = Path.Combine("Filters", "PixelateEffect");
 					break;
-				case ToolType.DisplacementMap:
+				case ToolType.DisplacementMapEffect:
 					imageName = Path.Combine("Filters", "DisplacementMapEffect");
 					break;
-				case ToolType.ShearTool:
+				case ToolType.ShearEffect:
 					imageName = Path.Combine("Filters", "ShearEffect");
 					break;
-				case ToolType.MirrorTool:
+				case ToolType.MirrorEffect:
 					imageName = Path.Combine("Filters", "MirrorEffect");
 					break;
 				case ToolType.GreatestHits:
 					imageName = Path.Combine("Filters", "DenoiseEffect");
 					break;
-				case ToolType.Noise:
+				case ToolType.NoiseEffect:
 					imageName = Path.Combine("Filters", "NoiseEffect");
 					break;
-				case ToolType.Diffuse:
+				case ToolType.DiffuseEffect:
 					imageName = Path.Combine("Filters", "DiffuseEffect");
 					break;
-				case ToolType.PerlinNoise:
+				case ToolType.PerlinNoiseEffect:
 					imageName = Path.Combine("Filters", "PerlinNoiseEffect");
 					break;
-				case ToolType.Denoise:
+				case ToolType.DenoiseEffect:
 					imageName = Path.Combine("Filters", "DenoiseEffect");
 					break;
-				case ToolType.DefringeTool:
+				case ToolType.DefringeEffect:
 					imageName = Path.Combine("Filters", "DefringeEffect");
 					break;
-				case ToolType.Emboss:
+				case ToolType.EmbossEffect:
 					imageName = Path.Combine("Filters", "Emboss");
 					break;
-				case ToolType.VignetteTool:
+				case ToolType.VignetteEffect:
 					imageName = Path.Combine("Filters", "VignetteTool");
 					break;
-				case ToolType.RemoveVignetteTool:
+				case ToolType.RemoveVignetteEffect:
 					imageName = Path.Combine("Filters", "RemoveVignetteTool");
 					break;
-				case ToolType.FrequencySeparation:
+				case ToolType.FrequencySeparationEffect:
 					imageName = Path.Combine("Filters", "FrequencySeparationTool");
 					break;
 				case ToolType.ApplyImageEffect:
 					imageName = Path.Combine("Filters", "ApplyImageEffect");
 					break;
-				case ToolType.Lighting:
+				case ToolType.LightingEffect:
 					imageName = Path.Combine("Filters", "LightingEffect");
 					break;
 				case ToolType.AffineEffect:
 					imageName = Path.Combine("Filters", "AffineEffect");
 					break;
-				case ToolType.ShadowsHighlights:
+				case ToolType.ShadowsHighlightsEffect:
 					imageName = Path.Combine("Filters", "ShadowsHighlightsEffect");
 					break;
 				case ToolType.TextureShadowsHighlights:
 					imageName = Path.Combine("Filters", "ShadowsHighlightsEffect");
 					break;
-				case ToolType.Dehaze:
+				case ToolType.HazeRemovalEffect:
 					imageName = Path.Combine("Filters", "DehazeEffect");
 					break;
-				case ToolType.HalftoneTool:
+				case ToolType.HalftoneEffect:
 					imageName = Path.Combine("Filters", "HalftoneEffect");
 					break;
-				case ToolType.DustAndScratchTool:
+				case ToolType.DustAndScratchEffect:
 					imageName = Path.Combine("Filters", "DustScratchEffect");
 					break;
-				case ToolType.EquationTransform:
+				case ToolType.EquationsEffect:
 					imageName = Path.Combine("Filters", "EquationTransformEffect");
 					break;
 				case ToolType.ProceduralTexture:
@@ -511,13 +511,13 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.ColourPicker:
 					imageName = "colourpicker";
 					break;
-				case ToolType.FormatPicker:
+				case ToolType.FormatDropper:
 					imageName = "formatdropper";
 					break;
 				case ToolType.BlemishRemoval:
 					imageName = Path.Combine("Tools", "blemishremovaltool");
 					break;
-				case ToolType.CropTool:
+				case ToolType.RasterCrop:
 					imageName = Path.Combine("Tools", "rastercroptool");
 					break;
 				case ToolType.OverlayEraseBrush:
@@ -529,7 +529,7 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.OverlayBrush:
 					imageName = Path.Combine("Tools", "overlaybrushtool");
 					break;
-				case ToolType.RedEyeRemovalTool:
+				case ToolType.RedEyeRemoval:
 					imageName = Path.Combine("Tools", "redeyeremovaltool");
 					break;
 				case ToolType.DevelopWhiteBalance:
@@ -544,19 +544,19 @@ namespace Velmelia.Affinity.Workspaces
 				case ToolType.TimelapseOverlayGradient:
 					imageName = Path.Combine("Tools", "overlaygradienttool");
 					break;
-				case ToolType.Rectangle:
+				case ToolType.PictureFrameRectangle:
 					imageName = Path.Combine("Tools", "pictureframerectangle");
 					break;
-				case ToolType.Ellipse:
+				case ToolType.PictureFrameEllipse:
 					imageName = Path.Combine("Tools", "pictureframeellipse");
 					break;
-				case ToolType.ArtisticText:
+				case ToolType.ArtText:
 					imageName = Path.Combine("Tools", "tabletexttool");
 					break;
-				case ToolType.MergeTool:
+				case ToolType.DataMerge:
 					imageName = Path.Combine("Tools", "datamergenodetool");
 					break;
-				case ToolType.BadPixelTool:
+				case ToolType.AstroStackBadPixelMap:
 					imageName = Path.Combine("Tools", "astrobadpixeltool");
 					break;
 				// Unlisted kinds fall back to the enum member name with "Tool" appended, under

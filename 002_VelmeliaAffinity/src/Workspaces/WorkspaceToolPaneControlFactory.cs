@@ -33,9 +33,9 @@ namespace Velmelia.Affinity.Workspaces
 
         /// <summary>
         /// Maps one id to a new control. The ToolType for each id is fixed in its case. Several
-        /// ToolType names differ from their id names, such as Pencil to FreeHand and Corner to
-        /// RectangleRoundness, so a new case cannot be written by renaming the id. Returns null for
-        /// any id without a case.
+        /// ToolType names differ from their id names, such as Edge to Scale and Fill to VectorFill,
+        /// so a new case cannot be written by renaming the id. Returns null for any id
+        /// without a case.
         /// </summary>
         public static WorkspaceToolPaneControl Create(WorkspaceToolPaneItemId id, Workspace workspace)
         {
@@ -50,7 +50,7 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.Select:
                     return new WorkspaceToolPaneButton(id, ToolType.Select);
                 case WorkspaceToolPaneItemId.Artboard:
-                    return new WorkspaceToolPaneButton(id, ToolType.CreateArtboard);
+                    return new WorkspaceToolPaneButton(id, ToolType.Artboard);
                 case WorkspaceToolPaneItemId.NodeFlyout:
                     // A flyout gets its own id, a label from the string table, and an ordered list
                     // of child buttons. Each child carries its own id and ToolType, matching that
@@ -77,13 +77,13 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.Transform:
                     return new WorkspaceToolPaneButton(id, ToolType.NodeTransform);
                 case WorkspaceToolPaneItemId.Corner:
-                    return new WorkspaceToolPaneButton(id, ToolType.RectangleRoundness);
+                    return new WorkspaceToolPaneButton(id, ToolType.Corner);
                 case WorkspaceToolPaneItemId.Contour:
                     return new WorkspaceToolPaneButton(id, ToolType.Contour);
                 case WorkspaceToolPaneItemId.Pen:
-                    return new WorkspaceToolPaneButton(id, ToolType.PenToolCurve);
+                    return new WorkspaceToolPaneButton(id, ToolType.Pen);
                 case WorkspaceToolPaneItemId.Pencil:
-                    return new WorkspaceToolPaneButton(id, ToolType.FreeHand);
+                    return new WorkspaceToolPaneButton(id, ToolType.Pencil);
                 case WorkspaceToolPaneItemId.StrokeWidth:
                     return new WorkspaceToolPaneButton(id, ToolType.StrokeWidth);
                 case WorkspaceToolPaneItemId.Knife:
@@ -91,13 +91,13 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.Brush:
                     return new WorkspaceToolPaneButton(id, ToolType.Brush);
                 case WorkspaceToolPaneItemId.Fill:
-                    return new WorkspaceToolPaneButton(id, ToolType.Fill);
+                    return new WorkspaceToolPaneButton(id, ToolType.VectorFill);
                 case WorkspaceToolPaneItemId.Transparency:
-                    return new WorkspaceToolPaneButton(id, ToolType.Transparency);
+                    return new WorkspaceToolPaneButton(id, ToolType.VectorTransparency);
                 case WorkspaceToolPaneItemId.PlaceImage:
                     // Place image is the only single button here that passes a command type as the
                     // third argument. The buttons created inside flyouts never pass one.
-                    return new WorkspaceToolPaneButton(id, ToolType.PlaceImage, typeof(PlaceVectorImageCommand));
+                    return new WorkspaceToolPaneButton(id, ToolType.VectorPlaceImage, typeof(PlaceVectorImageCommand));
                 case WorkspaceToolPaneItemId.Crop:
                     return new WorkspaceToolPaneButton(id, ToolType.Crop);
                 case WorkspaceToolPaneItemId.PictureFrameRectangle:
@@ -189,7 +189,7 @@ namespace Velmelia.Affinity.Workspaces
                     return new WorkspaceToolPaneFlyout(id, StringTable.SelectFlyout_Text, new List<WorkspaceToolPaneButton>
                     {
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Select, ToolType.Select),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Artboard, ToolType.CreateArtboard)
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Artboard, ToolType.Artboard)
                     });
                 case WorkspaceToolPaneItemId.ShapeFlyout:
                     // This is the only flyout whose contents depend on the workspace and on the
@@ -218,7 +218,7 @@ namespace Velmelia.Affinity.Workspaces
                     // to ToolType FreeHand, StrokeWidth and Brush.
                     return new WorkspaceToolPaneFlyout(id, StringTable.DrawingFlyout_Text, new List<WorkspaceToolPaneButton>
                     {
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Pencil, ToolType.FreeHand),
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Pencil, ToolType.Pencil),
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.StrokeWidth, ToolType.StrokeWidth),
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Brush, ToolType.Brush)
                     });
@@ -234,21 +234,19 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.FillFlyout:
                     return new WorkspaceToolPaneFlyout(id, StringTable.FillFlyout_Text, new List<WorkspaceToolPaneButton>
                     {
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Fill, ToolType.Fill),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Transparency, ToolType.Transparency)
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Fill, ToolType.VectorFill),
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Transparency, ToolType.VectorTransparency)
                     });
                 case WorkspaceToolPaneItemId.RectangularMarquee:
                     return new WorkspaceToolPaneButton(id, ToolType.RectangularMarquee);
                 case WorkspaceToolPaneItemId.EllipticalMarquee:
-                    // The EllipticalMarquee id maps to ToolType.EllipseMarquee, and
-                    // FreeHandSelection maps to ToolType.FreeHandMarquee further down.
-                    return new WorkspaceToolPaneButton(id, ToolType.EllipseMarquee);
+                    return new WorkspaceToolPaneButton(id, ToolType.EllipticalMarquee);
                 case WorkspaceToolPaneItemId.RowMarquee:
                     return new WorkspaceToolPaneButton(id, ToolType.RowMarquee);
                 case WorkspaceToolPaneItemId.ColumnMarquee:
                     return new WorkspaceToolPaneButton(id, ToolType.ColumnMarquee);
                 case WorkspaceToolPaneItemId.FreeHandSelection:
-                    return new WorkspaceToolPaneButton(id, ToolType.FreeHandMarquee);
+                    return new WorkspaceToolPaneButton(id, ToolType.FreeHandSelection);
                 case WorkspaceToolPaneItemId.RasterSelectionBrush:
                     return new WorkspaceToolPaneButton(id, ToolType.RasterSelectionBrush);
                 case WorkspaceToolPaneItemId.RasterPixel:
@@ -285,10 +283,10 @@ namespace Velmelia.Affinity.Workspaces
                     return new WorkspaceToolPaneFlyout(id, StringTable.MarqueeFlyout_Text, new List<WorkspaceToolPaneButton>
                     {
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.RectangularMarquee, ToolType.RectangularMarquee),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.EllipticalMarquee, ToolType.EllipseMarquee),
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.EllipticalMarquee, ToolType.EllipticalMarquee),
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.ColumnMarquee, ToolType.ColumnMarquee),
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.RowMarquee, ToolType.RowMarquee),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.FreeHandSelection, ToolType.FreeHandMarquee)
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.FreeHandSelection, ToolType.FreeHandSelection)
                     });
                 case WorkspaceToolPaneItemId.RasterGradient:
                     return new WorkspaceToolPaneButton(id, ToolType.RasterGradient);
@@ -344,25 +342,25 @@ namespace Velmelia.Affinity.Workspaces
                     return new WorkspaceToolPaneFlyout(id, StringTable.HealFlyout_Text, new List<WorkspaceToolPaneButton>
                     {
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.RasterHealingBrush, ToolType.RasterHealingBrush),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Patch, ToolType.RasterPatchBrush),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.BlemishRemoval, ToolType.RasterBlemishRemovalBrush),
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Patch, ToolType.Patch),
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.BlemishRemoval, ToolType.BlemishRemoval),
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.RasterInpaintingBrush, ToolType.RasterInpaintingBrush),
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.RedEyeRemoval, ToolType.RedEyeRemovalBrush)
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.RedEyeRemoval, ToolType.RedEyeRemoval)
                     });
                 case WorkspaceToolPaneItemId.RasterHealingBrush:
                     return new WorkspaceToolPaneButton(id, ToolType.RasterHealingBrush);
                 case WorkspaceToolPaneItemId.Patch:
-                    return new WorkspaceToolPaneButton(id, ToolType.RasterPatchBrush);
+                    return new WorkspaceToolPaneButton(id, ToolType.Patch);
                 case WorkspaceToolPaneItemId.BlemishRemoval:
-                    return new WorkspaceToolPaneButton(id, ToolType.RasterBlemishRemovalBrush);
+                    return new WorkspaceToolPaneButton(id, ToolType.BlemishRemoval);
                 case WorkspaceToolPaneItemId.RasterInpaintingBrush:
                     return new WorkspaceToolPaneButton(id, ToolType.RasterInpaintingBrush);
                 case WorkspaceToolPaneItemId.RedEyeRemoval:
-                    return new WorkspaceToolPaneButton(id, ToolType.RedEyeRemovalBrush);
+                    return new WorkspaceToolPaneButton(id, ToolType.RedEyeRemoval);
                 case WorkspaceToolPaneItemId.PenNodeFlyout:
                     return new WorkspaceToolPaneFlyout(id, StringTable.PenNodeFlyout_Text, new List<WorkspaceToolPaneButton>
                     {
-                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Pen, ToolType.PenToolCurve),
+                        new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Pen, ToolType.Pen),
                         new WorkspaceToolPaneButton(WorkspaceToolPaneItemId.Node, ToolType.Node)
                     });
                 case WorkspaceToolPaneItemId.DeformationFlyout:
@@ -376,11 +374,11 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.PerspectiveEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.PerspectiveEffect);
                 case WorkspaceToolPaneItemId.GaussianEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.GaussianBlurEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.GaussianEffect);
                 case WorkspaceToolPaneItemId.DiffuseGlowEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.DiffuseGlowEffect);
                 case WorkspaceToolPaneItemId.BoxEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.BoxBlurEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.BoxEffect);
                 case WorkspaceToolPaneItemId.MotionBlurEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.MotionBlurEffect);
                 case WorkspaceToolPaneItemId.RadialBlurEffect:
@@ -390,15 +388,15 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.LensBlurEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.LensBlurEffect);
                 case WorkspaceToolPaneItemId.DepthOfFieldEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.DepthOfFieldBlurEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.DepthOfFieldEffect);
                 case WorkspaceToolPaneItemId.FieldBlurEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.FieldBlurEffect);
                 case WorkspaceToolPaneItemId.MaximumEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.MaximumBlurEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.MaximumEffect);
                 case WorkspaceToolPaneItemId.MinimumEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.MinimumBlurEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.MinimumEffect);
                 case WorkspaceToolPaneItemId.MedianEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.MedianBlurEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.MedianEffect);
                 case WorkspaceToolPaneItemId.CustomBlurEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.CustomBlurEffect);
                 case WorkspaceToolPaneItemId.UnsharpMaskEffect:
@@ -410,13 +408,13 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.DeformEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.DeformEffect);
                 case WorkspaceToolPaneItemId.TwirlEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.DeformTwirlEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.TwirlEffect);
                 case WorkspaceToolPaneItemId.PinchPunchEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.DeformPinchPunchEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.PinchPunchEffect);
                 case WorkspaceToolPaneItemId.SphereEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.DeformSphereEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.SphereEffect);
                 case WorkspaceToolPaneItemId.RippleEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.DeformRippleEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.RippleEffect);
                 case WorkspaceToolPaneItemId.LensDistortionEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.LensDistortionEffect);
                 case WorkspaceToolPaneItemId.LensCorrectionEffect:
@@ -432,11 +430,11 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.DenoiseEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.DenoiseEffect);
                 case WorkspaceToolPaneItemId.NoiseEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.AddNoiseEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.NoiseEffect);
                 case WorkspaceToolPaneItemId.DiffuseEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.DiffuseEffect);
                 case WorkspaceToolPaneItemId.PerlinNoiseEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.AddPerlinNoiseEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.PerlinNoiseEffect);
                 case WorkspaceToolPaneItemId.DefringeEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.DefringeEffect);
                 case WorkspaceToolPaneItemId.EmbossEffect:
@@ -460,19 +458,17 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.HalftoneEffect:
                     return new WorkspaceToolPaneButton(id, ToolType.HalftoneEffect);
                 case WorkspaceToolPaneItemId.DustAndScratchEffect:
-                    // The DustAndScratchEffect id maps to ToolType.KuwaharaEffect. The id and
-                    // ToolType names are unrelated, so a lookup by name will not find it.
-                    return new WorkspaceToolPaneButton(id, ToolType.KuwaharaEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.DustAndScratchEffect);
                 case WorkspaceToolPaneItemId.EquationTransformEffect:
-                    return new WorkspaceToolPaneButton(id, ToolType.EquationTransformEffect);
+                    return new WorkspaceToolPaneButton(id, ToolType.EquationsEffect);
                 case WorkspaceToolPaneItemId.ProceduralTexture:
                     return new WorkspaceToolPaneButton(id, ToolType.ProceduralTexture);
                 case WorkspaceToolPaneItemId.LiquifyHand:
                     // Liquify keeps the same hand-to-ZoomToFitCommand and zoom-to-ZoomTo100Command
                     // pairing as the main Pan and Zoom buttons.
-                    return new WorkspaceToolPaneButton(id, ToolType.LiquifyPanTool, null, typeof(ZoomToFitCommand));
+                    return new WorkspaceToolPaneButton(id, ToolType.LiquifyHand, null, typeof(ZoomToFitCommand));
                 case WorkspaceToolPaneItemId.LiquifyZoom:
-                    return new WorkspaceToolPaneButton(id, ToolType.LiquifyZoomTool, null, typeof(ZoomTo100Command));
+                    return new WorkspaceToolPaneButton(id, ToolType.LiquifyZoom, null, typeof(ZoomTo100Command));
                 case WorkspaceToolPaneItemId.LiquifyPushForward:
                     return new WorkspaceToolPaneButton(id, ToolType.LiquifyPushForward);
                 case WorkspaceToolPaneItemId.LiquifyPushLeft:
@@ -494,55 +490,55 @@ namespace Velmelia.Affinity.Workspaces
                 case WorkspaceToolPaneItemId.LiquifyThaw:
                     return new WorkspaceToolPaneButton(id, ToolType.LiquifyThaw);
                 case WorkspaceToolPaneItemId.PanoramaHand:
-                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaPanTool, null, typeof(ZoomToFitCommand));
+                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaHand, null, typeof(ZoomToFitCommand));
                 case WorkspaceToolPaneItemId.PanoramaZoom:
-                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaZoomTool, null, typeof(ZoomTo100Command));
+                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaZoom, null, typeof(ZoomTo100Command));
                 case WorkspaceToolPaneItemId.PanoramaAlign:
-                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaAlignTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaAlign);
                 case WorkspaceToolPaneItemId.PanoramaLabelBrush:
-                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaLabelBrushTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaLabelBrush);
                 case WorkspaceToolPaneItemId.PanoramaUnlabelBrush:
-                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaUnlabelBrushTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaUnlabelBrush);
                 case WorkspaceToolPaneItemId.PanoramaCrop:
-                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaCropTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.PanoramaCrop);
                 case WorkspaceToolPaneItemId.DevelopHand:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopPanTool, null, typeof(ZoomToFitCommand));
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopView, null, typeof(ZoomToFitCommand));
                 case WorkspaceToolPaneItemId.DevelopZoom:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopZoomTool, null, typeof(ZoomTo100Command));
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopZoom, null, typeof(ZoomTo100Command));
                 case WorkspaceToolPaneItemId.DevelopRedEyeRemoval:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopRedEyeRemovalBrushTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopRedEyeRemoval);
                 case WorkspaceToolPaneItemId.DevelopBlemishRemoval:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopBlemishRemovalBrushTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopBlemishRemoval);
                 case WorkspaceToolPaneItemId.DevelopOverlayPaint:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopOverlayPaintTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopOverlayPaint);
                 case WorkspaceToolPaneItemId.DevelopOverlayErase:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopOverlayEraseTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopOverlayErase);
                 case WorkspaceToolPaneItemId.DevelopOverlayGradient:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopOverlayGradientTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopOverlayGradient);
                 case WorkspaceToolPaneItemId.DevelopSampler:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopSamplingTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopSampler);
                 case WorkspaceToolPaneItemId.DevelopCrop:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopCropTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopCrop);
                 case WorkspaceToolPaneItemId.DevelopWhiteBalance:
-                    return new WorkspaceToolPaneButton(id, ToolType.DevelopWhiteBalanceBrushTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.DevelopWhiteBalance);
                 case WorkspaceToolPaneItemId.ToneMapHand:
-                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapPanTool, null, typeof(ZoomToFitCommand));
+                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapView, null, typeof(ZoomToFitCommand));
                 case WorkspaceToolPaneItemId.ToneMapZoom:
-                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapZoomTool, null, typeof(ZoomTo100Command));
+                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapZoom, null, typeof(ZoomTo100Command));
                 case WorkspaceToolPaneItemId.ToneMapOverlayPaint:
-                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapOverlayPaintTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapOverlayPaint);
                 case WorkspaceToolPaneItemId.ToneMapOverlayErase:
-                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapOverlayEraseTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapOverlayErase);
                 case WorkspaceToolPaneItemId.ToneMapOverlayGradient:
-                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapOverlayGradientTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.ToneMapOverlayGradient);
                 case WorkspaceToolPaneItemId.AstroStackCrop:
-                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackCropTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackCrop);
                 case WorkspaceToolPaneItemId.AstroStackHand:
-                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackPanTool, null, typeof(ZoomToFitCommand));
+                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackHand, null, typeof(ZoomToFitCommand));
                 case WorkspaceToolPaneItemId.AstroStackZoom:
-                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackZoomTool, null, typeof(ZoomTo100Command));
+                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackZoom, null, typeof(ZoomTo100Command));
                 case WorkspaceToolPaneItemId.AstroStackBadPixelMap:
-                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackBadPixelMapTool);
+                    return new WorkspaceToolPaneButton(id, ToolType.AstroStackBadPixelMap);
                 // Any id not listed here, including a value cast from an out-of-range integer,
                 // gives null rather than an exception. The list overload passes that null through
                 // to its caller.
