@@ -99,7 +99,7 @@ public class LayoutWorkspace : Workspace
 
 	public override PreferredBrushType PreferredBrush
 	{
-		get { return PreferredBrushType.PictureFrameBrush; }
+		get { return PreferredBrushType.PreferredBrushTypePictureFrame; }
 	}
 
 	public override bool DrawColourContextAsLine

@@ -61,7 +61,7 @@ namespace Velmelia.Affinity.Workspaces
 
         public override bool SupportsLayersAndMarquees => true;
 
-        public override PreferredBrushType PreferredBrush => PreferredBrushType.Raster;
+        public override PreferredBrushType PreferredBrush => PreferredBrushType.PreferredBrushTypeRaster;
 
         public override bool DrawColourContextAsLine => false;
 
@@ -1516,8 +1516,7 @@ namespace Velmelia.Affinity.Workspaces
                 shortcuts.Commands.Add(new WorkspaceCommandShortcut(typeof(NewStackDocumentCommand), Key.O, ModifierKeys.Control | ModifierKeys.Shift | ModifierKeys.Alt));
             }
 
-            // CreateToggleHideAllGuidesShortcut can return null, and a null result is not added to
-            // the list.
+            // A null shortcut is not added to the list.
             var shortcut = CreateToggleHideAllGuidesShortcut();
             if (shortcut != null)
             {
@@ -1745,46 +1744,46 @@ namespace Velmelia.Affinity.Workspaces
         /// Builds the default docked layout. The performance book sits on the left and the document
         /// area in the middle. The information, tool and optimisation books stack on the right, and
         /// two books float. Pages are added to each book in the order written. Pages passed
-        /// userVisible: false are still placed in their book.
+        /// as not visible are still placed in their book.
         /// </summary>
         public override WindowProfile GetDefaultWindowProfile()
         {
             StudioBook informationBook = new StudioBook();
                 informationBook.Add(PageFactory.CreateHistogramPage());
 
-                informationBook.Add(PageFactory.CreateScopePage(userVisible: false));
+                informationBook.Add(PageFactory.CreateScopePage(false));
                 informationBook.Add(PageFactory.CreateColourPage());
-                informationBook.Add(PageFactory.CreateSwatchPage(userVisible: false));
+                informationBook.Add(PageFactory.CreateSwatchPage(false));
             
             // Children[0] is the histogram page, the first one added, so that page starts
             // selected. The index read needs the book to hold at least one page, which the
             // unconditional Add above guarantees.
-            informationBook.SelectedObject = informationBook.Children[0];
+            informationBook.Children[0].IsSelected = true;
 
             StudioBook toolBook = new StudioBook();
                 toolBook.Add(PageFactory.CreateLayerPage());
                 toolBook.Add(PageFactory.CreateLayerStatePage());
-                toolBook.Add(PageFactory.CreateChannelsPage(userVisible: true));
+                toolBook.Add(PageFactory.CreateChannelsPage(true));
                 toolBook.Add(PageFactory.CreateBrushPage());
-                toolBook.Add(PageFactory.CreateStockPage(userVisible: true));
-                toolBook.Add(PageFactory.CreateAdjustmentPage(userVisible: false));
-                toolBook.Add(PageFactory.CreateExifPage(userVisible: false));
-                toolBook.Add(PageFactory.CreateEffectsPage(userVisible: false));
-                toolBook.Add(PageFactory.CreateStylePage(userVisible: false));
+                toolBook.Add(PageFactory.CreateStockPage(true));
+                toolBook.Add(PageFactory.CreateAdjustmentPage(false));
+                toolBook.Add(PageFactory.CreateExifPage(false));
+                toolBook.Add(PageFactory.CreateEffectsPage(false));
+                toolBook.Add(PageFactory.CreateStylePage(false));
                 // Same IsGpuTelemetryEnabled check as the GPU toggle in AddStudioPanels. The page
                 // and its Studio menu entry exist together or not at all.
                 if (Application.Current.IsGpuTelemetryEnabled)
                 {
-                    toolBook.Add(PageFactory.CreateGpuPage(userVisible: false));
+                    toolBook.Add(PageFactory.CreateGpuPage(false));
                 }
 
             StudioBook optimisationBook = new StudioBook();
                 optimisationBook.Add(PageFactory.CreateNavigatorPage());
                 optimisationBook.Add(PageFactory.CreateTransformPage());
                 optimisationBook.Add(PageFactory.CreateHistoryPage());
-                optimisationBook.Add(PageFactory.CreateSnapshotsPage(userVisible: false));
-                optimisationBook.Add(PageFactory.Create32BitPreviewPage(userVisible: false));
-                optimisationBook.Add(PageFactory.CreateInfoPage(userVisible: false));
+                optimisationBook.Add(PageFactory.CreateSnapshotsPage(false));
+                optimisationBook.Add(PageFactory.Create32BitPreviewPage(false));
+                optimisationBook.Add(PageFactory.CreateInfoPage(false));
 
             StudioBook performanceBook = new StudioBook();
                 performanceBook.Add(PageFactory.CreateMacroPage());
@@ -1795,15 +1794,15 @@ namespace Velmelia.Affinity.Workspaces
                 {
                     performanceBook.Add(PageFactory.CreateBatchPage());
                 }
-                performanceBook.Add(PageFactory.CreateAssetsPage(userVisible: false));
+                performanceBook.Add(PageFactory.CreateAssetsPage(false));
                 performanceBook.Add(PageFactory.CreatePlaceToolSourcesPage());
             
             StudioBook typographyBook = new StudioBook();
-                typographyBook.Add(PageFactory.CreateCharacterPage(userVisible: false));
-                typographyBook.Add(PageFactory.CreateTypographyPage(userVisible: false));
-                typographyBook.Add(PageFactory.CreateParagraphPage(userVisible: false));
+                typographyBook.Add(PageFactory.CreateCharacterPage(false));
+                typographyBook.Add(PageFactory.CreateTypographyPage(false));
+                typographyBook.Add(PageFactory.CreateParagraphPage(false));
                 typographyBook.Add(PageFactory.CreateGlyphsPage());
-                typographyBook.Add(PageFactory.CreateTextStylesPage(userVisible: false));
+                typographyBook.Add(PageFactory.CreateTextStylesPage(false));
                 typographyBook.Add(PageFactory.CreateCloneBrushSourcesPage());
 
             StudioBook optimisationFloatBook = new StudioBook();

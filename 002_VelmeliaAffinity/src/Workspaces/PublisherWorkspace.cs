@@ -379,12 +379,12 @@ namespace Velmelia.Affinity.Workspaces
         /// </summary>
         public override WindowProfile GetDefaultWindowProfile()
         {
-            StudioBook colourBook = new StudioBook { PageFactory.CreateColourPage(), PageFactory.CreateSwatchPage(), PageFactory.CreateStrokePage(), PageFactory.CreateBrushPage() };
-            StudioBook effectsBook = new StudioBook { PageFactory.CreateLayerPage(), PageFactory.CreateEffectsPage(), PageFactory.CreateStylePage(), PageFactory.CreateTextStylesPage(true) };
-            StudioBook transformTools = new StudioBook { PageFactory.CreateTransformPage(), PageFactory.CreateHistoryPage(), PageFactory.CreateNavigatorPage(), PageFactory.CreateSnapshotsPage() };
+            StudioBook colourBook = new StudioBook { PageFactory.CreateColourPage(), PageFactory.CreateSwatchPage(true), PageFactory.CreateStrokePage(), PageFactory.CreateBrushPage() };
+            StudioBook effectsBook = new StudioBook { PageFactory.CreateLayerPage(), PageFactory.CreateEffectsPage(true), PageFactory.CreateStylePage(true), PageFactory.CreateTextStylesPage(true) };
+            StudioBook transformTools = new StudioBook { PageFactory.CreateTransformPage(), PageFactory.CreateHistoryPage(), PageFactory.CreateNavigatorPage(), PageFactory.CreateSnapshotsPage(true) };
             StudioBook assetsBook = new StudioBook { PageFactory.CreateAssetsPage() };
             // The text book gets no shelf. It is added as a floating window further down.
-            StudioBook textBook = new StudioBook { PageFactory.CreateCharacterPage(), PageFactory.CreateParagraphPage(), PageFactory.CreateGlyphsPage(), PageFactory.CreateSymbolsPage(), PageFactory.CreateConstraintsPage(), PageFactory.Create32BitPreviewPage() };
+            StudioBook textBook = new StudioBook { PageFactory.CreateCharacterPage(true), PageFactory.CreateParagraphPage(true), PageFactory.CreateGlyphsPage(), PageFactory.CreateSymbolsPage(), PageFactory.CreateConstraintsPage(), PageFactory.Create32BitPreviewPage(true) };
 
             StudioDockRoot root = StudioDockRoot.Create();
             // The root and outer shelf size themselves automatically, so the star widths of the

@@ -21,12 +21,13 @@ namespace Velmelia.Affinity.Workspaces
         public bool IsSizeableWhenFloating { get; set; }
 
         /// <summary>
-        /// Base fields are copied first, then the page Id.
+        /// Base fields are copied first, then the page Id (the name of its page type when the page
+        /// was made by its identifier alone).
         /// </summary>
         protected void GetFromStudioPage(StudioPage page)
         {
             GetFromStudioObject(page);
-            Id = page.Id;
+            Id = page.Id ?? Application.Current.GetService<PageService>().GetPageTypeFromUID(page.UId)?.Name;
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows.Input;
 using System.Windows.Media;
 using Velmelia.Affinity.Commands;
 using Velmelia.Interop.Persona;
@@ -764,6 +765,23 @@ namespace Velmelia.Affinity.Workspaces
         protected WorkspaceMenuItem CreateSignOutAndExitCommand()
         {
             return new OptionalMenuItem(typeof(SignOutAndExitCommand), () => WebServicesInterface.HasSession());
+        }
+
+        /// <summary>
+        /// The View menu entry that hides or shows all guides at once.
+        /// </summary>
+        protected WorkspaceMenuItem CreateToggleHideAllGuidesCommand()
+        {
+            return new WorkspaceMenuItem(typeof(ToggleHideAllGuidesCommand));
+        }
+
+        /// <summary>
+        /// The default key of ToggleHideAllGuidesCommand, Ctrl+Shift+W, as the other workspaces
+        /// give it.
+        /// </summary>
+        protected WorkspaceCommandShortcut CreateToggleHideAllGuidesShortcut()
+        {
+            return new WorkspaceCommandShortcut(typeof(ToggleHideAllGuidesCommand), Key.W, ModifierKeys.Control | ModifierKeys.Shift);
         }
 
         /// <summary>

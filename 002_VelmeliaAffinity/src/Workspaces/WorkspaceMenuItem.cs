@@ -71,6 +71,14 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
+        /// A submenu whose entry is laid out by the resource template of that key.
+        /// </summary>
+        public WorkspaceMenuItem(string text, string template, IList<WorkspaceMenuItem> items) : this(text, items)
+        {
+            Template = template;
+        }
+
+        /// <summary>
         /// The shown text: the one given, else the command's menu text.
         /// </summary>
         public string Text

@@ -21,6 +21,6 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// This property returns a hard-coded value, whatever the value of the command's associated tool attribute.
         /// </summary>
-        public override DropDownMode DropDownMode => DropDownMode.GalleryWithChevron;
+        public override DropDownMode DropDownMode => DropDownMode.Split;
     }
 }

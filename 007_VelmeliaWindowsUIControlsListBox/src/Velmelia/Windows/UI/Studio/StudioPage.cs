@@ -20,6 +20,14 @@ namespace Velmelia.Windows.UI.Studio
             UId = uid;
         }
 
+        /// <summary>
+        /// A page known by its identifier alone; the window profile records it by the name of its
+        /// page type.
+        /// </summary>
+        public StudioPage(uint uid) : this(null, uid)
+        {
+        }
+
         /// <summary>The name the window profile records the page by.</summary>
         public string Id { get; private set; }
 
