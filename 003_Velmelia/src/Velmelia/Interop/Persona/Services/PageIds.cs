@@ -21,7 +21,8 @@ namespace Velmelia.Interop.Persona.Services
 
         // The usual sets of buttons, OR'd from the choices above.
         YesNo = Yes | No,
-        YesNoCancel = Yes | No | Cancel
+        YesNoCancel = Yes | No | Cancel,
+        OkCancel = OK | Cancel
     }
 
     /// <summary>
