@@ -201,7 +201,7 @@ namespace Velmelia.Interop.Persona.UserInterface
         /// <summary>
         /// The engine stitches the panorama into the current texture.
         /// </summary>
-        public static void Apply()
+        private void Apply()
         {
         }
     }

@@ -11,9 +11,6 @@ namespace Velmelia.Affinity.Workspaces
     {
         public override bool IsAllowable => true;
 
-        /// <summary>
-        /// Default Constructor
-        /// </summary>
         public InteractiveMenuItem()
         {
             // OriginalItems holds every anchor and hyperlink command, whatever the selection, so
@@ -22,10 +19,8 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
-        /// Dynamically populate the menu from the current selection.
+        /// Built again each time the menu opens, so that the entries follow the selection.
         /// </summary>
-        /// <param name="previous"> The previously expanded item, if any</param>
-        /// <returns> A list of expanded items</returns>
         public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
         {
             return CreateItems(false);
@@ -34,11 +29,9 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// As in the layout workspace's text context menu: a selection that already holds an
         /// anchor gets its properties and delete entries, any other gets insert; a hyperlink gets
-        /// edit, delete and go-to entries, any other selection gets set.
+        /// edit, delete and go-to entries, any other selection gets set. The full list (and the
+        /// list with no view open) holds them all.
         /// </summary>
-        /// <param name="full">
-        /// Whether to return all items regardless of document and selection state.
-        /// </param>
         private IList<WorkspaceMenuItem> CreateItems(bool full)
         {
             List<WorkspaceMenuItem> itemList = new();

@@ -99,7 +99,7 @@ public class LayoutWorkspace : Workspace
 
 	public override PreferredBrushType PreferredBrush
 	{
-		get { return PreferredBrushType.PreferredBrushTypePictureFrame; }
+		get { return PreferredBrushType.PictureFrameBrush; }
 	}
 
 	public override bool DrawColourContextAsLine

@@ -232,7 +232,7 @@ namespace Velmelia.Affinity.Workspaces
                 if (validPanoramaTool)
                 {
                     // The two button labels are given in order as Apply then Close and are paired
-                    // with MessageChoice.OkCancel. The first button therefore maps to OK and the
+                    // with MessageChoice.OkCancel. The first button therefore maps to Ok and the
                     // second to Cancel. If the array is reordered, the meaning of the buttons
                     // swaps, but the branch below would not change.
                     Velmelia.Interop.Persona.Services.MessageChoice result = Velmelia.Affinity.Application.Current.GetService<Velmelia.Interop.Persona.Services.IUserInterfaceService>()
@@ -247,7 +247,7 @@ namespace Velmelia.Affinity.Workspaces
                         });
 
                     // If clicks Apply, do that, still allow the OnClosing to complete
-                    if (result == Velmelia.Interop.Persona.Services.MessageChoice.OK)
+                    if (result == Velmelia.Interop.Persona.Services.MessageChoice.Ok)
                     {
                         // Apply is called before the method returns and e.Cancel is left
                         // unchanged, so the application keeps closing after the panorama has been

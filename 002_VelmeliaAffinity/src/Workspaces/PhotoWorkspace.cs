@@ -61,7 +61,7 @@ namespace Velmelia.Affinity.Workspaces
 
         public override bool SupportsLayersAndMarquees => true;
 
-        public override PreferredBrushType PreferredBrush => PreferredBrushType.PreferredBrushTypeRaster;
+        public override PreferredBrushType PreferredBrush => PreferredBrushType.Raster;
 
         public override bool DrawColourContextAsLine => false;
 

@@ -92,7 +92,7 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// The preferred brush for the workspace. Is used as a reference to the ToolOptionsService preference when this studio is created.
         /// </summary>
-        public override PreferredBrushType PreferredBrush => PreferredBrushType.PreferredBrushTypeRaster;
+        public override PreferredBrushType PreferredBrush => PreferredBrushType.Pixel;
 
         /// <summary>
         /// Whether the shape context tool should draw the fill and stroke colour selectors as 

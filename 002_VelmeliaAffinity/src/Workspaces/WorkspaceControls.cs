@@ -507,11 +507,11 @@ namespace Velmelia.Affinity.Workspaces
             IWorkspaceProviderService workspaceProvider = Application.Current.GetService<IWorkspaceProviderService>();
             // Buttons follow the provider's index order, 0 to Count - 1, so the tab order is the
             // provider's order. Count is read again on every pass.
-            for (int n = 0; n < workspaceProvider.MainWorkspaces.Count; n++)
+            for (int n = 0; n < workspaceProvider.Count; n++)
             {
                 // The cast throws InvalidCastException if the provider returns an item that is not
                 // a Workspace.
-                Workspace workspace = (Workspace)workspaceProvider.MainWorkspaces[n];
+                Workspace workspace = (Workspace)workspaceProvider.Get(n);
                 // Each button runs the workspace's own command type, so clicking a tab goes
                 // through the command system like any other toolbar button. These buttons are
                 // drawn without a background, at icon size 24 and with padding, unlike the other

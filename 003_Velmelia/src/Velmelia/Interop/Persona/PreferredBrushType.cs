@@ -11,8 +11,5 @@ namespace Velmelia.Interop.Persona
         PreferredBrushTypeVector = 1,
         
         PreferredBrushTypeRaster = 2,
-
-        // The picture frame brush, which the layout workspace prefers.
-        PreferredBrushTypePictureFrame = 3,
     }
 }

@@ -21,8 +21,7 @@ namespace Velmelia.Interop.Persona.Services
 
         // The usual sets of buttons, OR'd from the choices above.
         YesNo = Yes | No,
-        YesNoCancel = Yes | No | Cancel,
-        OkCancel = OK | Cancel
+        YesNoCancel = Yes | No | Cancel
     }
 
     /// <summary>

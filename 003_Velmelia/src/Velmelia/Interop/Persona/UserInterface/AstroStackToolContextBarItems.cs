@@ -3,7 +3,7 @@ namespace Velmelia.Interop.Persona.UserInterface
     /// <summary>
     /// Shared base of the context bar item sets of the astrophotography stacking tools.
     /// </summary>
-    public abstract partial class AstroStackToolContextBarItems : ContextBarItems
+    public abstract class AstroStackToolContextBarItems : ContextBarItems
     {
     }
 }

@@ -16,7 +16,7 @@ namespace Velmelia.Interop.Persona.UserInterface
 		{
 			// Apply must finish before the workspace switch, since leaving the liquify workspace
 			// ends the session the changes belong to.
-			Apply();
+			this.Apply();
 			Application.Current.GetService<IWorkspaceOwnerService>().SwitchToDefaultWorkspace();
 		}
 
