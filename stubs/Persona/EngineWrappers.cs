@@ -59,4 +59,16 @@ namespace Velmelia.Interop.Persona.Data
             get { return default(PhotoshopPluginStatus); }
         }
     }
+
+    /// <summary>
+    /// A raster filter plug-in that the engine loaded; the stand-in loads none, so one made here
+    /// has no name.
+    /// </summary>
+    public class RasterFilterPluginWrapper
+    {
+        public string Name
+        {
+            get { return string.Empty; }
+        }
+    }
 }

@@ -50,8 +50,8 @@ namespace Velmelia.Affinity.Workspaces
                 foreach (Data.PhotoshopPluginWrapper plugin in Data.PhotoshopPlugins.GetPlugins(cat))
                 {
                     // Unknown plugins appear only when the setting allows them; any status other
-                    // than Valid or Unknown is always hidden.
-                    if (plugin.Status == Data.PhotoshopPluginStatus.Valid || (plugin.Status == Data.PhotoshopPluginStatus.Unknown && allowUnknownPlugins))
+                    // than Working or Unknown is always hidden.
+                    if (plugin.Status == Data.PhotoshopPluginStatus.Working || (plugin.Status == Data.PhotoshopPluginStatus.Unknown && allowUnknownPlugins))
                         MenuItems.Add(new WorkspaceMenuItem(plugin.Name, typeof(Velmelia.Interop.Persona.Commands.PhotoshopPluginCommand), plugin));
                 }
                 // A category whose plugins are all filtered out gets no submenu.

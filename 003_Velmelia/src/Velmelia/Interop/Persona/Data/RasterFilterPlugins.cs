@@ -6,7 +6,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Container class for Raster Filter Plugins
     /// </summary>
-    public class RasterFilterPlugins
+    public partial class RasterFilterPlugins
     {       
     }
 }
