@@ -376,6 +376,14 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
+        /// Asks the engine's assistant to set up the export (the slices workspace asks on opening).
+        /// </summary>
+        public void SendAssistantExportSetup()
+        {
+            InteropEngine.SendAssistantExportSetup();
+        }
+
+        /// <summary>
         /// Asks the user for a folder; null when the dialog is cancelled.
         /// </summary>
         public string ShowFolderDialog(Window owner, string initialDirectory = null, string title = null, string folderName = null)
