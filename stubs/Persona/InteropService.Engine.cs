@@ -1,7 +1,7 @@
-// Stands in for the native engine: the requests of the interop hub that go to the engine's view
-// and export code: the drop target highlights of a view while files are dragged over it, and the
-// setup of the assistant for an export. The engine is not here: a stand-in view holds no picture
-// frame or text frame to drop into, so nothing is highlighted and no drop is accepted.
+// Stands in for the native engine: the requests of the interop hub that go to the engine's view:
+// the drop target highlights of a view while files are dragged over it. The engine is not here:
+// a stand-in view holds no picture frame or text frame to drop into, so nothing is highlighted
+// and no drop is accepted.
 using System.Runtime.InteropServices;
 using System.Windows;
 
@@ -33,14 +33,6 @@ namespace Velmelia.Interop.Persona.Services
         /// The engine clears the drop target highlight of the view; none was made.
         /// </summary>
         public void ClearDropTargetHighlight(IDocumentView view)
-        {
-        }
-
-        /// <summary>
-        /// The engine sets the assistant up for the export of the current document; there is no
-        /// document here.
-        /// </summary>
-        public void SendAssistantExportSetup()
         {
         }
     }
