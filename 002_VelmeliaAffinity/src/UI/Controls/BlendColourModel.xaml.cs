@@ -19,7 +19,7 @@ namespace Velmelia.Affinity.UI.Controls
         /// back.
         /// </summary>
         public static readonly DependencyProperty BlendModelProperty =
-            DependencyProperty.Register(nameof(BlendModel), typeof(RendererBlendModel), typeof(BlendColourModel), new FrameworkPropertyMetadata(RendererBlendModel.Normal, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            DependencyProperty.Register(nameof(BlendModel), typeof(RendererBlendModel), typeof(BlendColourModel), new FrameworkPropertyMetadata(RendererBlendModel.Fallback, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
 
         /// <summary>

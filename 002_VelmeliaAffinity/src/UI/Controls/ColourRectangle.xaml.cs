@@ -539,20 +539,20 @@ namespace Velmelia.Affinity.UI.Controls
             switch(ColourSpace)
             {
                 case ColourSpace.StandardFourColour:
-                    return RasterFormat.SRGBA;
+                    return RasterFormat.RGBA8;
                 case ColourSpace.StandardThreeColour:
-                    return RasterFormat.CMYKA;
+                    return RasterFormat.CMYK;
                 case ColourSpace.StandardColorimetric:
-                    return RasterFormat.LABA;
+                    return RasterFormat.LAB;
                 default:
-                    return RasterFormat.Undefined;
+                    return RasterFormat.Empty;
 
             }
         }
 
         private RasterBitmap GetBitmap()
         {
-            return new SLRasterBitmap(ColourProfile, Working.Hue, RasterFormat.SRGBA, true);
+            return new SLRasterBitmap(ColourProfile, Working.Hue, RasterFormat.RGBA8, true);
         }
 
         private void ColourInvalidated(ColourHSL newColour)

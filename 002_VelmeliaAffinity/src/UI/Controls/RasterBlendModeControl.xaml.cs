@@ -40,7 +40,7 @@ namespace Velmelia.Affinity.UI.Controls
         /// Identifies the <see cref="SelectedBlendMode"/> dependency property.
         /// </summary>
         public static readonly DependencyProperty SelectedBlendModeProperty =
-            DependencyProperty.Register("SelectedBlendMode", typeof(RasterBlendMode?), typeof(RasterBlendModeControl), new FrameworkPropertyMetadata(RasterBlendMode.NotSet, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            DependencyProperty.Register("SelectedBlendMode", typeof(RasterBlendMode?), typeof(RasterBlendModeControl), new FrameworkPropertyMetadata(RasterBlendMode.Unset, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         /// <summary>
         /// Gets or sets the selected blend mode.
@@ -161,8 +161,8 @@ namespace Velmelia.Affinity.UI.Controls
             }
             if (IncludeUnset)
             {
-                // Inserted after the fill so that NotSet ends up at index 0.
-                blendModes.Insert(0, RasterBlendMode.NotSet);
+                // Inserted after the fill so that Unset ends up at index 0.
+                blendModes.Insert(0, RasterBlendMode.Unset);
             }
         }
 

@@ -265,6 +265,9 @@ namespace Velmelia.Interop.Persona.Data
         Empty = 8,
         RGBAUF = 9,
         MF = 10,
+        Bits24 = 11,
+        HSVLog = 12,
+        RasterFormat_U8 = 13,
     }
     public enum RasterisePolicyType
     {
@@ -377,6 +380,11 @@ namespace Velmelia.Interop.Persona.Data
         CharactersWithSpaces = 2,
         Lines = 3,
         Paragraphs = 4,
+        CurrentPage = 5,
+        VisiblePages = 6,
+        Spread = 7,
+        EntireStory = 8,
+        EntireSelection = 9,
     }
     public enum SubMode
     {

@@ -73,11 +73,15 @@ namespace Velmelia.Interop.Persona.Data
 		LAB = 4,
 		CMYK = 5,
 		Greyscale = 6,
+		Device = 7,
+		StandardThreeColour = 8,
+		StandardFourColour = 9,
+		StandardColorimetric = 10,
 		/// <summary>
-		/// Max equals the count of real spaces from Registration to Greyscale, so it can bound a
-		/// loop or size an array; new members go before it and Max moves up.
+		/// Max equals the count of real spaces from Registration to StandardColorimetric, so it can
+		/// bound a loop or size an array; new members go before it and Max moves up.
 		/// </summary>
-		Max = 7,
+		Max = 11,
 	}
 
 	/// <summary>

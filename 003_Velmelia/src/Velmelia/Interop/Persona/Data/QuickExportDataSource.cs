@@ -18,7 +18,8 @@ namespace Velmelia.Interop.Persona.Data
         {
             AskForLocation,
             AlongsideDocument,
-            Welvilor
+            Welvilor,
+            Downloads
         }
 
         private System.ComponentModel.PropertyChangedEventHandler m_propertyChanged;
