@@ -8,7 +8,6 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Windows.UI;
-using Range = Velmelia.Interop.Types.Range;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
