@@ -11,6 +11,9 @@ using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Affinity.UI.Controls
 {
+    // The namespace Velmelia.Affinity.UI.Colour hides the colour type here.
+    using Colour = Velmelia.Interop.Persona.Colours.Colour;
+
     /// <summary>
     /// Provides editing controls for the <see cref="ColourLAB Colour"/> data
     /// type with values shown as LAB-colour-model components.

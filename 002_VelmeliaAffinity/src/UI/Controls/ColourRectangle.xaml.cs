@@ -495,9 +495,9 @@ namespace Velmelia.Affinity.UI.Controls
             // The gradient depends only on the component the swatch does not plot. That is hue for
             // SL, saturation for HL and Hue, and luminance for HS. Only a change in that
             // component, Working against Saved, needs a new bitmap.
-            bool needsRepaint = SwatchType == SwatchType.SL && !Tolerances.fcomp(Working.GetH(ColourProfile), Saved.GetH(ColourProfile)) ||
-                ((SwatchType == SwatchType.HL || SwatchType == SwatchType.Hue) && !Tolerances.fcomp(Working.GetS(ColourProfile), Saved.GetS(ColourProfile))) ||
-                (SwatchType == SwatchType.HS && !Tolerances.fcomp(Working.GetL(ColourProfile), Saved.GetL(ColourProfile)));
+            bool needsRepaint = SwatchType == SwatchType.SL && !Tolerances.AreClose(Working.GetH(ColourProfile), Saved.GetH(ColourProfile)) ||
+                ((SwatchType == SwatchType.HL || SwatchType == SwatchType.Hue) && !Tolerances.AreClose(Working.GetS(ColourProfile), Saved.GetS(ColourProfile))) ||
+                (SwatchType == SwatchType.HS && !Tolerances.AreClose(Working.GetL(ColourProfile), Saved.GetL(ColourProfile)));
 
             // The property-change handlers store their old value only after calling this method.
             // Here the old fields still hold the previous setting, so the comparison sees the
