@@ -412,18 +412,13 @@ namespace Velmelia.Interop.Persona.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowOpenBookDialog(ref string path)
         {
-            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
-            dialog.Filter = FileTypes.GetFilterText(FileTypes.Books);
-            dialog.CheckFileExists = true;
-            if (!string.IsNullOrEmpty(path))
-            {
-                dialog.FileName = path;
-            }
-            if (dialog.ShowDialog() != true)
+            string chosen = Application.Current.GetService<IUserInterfaceService>().ShowOpenFileDialog(
+                null, FileTypes.Books, true, null, string.IsNullOrEmpty(path) ? null : System.IO.Path.GetDirectoryName(path), path);
+            if (chosen == null)
             {
                 return false;
             }
-            path = dialog.FileName;
+            path = chosen;
             return true;
         }
     }
