@@ -1,3 +1,4 @@
+using Velmelia.Affinity.UI.Effects;
 using Velmelia.Affinity.UI.ToolPanels;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;

@@ -592,6 +592,22 @@ namespace Velmelia.Affinity.UI.Controls
 			}
 		}
 
+		/// <summary>
+		/// Shows the node's row in the middle of the view, expanding its ancestors so that it has a
+		/// row. Under item-based scrolling the vertical offset counts rows, so the offset that
+		/// centres the row is its index less half the rows in view.
+		/// </summary>
+		public void ScrollToCenterOfView(TreeNode node)
+		{
+			EnsureExpanded(node);
+			ScrollIntoViewWhenNotLoaded(node);
+
+			if (IsLoaded && ScrollViewer != null && node.TreeIndex >= 0)
+			{
+				ScrollViewer.ScrollToVerticalOffset(Math.Max(node.TreeIndex - ScrollViewer.ViewportHeight / 2, 0));
+			}
+		}
+
 		private TreeNode m_pendingLoadScrollItem;
 		private RoutedEventHandler m_pendingLoadScrollHandler;
 
