@@ -53,7 +53,7 @@ namespace Studio
 		{
 			base.SetDefaultSettings(settingsService);
 
-			Velmelia.Interop.Persona.Settings.DocumentSettings docSettings = settingsService.GetSettings<Velmelia.Interop.Persona.Settings.DocumentSettings>();
+			Velmelia.Interop.Persona.Settings.IDocumentSettings docSettings = settingsService.GetSettings<Velmelia.Interop.Persona.Settings.IDocumentSettings>();
 			// IsLoaded is false when no stored settings exist, so these defaults apply only on
 			// first run and never overwrite user choices.
 			if(docSettings.IsLoaded == false)

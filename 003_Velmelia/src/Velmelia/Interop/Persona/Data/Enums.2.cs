@@ -517,6 +517,10 @@ namespace Velmelia.Interop.Persona.Data
         Wheel = 4,
         Swatches = 5,
         Tint = 6,
+        // The models that the products' fill flyouts open on by default: the CMYK sliders of
+        // the publishing product and the linear sliders of the others.
+        CMYK8 = 7,
+        Linear = 8,
     }
     public enum ViewModelType
     {
