@@ -75,6 +75,23 @@ namespace Velmelia.Interop.Persona.Colours
         }
 
         /// <summary>
+        /// The engine makes a copy of the colour in the colour space, without the profiles; the
+        /// stand-in makes none, as it converts nothing.
+        /// </summary>
+        public static Colour Make(ColourSpace colourSpace, Colour colour)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The engine makes a solid fill of the colour; the stand-in's fill keeps the colour.
+        /// </summary>
+        public IFillDataSource GetFill(Velmelia.Interop.Persona.UserInterface.ColourProfiles profiles)
+        {
+            return new FillDataSource(profiles, this);
+        }
+
+        /// <summary>
         /// The engine maps the colour to the screen through the profiles; the stand-in has no
         /// colour management, so it gives the colour as it is.
         /// </summary>

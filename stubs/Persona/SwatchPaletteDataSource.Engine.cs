@@ -1,7 +1,8 @@
 // Stands in for the native engine: the half of the swatch palette's data source that asks the
-// engine whether the shown palette takes new swatches and hands it the selection's fill and line
-// colours to add as swatches or as global colours. The engine is not here: there is no palette
-// shown and no selection, so nothing can be added.
+// engine whether the shown palette takes new swatches, hands it the selection's fill and line
+// colours to add as swatches or as global colours, and hands it the swatches and fills dropped on
+// the palette. The engine is not here: there is no palette shown and no selection, so nothing can
+// be added or moved.
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data
@@ -28,6 +29,20 @@ namespace Velmelia.Interop.Persona.Data
         /// The engine adds the selection's fill, line or both to the palette as global colours.
         /// </summary>
         public void AddSelectionToGlobalWithFill([MarshalAs(UnmanagedType.U1)] bool fill, [MarshalAs(UnmanagedType.U1)] bool line)
+        {
+        }
+
+        /// <summary>
+        /// The engine moves the swatch of the palette to before or after the target swatch.
+        /// </summary>
+        public void Drop(SwatchPaletteItem target, SwatchPaletteItem swatch, [MarshalAs(UnmanagedType.U1)] bool before)
+        {
+        }
+
+        /// <summary>
+        /// The engine adds the fill to the palette as a swatch, before or after the target swatch.
+        /// </summary>
+        public void Drop(SwatchPaletteItem target, FillDataSource fill, [MarshalAs(UnmanagedType.U1)] bool before)
         {
         }
     }

@@ -41,7 +41,7 @@ namespace Velmelia.Affinity.UI.AdjustmentLayerPanels
             rasterDataList.Add(rasterColour);
 
             var rasterData = new Interop.Persona.UserInterface.ColoursRasterBitmap(colourProfile,
-                rasterDataList, Interop.Persona.UserInterface.ColoursRasterBitmap.ColourSpace.sRGB);
+                rasterDataList, Interop.Persona.UserInterface.ColoursRasterBitmap.ColourSpace.RGB);
             return rasterData;
         }
 

@@ -77,14 +77,14 @@ namespace Velmelia.Affinity.UI.Controls
             DependencyProperty.Register("CancelEditAlphaCommand", typeof(System.Windows.Input.ICommand), typeof(ColourEditor));
         
         /// <summary>
-        /// Two-way by default, with Srgb as the starting model.
+        /// Two-way by default, with Sliders as the starting model.
         /// </summary>
         public static DependencyProperty ActiveTypeModelProperty =
             DependencyProperty.Register(
                 "ActiveTypeModel",
                 typeof(TypeModel),
                 typeof(ColourEditor),
-                new FrameworkPropertyMetadata(Velmelia.Interop.Persona.Data.TypeModel.Srgb, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+                new FrameworkPropertyMetadata(Velmelia.Interop.Persona.Data.TypeModel.Sliders, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         public static DependencyProperty GlobalColourProperty =
             DependencyProperty.Register("GlobalColour", typeof(Colour), typeof(ColourEditor), new FrameworkPropertyMetadata(null));
@@ -120,19 +120,19 @@ namespace Velmelia.Affinity.UI.Controls
 
 
         /// <summary>
-        /// Two-way by default, with Hsl as the starting space.
+        /// Two-way by default, with HSL as the starting space.
         /// </summary>
         public static DependencyProperty ColourSpaceProperty =
             DependencyProperty.Register("ColourSpace", typeof(ColourSpace), typeof(ColourEditor),
-                new FrameworkPropertyMetadata(ColourSpace.Hsl, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+                new FrameworkPropertyMetadata(ColourSpace.HSL, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         public static DependencyProperty ColourDepthProperty =
             DependencyProperty.Register("ColourDepth", typeof(ColourDepth), typeof(ColourEditor),
-                new FrameworkPropertyMetadata(ColourDepth.Integer));
+                new FrameworkPropertyMetadata(ColourDepth.EightBit));
 
         public static DependencyProperty ColourGeometryProperty =
             DependencyProperty.Register("ColourGeometry", typeof(ColourGeometry), typeof(ColourEditor),
-                new FrameworkPropertyMetadata(ColourGeometry.Rectangle));
+                new FrameworkPropertyMetadata(ColourGeometry.Square));
 
         /// <summary>
         /// Two-way by default, with Hue as the starting box mode.
@@ -573,14 +573,14 @@ namespace Velmelia.Affinity.UI.Controls
         }
 
         /// <summary>
-        /// Reading converts ColourDataSource to the Rgbhex space under ColourProfile on every
+        /// Reading converts ColourDataSource to the RGBHex space under ColourProfile on every
         /// access, so the result is a fresh conversion rather than a stored field.
         /// </summary>
         public int RGBHex
         {
             get
             {
-                ColourRGBHEX rgbhexColour = Colour.Convert(ColourSpace.Rgbhex, ColourDataSource, ColourProfile) as ColourRGBHEX;
+                ColourRGBHEX rgbhexColour = Colour.Convert(ColourSpace.RGBHex, ColourDataSource, ColourProfile) as ColourRGBHEX;
                 return rgbhexColour.GetRGB(ColourProfile);
             }
             // The setter works on a converted copy, stores it through SetCurrentValue, and then
@@ -589,7 +589,7 @@ namespace Velmelia.Affinity.UI.Controls
             // derived properties.
             set
             {
-                ColourRGBHEX rgbhexColour = Colour.Convert(ColourSpace.Rgbhex, ColourDataSource, ColourProfile) as ColourRGBHEX;
+                ColourRGBHEX rgbhexColour = Colour.Convert(ColourSpace.RGBHex, ColourDataSource, ColourProfile) as ColourRGBHEX;
                 rgbhexColour.SetRGB(value);
 
                 // SetCurrentValue keeps any binding on ColourDataSource in place, unlike a plain
@@ -611,7 +611,7 @@ namespace Velmelia.Affinity.UI.Controls
             {
                 if (this.ColourDataSource is ColourHSL)
                     return this.ColourDataSource as ColourHSL;
-                return Colour.Convert(ColourSpace.Hsl, this.ColourDataSource, null) as ColourHSL;
+                return Colour.Convert(ColourSpace.HSL, this.ColourDataSource, null) as ColourHSL;
             }
         }
 
@@ -832,14 +832,14 @@ namespace Velmelia.Affinity.UI.Controls
             }
 
             // Intensity is offered only when the flag is set and the current view has a document
-            // in Lineart format. With no view, or no document, the mode is left out even when the
-            // flag asks for it.
+            // in RGBAUF (32-bit) format. With no view, or no document, the mode is left out even
+            // when the flag asks for it.
             if (alphaNoiseMode.HasFlag(AlphaNoiseMode.Intensity))
             {
                 var currentView = Velmelia.Interop.Persona.Application.GetCurrentView();
                 if (currentView != null && currentView.Document != null)
                 {
-                    if (currentView.Document.Format == RasterFormat.Lineart)
+                    if (currentView.Document.Format == RasterFormat.RGBAUF)
                     {
                         footerModes.Add(FooterMode.Intensity);
                     }

@@ -29,7 +29,7 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// This is shared by all choosers, so it carries the last chosen mode from one dialog to
         /// the next.
         /// </summary>
-        private static Box lastBoxMode = UI.Box.Hue;
+        private static Box lastBoxMode = Box.Hue;
 
         public static void OnIntensitySpreadChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
         {
@@ -154,7 +154,7 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// constructor.
         /// </summary>
         public static DependencyProperty ColourDepthProperty = DependencyProperty.Register("ColourDepth", typeof(ColourDepth), typeof(ColourChooser),
-            new FrameworkPropertyMetadata(ColourDepth.Colour, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+            new FrameworkPropertyMetadata(ColourDepth.EightBit, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         public static DependencyProperty ColourProfileProperty = DependencyProperty.Register("ColourProfile", typeof(ColourProfiles), typeof(ColourChooser),
             new FrameworkPropertyMetadata(null, OnColourDataSourceChanged));
@@ -163,7 +163,7 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// Register the ActiveBoxMode property
         /// </summary>
         public static DependencyProperty ActiveBoxModeProperty = DependencyProperty.Register("ActiveBoxMode", typeof(Box), typeof(ColourChooser),
-            new FrameworkPropertyMetadata(UI.Box.Hue, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnActiveBoxModeChanged));
+            new FrameworkPropertyMetadata(Box.Hue, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnActiveBoxModeChanged));
 
         /// <summary>
         /// Register the Is32Bit property
@@ -476,7 +476,7 @@ namespace Velmelia.Affinity.UI.Dialogs
                     }
                     else
                     {
-                        _colourRGBHEX = Colour.Make(ColourSpace.RGB16, ColourDataSource) as ColourRGBHEX;
+                        _colourRGBHEX = Colour.Make(ColourSpace.RGBHex, ColourDataSource) as ColourRGBHEX;
                     }
                 }
                 return _colourRGBHEX;
@@ -767,9 +767,9 @@ namespace Velmelia.Affinity.UI.Dialogs
                 Is32Bit = false;
                 return;
             }
-            // Is32Bit is true only when the current document's format is RasterFormat.I9. With no
-            // current view it is false.
-            Is32Bit = Velmelia.Interop.Persona.Application.GetCurrentView().Document.Format == RasterFormat.I9;
+            // Is32Bit is true only when the current document's format is RasterFormat.RGBAUF. With
+            // no current view it is false.
+            Is32Bit = Velmelia.Interop.Persona.Application.GetCurrentView().Document.Format == RasterFormat.RGBAUF;
         }
 
         private void ColourChooser_CurrentViewChanged(object sender, DocumentViewEventArgs e)
@@ -857,17 +857,17 @@ namespace Velmelia.Affinity.UI.Dialogs
 
             switch (newMode)
             {
-                case UI.Box.RGB:
+                case Box.RGB:
                     dataSource.CurrentColourSpace = ColourSpace.RGB;
                     break;
-                case UI.Box.HSL:
-                case UI.Box.HSLColourWheel:
-                case UI.Box.Hue:
-                case UI.Box.Saturation:
-                case UI.Box.Lightness:
+                case Box.HSL:
+                case Box.HSLColourWheel:
+                case Box.Hue:
+                case Box.Saturation:
+                case Box.Lightness:
                     dataSource.CurrentColourSpace = ColourSpace.HSL;
                     break;
-                case UI.Box.CMYK:
+                case Box.CMYK:
                     dataSource.CurrentColourSpace = ColourSpace.CMYK;
                     break;
                 // Any mode not listed above edits in RGB.
@@ -1136,7 +1136,7 @@ namespace Velmelia.Affinity.UI.Dialogs
                 }
                 if (fillColourParameter != _colourRGBHEX)
                 {
-                    _colourRGBHEX = Colour.Convert(ColourSpace.RGB16, fillColourParameter ?? ColourDataSource, ColourProfile) as ColourRGBHEX;
+                    _colourRGBHEX = Colour.Convert(ColourSpace.RGBHex, fillColourParameter ?? ColourDataSource, ColourProfile) as ColourRGBHEX;
                 }
 
                 // This splits the RGB view into an intensity and unscaled channels. If GetRUF

@@ -150,9 +150,9 @@ namespace Velmelia.Affinity.UI.Studio
         }
 
         /// <summary>
-        /// Scheme means follow the active UI scheme.
+        /// Auto means follow the active UI scheme.
         /// </summary>
-        private BackgroundType m_backgroundType = BackgroundType.Scheme;
+        private BackgroundType m_backgroundType = BackgroundType.Auto;
 
         public BackgroundType BackgroundType
         {
@@ -171,9 +171,9 @@ namespace Velmelia.Affinity.UI.Studio
         }
 
         /// <summary>
-        /// The checkerboard takes precedence. Otherwise Dark, or Scheme while the dark scheme is
+        /// The checkerboard takes precedence. Otherwise Dark, or Auto while the dark scheme is
         /// active, uses the dark scheme's PanelBackground, and the light case mirrors it. Any other
-        /// combination, such as Scheme with a different active scheme, gives Transparent. The
+        /// combination, such as Auto with a different active scheme, gives Transparent. The
         /// BackgroundType setter does not raise this property, so callers that change the type
         /// raise it themselves.
         /// </summary>
@@ -188,7 +188,7 @@ namespace Velmelia.Affinity.UI.Studio
 
                 var schemeService = Velmelia.Interop.Persona.Application.Current.GetService<ISchemeService>();
 
-                if (BackgroundType == BackgroundType.Dark || (BackgroundType == BackgroundType.Scheme && schemeService.ActiveScheme.SchemeName == UserInterfaceSettings.DarkSchemeId))
+                if (BackgroundType == BackgroundType.Dark || (BackgroundType == BackgroundType.Auto && schemeService.ActiveScheme.SchemeName == UserInterfaceSettings.DarkSchemeId))
                 {
                     var scheme = schemeService.Get(UserInterfaceSettings.DarkSchemeId);
 
@@ -197,7 +197,7 @@ namespace Velmelia.Affinity.UI.Studio
                     
                     return new SolidColorBrush(ToColorFromRgba(color));
                 }
-                if (BackgroundType == BackgroundType.Light || (BackgroundType == BackgroundType.Scheme && Velmelia.Interop.Persona.Application.Current.GetService<ISchemeService>().ActiveScheme.SchemeName == UserInterfaceSettings.LightSchemeId))
+                if (BackgroundType == BackgroundType.Light || (BackgroundType == BackgroundType.Auto && Velmelia.Interop.Persona.Application.Current.GetService<ISchemeService>().ActiveScheme.SchemeName == UserInterfaceSettings.LightSchemeId))
                 {
                     var scheme = schemeService.Get(UserInterfaceSettings.LightSchemeId);
 
@@ -227,7 +227,7 @@ namespace Velmelia.Affinity.UI.Studio
         {
             get
             {
-                if (BackgroundType == BackgroundType.Dark ||(BackgroundType == BackgroundType.Scheme && Velmelia.Interop.Persona.Application.Current.GetService<ISchemeService>().ActiveScheme.SchemeName == UserInterfaceSettings.DarkSchemeId))
+                if (BackgroundType == BackgroundType.Dark ||(BackgroundType == BackgroundType.Auto && Velmelia.Interop.Persona.Application.Current.GetService<ISchemeService>().ActiveScheme.SchemeName == UserInterfaceSettings.DarkSchemeId))
                 {
                     return (System.Windows.Media.Brush)Velmelia.Interop.Persona.Application.Current.FindResource("Brush_CheckerboardDark");
                 }

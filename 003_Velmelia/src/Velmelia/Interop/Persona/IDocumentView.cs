@@ -47,6 +47,11 @@ namespace Velmelia.Interop.Persona
         double DisplayZoom { get; }
 
         /// <summary>
+        /// The exposure the view is shown at, in stops; 0 shows the document as it is.
+        /// </summary>
+        double Exposure { get; }
+
+        /// <summary>
         /// Raised once the view has its document laid out and can be drawn.
         /// </summary>
         event EventHandler Ready;

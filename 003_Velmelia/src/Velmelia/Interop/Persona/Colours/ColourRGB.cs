@@ -10,7 +10,7 @@ namespace Velmelia.Interop.Persona.Colours
     {
         /// <summary>
         /// Copies the pending edits and their dirty flags, so a clone keeps unapplied changes
-        /// instead of reverting to the base colour.
+        /// instead of reverting to the base colour, and the intensity.
         /// </summary>
         public ColourRGB(ColourRGB source) : base(source)
         {
@@ -20,6 +20,7 @@ namespace Velmelia.Interop.Persona.Colours
             m_modifiedR   = source.m_modifiedR;
             m_modifiedG   = source.m_modifiedG;
             m_modifiedB   = source.m_modifiedB;
+            m_intensity   = source.m_intensity;
         }
 
         //--------------------------------------------------------------

@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Windows.Input;
+using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -10,6 +12,32 @@ namespace Velmelia.Interop.Persona.Data
     public partial class BrandKitPageDataSource : INotifyPropertyChanged, IDisposable
     {
         public event PropertyChangedEventHandler PropertyChanged;
+
+        private BrandKitImageCategory m_selectedImageCategory;
+
+        /// <summary>
+        /// The category of the kit's images that the page shows; null while none is chosen.
+        /// </summary>
+        public BrandKitImageCategory SelectedImageCategory
+        {
+            get { return m_selectedImageCategory; }
+            set
+            {
+                if (m_selectedImageCategory != value)
+                {
+                    m_selectedImageCategory = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedImageCategory)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Selects the font of the kit given as the parameter.
+        /// </summary>
+        public ICommand SelectFontCommand
+        {
+            get { return new DelegateCommand(SelectFont); }
+        }
 
         /// <summary>
         /// The kits changed in the engine: every binding reads its property again.
