@@ -84,7 +84,7 @@ namespace Velmelia.Affinity.UI.Controls
                 "ActiveTypeModel",
                 typeof(TypeModel),
                 typeof(ColourEditor),
-                new FrameworkPropertyMetadata(Velmelia.Interop.Persona.Data.TypeModel.Sliders, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+                new FrameworkPropertyMetadata(Velmelia.Interop.Persona.Data.TypeModel.Srgb, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         public static DependencyProperty GlobalColourProperty =
             DependencyProperty.Register("GlobalColour", typeof(Colour), typeof(ColourEditor), new FrameworkPropertyMetadata(null));

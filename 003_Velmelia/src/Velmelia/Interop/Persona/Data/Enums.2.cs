@@ -517,6 +517,10 @@ namespace Velmelia.Interop.Persona.Data
         Wheel = 4,
         Swatches = 5,
         Tint = 6,
+        // The colour models that the fill flyout can open on (Publisher CMYK8, Studio Linear, the editor Srgb).
+        Srgb = 7,
+        Linear = 8,
+        CMYK8 = 9,
     }
     public enum ViewModelType
     {
