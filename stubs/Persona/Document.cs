@@ -67,6 +67,17 @@ namespace Velmelia.Interop.Persona
             get { return false; }
         }
 
+        private Thickness m_margins;
+
+        /// <summary>
+        /// The document's margins, left, top, right and bottom, in its units.
+        /// </summary>
+        public Thickness Margins
+        {
+            get { return m_margins; }
+            set { m_margins = value; }
+        }
+
         public bool IsFacingPages
         {
             get { return false; }
