@@ -29,6 +29,8 @@ namespace Velmelia.Interop.Persona.Data
 
         public static string EnableScriptingDisabledByAdminTooltip => "Enable Scripting Disabled By Admin Tooltip";
 
+        public static string LogConsoleClear => "Log Console Clear";
+
         public static string LogConsoleCopyMessage => "Log Console Copy Message";
 
         public static string LogConsoleCopyMessages => "Log Console Copy Messages";
@@ -37,7 +39,21 @@ namespace Velmelia.Interop.Persona.Data
 
         public static string LogConsoleCopyRows => "Log Console Copy Rows";
 
+        public static string LogConsoleError => "Log Console Error";
+
+        public static string LogConsoleExport => "Log Console Export";
+
         public static string LogConsoleExportErrorTitle => "Log Console Export Error Title";
+
+        public static string LogConsoleFilterLevel => "Log Console Filter Level";
+
+        public static string LogConsoleFilterMessage => "Log Console Filter Message";
+
+        public static string LogConsoleInformation => "Log Console Information";
+
+        public static string LogConsoleRows => "Log Console Rows";
+
+        public static string LogConsoleThread => "Log Console Thread";
 
         public static string Save => "Save";
 

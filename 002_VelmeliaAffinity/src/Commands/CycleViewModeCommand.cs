@@ -4,7 +4,7 @@ using Velmelia.Interop.Persona.Commands;
 namespace Velmelia.Affinity.Commands
 {
 	/// <summary>
-	/// Steps Normal to Proof to Preview, then back to Normal.
+	/// Steps Single to Split to SplitMirror, then back to Single.
 	/// </summary>
 	public class CycleViewModeCommand : Command
 	{
@@ -18,17 +18,17 @@ namespace Velmelia.Affinity.Commands
 			IDocumentView view = GetCurrentView();
 			if (view != null)
 			{
-				if (view.ViewMode == ViewMode.Normal)
+				if (view.ViewMode == ViewMode.Single)
 				{
-					view.ViewMode = ViewMode.Proof;
+					view.ViewMode = ViewMode.Split;
 				}
-				else if (view.ViewMode == ViewMode.Proof)
+				else if (view.ViewMode == ViewMode.Split)
 				{
-					view.ViewMode = ViewMode.Preview;
+					view.ViewMode = ViewMode.SplitMirror;
 				}
 				else
 				{
-					view.ViewMode = ViewMode.Normal;
+					view.ViewMode = ViewMode.Single;
 				}
 			}
 		}

@@ -212,6 +212,20 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
+        /// The content of the page whose content type is the given type, found as FindStudioPage
+        /// finds it; null when the current studio holds no such page.
+        /// </summary>
+        public object this[Type pageType]
+        {
+            get
+            {
+                uint? uid = GetUID(pageType.Name);
+                StudioPage page = uid.HasValue ? FindStudioPage(uid.Value) : null;
+                return page != null ? page.Content : null;
+            }
+        }
+
+        /// <summary>
         /// Whether the current studio holds the page of that name.
         /// </summary>
         public bool IsPageValid(string pageName)

@@ -22,7 +22,7 @@ namespace Velmelia.Affinity.UI.AdjustmentLayerPanels
         private void PickerButton_Click(object sender, RoutedEventArgs e)
         {
             var iu = Application.Current.GetService<IDocumentViewService>();
-            iu.CurrentView.ToolType = ToolType.kToolBlackAndWhiteColourPicker;
+            iu.CurrentView.ToolType = ToolType.BlackAndWhite;
         }
     }
 }

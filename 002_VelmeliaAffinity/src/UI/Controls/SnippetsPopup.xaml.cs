@@ -84,7 +84,7 @@ namespace Velmelia.Affinity.UI.Controls
                 return;
             }
 
-            ((Velmelia.Interop.Persona.Data.DataSource)DataSource).Dispose();
+            ((Velmelia.Interop.Persona.Data.PresetsBase)DataSource).Dispose();
             DataSource = null;
         }
 

@@ -121,10 +121,10 @@ public partial class ExportDocumentDialog : AffinityDialog, INotifyPropertyChang
                 if (page.Format == previousExportSettings.Format.Value)
                 {
                     startIndex = i;
-                    // Special casing for plugins - if the format is a plugin format, the format will always be DummyPlugin
-                    // which is the final format in the enumeration. In this case, we need to check if we are exporting
+                    // Special casing for plugins - if the format is a plugin format, the format will always be Plugin.
+                    // In this case, we need to check if we are exporting
                     // to a specific plugin, in which case we actually want that one.
-                    if (previousExportSettings.Format.Value == ExportFormat.DummyPlugin
+                    if (previousExportSettings.Format.Value == ExportFormat.Plugin
                         && Model.RasterExportPluginIndex > 0)
                     {
                         // For example, with 16 built-in pages, the first plugin page sits at index
@@ -356,9 +356,9 @@ public partial class ExportDocumentDialog : AffinityDialog, INotifyPropertyChang
         if (!Model.CanZoomExportPreview)
             return;
         if (zoomPanControl.Tool is ZoomTool)
-            zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(CursorType.CustomTool38ZoomIn).CreateCursor();
+            zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(Velmelia.Interop.Persona.CursorType.Cursor_ZoomIn).CreateCursor();
         else if (zoomPanControl.Tool is PanTool)
-            zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(CursorType.CustomTool29Grab).CreateCursor();
+            zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(Velmelia.Interop.Persona.CursorType.Cursor_ViewTool).CreateCursor();
     }
 
     private void SetTitle()

@@ -25,19 +25,19 @@ namespace Velmelia.Affinity.UI.ToolPanels
             // Only these four tools set a title here. Any other ToolType leaves Title unchanged.
             switch (tool)
             {
-                case ToolType.GrowShrinkSelectionTool:
+                case ToolType.GrowShrinkSelection:
                     this.Title = StringTable.GrowShrinkSelectionToolPanel_TitleLabel;
                     break;
 
-                case ToolType.FeatherSelectionTool:
+                case ToolType.FeatherSelection:
                     this.Title = StringTable.FeatherSelectionToolPanel_TitleLabel;
                     break;
 
-                case ToolType.SmoothSelectionTool:
+                case ToolType.SmoothSelection:
                     this.Title = StringTable.SmoothSelectionToolPanel_TitleLabel;
                     break;
 
-                case ToolType.OutlineSelectionTool:
+                case ToolType.OutlineSelection:
                     this.Title = StringTable.OutlineSelectionToolPanel_TitleLabel;
                     break;
 

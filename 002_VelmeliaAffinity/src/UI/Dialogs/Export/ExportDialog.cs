@@ -121,9 +121,9 @@ namespace Velmelia.Affinity.UI.Dialogs.Export
 			if (this.DataSource.CanZoomExportPreview)
 			{
 				if (zoomPanControl.Tool is Controls.ZoomPan.ZoomTool)
-					zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(CursorType.Zoom).CreateCursor();
+					zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(CursorType.Cursor_ZoomIn).CreateCursor();
 				else if (zoomPanControl.Tool is Controls.ZoomPan.PanTool)
-					zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(CursorType.Pan).CreateCursor();
+					zoomPanControl.Cursor = Application.Current.GetService<IImageService>().GetCursor(CursorType.Cursor_ViewTool).CreateCursor();
 			}
 		}
 

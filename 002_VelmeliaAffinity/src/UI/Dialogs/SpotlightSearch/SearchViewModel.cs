@@ -254,7 +254,7 @@ namespace Velmelia.Affinity.UI.Dialogs.SpotlightSearch
 			var seen = new List<ToolType>();
 			foreach (var tool in workspaceOwner.CurrentWorkspace.AvailableTools)
 			{
-				if (tool.IsHidden || tool.IsSeparator || tool.ToolType == ToolType.Unknown)
+				if (tool.IsHidden || tool.IsSeparator || tool.ToolType == ToolType.None)
 					continue;
 
 				// toolbar items show up again in menu

@@ -17,6 +17,7 @@ public partial class PresetsManagerDataSource : PresetsBase
     private DelegateCommand m_restoreCategoryCommand;
     private DelegateCommand m_exportCategoryCommand;
     private DelegateCommand m_importCategoryCommand;
+    private PresetItem m_selectedPreset;
 
     /// <summary>
     /// Builds every command before the object is handed out. If any constructor call throws, the
@@ -127,6 +128,25 @@ public partial class PresetsManagerDataSource : PresetsBase
         get
         {
             return this.m_importCategoryCommand;
+        }
+    }
+
+    /// <summary>
+    /// The preset chosen in the manager, or null when none is.
+    /// </summary>
+    public virtual PresetItem SelectedPreset
+    {
+        get
+        {
+            return this.m_selectedPreset;
+        }
+        set
+        {
+            if (this.m_selectedPreset != value)
+            {
+                this.m_selectedPreset = value;
+                OnPropertyChanged("SelectedPreset");
+            }
         }
     }
 
