@@ -433,7 +433,7 @@ namespace Velmelia.Affinity.UI.Controls
                     m_accountCreationCompletionTimer.Stop();
             };
 
-            CloudServicesHelpers.ConfigOverrideWrapper overrideInfo = m_acs.GetConfigOverride();
+            ConfigOverrideWrapper overrideInfo = m_acs.GetConfigOverride();
             // The embedded browser is used only when WebView2 is available and the config override
             // doesn't ask for the external browser.
             m_useEmbeddedBrowser = Application.IsWebView2Available() && !overrideInfo.useExternalBrowser;

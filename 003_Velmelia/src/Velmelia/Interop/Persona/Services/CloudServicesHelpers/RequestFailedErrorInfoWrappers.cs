@@ -1,0 +1,52 @@
+namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
+{
+    /// <summary>
+    /// The error of a sign-in that failed, read from the notification that reported it.
+    /// </summary>
+    public class BeginSessionErrorInfoWrapper : ErrorInfoWrapper
+    {
+        public BeginSessionErrorInfoWrapper(CloudSvcsBeginSessionFailedEventArgs e)
+            : this(CloudServicesService.GetErrorInfo(e))
+        {
+        }
+
+        private BeginSessionErrorInfoWrapper(ErrorInfoWrapper errorInfo)
+            : base(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The error of a store purchase registration that failed, read from the notification that
+    /// reported it.
+    /// </summary>
+    public class RegisterPurchaseErrorInfoWrapper : ErrorInfoWrapper
+    {
+        public RegisterPurchaseErrorInfoWrapper(CloudSvcsRegisterPurchaseFailedEventArgs e)
+            : this(CloudServicesService.GetErrorInfo(e))
+        {
+        }
+
+        private RegisterPurchaseErrorInfoWrapper(ErrorInfoWrapper errorInfo)
+            : base(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The error of a store receipt validation that failed, read from the notification that
+    /// reported it.
+    /// </summary>
+    public class RegisterPurchaseReceiptValidationErrorInfoWrapper : ErrorInfoWrapper
+    {
+        public RegisterPurchaseReceiptValidationErrorInfoWrapper(CloudSvcsRegisterPurchaseReceiptValidationFailedEventArgs e)
+            : this(CloudServicesService.GetErrorInfo(e))
+        {
+        }
+
+        private RegisterPurchaseReceiptValidationErrorInfoWrapper(ErrorInfoWrapper errorInfo)
+            : base(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+        {
+        }
+    }
+}
