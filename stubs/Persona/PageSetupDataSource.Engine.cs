@@ -43,5 +43,13 @@ namespace Velmelia.Interop.Persona.Data
 		protected void UpdateVisibleItems()
 		{
 		}
+
+		/// <summary>
+		/// The engine sets the dialog to edit the given spreads (or master spreads); the stand-in's
+		/// document has no spreads to edit.
+		/// </summary>
+		public void Initialise([MarshalAs(UnmanagedType.U1)] bool isMaster, System.Collections.Generic.IEnumerable<int> spreadIndexes)
+		{
+		}
 	}
 }

@@ -20,5 +20,10 @@ namespace Velmelia.Affinity.UI.Dialogs
             // the base dialog has it before the XAML content is loaded.
             this.InitializeComponent();
         }
+
+        /// <summary>
+        ///     The section manager's data source that the dialog was given.
+        /// </summary>
+        public new SectionManagerDataSource DataSource => (SectionManagerDataSource)base.DataSource;
     }
 }

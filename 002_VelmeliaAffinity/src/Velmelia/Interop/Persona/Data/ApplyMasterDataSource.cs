@@ -14,7 +14,7 @@ namespace  Velmelia.Interop.Persona.Data
     public class ApplyMasterDataSource : PagesViewModelBase
     {
         private int selectedMasterIndex = 0;
-        private SpreadSelection applyTo = SpreadSelection.Distinct;
+        private SpreadSelection applyTo = SpreadSelection.All;
         private string pageRange;
         private bool replace = true;
         private bool migrate = true;
@@ -83,7 +83,7 @@ namespace  Velmelia.Interop.Persona.Data
             IndexSet selection = null;
             switch (ApplyTo)
             {
-                case SpreadSelection.Distinct:
+                case SpreadSelection.All:
                     if (Spreads.Count == 0)
                     {
                         selection = new IndexSet();
@@ -120,12 +120,12 @@ namespace  Velmelia.Interop.Persona.Data
                     }
 
                     break;
-                case SpreadSelection.Custom:
-                    // Custom re-parses the stored text and selects on its own, leaving selection
+                case SpreadSelection.Selected:
+                    // Selected re-parses the stored text and selects on its own, leaving selection
                     // null so the shared step below is skipped.
                     SelectPagesFromDescription(PageRange);
                     break;
-                case SpreadSelection.SelectedSpreads:
+                case SpreadSelection.Current:
                     selection = CurrentSpreadPageIndexes;
                     break;
                 default:
@@ -135,7 +135,7 @@ namespace  Velmelia.Interop.Persona.Data
 
             if (selection != null)
             {
-                // base.* here, as otherwise we recursively set to Custom and
+                // base.* here, as otherwise we recursively set to Selected and
                 // overwrite the user's input.
                 base.Select(selection.Ranges.SelectMany(r => r));
             }
@@ -165,14 +165,14 @@ namespace  Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Any selection made here switches ApplyTo to Custom and rewrites PageRange to match,
+        /// Any selection made here switches ApplyTo to Selected and rewrites PageRange to match,
         /// which is why the preset cases call base.Select.
         /// </summary>
         public void Select(IndexSet selectedPages)
         {
             // Writes the field, not the property, so that the preset selection logic does not run
             // again.
-            applyTo = SpreadSelection.Custom;
+            applyTo = SpreadSelection.Selected;
             OnPropertyChanged(nameof(ApplyTo));
             base.Select(selectedPages.Ranges.SelectMany(r => r));
             pageRange = string.Join(", ", selectedPages.Ranges.Select(r => r.ToString(true, false)));

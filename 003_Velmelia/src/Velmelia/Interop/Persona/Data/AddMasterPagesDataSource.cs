@@ -8,7 +8,7 @@ namespace Velmelia.Interop.Persona.Data;
 /// A data source class that is suitable for use on the Add Master Pages dialog.
 /// This supports the two-column layout with the added RHS preview image
 /// </summary>
-public class AddMasterPagesDataSource : DialogDataSourceWithReflection {
+public partial class AddMasterPagesDataSource : DialogDataSourceWithReflection {
 	#region Members
 
 	/// <summary>
@@ -18,6 +18,7 @@ public class AddMasterPagesDataSource : DialogDataSourceWithReflection {
 	private ObservableCollection<IReflectedItem> m_lhsProperties;
 	private ReflectedLayoutGuideInterop m_lhsLayoutHelper;
 	protected SpreadPreviewReflectedItem m_previewReflectedItem;
+	private int m_pageBefore;
 
 	#endregion
 
@@ -39,6 +40,19 @@ public class AddMasterPagesDataSource : DialogDataSourceWithReflection {
 			if (m_lhsLayoutHelper != value) {
 				m_lhsLayoutHelper = value;
 				OnPropertyChanged(nameof(LhsLayoutHelper));
+			}
+		}
+	}
+
+	/// <summary>
+	/// The master before which the new masters go; -1 puts them after the last master.
+	/// </summary>
+	public virtual int PageBefore {
+		get { return m_pageBefore; }
+		set {
+			if (m_pageBefore != value) {
+				m_pageBefore = value;
+				OnPropertyChanged(nameof(PageBefore));
 			}
 		}
 	}

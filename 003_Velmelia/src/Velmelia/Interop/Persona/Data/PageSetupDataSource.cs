@@ -35,6 +35,17 @@ namespace Velmelia.Interop.Persona.Data
 		}
 
 		/// <summary>
+		/// The data source of the spread setup that the pages page opens for chosen spreads, with
+		/// the page as its service provider; it follows the same notifications as the one above.
+		/// </summary>
+		public PageSetupDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+			: base(serviceProvider)
+		{
+			m_selectionManager = new SelectionHandle();
+			Application.Current.GetService<InteropService>().DocumentCacheBitmapChangedNotification += new DocumentCacheBitmapChangedNotificationHandler(OnDocumentCacheBitmapChangedNotification);
+		}
+
+		/// <summary>
 		/// Unsubscribes from bitmap notifications and releases the preview, picker and selection.
 		/// </summary>
 		private unsafe void ReleaseResources()
