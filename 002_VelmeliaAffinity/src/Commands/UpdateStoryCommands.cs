@@ -36,7 +36,7 @@ namespace Velmelia.Affinity.Commands
          // The view model is disposed on every path, whether or not the dialog was confirmed.
          using (UI.Studio.Index.IndexMarkDialogViewModel viewModel = new UI.Studio.Index.IndexMarkDialogViewModel(Application.Current))
          {
-            UI.Studio.InsertIndexMarkDialog dialog = new UI.Studio.InsertIndexMarkDialog() { DataContext = viewModel };
+            UI.Studio.Index.InsertIndexMarkDialog dialog = new UI.Studio.Index.InsertIndexMarkDialog() { DataContext = viewModel };
             // ShowDialog returns a nullable bool, so a false or null result (cancel or close)
             // discards the mark.
             bool? result = dialog.ShowDialog();

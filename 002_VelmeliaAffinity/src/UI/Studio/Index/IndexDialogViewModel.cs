@@ -35,8 +35,15 @@ namespace Velmelia.Affinity.UI.Studio.Index
             set { if (selectedParent != value) { selectedParent = value; OnPropertyChanged(nameof(SelectedParent)); } }
         }
 
+        /// <summary>
+        /// The document's index topics, offered for the typed topic, parent and cross reference
+        /// names.
+        /// </summary>
+        public TopicSuggestions Suggestions { get; }
+
         public IndexDialogViewModel(Velmelia.Interop.Persona.Services.IServiceProvider provider) : base(provider)
         {
+            Suggestions = new TopicSuggestions() { Topics = GetIndexTopics() };
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Velmelia.Interop.Persona.Data
 
 		private bool m_selected;
 
-		internal readonly IndexTopicHandle m_topic;
+		internal readonly IndexTopicHandle m_topic = new IndexTopicHandle();
 
 		private EntryModel m_parent;
 

@@ -2,7 +2,7 @@ using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	public class IndexDialogDataSource : DataSourceWithTool
+	public partial class IndexDialogDataSource : DataSourceWithTool
 	{
 		/// <summary>
 		/// All setup is left to the base class with the given provider.

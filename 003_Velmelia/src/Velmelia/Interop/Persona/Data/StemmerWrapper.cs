@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data
 {
-	public class StemmerWrapper : IDisposable
+	public partial class StemmerWrapper : IDisposable
 	{
 		private readonly StemmerHandle m_stemmer;
 

@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Velmelia.Interop.Persona.Services;
+
+namespace Velmelia.Interop.Persona.Data
+{
+    /// <summary>
+    /// Data source of the index page: the topics of the document's index as a tree under an
+    /// invisible root, with the index marks under their topics when ShowMarks is on. The tree is
+    /// read from the document while the page is visible: when it is shown, when the document
+    /// changes and when the document's topics change.
+    /// </summary>
+    public partial class IndexPageDataSource : DataSourceWithReflection
+    {
+        /// <summary>
+        /// The invisible root whose children are the top-level topics. It is always expanded, so
+        /// its children are always shown.
+        /// </summary>
+        protected EntryModel m_root;
+
+        bool m_isVisible;
+
+        bool m_showMarks;
+
+        public IndexPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
+        {
+            m_root = new EntryModel();
+            m_root.Children = new List<EntryModel>();
+            m_root.VisibleChildren = new List<EntryModel>();
+            m_root.IsExpanded = true;
+        }
+
+        /// <summary>
+        /// The document of the current view, or null when no document is open.
+        /// </summary>
+        public Document Document
+        {
+            get
+            {
+                IDocumentViewService documentViewService = GetService<IDocumentViewService>();
+                return documentViewService != null ? documentViewService.CurrentDocument : null;
+            }
+        }
+
+        /// <summary>
+        /// Is the page visible
+        /// </summary>
+        public virtual bool IsVisible
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return m_isVisible;
+            }
+
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_isVisible != value)
+                {
+                    m_isVisible = value;
+                    // The hook runs before the notification, so listeners see the state it sets up.
+                    OnIsVisibleChanged();
+                    OnPropertyChanged("IsVisible");
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the index marks are listed under their topics; otherwise only the topics are.
+        /// </summary>
+        public virtual bool ShowMarks
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return m_showMarks;
+            }
+
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_showMarks != value)
+                {
+                    m_showMarks = value;
+                    UpdateFilter();
+                    OnPropertyChanged("ShowMarks");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Follows the document's topics while the page is visible, and reads them when it is
+        /// shown.
+        /// </summary>
+        protected virtual void OnIsVisibleChanged()
+        {
+            InteropService interopService = GetService<InteropService>();
+            if (IsVisible)
+            {
+                if (interopService != null)
+                {
+                    interopService.IndexTopicsChangedNotification += OnIndexTopicsChanged;
+                }
+                Refresh();
+            }
+            else if (interopService != null)
+            {
+                interopService.IndexTopicsChangedNotification -= OnIndexTopicsChanged;
+            }
+        }
+
+        protected override void OnDocumentChanged()
+        {
+            base.OnDocumentChanged();
+            if (IsVisible)
+            {
+                Refresh();
+            }
+        }
+
+        private void OnIndexTopicsChanged(object sender, IndexTopicsChangedNotificationEventArgs e)
+        {
+            Refresh();
+        }
+
+        /// <summary>
+        /// Reads the tree again from the document (an empty tree without a document) and shows it.
+        /// </summary>
+        private void Refresh()
+        {
+            foreach (EntryModel child in m_root.Children)
+            {
+                child.Dispose();
+            }
+            m_root.Children.Clear();
+            if (Document != null)
+            {
+                FillTopics(m_root);
+            }
+            UpdateFilter();
+        }
+
+        /// <summary>
+        /// Works out which entries are shown: every topic, and the marks only while ShowMarks is
+        /// on; an entry's children are listed only while it is expanded.
+        /// </summary>
+        public virtual void UpdateFilter()
+        {
+            UpdateFilter(m_root);
+        }
+
+        private void UpdateFilter(EntryModel entry)
+        {
+            foreach (EntryModel child in entry.Children)
+            {
+                child.IsVisible = ShowMarks || !(child is IndexMarkModel);
+                UpdateFilter(child);
+            }
+            entry.UpdateVisibleChildren(entry.IsExpanded);
+        }
+    }
+}
