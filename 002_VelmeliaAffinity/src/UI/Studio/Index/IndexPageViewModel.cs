@@ -14,6 +14,7 @@ namespace Velmelia.Affinity.UI.Studio.Index
     using Velmelia.Interop.Persona.Services;
     using Velmelia.Windows.Data;
     using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
+    using Application = Velmelia.Interop.Persona.Application;
     using IServiceProvider = Velmelia.Interop.Persona.Services.IServiceProvider;
 
     class IndexPageViewModel : IndexPageDataSource
