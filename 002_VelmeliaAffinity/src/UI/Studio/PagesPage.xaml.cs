@@ -19,6 +19,14 @@ namespace Velmelia.Affinity.UI.Studio
 
 			// The running application must implement IServiceProvider, or this cast throws.
 			DataContext = new Pages.PagesPageViewModel((IServiceProvider)Application.Current);
+
+			// The view model follows the document only while the page is shown.
+			IsVisibleChanged += PagesPage_IsVisibleChanged;
+		}
+
+		private void PagesPage_IsVisibleChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
+		{
+			((Pages.PagesPageViewModel)DataContext).OnIsVisibleChanged(IsVisible);
 		}
 	}
 }
