@@ -19,5 +19,8 @@ namespace Velmelia.Interop.Persona.Data
 
         // Light. The image we wish to stack.
         Light,
+
+        // Raw light: the light frames as they are added, before any calibration. Another name of Light.
+        RawLight = Light,
     }
 }

@@ -35,7 +35,8 @@ namespace Velmelia.Interop.Persona.Services
 
     /// <summary>
     /// Values run 0 to 5 in order: Warning 1, Error 2, Question 3, Information 4, Custom 5.
-    /// Appending keeps them; inserting renumbers every later member.
+    /// Appending keeps them; inserting renumbers every later member. MB_ICONQUESTION and
+    /// MB_USERICON carry the Windows message box bits (0x20, 0x80), which callers OR together.
     /// </summary>
     public enum MessageIcon : int
     {
@@ -44,7 +45,9 @@ namespace Velmelia.Interop.Persona.Services
         Error,
         Question,
         Information,
-        Custom
+        Custom,
+        MB_ICONQUESTION = 0x20,
+        MB_USERICON = 0x80
     }
 
     /// <summary>
