@@ -9,8 +9,8 @@ namespace Velmelia.Interop.Persona.Data
     /// The astro stack tool's settings and lists, read and written by the astro stack pages. Each
     /// member takes the tool it works on; the values are kept for each tool, so two views each keep
     /// their own stack. With no tool a getter answers the default and a setter does nothing.
-    /// The half that needs the engine (stacking, colour mapping, copying files, auto stretch) is
-    /// in the engine part of this class.
+    /// The stacked images come from the engine's stacking; the half that needs the engine's
+    /// images (colour mapping, copying files, auto stretch) is in the engine part of this class.
     /// </summary>
     public partial class AstroStackDataSource : System.Object
     {
@@ -342,8 +342,7 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// The last argument is true while the value is still being changed (a slider being
-        /// dragged); the value is kept either way.
+        /// The pages pass false as the last argument; the value is kept either way.
         /// </summary>
         public static void SetFractionOfLightsToKeep(Tool tool, UnitValue value, bool isPreview)
         {
@@ -508,8 +507,7 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// The last argument is true while the value is still being changed; the value is kept
-        /// either way.
+        /// The pages pass false as the last argument; the value is kept either way.
         /// </summary>
         public static void SetSigmaClippingIterations(Tool tool, UnitValue value, bool isPreview)
         {
