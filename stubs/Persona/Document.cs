@@ -67,15 +67,28 @@ namespace Velmelia.Interop.Persona
             get { return false; }
         }
 
-        private Thickness m_margins;
+        private double m_marginLeft;
+        private double m_marginTop;
+        private double m_marginRight;
+        private double m_marginBottom;
 
         /// <summary>
-        /// The document's margins, left, top, right and bottom, in its units.
+        /// The document's margins, in its units.
         /// </summary>
-        public Thickness Margins
+        public void GetMargins(out double left, out double top, out double right, out double bottom)
         {
-            get { return m_margins; }
-            set { m_margins = value; }
+            left = m_marginLeft;
+            top = m_marginTop;
+            right = m_marginRight;
+            bottom = m_marginBottom;
+        }
+
+        public void SetMargins(double left, double top, double right, double bottom)
+        {
+            m_marginLeft = left;
+            m_marginTop = top;
+            m_marginRight = right;
+            m_marginBottom = bottom;
         }
 
         public bool IsFacingPages
