@@ -21,7 +21,7 @@ namespace Velmelia.Interop.Persona.Data
 
         public static string ClosePromptInfo => "Close Prompt Info";
 
-        public static string ClosePromptMessage => "Close Prompt Message";
+        public static string ClosePromptMessage(string name) => "Close Prompt Message " + name;
 
         public static string DefaultPermissionsHeader => "Default Permissions Header";
 

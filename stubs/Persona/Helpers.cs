@@ -1,7 +1,8 @@
 // Stands in for the native engine: the scripting helpers that the interop layer reaches through
 // Helpers. The engine is not here: there is no script document, runner or log sink behind a
-// pointer, so each query answers the default value and each change does nothing, except the
-// document flags (dirty, untrusted, module), which keep what they are set to.
+// pointer, so each query answers the default value (no display name) and each change does
+// nothing (a save saves nothing), except the document flags (dirty, untrusted, module), which
+// keep what they are set to.
 internal static unsafe class Helpers
 {
     internal static void AddRef(void* countable)
@@ -106,6 +107,17 @@ internal static unsafe class Helpers
 
     internal static void ReloadFromLibrary(void* document)
     {
+    }
+
+    internal static string GetDisplayName(void* document)
+    {
+        return null;
+    }
+
+    // No document is behind the pointer, so nothing is saved.
+    internal static bool SaveScriptDocument(void* document)
+    {
+        return false;
     }
 
     internal static void StopScriptRunner(void* runner)

@@ -53,6 +53,19 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// The script's name, as the engine knows it from the library entry.
+        /// </summary>
+        public unsafe string DisplayName
+        {
+            get
+            {
+                string __ret = Helpers.GetDisplayName(m_document.op_MemberSelection());
+                System.GC.KeepAlive(this);
+                return __ret;
+            }
+        }
+
         public unsafe int CurrentCategoryIndex
         {
             get
@@ -220,6 +233,25 @@ namespace Velmelia.Interop.Persona.Data
         {
             Stop();
             m_console = null;
+        }
+
+        /// <summary>
+        /// The engine writes the script to its library entry, or adds a new entry (and a new
+        /// LeafUid) for a script that has none. False when nothing was saved.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool Save()
+        {
+            bool __ret = Helpers.SaveScriptDocument(m_document.op_MemberSelection());
+            if (__ret)
+            {
+                // A save clears the dirty state and may name the script anew.
+                OnPropertyChanged("DisplayName");
+                OnPropertyChanged("IsDirty");
+                OnPropertyChanged("CanSaveInPlace");
+            }
+            System.GC.KeepAlive(this);
+            return __ret;
         }
 
         public unsafe void ReloadFromLibrary()
