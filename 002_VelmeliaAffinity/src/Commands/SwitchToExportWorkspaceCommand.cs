@@ -4,7 +4,7 @@ using Velmelia.Interop.Persona.Services;
 namespace Velmelia.Affinity.Commands
 {
     /// <summary>
-    /// Switches to the export workspace.
+    /// Switches to the export workspace (SlicesWorkspace, which readies the export when it opens).
     /// </summary>
     public class SwitchToExportWorkspaceCommand : SwitchToWorkspaceCommand
     {
@@ -12,7 +12,7 @@ namespace Velmelia.Affinity.Commands
         {
             get
             {
-                return GetService<IWorkspaceProviderService>().GetWorkspace<ExportWorkspace>();
+                return GetService<IWorkspaceProviderService>().GetWorkspace<SlicesWorkspace>();
             }
         }
         #region InteropCommand specialization

@@ -41,9 +41,81 @@ namespace Velmelia.Affinity.Resources {
             }
         }
 
+        public static string FilesPageShortTitle {
+            get {
+                return ResourceManager.GetString("FilesPageShortTitle", resourceCulture);
+            }
+        }
+
+        public static string FilesPageTitle {
+            get {
+                return ResourceManager.GetString("FilesPageTitle", resourceCulture);
+            }
+        }
+
+        public static string OptionsPageShortTitle {
+            get {
+                return ResourceManager.GetString("OptionsPageShortTitle", resourceCulture);
+            }
+        }
+
+        public static string OptionsPageTitle {
+            get {
+                return ResourceManager.GetString("OptionsPageTitle", resourceCulture);
+            }
+        }
+
+        public static string PreviewPageShortTitle {
+            get {
+                return ResourceManager.GetString("PreviewPageShortTitle", resourceCulture);
+            }
+        }
+
+        public static string PreviewPageTitle {
+            get {
+                return ResourceManager.GetString("PreviewPageTitle", resourceCulture);
+            }
+        }
+
+        public static string RAWOptionsPageShortTitle {
+            get {
+                return ResourceManager.GetString("RAWOptionsPageShortTitle", resourceCulture);
+            }
+        }
+
+        public static string RAWOptionsPageTitle {
+            get {
+                return ResourceManager.GetString("RAWOptionsPageTitle", resourceCulture);
+            }
+        }
+
         public static string ResultsPage_RemoveImages_Message {
             get {
                 return ResourceManager.GetString("ResultsPage_RemoveImages_Message", resourceCulture);
+            }
+        }
+
+        public static string ResultsPageShortTitle {
+            get {
+                return ResourceManager.GetString("ResultsPageShortTitle", resourceCulture);
+            }
+        }
+
+        public static string ResultsPageTitle {
+            get {
+                return ResourceManager.GetString("ResultsPageTitle", resourceCulture);
+            }
+        }
+
+        public static string Workspace_ErrorTitle {
+            get {
+                return ResourceManager.GetString("Workspace_ErrorTitle", resourceCulture);
+            }
+        }
+
+        public static string Workspace_ExitErrorMessage {
+            get {
+                return ResourceManager.GetString("Workspace_ExitErrorMessage", resourceCulture);
             }
         }
 

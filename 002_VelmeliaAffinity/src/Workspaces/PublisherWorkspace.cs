@@ -281,7 +281,7 @@ namespace Velmelia.Affinity.Workspaces
                     CreateTextStylesSubMenu(),
                     new WorkspaceMenuItem(typeof(ReapplyTextStylesCommand)),
                     new WorkspaceMenuSeparator(),
-                    new WorkspaceMenuItem(typeof(InsertTextFromFileCommand)),
+                    new WorkspaceMenuItem(typeof(Velmelia.Affinity.Commands.InsertTextFromFileCommand)),
                     new WorkspaceMenuItem(typeof(InsertFillerTextCommand)),
                     CreateInsertSubmenu(),
                     new WorkspaceMenuSeparator(),

@@ -785,6 +785,27 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
+        /// The File menu entry that offers the document to a peer (another application, through
+        /// the P2P document offer). No part holds that offer's command or dialog, only its
+        /// strings, so the entry shows nothing and the dynamic separator after it stays hidden.
+        /// </summary>
+        protected WorkspaceMenuItem CreateSendDocumentToPeerCommand()
+        {
+            return new NoEntriesMenuItem();
+        }
+
+        /// <summary>
+        /// A group of entries that has none to show.
+        /// </summary>
+        private class NoEntriesMenuItem : WorkspaceDynamicMenuItems
+        {
+            public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
+            {
+                return Array.Empty<WorkspaceMenuItem>();
+            }
+        }
+
+        /// <summary>
         /// A command entry shown only while its condition holds, asked each time the menu opens.
         /// </summary>
         private class OptionalMenuItem : WorkspaceDynamicMenuItems

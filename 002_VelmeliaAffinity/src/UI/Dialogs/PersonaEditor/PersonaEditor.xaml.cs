@@ -15,8 +15,8 @@ namespace Velmelia.Affinity.UI.Dialogs.PersonaEditor
     /// </summary>
     public class PersonaEditorViewModel: NotifyPropertyChanged
     {
-        public IWorkspaceOwnerService OwnerService { get { return Application.Current.GetService<IWorkspaceOwnerService>(); } }
-        public IWorkspaceProviderService ProviderService { get { return Application.Current.GetService<IWorkspaceProviderService>(); } }
+        public IWorkspaceOwnerService OwnerService { get { return Velmelia.Affinity.Application.Current.GetService<IWorkspaceOwnerService>(); } }
+        public IWorkspaceProviderService ProviderService { get { return Velmelia.Affinity.Application.Current.GetService<IWorkspaceProviderService>(); } }
         public List<IWorkspace> AllWorkspaces { get { return ProviderService.AllWorkspaces; } }
 
         public Workspace OriginalWorkspace { get; set; }
