@@ -25,7 +25,8 @@ namespace Velmelia.Affinity.Workspaces
         private string m_name;
         private string m_description;
         private string m_iconName;
-        private ImageSource m_icon;
+        private RasterImageSource m_icon;
+        private Velmelia.Interop.Persona.Colours.Colour m_primaryColour;
         private bool m_useMonoIcon;
         private bool m_drawColourContextAsLine;
 
@@ -58,10 +59,34 @@ namespace Velmelia.Affinity.Workspaces
             set { m_iconName = value; }
         }
 
-        public virtual ImageSource Icon
+        public virtual RasterImageSource Icon
         {
             get { return m_icon; }
             set { m_icon = value; }
+        }
+
+        /// <summary>
+        /// The colour the workspace is shown in: the one it was given (the workspace editor gives
+        /// a studio its colour), null until then. A workspace of the program may answer a colour
+        /// of its own when useStudioSpecificColour is set; the plain workspace has none.
+        /// </summary>
+        public virtual Velmelia.Interop.Persona.Colours.Colour GetPrimaryColour(bool useStudioSpecificColour)
+        {
+            return m_primaryColour;
+        }
+
+        /// <summary>
+        /// The colour the workspace is shown in on a dark scheme; a workspace that was given one
+        /// colour is shown in it on either scheme.
+        /// </summary>
+        public virtual Velmelia.Interop.Persona.Colours.Colour GetSecondaryColour(bool useStudioSpecificColour)
+        {
+            return GetPrimaryColour(useStudioSpecificColour);
+        }
+
+        public void SetPrimaryColour(Velmelia.Interop.Persona.Colours.Colour colour)
+        {
+            m_primaryColour = colour;
         }
 
         /// <summary>

@@ -26,11 +26,29 @@ namespace Velmelia.Interop.Persona.Workspaces
 
         string IconName { get; set; }
 
-        System.Windows.Media.ImageSource Icon { get; set; }
+        /// <summary>
+        /// The image the user gave the workspace as its icon (the workspace editor loads it from a
+        /// file); null when the icon is one of the program's (IconName).
+        /// </summary>
+        RasterImageSource Icon { get; set; }
 
         bool UseMonoIcon { get; set; }
 
         bool DrawColourContextAsLine { get; set; }
+
+        /// <summary>
+        /// The colour the workspace is shown in (the workspace editor sets it). With
+        /// useStudioSpecificColour a workspace may answer a colour of its own kind instead of the
+        /// one it was given.
+        /// </summary>
+        Colours.Colour GetPrimaryColour([MarshalAs(UnmanagedType.U1)] bool useStudioSpecificColour);
+
+        /// <summary>
+        /// The colour the workspace is shown in on a dark scheme.
+        /// </summary>
+        Colours.Colour GetSecondaryColour([MarshalAs(UnmanagedType.U1)] bool useStudioSpecificColour);
+
+        void SetPrimaryColour(Colours.Colour colour);
 
         /// <summary>
         /// Whether the workspace is switched on (shown among the workspaces).
