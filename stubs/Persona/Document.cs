@@ -67,15 +67,23 @@ namespace Velmelia.Interop.Persona
             get { return false; }
         }
 
-        private Thickness m_margins;
+        // Four numbers rather than a Thickness field, so that loading the document type loads no WPF type.
+        private double m_marginLeft, m_marginTop, m_marginRight, m_marginBottom;
 
         /// <summary>
         /// The document's margins, left, top, right and bottom, in its units.
         /// </summary>
-        public Thickness Margins
+        public Thickness GetMargins()
         {
-            get { return m_margins; }
-            set { m_margins = value; }
+            return new Thickness(m_marginLeft, m_marginTop, m_marginRight, m_marginBottom);
+        }
+
+        public void SetMargins(Thickness margins)
+        {
+            m_marginLeft = margins.Left;
+            m_marginTop = margins.Top;
+            m_marginRight = margins.Right;
+            m_marginBottom = margins.Bottom;
         }
 
         public bool IsFacingPages
