@@ -67,28 +67,23 @@ namespace Velmelia.Interop.Persona
             get { return false; }
         }
 
-        private double m_marginLeft;
-        private double m_marginTop;
-        private double m_marginRight;
-        private double m_marginBottom;
+        // Four numbers rather than a Thickness field, so that loading the document type loads no WPF type.
+        private double m_marginLeft, m_marginTop, m_marginRight, m_marginBottom;
 
         /// <summary>
-        /// The document's margins, in its units.
+        /// The document's margins, left, top, right and bottom, in its units.
         /// </summary>
-        public void GetMargins(out double left, out double top, out double right, out double bottom)
+        public Thickness GetMargins()
         {
-            left = m_marginLeft;
-            top = m_marginTop;
-            right = m_marginRight;
-            bottom = m_marginBottom;
+            return new Thickness(m_marginLeft, m_marginTop, m_marginRight, m_marginBottom);
         }
 
-        public void SetMargins(double left, double top, double right, double bottom)
+        public void SetMargins(Thickness margins)
         {
-            m_marginLeft = left;
-            m_marginTop = top;
-            m_marginRight = right;
-            m_marginBottom = bottom;
+            m_marginLeft = margins.Left;
+            m_marginTop = margins.Top;
+            m_marginRight = margins.Right;
+            m_marginBottom = margins.Bottom;
         }
 
         public bool IsFacingPages
