@@ -653,6 +653,11 @@ namespace Velmelia.Affinity.Services
             return Message.Show(App.Name, caption, description, choice, MessageIcon.Custom, buttoncaptions);
         }
 
+        public MessageChoice ShowMessage(string caption, string description)
+        {
+            return Message.Show(App.Name, caption, description, MessageChoice.OK, MessageIcon.Information);
+        }
+
         private static int OrderOf(MessageChoice choice)
         {
             MessageChoice[] order =

@@ -3,6 +3,7 @@ namespace Velmelia.Affinity.UI.Dialogs
     using Velmelia.Interop.Persona.Data;
     using Velmelia.Interop.Persona.Services;
     using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
+    using Application = Velmelia.Affinity.Application;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows;

@@ -118,6 +118,10 @@ namespace Velmelia.Interop.Persona.Services
                                   Orientation buttonArrangement, params string[] buttoncaptions);
         MessageChoice ShowMessage(string caption, string description, MessageChoice choice, MessageIcon icon, params string[] buttoncaptions);
         MessageChoice ShowMessage(string caption, string description, MessageChoice choice, ImageSource icon, params string[] buttoncaptions);
+        /// <summary>
+        /// A message that only informs: it has the OK button alone.
+        /// </summary>
+        MessageChoice ShowMessage(string caption, string description);
 
         string ShowItemNameDialog(string title, string caption, string initialValue, Func<ItemNameValidationArgs, bool> validationFunc);
         string ShowOneTimePasswordDialog();
