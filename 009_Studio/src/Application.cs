@@ -42,6 +42,18 @@ namespace Studio
 		/// </summary>
 		protected override void InitialiseServices(Velmelia.Interop.Persona.Services.ServiceManager services) {
 			base.InitialiseServices(services);
+			// The studio offers the workspaces of every product: drawing, pixels, page layout and
+			// photos, with the develop workspace for raw files; the first is the default.
+			services.AddService<IWorkspaceProviderService>(new Velmelia.Affinity.Workspaces.WorkspaceProviderService(new System.Collections.Generic.List<Velmelia.Affinity.Workspaces.Workspace>
+			{
+				new Velmelia.Affinity.Workspaces.VectorWorkspace(),
+				new Velmelia.Affinity.Workspaces.PixelWorkspace(),
+				new Velmelia.Affinity.Workspaces.LayoutWorkspace(),
+				new Velmelia.Affinity.Workspaces.PhotoWorkspace()
+			})
+			{
+				DevelopWorkspace = new Velmelia.Affinity.Workspaces.DevelopWorkspace()
+			});
 			var imageService = services.GetService<Velmelia.Interop.Persona.Services.IImageService>();
 			imageService.RegisterAssembly(Assembly.GetExecutingAssembly());
 		}
