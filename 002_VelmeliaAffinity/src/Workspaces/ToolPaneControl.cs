@@ -83,6 +83,10 @@ namespace Velmelia.Affinity.Workspaces
         {
             this.m_description = description;
             m_buttons = new ReadOnlyCollection<WorkspaceToolPaneButton>(buttons);
+            foreach (WorkspaceToolPaneButton button in m_buttons)
+            {
+                button.Parent = this;
+            }
             // An empty list leaves the flyout face unset and SelectedId at its default.
             if (m_buttons.Count > 0)
             {
@@ -122,6 +126,10 @@ namespace Velmelia.Affinity.Workspaces
         public override bool HasChildren => m_buttons != null && m_buttons.Count > 0;
 
         public string Description => m_description;
+
+        public override string OriginalText => m_description;
+
+        protected override IEnumerable<WorkspaceToolPaneControl> ItemChildren => m_buttons;
 
         public ReadOnlyCollection<WorkspaceToolPaneButton> Buttons => this.m_buttons;
 

@@ -237,6 +237,37 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
+        /// Takes the setup of another workspace, as a new studio made from it starts: its layout
+        /// and saved layouts (copied through their saved form, so that no studio object is
+        /// shared) and its shortcuts. Name, description, icon and colour stay this workspace's
+        /// own; the tools are those of this workspace's own kind.
+        /// </summary>
+        public void AssignFrom(IWorkspace workspace)
+        {
+            Workspace source = workspace as Workspace;
+            if (source == null || source == this)
+            {
+                return;
+            }
+
+            WindowProfile = source.WindowProfile == null ? null : new WndProfWindowProfile(source.WindowProfile).Get(this);
+            m_presetWindowProfiles.Clear();
+            foreach (WindowProfile profile in source.PresetWindowProfiles)
+            {
+                m_presetWindowProfiles.Add(new WndProfWindowProfile(profile).Get(this));
+            }
+
+            WorkspaceShortcuts shortcuts = source.Shortcuts;
+            Shortcuts = new WorkspaceShortcuts
+            {
+                Commands = new List<WorkspaceCommandShortcut>(shortcuts.Commands),
+                GlobalCommands = new List<WorkspaceCommandShortcut>(shortcuts.GlobalCommands),
+                ToolTypes = new List<WorkspaceToolTypeShortcut>(shortcuts.ToolTypes),
+                ToolKeys = new List<WorkspaceToolKeyShortcut>(shortcuts.ToolKeys)
+            };
+        }
+
+        /// <summary>
         /// Saves the workspace's shortcuts and layouts to its folder.
         /// </summary>
         public bool Save()
@@ -340,6 +371,26 @@ namespace Velmelia.Affinity.Workspaces
                 map.Add(shortcut.CommandType, shortcuts);
             }
             shortcuts.Add(shortcut);
+        }
+
+        /// <summary>
+        /// The key that switches to the workspace: the first shortcut of its switch command
+        /// (CommandType) in its shortcuts; null when it has none.
+        /// </summary>
+        public Shortcut Shortcut
+        {
+            get
+            {
+                List<WorkspaceCommandShortcut> shortcuts;
+                if (CommandType == null || !CommandShortcutMap.TryGetValue(CommandType, out shortcuts))
+                {
+                    return null;
+                }
+                WorkspaceCommandShortcut first = shortcuts[0];
+                return first.Char != '\0'
+                    ? new Shortcut(first.Key, (short)first.Char, first.ModifierKeys)
+                    : new Shortcut(first.Key, first.ModifierKeys, first.Extended);
+            }
         }
 
         /// <summary>
@@ -502,6 +553,31 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
+        /// The tools of the tool pane, in their order (an entry whose tool is not built yet is
+        /// left out).
+        /// </summary>
+        public IEnumerable<IWorkspaceToolPaneItem> Tools
+        {
+            get { return ToolPane.Controls.Where(control => control != null).ToList(); }
+        }
+
+        /// <summary>
+        /// Every entry the user may put in the tool pane.
+        /// </summary>
+        public IEnumerable<IWorkspaceToolPaneItem> AvailableTools
+        {
+            get { return ToolPane.AvailableControls.Where(control => control != null).ToList(); }
+        }
+
+        /// <summary>
+        /// The groups (flyouts) among the available entries.
+        /// </summary>
+        public IEnumerable<IWorkspaceToolPaneItem> AvailableGroupedTools
+        {
+            get { return ToolPane.AvailableControls.Where(control => control != null && control.HasChildren).ToList(); }
+        }
+
+        /// <summary>
         /// Puts the default tools back in the tool pane.
         /// </summary>
         public void ResetTools()
@@ -557,13 +633,63 @@ namespace Velmelia.Affinity.Workspaces
 
         public IEnumerable<IWorkspaceToolbarItem> AvailableToolbar => GetAvailableToolbar();
 
+        IEnumerable<IWorkspaceItem> IWorkspace.AvailableToolbar => GetAvailableToolbar();
+
+        private ObservableCollection<WorkspaceToolbarItem> m_toolbar;
+
+        /// <summary>
+        /// The entries of the top toolbar as the user arranged them (the toolbar customisation
+        /// drops entries in this list): first the toolbar saved in the workspace's folder, or the
+        /// default entries when none is saved.
+        /// </summary>
+        public ObservableCollection<WorkspaceToolbarItem> Toolbar
+        {
+            get
+            {
+                if (m_toolbar == null)
+                {
+                    m_toolbar = new ObservableCollection<WorkspaceToolbarItem>((IEnumerable<WorkspaceToolbarItem>)new WorkspaceSerialiser(this).LoadToolbar() ?? GetDefaultToolbar());
+                }
+                return m_toolbar;
+            }
+        }
+
         /// <summary>
         /// The toolbar goes back to the workspace's default entries, which the main window shows
-        /// again. The workspace keeps no toolbar of the user's besides them.
+        /// again.
         /// </summary>
         public void ResetToolbar()
         {
+            SetToolbar(GetDefaultToolbar());
             (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
+        }
+
+        /// <summary>
+        /// Writes the toolbar to the workspace's folder.
+        /// </summary>
+        public void SaveToolbar()
+        {
+            new WorkspaceSerialiser(this).SaveToolbar();
+        }
+
+        /// <summary>
+        /// Reads the toolbar saved in the workspace's folder (the default entries when none is
+        /// saved, or it was saved under another toolbar schema), which the main window shows.
+        /// </summary>
+        public void LoadToolbar()
+        {
+            SetToolbar((IEnumerable<WorkspaceToolbarItem>)new WorkspaceSerialiser(this).LoadToolbar() ?? GetDefaultToolbar());
+            (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
+        }
+
+        private void SetToolbar(IEnumerable<WorkspaceToolbarItem> items)
+        {
+            ObservableCollection<WorkspaceToolbarItem> toolbar = Toolbar;
+            toolbar.Clear();
+            foreach (WorkspaceToolbarItem item in items)
+            {
+                toolbar.Add(item);
+            }
         }
 
         /// <summary>
@@ -616,6 +742,41 @@ namespace Velmelia.Affinity.Workspaces
         public WorkspacePageFactory PageFactory
         {
             get { return m_pageFactory; }
+        }
+
+        /// <summary>
+        /// The studio panels of the workspace's layout (its window profile), in layout order,
+        /// hidden ones included, each as the descriptor of its page; document pages are not
+        /// panels. None before the workspace has a layout.
+        /// </summary>
+        public IEnumerable<IPageDescriptor> AvailablePanels
+        {
+            get
+            {
+                List<IPageDescriptor> panels = new List<IPageDescriptor>();
+                if (WindowProfile != null)
+                {
+                    AddPanels(WindowProfile, panels);
+                }
+                return panels;
+            }
+        }
+
+        private static void AddPanels(StudioGroup group, List<IPageDescriptor> panels)
+        {
+            foreach (StudioObject child in group)
+            {
+                StudioGroup inner = child as StudioGroup;
+                StudioPage page = child as StudioPage;
+                if (inner != null)
+                {
+                    AddPanels(inner, panels);
+                }
+                else if (page != null && !(page is StudioDocumentPage))
+                {
+                    panels.Add(new IPageDescriptor(page.UId) { LongName = page.Title, ShortName = page.ShortTitle });
+                }
+            }
         }
 
         // The pages of the default layout, shelf by shelf and book by book, for the default

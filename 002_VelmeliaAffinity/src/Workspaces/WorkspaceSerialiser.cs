@@ -16,7 +16,7 @@ namespace Velmelia.Affinity.Workspaces
 	/// Reads and writes a workspace's layout and shortcut XML files, by default in
 	/// ApplicationDataDirectory\Workspaces\&lt;AffinityId&gt;.
 	/// </summary>
-	class WorkspaceSerialiser
+	partial class WorkspaceSerialiser
 	{
 		#region Initialisation
 

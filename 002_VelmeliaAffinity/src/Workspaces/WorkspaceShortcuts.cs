@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Affinity.Workspaces
 {
@@ -57,6 +59,54 @@ namespace Velmelia.Affinity.Workspaces
             GlobalCommands.AddRange(other.GlobalCommands.Where(x => !GlobalCommands.Any(x.IsForSameCommand)).ToList());
             ToolTypes.AddRange(other.ToolTypes.Where(x => !ToolTypes.Any(y => y.ToolType == x.ToolType)).ToList());
             ToolKeys.AddRange(other.ToolKeys.Where(x => !ToolKeys.Any(y => y.ToolType == x.ToolType && y.FunctionEnum == x.FunctionEnum)).ToList());
+        }
+
+        /// <summary>
+        /// Every key of the command shortcuts, document and global, in the order of the set, each
+        /// with the command it runs (the one the command service holds for the type, which the
+        /// menus and the toolbar share). A command's alternate key is a binding of its own; a
+        /// shortcut with no key and no character binds nothing.
+        /// </summary>
+        public IEnumerable<WorkspaceShortcutBinding> ExpandedBindings
+        {
+            get
+            {
+                ICommandService commandService = Velmelia.Interop.Persona.Application.Current.GetService<ICommandService>();
+                List<WorkspaceShortcutBinding> bindings = new List<WorkspaceShortcutBinding>();
+                foreach (WorkspaceCommandShortcut shortcut in Commands.Concat(GlobalCommands))
+                {
+                    Command command = commandService.RegisterCommand(shortcut.CommandType);
+                    if (shortcut.Char != '\0')
+                    {
+                        bindings.Add(new WorkspaceShortcutBinding(command, new Shortcut(shortcut.Key, (short)shortcut.Char, shortcut.ModifierKeys)));
+                    }
+                    else if (shortcut.Key != Key.None)
+                    {
+                        bindings.Add(new WorkspaceShortcutBinding(command, new Shortcut(shortcut.Key, shortcut.ModifierKeys, shortcut.Extended)));
+                    }
+                    if (shortcut.AlternateKey != Key.None)
+                    {
+                        bindings.Add(new WorkspaceShortcutBinding(command, new Shortcut(shortcut.AlternateKey, shortcut.AlternateModifierKeys, false)));
+                    }
+                }
+                return bindings;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A command with one key that runs it.
+    /// </summary>
+    public class WorkspaceShortcutBinding
+    {
+        public Command Command { get; private set; }
+
+        public Shortcut Shortcut { get; private set; }
+
+        public WorkspaceShortcutBinding(Command command, Shortcut shortcut)
+        {
+            Command = command;
+            Shortcut = shortcut;
         }
     }
 

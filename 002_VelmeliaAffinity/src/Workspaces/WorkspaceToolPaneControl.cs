@@ -11,7 +11,7 @@ namespace Velmelia.Affinity.Workspaces
 	/// runtime type of Command, so entries built from different command instances of the same class
 	/// compare equal.
 	/// </summary>
-	public abstract class WorkspaceToolPaneControl : NotifyPropertyChanged, IEquatable<WorkspaceToolPaneControl>, ICloneable
+	public abstract partial class WorkspaceToolPaneControl : NotifyPropertyChanged, IEquatable<WorkspaceToolPaneControl>, ICloneable
 	{
 		#region Variables
 

@@ -66,6 +66,11 @@ namespace Velmelia.Affinity.Workspaces
         IEnumerable<IWorkspaceItem> IWorkspaceToolbarItem.Children => Children;
 
         /// <summary>
+        /// The icon of the entry by name, as the search shows it: its command's icon name.
+        /// </summary>
+        string IWorkspaceToolbarItem.Image => Command?.IconName;
+
+        /// <summary>
         /// The same for every entry of one command (or, without a command, of one control type),
         /// wherever it stands, so an entry reachable from several groups can be told apart from
         /// the others only once.

@@ -56,14 +56,52 @@ namespace Velmelia.Interop.Persona.Workspaces
         bool IsOn { get; set; }
 
         /// <summary>
-        /// Every toolbar entry that the workspace offers, for the toolbar to be customised from.
+        /// Every toolbar entry that the workspace offers, for the toolbar to be customised from
+        /// (and searched); each is an IWorkspaceToolbarItem.
         /// </summary>
-        System.Collections.Generic.IEnumerable<IWorkspaceToolbarItem> AvailableToolbar { get; }
+        System.Collections.Generic.IEnumerable<IWorkspaceItem> AvailableToolbar { get; }
+
+        /// <summary>
+        /// The studio panels of the workspace, each by the descriptor of its page (UID and
+        /// titles), for the search to find and bring forward.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IPageDescriptor> AvailablePanels { get; }
+
+        /// <summary>
+        /// The tools of the workspace's tool pane, in their order; a group of tools holds its
+        /// tools as its children.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IWorkspaceToolPaneItem> Tools { get; }
+
+        /// <summary>
+        /// Every tool and group of tools the user may put in the tool pane, separators included.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IWorkspaceToolPaneItem> AvailableTools { get; }
+
+        /// <summary>
+        /// The groups among the available tools, each holding its tools.
+        /// </summary>
+        System.Collections.Generic.IEnumerable<IWorkspaceToolPaneItem> AvailableGroupedTools { get; }
+
+        /// <summary>
+        /// Takes the setup of another workspace (a new studio made from it starts so).
+        /// </summary>
+        void AssignFrom(IWorkspace workspace);
 
         /// <summary>
         /// Puts the workspace's toolbar back to its default entries.
         /// </summary>
         void ResetToolbar();
+
+        /// <summary>
+        /// Keeps the toolbar as the user arranged it, to be read again by LoadToolbar.
+        /// </summary>
+        void SaveToolbar();
+
+        /// <summary>
+        /// Reads the kept toolbar back, which the main window then shows.
+        /// </summary>
+        void LoadToolbar();
 
         /// <summary>
         /// Saves the workspace's layout.

@@ -22,7 +22,11 @@ namespace Velmelia.Interop.Persona.Workspaces
     {
         Velmelia.Interop.Persona.Commands.Command Command { get; }
 
-        System.Windows.Media.ImageSource Image { get; }
+        /// <summary>
+        /// The name of the item's icon among the program's icons (the search shows it by name);
+        /// null when the item has none.
+        /// </summary>
+        string Image { get; }
 
         string ToolTip { get; }
 
@@ -48,6 +52,25 @@ namespace Velmelia.Interop.Persona.Workspaces
         /// </summary>
         string OriginalText { get; }
 
+        /// <summary>
+        /// Makes the item show the given item of its group (a group shows the tool last picked
+        /// from it).
+        /// </summary>
         void AssignFrom(IWorkspaceToolPaneItem item);
+
+        /// <summary>
+        /// The tool the item chooses.
+        /// </summary>
+        ToolType ToolType { get; }
+
+        /// <summary>
+        /// The line under the item's name in its rich tool tip.
+        /// </summary>
+        string RichToolTipSubTitle { get; }
+
+        /// <summary>
+        /// The name of the item's icon among the program's icons.
+        /// </summary>
+        string Image { get; }
     }
 }
