@@ -127,6 +127,12 @@ namespace Velmelia.Interop.Persona.Workspaces
         [return: MarshalAs(UnmanagedType.U1)] bool SupportsLiveMasks([MarshalAs(UnmanagedType.U1)] bool defaultValue);
 
         /// <summary>
+        /// Whether the workspace's brush tools make vector brushes (the brush picker then offers
+        /// vector brushes rather than bitmap ones).
+        /// </summary>
+        bool CreateVectorBrushes { [return: MarshalAs(UnmanagedType.U1)] get; }
+
+        /// <summary>
         /// Whether the workspace works with layers and marquee selections.
         /// </summary>
         bool SupportsLayersAndMarquees { [return: MarshalAs(UnmanagedType.U1)] get; }
