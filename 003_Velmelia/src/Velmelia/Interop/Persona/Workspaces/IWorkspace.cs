@@ -10,6 +10,24 @@ namespace Velmelia.Interop.Persona.Workspaces
     public interface IWorkspace
     {
         /// <summary>
+        /// The colours the workspace editor offers a studio. The program ships no preset palette,
+        /// so the list is empty and a studio keeps the colour it is given.
+        /// </summary>
+        static System.Collections.Generic.IEnumerable<Colours.Colour> GetPresetColours()
+        {
+            return System.Linq.Enumerable.Empty<Colours.Colour>();
+        }
+
+        /// <summary>
+        /// The icon names the workspace editor offers a studio. The program ships no preset icon
+        /// set, so the list is empty and a studio shows its own image.
+        /// </summary>
+        static System.Collections.Generic.IEnumerable<string> GetPresetIcons()
+        {
+            return System.Linq.Enumerable.Empty<string>();
+        }
+
+        /// <summary>
         /// The identifier the workspace is saved under.
         /// </summary>
         string AffinityId { get; }
