@@ -1326,16 +1326,19 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// Scripts are edited on the script editor page of the studio.
+        /// Scripts are edited on the script editor page of the studio, which opens the document in
+        /// a tab of its own.
         /// </summary>
         public void EditScriptInTabbedEditor(ScriptDocument document)
         {
             App.GetService<IPageService>().ShowStudioPage(PageIds.ScriptEditorPage);
+            (App.GetService<PageService>()[typeof(Velmelia.Affinity.UI.Studio.ScriptEditorPage)] as Velmelia.Affinity.UI.Studio.ScriptEditorPage)?.EditScript(document);
         }
 
         public void ReloadScriptInTabbedEditor(uint leafUid)
         {
             App.GetService<IPageService>().ShowStudioPage(PageIds.ScriptEditorPage);
+            (App.GetService<PageService>()[typeof(Velmelia.Affinity.UI.Studio.ScriptEditorPage)] as Velmelia.Affinity.UI.Studio.ScriptEditorPage)?.ReloadScript(leafUid);
         }
 
         /// <summary>

@@ -111,8 +111,8 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
-        /// Shows the toolbar of the current workspace as the workspace owner service says: shown
-        /// or not, with the buttons' text or without.
+        /// Shows the current workspace's toolbar, as the user customised it, as the workspace owner
+        /// service says: shown or not, with the buttons' text or without.
         /// </summary>
         public void UpdateToolbar()
         {
@@ -121,7 +121,7 @@ namespace Velmelia.Affinity.UI
             m_toolbar.Visibility = owner.IsToolbarVisible || owner.IsCustomisingToolbar ? Visibility.Visible : Visibility.Collapsed;
             if (m_workspace is Workspace ws)
             {
-                AddToolbarItems(ws.GetDefaultToolbar(), owner.ShowText, !owner.IsCustomisingToolbar);
+                AddToolbarItems(ws.Toolbar, owner.ShowText, !owner.IsCustomisingToolbar);
             }
         }
 
