@@ -1,3 +1,4 @@
+// Stands in for the script advisor, an outside AI service that this build does not reach: unavailable.
 using System;
 using System.Threading.Tasks;
 using Velmelia.Interop.Persona.Data;

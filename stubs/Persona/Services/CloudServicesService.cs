@@ -1,3 +1,4 @@
+// Stands in for the maker's cloud services, which this build does not reach: signed out, no account.
 using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics;

@@ -1,3 +1,4 @@
+// Stands in for the licence server, the store and the account server: refused, unpaid, signed out.
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Services;
 
