@@ -117,12 +117,11 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The alignment drop-down's content: the program holds no alignment manager, so the
-        /// drop-down has none.
+        /// The alignment drop-down's content: the align and distribute commands.
         /// </summary>
         public object GetAlignmentManager()
         {
-            return null;
+            return new Velmelia.Affinity.UI.Controls.AlignmentEditor();
         }
 
         /// <summary>
@@ -449,17 +448,17 @@ namespace Velmelia.Affinity.Services
             }
         }
 
-        /// <summary>
-        /// The purchases of the account are listed in the account dialog.
-        /// </summary>
         public void ShowLegacyPurchasesDialog()
         {
-            ShowModal(new UserStatusDialog());
+            ShowModal(new LegacyPurchasesDialog());
         }
 
+        /// <summary>
+        /// The purchases, with the pack that is to be uninstalled picked out.
+        /// </summary>
         public void ShowLegacyPurchasesDialogForStorePackUninstallation(WebServicesPackUninstallationArgs packToHighlightForUninstallation)
         {
-            ShowModal(new UserStatusDialog(packToHighlightForUninstallation));
+            ShowModal(new LegacyPurchasesDialog { PackToHighlightForUninstallation = packToHighlightForUninstallation });
         }
 
         /// <summary>
@@ -489,10 +488,11 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no third party notices dialog.
+        /// The third party notices, in the licence agreement's window, with nothing to accept.
         /// </summary>
         public void ShowThirdParty()
         {
+            ShowModal(new EULA(true, false));
         }
 
         /// <summary>
@@ -700,35 +700,13 @@ namespace Velmelia.Affinity.Services
         /// </summary>
         public string ShowItemNameDialog(string title, string caption, string initialValue, Func<ItemNameValidationArgs, bool> validationFunc)
         {
-            Window window = new Window
+            ItemNameDialog dialog = new ItemNameDialog();
+            if (validationFunc != null)
             {
-                Title = title,
-                SizeToContent = SizeToContent.WidthAndHeight,
-                ResizeMode = ResizeMode.NoResize,
-                ShowInTaskbar = false
-            };
-            StackPanel panel = new StackPanel { Margin = new Thickness(16), MinWidth = 300 };
-            panel.Children.Add(new TextBlock { Text = caption, TextWrapping = TextWrapping.Wrap });
-            TextBox nameBox = new TextBox { Text = initialValue ?? string.Empty, Margin = new Thickness(0, 8, 0, 0) };
-            panel.Children.Add(nameBox);
-            StackPanel buttons = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(0, 16, 0, 0) };
-            Button okButton = new Button { Content = StringResources.MessageDialogOKButtonLabel, MinWidth = 80, IsDefault = true };
-            Button cancelButton = new Button { Content = StringResources.MessageDialogCancelButtonLabel, MinWidth = 80, Margin = new Thickness(8, 0, 0, 0), IsCancel = true };
-            buttons.Children.Add(okButton);
-            buttons.Children.Add(cancelButton);
-            panel.Children.Add(buttons);
-            window.Content = panel;
-
-            Func<bool> isValid = () => !string.IsNullOrWhiteSpace(nameBox.Text) && (validationFunc == null || validationFunc(new ItemNameValidationArgs(nameBox.Text)));
-            okButton.IsEnabled = isValid();
-            nameBox.TextChanged += (sender, e) => okButton.IsEnabled = isValid();
-            okButton.Click += (sender, e) => window.DialogResult = true;
-            window.Loaded += (sender, e) =>
-            {
-                nameBox.SelectAll();
-                nameBox.Focus();
-            };
-            return ShowModal(window) ? nameBox.Text : null;
+                dialog.NameValidator = name => validationFunc(new ItemNameValidationArgs(name));
+            }
+            dialog.InitializeDialog(title, caption, initialValue, null);
+            return ShowModal(dialog) ? dialog.ItemName : null;
         }
 
         /// <summary>
@@ -1191,11 +1169,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The export dialog works on one document: a book is not exported here.
+        /// The export dialog over the book; the model keeps what the user chose.
         /// </summary>
         public ExportModel ShowExportDialog(BookEntry bookEntry)
         {
-            return null;
+            ExportModel model = new ExportModel();
+            model.Initialise(bookEntry);
+            ShowModal(new ExportDocumentDialog(model));
+            return model;
         }
 
         public ExportModel ShowExportDialog(Document document)
@@ -1207,10 +1188,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no story export dialog.
+        /// The story export dialog, laid out from the reflected items of its data source.
         /// </summary>
         public void ShowExportStoryDialog()
         {
+            using (ExportStoryDataSource dataSource = new ExportStoryDataSource())
+            {
+                ShowReflected(dataSource);
+            }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows;
 
@@ -67,7 +68,12 @@ namespace Velmelia.Affinity.UI.Dialogs
 			}
 		}
 
-		public bool InputIsValid => !string.IsNullOrWhiteSpace(_itemName);
+		/// <summary>
+		/// When given, a name is valid only when it also passes this check.
+		/// </summary>
+		public Func<string, bool> NameValidator { get; set; }
+
+		public bool InputIsValid => !string.IsNullOrWhiteSpace(_itemName) && (NameValidator == null || NameValidator(_itemName));
 
 		/// <summary>
 		/// As in ReplaceItemDialog: a null title or caption becomes empty, a null warning stays
