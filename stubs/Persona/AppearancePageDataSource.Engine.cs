@@ -1,11 +1,10 @@
-using System.Collections.Generic;
-
 // Stands in for the native engine: the appearance page reads the fills and strokes of the
 // selection from the engine as items (of which one of each kind is the current one), reads them
 // again when the selection or its attributes change, and has the engine add a fill or a stroke,
 // remove or duplicate the chosen item, make the chosen item current and move an item that is
 // dragged to another place in the list. The engine is not here: nothing is selected, so the list
 // is empty and no command reaches a document.
+using System.Collections.Generic;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -22,12 +22,13 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Whether the gallery shows the brush's name with it; the stand-in's items show it.
+        /// Whether the gallery shows the brush's name with it; the engine's gallery entry would
+        /// say, and the stand-in has none.
         /// </summary>
         public bool ShowName
         {
             [return: MarshalAs(UnmanagedType.U1)]
-            get { return true; }
+            get { return false; }
         }
 
         public IRasterBrushDataSource Brush { get; set; }

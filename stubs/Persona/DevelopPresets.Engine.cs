@@ -1,5 +1,3 @@
-using System.Collections.ObjectModel;
-
 // Stands in for the native engine: the develop presets page reads the preset categories and the
 // presets of the chosen category from the engine's develop preset manager, keeping the chosen
 // category where it still exists, and has the manager add, rename or delete a category, add,
@@ -9,6 +7,7 @@ using System.Collections.ObjectModel;
 // the manager holds no category and no preset, so the lists keep what they hold, there is no
 // document whose parameters differ or can be set, no parameter is listed, and no command reaches
 // a preset.
+using System.Collections.ObjectModel;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -109,8 +109,8 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class ScriptedDialogDataSource
     {
-        // The layout that the script gives its dialog; with no script, the engine's defaults of
-        // a fixed dialog of one column and no width of its own.
+        // The layout that the script gives its dialog; with no script, a fixed dialog with no
+        // width and no columns of its own.
         public bool IsResizable
         {
             [return: MarshalAs(UnmanagedType.U1)]
@@ -119,7 +119,7 @@ namespace Velmelia.Interop.Persona.Data
 
         public int InitialWidth => 0;
 
-        public int ColumnCount => 1;
+        public int ColumnCount => 0;
     }
 }
 

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 // Stands in for the native engine: the EXIF panel reads and writes the metadata fields of the
 // current document through the engine, reads the metadata as a tree of keys and values (detail
 // page) and as text (raw page), imports and exports a category of it as XMP, and strips the GPS
@@ -7,6 +5,7 @@ using System.Collections.Generic;
 // engine is not here: the fields are kept in memory as they are written (an int as its text), a
 // field never written reads empty, the tree and the text keep what they hold, and import, export
 // and stripping reach no document.
+using System.Collections.Generic;
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -21,12 +21,11 @@ namespace Velmelia.Interop.Persona.Data
 
         /// <summary>
         /// The engine refuses a master that is the target itself or already uses it; the
-        /// stand-in's document has no masters to use one another, so only the target itself is
-        /// refused.
+        /// stand-in's document has no masters, so none can be applied.
         /// </summary>
         protected bool CouldApplyMaster(int masterIndex, int targetMasterIndex)
         {
-            return masterIndex != targetMasterIndex;
+            return false;
         }
 
         protected void ApplyMaster(int masterIndex, IEnumerable<MasterPlacement> placements, bool replace, bool migrate)

@@ -1,3 +1,4 @@
+// Stands in for the maker's web services, which this build does not reach: no session, no account, no update.
 using System;
 using System.IO;
 using System.Net;
@@ -171,11 +172,6 @@ namespace Velmelia.Interop.Persona
 			s_contentAccountRetentionIgnored = ignoreSessionRetention;
 		}
 
-		public static bool ContentAccountRetentionIgnored
-		{
-			get { return s_contentAccountRetentionIgnored; }
-		}
-
 		/// <summary>
 		/// Signing out fails: there is no session and the services are not reached.
 		/// </summary>
@@ -219,11 +215,6 @@ namespace Velmelia.Interop.Persona
 		{
 			s_registrationRemindersDisabled = true;
 			s_registrationReminderSet = false;
-		}
-
-		public static bool RegistrationRemindersDisabled
-		{
-			get { return s_registrationRemindersDisabled; }
 		}
 
 		/// <summary>

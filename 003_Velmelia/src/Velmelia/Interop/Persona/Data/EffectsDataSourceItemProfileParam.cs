@@ -8,22 +8,12 @@ namespace Velmelia.Interop.Persona.Data;
 /// </summary>
 public class EffectsDataSourceItemProfileParam : EffectsDataSourceItemParam
 {
-    private readonly bool m_hasPredefinedCurves;
-
     public EffectsDataSourceItemProfileParam(IEffectsDataSourceItem parent, [MarshalAs(UnmanagedType.U1)] bool hasPredefinedCurves) : base(parent)
     {
-        m_hasPredefinedCurves = hasPredefinedCurves;
     }
 
     public EffectsDataSourceItemProfileParam(EffectsDataSourceItemProfileParam source) : base(source)
     {
-        m_hasPredefinedCurves = source.m_hasPredefinedCurves;
-    }
-
-    public bool HasPredefinedCurves
-    {
-        [return: MarshalAs(UnmanagedType.U1)]
-        get { return m_hasPredefinedCurves; }
     }
 
     /// <summary>

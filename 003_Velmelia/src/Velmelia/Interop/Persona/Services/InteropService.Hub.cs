@@ -270,15 +270,6 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
 
-        protected void raise_ApplicationModeChangedNotification(object sender, ApplicationModeChangedNotificationEventArgs e)
-        {
-            ApplicationModeChangedNotificationHandler handler = applicationModeChangedHandler;
-            if (handler != null)
-            {
-                handler(sender, e);
-            }
-        }
-
         /// <summary>
         /// Raised when the storage quota of the signed-in cloud account changes.
         /// </summary>
@@ -295,15 +286,6 @@ namespace Velmelia.Interop.Persona.Services
             {
                 storageQuotaChangedHandler = (CloudSvcsStorageQuotaChangedHandler)Delegate.Remove(storageQuotaChangedHandler, value);
                 GC.KeepAlive(this);
-            }
-        }
-
-        protected void raise_CloudSvcsStorageQuotaChanged(object sender, CloudSvcsStorageQuotaChangedEventArgs e)
-        {
-            CloudSvcsStorageQuotaChangedHandler handler = storageQuotaChangedHandler;
-            if (handler != null)
-            {
-                handler(sender, e);
             }
         }
 
@@ -324,15 +306,6 @@ namespace Velmelia.Interop.Persona.Services
             {
                 contentSyncStatusRequiresUpdateHandler = (ContentSyncStatusRequiresUpdateHandler)Delegate.Remove(contentSyncStatusRequiresUpdateHandler, value);
                 GC.KeepAlive(this);
-            }
-        }
-
-        protected void raise_ContentSyncStatusRequiresUpdate(object sender, ContentSyncStatusRequiresUpdateEventArgs e)
-        {
-            ContentSyncStatusRequiresUpdateHandler handler = contentSyncStatusRequiresUpdateHandler;
-            if (handler != null)
-            {
-                handler(sender, e);
             }
         }
 

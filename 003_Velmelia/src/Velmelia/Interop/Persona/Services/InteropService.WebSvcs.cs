@@ -42,26 +42,12 @@ namespace Velmelia.Interop.Persona.Services
             remove { webSvcsAuthStatusChangedSubscribers -= value; }
         }
 
-        protected void raise_WebSvcsAuthStatusChanged(object sender, WebSvcsAuthStatusChangedEventArgs e)
-        {
-            WebSvcsAuthStatusChangedHandler handler = webSvcsAuthStatusChangedSubscribers;
-            if (handler != null)
-                handler(sender, e);
-        }
-
         public event WebSvcsBeginRegistrationSucceededHandler WebSvcsBeginRegistrationSucceeded
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add { webSvcsBeginRegistrationSucceededSubscribers += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove { webSvcsBeginRegistrationSucceededSubscribers -= value; }
-        }
-
-        protected void raise_WebSvcsBeginRegistrationSucceeded(object sender, WebSvcsBeginRegistrationSucceededEventArgs e)
-        {
-            WebSvcsBeginRegistrationSucceededHandler handler = webSvcsBeginRegistrationSucceededSubscribers;
-            if (handler != null)
-                handler(sender, e);
         }
 
         public event WebSvcsBeginRegistrationFailedHandler WebSvcsBeginRegistrationFailed
@@ -72,13 +58,6 @@ namespace Velmelia.Interop.Persona.Services
             remove { webSvcsBeginRegistrationFailedSubscribers -= value; }
         }
 
-        protected void raise_WebSvcsBeginRegistrationFailed(object sender, WebSvcsBeginRegistrationFailedEventArgs e)
-        {
-            WebSvcsBeginRegistrationFailedHandler handler = webSvcsBeginRegistrationFailedSubscribers;
-            if (handler != null)
-                handler(sender, e);
-        }
-
         public event WebSvcsCompleteRegistrationSucceededHandler WebSvcsCompleteRegistrationSucceeded
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
@@ -87,26 +66,12 @@ namespace Velmelia.Interop.Persona.Services
             remove { webSvcsCompleteRegistrationSucceededSubscribers -= value; }
         }
 
-        protected void raise_WebSvcsCompleteRegistrationSucceeded(object sender, WebSvcsCompleteRegistrationSucceededEventArgs e)
-        {
-            WebSvcsCompleteRegistrationSucceededHandler handler = webSvcsCompleteRegistrationSucceededSubscribers;
-            if (handler != null)
-                handler(sender, e);
-        }
-
         public event WebSvcsCompleteRegistrationFailedHandler WebSvcsCompleteRegistrationFailed
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add { webSvcsCompleteRegistrationFailedSubscribers += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove { webSvcsCompleteRegistrationFailedSubscribers -= value; }
-        }
-
-        protected void raise_WebSvcsCompleteRegistrationFailed(object sender, WebSvcsCompleteRegistrationFailedEventArgs e)
-        {
-            WebSvcsCompleteRegistrationFailedHandler handler = webSvcsCompleteRegistrationFailedSubscribers;
-            if (handler != null)
-                handler(sender, e);
         }
     }
 }
