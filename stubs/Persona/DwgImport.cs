@@ -3,16 +3,12 @@ namespace Velmelia.Interop.Persona
 {
     public static class DwgImport
     {
-        private static bool s_loadProcRegistered;
-
         /// <summary>
-        /// Registers the DWG load procedure with the document loader.
+        /// Registers the DWG load procedure with the document loader; the stand-in has no document
+        /// loader to register it with.
         /// </summary>
         public static void RegisterLoadProc()
         {
-            s_loadProcRegistered = true;
         }
-
-        public static bool IsLoadProcRegistered => s_loadProcRegistered;
     }
 }

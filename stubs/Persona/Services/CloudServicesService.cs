@@ -12,7 +12,7 @@ namespace Velmelia.Interop.Persona.Services
 	/// registration, teams, content sync and the usage events sent to them), which this build does
 	/// not reach. The user is signed out and has no account: no session begins, every request
 	/// fails at once with an error saying so, and no completion notification is ever raised. What
-	/// the program sets (analytics consent, sync choices) is kept; the usage events go nowhere.
+	/// the program sets (analytics consent, sync choices) and the usage events go nowhere.
 	/// </summary>
 	public class CloudServicesService : IService
 	{
@@ -20,11 +20,6 @@ namespace Velmelia.Interop.Persona.Services
 		/// The error code of every request: the cloud services are not reached.
 		/// </summary>
 		public const string ServicesUnavailableCode = "client.services-unavailable";
-
-		private bool m_analyticsEnabled;
-		private bool m_shouldSyncFavouriteFontFamilies;
-		private bool m_shouldSyncFavouriteLensProfiles;
-		private bool m_purchaseRegistrationCompletedForCurrentAppSinceLaunch;
 
 		#region Session
 
@@ -174,19 +169,11 @@ namespace Velmelia.Interop.Persona.Services
 		}
 
 		/// <summary>
-		/// Notes that the program registered a purchase since it started.
+		/// The program tells the services that it registered a purchase since it started; the
+		/// services are not reached, so nothing notes it.
 		/// </summary>
 		public void SetPurchaseRegistrationCompletedForCurrentAppSinceLaunch()
 		{
-			m_purchaseRegistrationCompletedForCurrentAppSinceLaunch = true;
-		}
-
-		/// <summary>
-		/// True once SetPurchaseRegistrationCompletedForCurrentAppSinceLaunch has been called.
-		/// </summary>
-		public bool PurchaseRegistrationCompletedForCurrentAppSinceLaunch
-		{
-			get { return m_purchaseRegistrationCompletedForCurrentAppSinceLaunch; }
 		}
 
 		/// <summary>
@@ -260,39 +247,21 @@ namespace Velmelia.Interop.Persona.Services
 
 		#endregion
 
-		#region Settings kept
+		#region Settings
 
-		/// <summary>
-		/// The user's answer to the analytics consent prompt.
-		/// </summary>
+		// The user's answer to the analytics consent prompt and the sync choices would go to the
+		// services, which are not reached.
+
 		public void SetAnalyticsEnabled([MarshalAs(UnmanagedType.U1)] bool enabled)
 		{
-			m_analyticsEnabled = enabled;
-		}
-
-		public bool AnalyticsEnabled
-		{
-			get { return m_analyticsEnabled; }
 		}
 
 		public void SetShouldSyncFavouriteFontFamilies([MarshalAs(UnmanagedType.U1)] bool shouldSync)
 		{
-			m_shouldSyncFavouriteFontFamilies = shouldSync;
-		}
-
-		public bool ShouldSyncFavouriteFontFamilies
-		{
-			get { return m_shouldSyncFavouriteFontFamilies; }
 		}
 
 		public void SetShouldSyncFavouriteLensProfiles([MarshalAs(UnmanagedType.U1)] bool shouldSync)
 		{
-			m_shouldSyncFavouriteLensProfiles = shouldSync;
-		}
-
-		public bool ShouldSyncFavouriteLensProfiles
-		{
-			get { return m_shouldSyncFavouriteLensProfiles; }
 		}
 
 		#endregion

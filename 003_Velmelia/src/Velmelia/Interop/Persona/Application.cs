@@ -30,8 +30,7 @@ namespace Velmelia.Interop.Persona
             VectorDesigner,
             PhotoAndDesign,
             Publisher,
-            Raster,
-            StudioPub
+            Raster
         }
 
         /// <summary>
@@ -52,11 +51,6 @@ namespace Velmelia.Interop.Persona
         /// these.
         /// </summary>
         public static new Application Current => (Application)System.Windows.Application.Current;
-
-        /// <summary>
-        /// The services of this application.
-        /// </summary>
-        public ServiceManager ServiceManager => m_serviceManager;
 
         /// <summary>
         /// The service registered as T, or null when there is none.

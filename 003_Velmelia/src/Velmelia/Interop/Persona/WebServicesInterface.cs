@@ -27,8 +27,6 @@ namespace Velmelia.Interop.Persona
 		private const string EmbeddedBrowserSessionFileName = "EmbeddedBrowser.session";
 
 		private static bool s_registrationReminderSet;
-		private static bool s_registrationRemindersDisabled;
-		private static bool s_contentAccountRetentionIgnored;
 
 		private readonly string m_dataDirectory;
 
@@ -165,11 +163,11 @@ namespace Velmelia.Interop.Persona
 		}
 
 		/// <summary>
-		/// Whether a sign-out ignores the content kept for the account (true) or keeps it.
+		/// Whether a sign-out ignores the content kept for the account (true) or keeps it; there is
+		/// no session to sign out of, so nothing takes the choice.
 		/// </summary>
 		public static void SetContentAccountRetentionMode([MarshalAs(UnmanagedType.U1)] bool ignoreSessionRetention)
 		{
-			s_contentAccountRetentionIgnored = ignoreSessionRetention;
 		}
 
 		/// <summary>
@@ -213,7 +211,6 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		public static void DisableRegistrationReminders()
 		{
-			s_registrationRemindersDisabled = true;
 			s_registrationReminderSet = false;
 		}
 

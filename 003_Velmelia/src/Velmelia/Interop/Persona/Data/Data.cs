@@ -40,9 +40,7 @@ using Persona.UserInterface;
             None = 0,
             DropDown,
             Split,
-            Corner,
-            // The drop-down is a gallery, opened from a chevron beside the button.
-            GalleryWithChevron
+            Corner
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ namespace Velmelia.Interop.Persona.UserInterface
         private readonly RegistrySetting m_setting;
         private string m_text;
         private string m_iconName;
-        private string m_tooltipText;
         private bool m_isChecked;
 
         public CheckboxContextBarItem()
@@ -25,7 +24,6 @@ namespace Velmelia.Interop.Persona.UserInterface
         {
             m_setting = setting;
             m_iconName = iconName;
-            m_tooltipText = tooltipText;
             if (setting != null)
                 m_isChecked = setting.StartupValue;
         }
@@ -44,8 +42,6 @@ namespace Velmelia.Interop.Persona.UserInterface
         }
 
         public virtual string IconName => m_iconName;
-
-        public virtual string TooltipText => m_tooltipText;
 
         public virtual bool IsChecked
         {
