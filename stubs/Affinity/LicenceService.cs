@@ -32,11 +32,6 @@ namespace Velmelia.Affinity.Services
         public string LicenceKey => null;
 
         /// <summary>
-        /// Nothing is paid for.
-        /// </summary>
-        public bool IsPaid => false;
-
-        /// <summary>
         /// Signed out.
         /// </summary>
         public bool IsSignedIn => false;

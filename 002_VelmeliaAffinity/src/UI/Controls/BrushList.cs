@@ -19,15 +19,6 @@ namespace Velmelia.Affinity.UI.Controls
 			DisplayMemberPath = "Brush.Name";
 		}
 
-		/// <summary>
-		/// The gallery manager of the kind given to Init, shared through the brush gallery service;
-		/// null before Init.
-		/// </summary>
-		public BrushGalleryManager BrushGalleryManager
-		{
-			get { return m_brushGalleryManager; }
-		}
-
 		public void Init(BrushType brushType)
 		{
 			var brushGalleryService = Application.Current.GetService<IBrushGalleryService>();
