@@ -19,13 +19,11 @@ namespace Velmelia.Affinity.Services
         private const string DataSourceSuffix = "AdjustmentLayerPanelDataSource";
         private const string ControlSuffix = "AdjustmentLayerControl";
 
-        private IServiceProvider m_serviceProvider;
         private Window m_panel;
         private IDocumentView m_panelView;
 
         public void Initialise(IServiceProvider serviceProvider)
         {
-            m_serviceProvider = serviceProvider;
         }
 
         /// <summary>
