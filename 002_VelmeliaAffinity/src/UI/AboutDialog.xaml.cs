@@ -19,14 +19,8 @@ namespace Velmelia.Affinity.UI
     {
         public AboutDialog(bool isModeless)
         {
-            IsModeless = isModeless;
             InitializeComponent();
         }
-
-        /// <summary>
-        /// True when the box is shown without blocking the program (the caller then closes it).
-        /// </summary>
-        public bool IsModeless { get; }
     }
 
     /// <summary>
