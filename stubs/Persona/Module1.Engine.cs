@@ -1609,13 +1609,7 @@ internal partial class Module1
     internal static unsafe void duhq(void* A_0)
     {}
 
-    internal static unsafe void duhr(object A_0, bool A_1)
-    {}
-
     internal static unsafe void duhr(void* A_0, bool A_1)
-    {}
-
-    internal static unsafe void duhs(object A_0, bool A_1)
     {}
 
     internal static unsafe void duhs(void* A_0, bool A_1)

@@ -194,8 +194,6 @@ namespace Velmelia.Interop.Persona.Data
         WorkingWithSandboxException = 1,
         Broken = 2,
         Unknown = 3,
-        // A working plugin is a valid one.
-        Valid = Working,
     }
     public enum PopupMode
     {
