@@ -205,13 +205,10 @@ namespace Velmelia.Affinity.Services
             return new GotoMasterPageDialogViewModel(App);
         }
 
-        /// <summary>
-        /// The program holds no add pages dialog: no pages are added.
-        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowAddPagesDialog(AddPagesDataSource dataSource)
         {
-            return false;
+            return ShowModal(new AddPagesDialog(dataSource));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -233,39 +230,31 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no delete pages dialog: no pages are deleted.
+        /// The data source holds nothing to edit: the user confirms the deletion of the current
+        /// spread's pages; true when OK was pressed.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowDeletePagesDialog(DeletePagesDataSource dataSource)
         {
-            return false;
+            return ShowMessage(StringResources.DeletePages_TitleLabel, null, MessageChoice.OK | MessageChoice.Cancel, MessageIcon.Question) == MessageChoice.OK;
         }
 
-        /// <summary>
-        /// The program holds no delete master pages dialog: no master is deleted.
-        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowDeleteMasterPagesDialog(DeleteMasterPagesDataSource dataSource)
         {
-            return false;
+            return ShowModal(new DeleteMasterPagesDialog(dataSource));
         }
 
-        /// <summary>
-        /// The program holds no go to page dialog: the view stays where it is.
-        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowGotoPageDialog(GotoPageDataSource dataSource)
         {
-            return false;
+            return ShowModal(new GotoPageDialog(dataSource));
         }
 
-        /// <summary>
-        /// The program holds no go to master page dialog: the view stays where it is.
-        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowGotoMasterPageDialog(GotoMasterPageDataSource dataSource)
         {
-            return false;
+            return ShowModal(new GotoMasterPageDialog(dataSource));
         }
 
         #endregion
