@@ -110,6 +110,27 @@ namespace Velmelia.Interop.Persona.Data
             return s_states.GetValue(tool, key => new ToolState());
         }
 
+        /// <summary>
+        /// What read takes from the tool's state; the default of T for no tool.
+        /// </summary>
+        private static T Read<T>(Tool tool, System.Func<ToolState, T> read)
+        {
+            ToolState state = GetState(tool);
+            return state == null ? default(T) : read(state);
+        }
+
+        /// <summary>
+        /// Lets write change the tool's state; nothing for no tool.
+        /// </summary>
+        private static void Write(Tool tool, System.Action<ToolState> write)
+        {
+            ToolState state = GetState(tool);
+            if (state != null)
+            {
+                write(state);
+            }
+        }
+
         private static FileGroup GetFileGroup(Tool tool, int group)
         {
             ToolState state = GetState(tool);
@@ -360,11 +381,7 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// True while the view shows a stacked image rather than a source file.
         /// </summary>
-        public static bool GetShowStackedImage(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state != null && state.ShowStackedImage;
-        }
+        public static bool GetShowStackedImage(Tool tool) => Read(tool, state => state.ShowStackedImage);
 
         public static int GetStackedImageCount(Tool tool)
         {
@@ -372,11 +389,7 @@ namespace Velmelia.Interop.Persona.Data
             return state == null ? 0 : state.StackedImages.Count;
         }
 
-        public static int GetCurrentStackedImage(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0 : state.CurrentStackedImage;
-        }
+        public static int GetCurrentStackedImage(Tool tool) => Read(tool, state => state.CurrentStackedImage);
 
         /// <summary>
         /// Makes the stacked image the one the view shows, in place of a source file.
@@ -470,35 +483,13 @@ namespace Velmelia.Interop.Persona.Data
 
         #region Stacking options
 
-        public static AstroStackAlignmentMethod GetAlignmentMethod(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? default(AstroStackAlignmentMethod) : state.AlignmentMethod;
-        }
+        public static AstroStackAlignmentMethod GetAlignmentMethod(Tool tool) => Read(tool, state => state.AlignmentMethod);
 
-        public static void SetAlignmentMethod(Tool tool, AstroStackAlignmentMethod method)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.AlignmentMethod = method;
-            }
-        }
+        public static void SetAlignmentMethod(Tool tool, AstroStackAlignmentMethod method) => Write(tool, state => state.AlignmentMethod = method);
 
-        public static AstroStackOperator GetStackOperator(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? default(AstroStackOperator) : state.StackOperator;
-        }
+        public static AstroStackOperator GetStackOperator(Tool tool) => Read(tool, state => state.StackOperator);
 
-        public static void SetStackOperator(Tool tool, AstroStackOperator stackOperator)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.StackOperator = stackOperator;
-            }
-        }
+        public static void SetStackOperator(Tool tool, AstroStackOperator stackOperator) => Write(tool, state => state.StackOperator = stackOperator);
 
         public static UnitValue GetSigmaClippingIterations(Tool tool)
         {
@@ -533,159 +524,49 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
-        public static bool GetBackgroundCalibration(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state != null && state.BackgroundCalibration;
-        }
+        public static bool GetBackgroundCalibration(Tool tool) => Read(tool, state => state.BackgroundCalibration);
 
-        public static void SetBackgroundCalibration(Tool tool, bool calibrate)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.BackgroundCalibration = calibrate;
-            }
-        }
+        public static void SetBackgroundCalibration(Tool tool, bool calibrate) => Write(tool, state => state.BackgroundCalibration = calibrate);
 
-        public static bool GetDrizzleEnabled(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state != null && state.DrizzleEnabled;
-        }
+        public static bool GetDrizzleEnabled(Tool tool) => Read(tool, state => state.DrizzleEnabled);
 
-        public static void SetDrizzleEnabled(Tool tool, bool enabled)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.DrizzleEnabled = enabled;
-            }
-        }
+        public static void SetDrizzleEnabled(Tool tool, bool enabled) => Write(tool, state => state.DrizzleEnabled = enabled);
 
-        public static float GetDrizzleScale(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0.0f : state.DrizzleScale;
-        }
+        public static float GetDrizzleScale(Tool tool) => Read(tool, state => state.DrizzleScale);
 
-        public static void SetDrizzleScale(Tool tool, float scale)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.DrizzleScale = scale;
-            }
-        }
+        public static void SetDrizzleScale(Tool tool, float scale) => Write(tool, state => state.DrizzleScale = scale);
 
-        public static float GetDrizzleFraction(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0.0f : state.DrizzleFraction;
-        }
+        public static float GetDrizzleFraction(Tool tool) => Read(tool, state => state.DrizzleFraction);
 
-        public static void SetDrizzleFraction(Tool tool, float fraction)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.DrizzleFraction = fraction;
-            }
-        }
+        public static void SetDrizzleFraction(Tool tool, float fraction) => Write(tool, state => state.DrizzleFraction = fraction);
 
         #endregion
 
         #region Tone stretch
 
-        public static int GetMethod(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0 : state.Method;
-        }
+        public static int GetMethod(Tool tool) => Read(tool, state => state.Method);
 
-        public static void SetMethod(Tool tool, int method)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.Method = method;
-            }
-        }
+        public static void SetMethod(Tool tool, int method) => Write(tool, state => state.Method = method);
 
-        public static float GetGamma(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0.0f : state.Gamma;
-        }
+        public static float GetGamma(Tool tool) => Read(tool, state => state.Gamma);
 
-        public static void SetGamma(Tool tool, float gamma)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.Gamma = gamma;
-            }
-        }
+        public static void SetGamma(Tool tool, float gamma) => Write(tool, state => state.Gamma = gamma);
 
-        public static float GetFactor(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0.0f : state.Factor;
-        }
+        public static float GetFactor(Tool tool) => Read(tool, state => state.Factor);
 
-        public static void SetFactor(Tool tool, float factor)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.Factor = factor;
-            }
-        }
+        public static void SetFactor(Tool tool, float factor) => Write(tool, state => state.Factor = factor);
 
-        public static float GetCompression(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0.0f : state.Compression;
-        }
+        public static float GetCompression(Tool tool) => Read(tool, state => state.Compression);
 
-        public static void SetCompression(Tool tool, float compression)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.Compression = compression;
-            }
-        }
+        public static void SetCompression(Tool tool, float compression) => Write(tool, state => state.Compression = compression);
 
-        public static float GetBlackPoint(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0.0f : state.BlackPoint;
-        }
+        public static float GetBlackPoint(Tool tool) => Read(tool, state => state.BlackPoint);
 
-        public static void SetBlackPoint(Tool tool, float blackPoint)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.BlackPoint = blackPoint;
-            }
-        }
+        public static void SetBlackPoint(Tool tool, float blackPoint) => Write(tool, state => state.BlackPoint = blackPoint);
 
-        public static bool GetApplyToneStretch(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state != null && state.ApplyToneStretch;
-        }
+        public static bool GetApplyToneStretch(Tool tool) => Read(tool, state => state.ApplyToneStretch);
 
-        public static void SetApplyToneStretch(Tool tool, bool apply)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.ApplyToneStretch = apply;
-            }
-        }
+        public static void SetApplyToneStretch(Tool tool, bool apply) => Write(tool, state => state.ApplyToneStretch = apply);
 
         /// <summary>
         /// The stretch's controls (comboBox false) and its method box (comboBox true) are enabled
@@ -701,65 +582,21 @@ namespace Velmelia.Interop.Persona.Data
 
         #region RAW options
 
-        public static AstroStackCFAFormat GetCFAFormat(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? default(AstroStackCFAFormat) : state.CFAFormat;
-        }
+        public static AstroStackCFAFormat GetCFAFormat(Tool tool) => Read(tool, state => state.CFAFormat);
 
-        public static void SetCFAFormat(Tool tool, AstroStackCFAFormat format)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.CFAFormat = format;
-            }
-        }
+        public static void SetCFAFormat(Tool tool, AstroStackCFAFormat format) => Write(tool, state => state.CFAFormat = format);
 
-        public static AstroStackDemosaicMethod GetDemosaicMethod(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? default(AstroStackDemosaicMethod) : state.DemosaicMethod;
-        }
+        public static AstroStackDemosaicMethod GetDemosaicMethod(Tool tool) => Read(tool, state => state.DemosaicMethod);
 
-        public static void SetDemosaicMethod(Tool tool, AstroStackDemosaicMethod method)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.DemosaicMethod = method;
-            }
-        }
+        public static void SetDemosaicMethod(Tool tool, AstroStackDemosaicMethod method) => Write(tool, state => state.DemosaicMethod = method);
 
-        public static AstroStackWhiteBalance GetWhiteBalance(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? default(AstroStackWhiteBalance) : state.WhiteBalance;
-        }
+        public static AstroStackWhiteBalance GetWhiteBalance(Tool tool) => Read(tool, state => state.WhiteBalance);
 
-        public static void SetWhiteBalance(Tool tool, AstroStackWhiteBalance whiteBalance)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.WhiteBalance = whiteBalance;
-            }
-        }
+        public static void SetWhiteBalance(Tool tool, AstroStackWhiteBalance whiteBalance) => Write(tool, state => state.WhiteBalance = whiteBalance);
 
-        public static bool GetSubtractBlackLevel(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state != null && state.SubtractBlackLevel;
-        }
+        public static bool GetSubtractBlackLevel(Tool tool) => Read(tool, state => state.SubtractBlackLevel);
 
-        public static void SetSubtractBlackLevel(Tool tool, bool subtract)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.SubtractBlackLevel = subtract;
-            }
-        }
+        public static void SetSubtractBlackLevel(Tool tool, bool subtract) => Write(tool, state => state.SubtractBlackLevel = subtract);
 
         #endregion
     }
