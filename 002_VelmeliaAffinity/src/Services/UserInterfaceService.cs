@@ -743,20 +743,6 @@ namespace Velmelia.Affinity.Services
         #region Files
 
         /// <summary>
-        /// A filter of the given extensions (".png" or "png"), all in one entry; an empty list
-        /// lets every file be picked.
-        /// </summary>
-        private static string GetFilter(string description, List<string> extensions)
-        {
-            if (extensions == null || extensions.Count == 0)
-            {
-                return "*.*|*.*";
-            }
-            string patterns = string.Join(";", extensions.Select(extension => "*." + extension.TrimStart('*', '.')));
-            return (string.IsNullOrEmpty(description) ? patterns : description) + "|" + patterns;
-        }
-
-        /// <summary>
         /// The filter text of the file types that the filter includes.
         /// </summary>
         private static string GetFilter(FileTypes.Filter filter)
@@ -790,7 +776,7 @@ namespace Velmelia.Affinity.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowOpenFileDialog(ref string[] filenames, Window window, List<string> extensions, [MarshalAs(UnmanagedType.U1)] bool checkPathExists, string initialDir)
         {
-            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(GetFilter(null, extensions), checkPathExists, initialDir, true);
+            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(FileTypes.GetFilterText(extensions), checkPathExists, initialDir, true);
             if (ShowFileDialog(dialog, window) != true)
             {
                 return false;
@@ -813,7 +799,7 @@ namespace Velmelia.Affinity.Services
 
         public string ShowOpenFileDialog(Window window, List<string> extensions, [MarshalAs(UnmanagedType.U1)] bool checkPathExists, string initialDir)
         {
-            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(GetFilter(null, extensions), checkPathExists, initialDir, false);
+            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(FileTypes.GetFilterText(extensions), checkPathExists, initialDir, false);
             return ShowFileDialog(dialog, window) == true ? dialog.FileName : null;
         }
 
@@ -822,7 +808,7 @@ namespace Velmelia.Affinity.Services
         /// </summary>
         public string ShowOpenFileDialog(Window window, List<string> extensions, [MarshalAs(UnmanagedType.U1)] bool checkPathExists, string title, string initialDir, string originalFilename)
         {
-            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(GetFilter(null, extensions), checkPathExists, initialDir, false);
+            Microsoft.Win32.OpenFileDialog dialog = CreateOpenFileDialog(FileTypes.GetFilterText(extensions), checkPathExists, initialDir, false);
             if (!string.IsNullOrEmpty(title))
             {
                 dialog.Title = title;
@@ -853,7 +839,7 @@ namespace Velmelia.Affinity.Services
         {
             Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog
             {
-                Filter = GetFilter(filterDescription, extensions),
+                Filter = FileTypes.GetFilterText(filterDescription, extensions),
                 FileName = defaultName ?? string.Empty,
                 OverwritePrompt = true
             };

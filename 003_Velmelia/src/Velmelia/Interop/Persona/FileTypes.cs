@@ -86,12 +86,21 @@ namespace Velmelia.Interop.Persona
         /// </summary>
         public static string GetFilterText(List<string> extensions)
         {
+            return GetFilterText(null, extensions);
+        }
+
+        /// <summary>
+        /// One filter entry of the given extensions, shown as the description (as the patterns
+        /// when there is none); with no extensions, every file.
+        /// </summary>
+        public static string GetFilterText(string description, List<string> extensions)
+        {
             if (extensions == null || extensions.Count == 0)
             {
                 return "*.*|*.*";
             }
             string patterns = string.Join(";", extensions.Select(extension => "*." + extension.TrimStart('*', '.')));
-            return patterns + "|" + patterns;
+            return (string.IsNullOrEmpty(description) ? patterns : description) + "|" + patterns;
         }
 
         /// <summary>
