@@ -78,6 +78,9 @@ namespace Help
 			}
 
 			base.OnStartup(e);
+
+			// The viewer opens only once the arguments have parsed.
+			new MainWindow().Show();
 		}
 
 		internal bool ParseCommandLine(StartupEventArgs e)

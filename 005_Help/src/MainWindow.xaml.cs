@@ -171,7 +171,7 @@ namespace Help
 
 			try
 			{
-				System.Diagnostics.Process.Start(url);
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(url) { UseShellExecute = true });
 			}
 			catch (Exception)
 			{
