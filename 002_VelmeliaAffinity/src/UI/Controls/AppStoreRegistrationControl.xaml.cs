@@ -1100,7 +1100,7 @@ namespace Velmelia.Affinity.UI.Controls
             {
                 UriBuilder builder = new UriBuilder(theUrl);
                 builder.Scheme = Uri.UriSchemeMailto;
-                Process.Start(builder.ToString());
+                Process.Start(new ProcessStartInfo(builder.ToString()) { UseShellExecute = true });
                 return true;
             }
             return false;

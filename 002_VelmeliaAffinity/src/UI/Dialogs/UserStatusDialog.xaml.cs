@@ -914,9 +914,9 @@ namespace Velmelia.Affinity.UI.Dialogs
             {
                 var e = new UriBuilder(theUrl);
                 e.Scheme = Uri.UriSchemeMailto;
-                // On .NET Framework, Process.Start uses the shell by default, so the mailto URL
-                // goes to the user's default mail handler.
-                Process.Start(e.ToString());
+                // Started through the shell, so the mailto URL goes to the user's default mail
+                // handler.
+                Process.Start(new ProcessStartInfo(e.ToString()) { UseShellExecute = true });
                 return true;
             }
 

@@ -48,15 +48,15 @@ namespace Velmelia.Interop.Persona.Data
             // and beta opens the store page.
             if (Application.Current.IsMicrosoftStore)
             {
-                Process.Start("https://go.vendor.example/studiolink-win-msstore-designer");
+                Process.Start(new ProcessStartInfo("https://go.vendor.example/studiolink-win-msstore-designer") { UseShellExecute = true });
             }
             else if (Application.Current.IsBeta)
             {
-                Process.Start("https://go.vendor.example/studiolink-win-beta-designer");
+                Process.Start(new ProcessStartInfo("https://go.vendor.example/studiolink-win-beta-designer") { UseShellExecute = true });
             }
             else
             {
-                Process.Start("https://go.vendor.example/studiolink-win-directstore-designer");
+                Process.Start(new ProcessStartInfo("https://go.vendor.example/studiolink-win-directstore-designer") { UseShellExecute = true });
             }
             // The dialog closes after the page is requested; if Process.Start throws, the
             // exception escapes and the dialog stays open. With no CloseAction set, nothing
@@ -70,15 +70,15 @@ namespace Velmelia.Interop.Persona.Data
             // fallback.
             if (Application.Current.IsMicrosoftStore)
             {
-                Process.Start("https://go.vendor.example/studiolink-win-msstore-photo");
+                Process.Start(new ProcessStartInfo("https://go.vendor.example/studiolink-win-msstore-photo") { UseShellExecute = true });
             }
             else if (Application.Current.IsBeta)
             {
-                Process.Start("https://go.vendor.example/studiolink-win-beta-photo");
+                Process.Start(new ProcessStartInfo("https://go.vendor.example/studiolink-win-beta-photo") { UseShellExecute = true });
             }
             else
             {
-                Process.Start("https://go.vendor.example/studiolink-win-directstore-photo");
+                Process.Start(new ProcessStartInfo("https://go.vendor.example/studiolink-win-directstore-photo") { UseShellExecute = true });
             }
             CloseAction?.Invoke();
         }
