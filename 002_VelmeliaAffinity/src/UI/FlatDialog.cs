@@ -9,5 +9,13 @@ namespace Velmelia.Affinity.UI
 	/// </summary>
 	public class FlatDialog : Window
 	{
+		/// <summary>
+		/// A style keyed by a type reaches only that very type, so the windows derived from this
+		/// one take the FlatDialog style by reference.
+		/// </summary>
+		public FlatDialog()
+		{
+			SetResourceReference(StyleProperty, typeof(FlatDialog));
+		}
 	}
 }
