@@ -70,8 +70,9 @@ namespace Velmelia.Affinity.Resources.Schemes
         }
 
         /// <summary>
-        /// Fixed kinds map to 1 and mapped kinds to 0, and a brush shares its colour's code; scalar
-        /// and thickness keys throw.
+        /// The colour slot of a colour or brush kind: 1, the entry's foreground, for the text kinds
+        /// (and the fixed ones), 0, its background, for the others; scalar and thickness keys
+        /// throw.
         /// </summary>
         protected static uint GetColorType(SchemeResourceKeyType keyType)
         {
@@ -79,10 +80,28 @@ namespace Velmelia.Affinity.Resources.Schemes
             {
                 case SchemeResourceKeyType.FixedColor:
                 case SchemeResourceKeyType.FixedBrush:
+                case SchemeResourceKeyType.ForegroundColor:
+                case SchemeResourceKeyType.ForegroundBrush:
+                case SchemeResourceKeyType.Foreground:
+                case SchemeResourceKeyType.Color:
+                case SchemeResourceKeyType.ColourText:
+                case SchemeResourceKeyType.ControlBrushText:
+                case SchemeResourceKeyType.DocumentColorAsBrush:
+                case SchemeResourceKeyType.LocalColour:
+                case SchemeResourceKeyType.Mutable:
+                case SchemeResourceKeyType.SolidColorBrush:
                     return 1;
 
                 case SchemeResourceKeyType.MappedColor:
                 case SchemeResourceKeyType.MappedBrush:
+                case SchemeResourceKeyType.BackgroundColor:
+                case SchemeResourceKeyType.BackgroundBrush:
+                case SchemeResourceKeyType.Brush:
+                case SchemeResourceKeyType.Colour:
+                case SchemeResourceKeyType.ControlBrush:
+                case SchemeResourceKeyType.Immutable:
+                case SchemeResourceKeyType.Panel:
+                case SchemeResourceKeyType.Unknown:
                     return 0;
 
                 default:
@@ -90,9 +109,24 @@ namespace Velmelia.Affinity.Resources.Schemes
             }
         }
 
+        /// <summary>
+        /// Every colour-bearing kind gives a brush but those that name a plain colour.
+        /// </summary>
         private static bool IsBrushKeyType(SchemeResourceKeyType keyType)
         {
-            return keyType == SchemeResourceKeyType.MappedBrush || keyType == SchemeResourceKeyType.FixedBrush;
+            switch (keyType)
+            {
+                case SchemeResourceKeyType.FixedColor:
+                case SchemeResourceKeyType.MappedColor:
+                case SchemeResourceKeyType.Colour:
+                case SchemeResourceKeyType.ColourText:
+                case SchemeResourceKeyType.LocalColour:
+                case SchemeResourceKeyType.Unknown:
+                    return false;
+
+                default:
+                    return true;
+            }
         }
 
         protected abstract uint GetRgbaColorValue(SchemeResourceKey key);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows;
 
 using Velmelia.Interop.Persona.Resources.Schemes;
@@ -440,6 +441,22 @@ namespace Velmelia.Affinity.Resources.Schemes
 			// NOTE: These colours and values are originally not defined in the Styles.pane for any scheme, so overriding from themes as above is not possible
 			//
 			Add("LayerViewBorderThickness", SchemeResourceKeyType.Thickness);
+
+			// The keys that SchemeManager hands out, of the kinds it gives them, which the code
+			// looks up.
+			foreach (PropertyInfo property in typeof(SchemeManager).GetProperties(BindingFlags.Public | BindingFlags.Static))
+			{
+				if (property.GetValue(null) is SchemeResourceKey key && !Contains(key))
+				{
+					Add(key, key);
+				}
+			}
+
+			// The styles' names of the scheme's brushes: each one stands for a key above.
+			Add("Scheme_Accent1Brush", new SchemeResourceKey("ThemeHighlight", SchemeResourceKeyType.Brush));
+			Add("Scheme_DividerBrush", SchemeManager.Brush_RegistrationDivider);
+			Add("Scheme_Foreground2Brush", SchemeManager.Brush_RegistrationSecondaryText);
+			Add("Scheme_Foreground3Brush", SchemeManager.Brush_RegistrationTertiaryText);
 		}
 
 		/// <summary>

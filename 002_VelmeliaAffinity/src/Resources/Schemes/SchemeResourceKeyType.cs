@@ -26,7 +26,7 @@ namespace Velmelia.Affinity.Resources.Schemes
         /// </summary>
         Brush,
         /// <summary>
-        /// A colour taken from the scheme.
+        /// A text colour taken from the scheme, handed out as a brush.
         /// </summary>
         Color,
         /// <summary>
@@ -70,11 +70,11 @@ namespace Velmelia.Affinity.Resources.Schemes
         /// </summary>
         Foreground,
         /// <summary>
-        /// A value that does not change with the scheme.
+        /// A brush of an entry's background taken from the scheme.
         /// </summary>
         Immutable,
         /// <summary>
-        /// A value that changes with the scheme.
+        /// A brush of an entry's foreground (text) taken from the scheme.
         /// </summary>
         Mutable,
         /// <summary>
@@ -98,7 +98,7 @@ namespace Velmelia.Affinity.Resources.Schemes
         /// </summary>
         Thickness,
         /// <summary>
-        /// A value of no known kind.
+        /// A value of no known kind, taken as the colour of the entry's background.
         /// </summary>
         Unknown
     }
