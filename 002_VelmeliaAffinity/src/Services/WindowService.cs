@@ -38,7 +38,8 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// Puts the scheme of the user interface settings in force, and again each time the
-        /// settings name another, and passes scheme changes on as ActiveSchemeChanged.
+        /// settings name another, and passes scheme changes on as ActiveSchemeChanged, once the
+        /// image service has forgotten the images of the scheme before.
         /// </summary>
         public void OnSettingsLoaded(ISettingsService settingsService)
         {
@@ -73,6 +74,7 @@ namespace Velmelia.Affinity.Services
 
         private void OnSchemeChanged(object sender, EventArgs e)
         {
+            Application.Current.GetService<IImageService>()?.Reset();
             ActiveSchemeChanged?.Invoke(this, EventArgs.Empty);
         }
 

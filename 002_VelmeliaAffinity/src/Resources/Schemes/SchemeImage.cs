@@ -76,7 +76,7 @@ namespace Velmelia.Affinity.Resources.Schemes
 			if (images == null)
 				return null;
 
-			ImageSource source = schemeName == null ? images.GetIcon(name) : images.GetIcon(name, schemeName);
+			ImageSource source = images.GetIcon(name, schemeName ?? Application.Current.GetService<ISchemeService>()?.ActiveScheme?.SchemeName);
 			if (source == null)
 				return null;
 
