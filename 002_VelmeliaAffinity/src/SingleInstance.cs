@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Pipes;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -120,8 +121,9 @@ namespace Velmelia.Affinity
         }
 
         /// <summary>
-        /// A later instance hands its arguments to the first one. False when no first instance
-        /// took them in time.
+        /// A later instance hands its arguments to the first one, the files it names by their full
+        /// paths, since the first does not share its folder. False when no first instance took
+        /// them in time.
         /// </summary>
         public bool SendArguments(string[] args)
         {
@@ -130,7 +132,7 @@ namespace Velmelia.Affinity
                 using (NamedPipeClientStream client = new NamedPipeClientStream(".", m_pipeName, PipeDirection.Out))
                 {
                     client.Connect(ConnectTimeoutMilliseconds);
-                    WriteArguments(client, args ?? new string[0]);
+                    WriteArguments(client, (args ?? new string[0]).Select(arg => File.Exists(arg) ? Path.GetFullPath(arg) : arg).ToArray());
                     client.Flush();
                 }
                 return true;

@@ -75,6 +75,11 @@ namespace Affinity
             };
         }
 
+        public bool HasDWGLicense()
+        {
+            return false;
+        }
+
         public bool HasEntitlementToRunApplication()
         {
             return false;
@@ -89,8 +94,7 @@ namespace Affinity
 
         /// <summary>
         /// The state the licence flow starts in. The stand-in holds no licence, so the flow starts
-        /// where the product key is asked for, the first state (as the licence service of 002
-        /// answers).
+        /// where the product key is asked for, the first state.
         /// </summary>
         public static int GetInitialState()
         {

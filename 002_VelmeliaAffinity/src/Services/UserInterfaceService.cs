@@ -431,7 +431,7 @@ namespace Velmelia.Affinity.Services
         public void ShowLinkAffinityIdDialog([MarshalAs(UnmanagedType.U1)] bool showLegacyPurchasesDialogOnSuccess)
         {
             ShowModal(new UserStatusDialog());
-            if (showLegacyPurchasesDialogOnSuccess && App.GetService<LicenceService>().IsSignedIn)
+            if (showLegacyPurchasesDialogOnSuccess && App.GetService<CloudServicesService>().HasSession())
             {
                 ShowLegacyPurchasesDialog();
             }
@@ -451,12 +451,13 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no product key dialog, so no licence can be entered here: the user
-        /// is told that the program has none, and the licence check that follows refuses.
+        /// The product key dialog: the licence check and the store registration. The licence
+        /// provider's states hold none that the dialog tells apart (InteropAcquireLicenceState
+        /// declares no value), so it opens at the registration's first step.
         /// </summary>
         public void ShowProductKeyDialog(InteropAcquireLicenceState state)
         {
-            Message.Show(App.Name, StringResources.CheckLicence_Title, StringResources.CheckLicence_Text, MessageChoice.OK, MessageIcon.Error);
+            ShowModal(new ProductKeyDialog());
         }
 
         /// <summary>

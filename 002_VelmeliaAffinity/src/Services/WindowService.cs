@@ -85,7 +85,7 @@ namespace Velmelia.Affinity.Services
             if (m_mainWindow == null)
             {
                 m_mainWindow = new AffinityWindow();
-                m_mainWindow.Closing += (sender, e) => SaveMainWindowPosition();
+                m_mainWindow.Closing += OnMainWindowClosing;
                 Application.Current.MainWindow = m_mainWindow;
                 SetMainWindowPosition();
             }
@@ -130,6 +130,19 @@ namespace Velmelia.Affinity.Services
             {
                 m_mainWindow.WindowStartupLocation = WindowStartupLocation.CenterScreen;
                 m_mainWindow.WindowState = WindowState.Maximized;
+            }
+        }
+
+        /// <summary>
+        /// The current workspace may keep the main window open (a tool's work not applied);
+        /// otherwise its place is kept for the next start.
+        /// </summary>
+        private void OnMainWindowClosing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            (Application.Current.GetService<IWorkspaceOwnerService>().CurrentWorkspace as Velmelia.Affinity.Workspaces.Workspace)?.OnClosing(e);
+            if (!e.Cancel)
+            {
+                SaveMainWindowPosition();
             }
         }
 

@@ -84,7 +84,8 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// Makes the workspace current and puts it up in the main window, unless it is current
-        /// already or a handler of CurrentWorkspaceChanging cancels the switch.
+        /// already or a handler of CurrentWorkspaceChanging, the current workspace's OnClosing or
+        /// the new one's OnOpening cancels the switch.
         /// </summary>
         public void SetCurrentWorkspace(IWorkspace value)
         {
@@ -94,6 +95,14 @@ namespace Velmelia.Affinity.Services
             }
             CancelEventArgs changing = new CancelEventArgs();
             CurrentWorkspaceChanging?.Invoke(this, changing);
+            if (!changing.Cancel)
+            {
+                (m_currentWorkspace as Workspace)?.OnClosing(changing);
+            }
+            if (!changing.Cancel)
+            {
+                (value as Workspace)?.OnOpening(changing);
+            }
             if (changing.Cancel)
             {
                 return;
@@ -101,6 +110,7 @@ namespace Velmelia.Affinity.Services
             m_currentWorkspace = value;
             Apply();
             CurrentWorkspaceChanged?.Invoke(this, new WorkspaceChangedEventArgs());
+            (value as Workspace)?.OnOpened(new CancelEventArgs());
         }
 
         /// <summary>

@@ -213,11 +213,11 @@ namespace Velmelia.Affinity.Workspaces
 		/// </summary>
 		public bool SaveWindowProfiles(List<WindowProfile> profiles, Stream stream = null)
 		{
-			// The root UID is always "Default" and is not read back on load.
-			var profs = new WndProfWindowProfiles("Default", profiles);
-
 			try
 			{
+				// The root UID is always "Default" and is not read back on load. A workspace
+				// without a layout fails here, as a write that fails does.
+				var profs = new WndProfWindowProfiles("Default", profiles);
 				var serializer = new XmlSerializer(typeof(WndProfWindowProfiles), WndProfWindowProfiles.Types);
 				var settings = new XmlWriterSettings { Indent = true, IndentChars = "\t" };
 				using (var writer = (stream == null) ? XmlWriter.Create(GetWindowProfilePath(), settings) : XmlWriter.Create(stream, settings))

@@ -132,6 +132,15 @@ namespace Velmelia.Interop.Persona.Services
 		}
 
 		/// <summary>
+		/// Without a session no account is upgraded.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool UpgradeAccount(string sourceForAnalytics)
+		{
+			return false;
+		}
+
+		/// <summary>
 		/// Writes a line of the sign-in trace.
 		/// </summary>
 		public void AuthTraceLine(string line)

@@ -54,6 +54,11 @@ namespace Velmelia.Interop.Persona
 			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->GetLicenceInfoForCurrentApp();
 		}
 
+		public static unsafe bool HasDWGLicense()
+		{
+			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->HasDWGLicense();
+		}
+
 		public static unsafe bool HasEntitlementToRunApplication()
 		{
 			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->HasEntitlementToRunApplication();
