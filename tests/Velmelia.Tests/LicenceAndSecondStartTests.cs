@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Services;
 using Xunit;
 
 namespace Velmelia.Tests
@@ -20,7 +19,7 @@ namespace Velmelia.Tests
             Assert.False(InteropLicenceProvider.HasDWGLicense());
             Assert.False(InteropLicenceProvider.CanCheckForUpdates());
             Assert.False(InteropLicenceProvider.CanUseStock());
-            Assert.False(new CloudServicesService().HasSession());
+            Assert.False(WebServicesInterface.HasSession());
             Assert.Null(typeof(SingleInstance).Assembly.GetType("Velmelia.Affinity.Services.LicenceService"));
         }
 

@@ -431,7 +431,7 @@ namespace Velmelia.Affinity.Services
         public void ShowLinkAffinityIdDialog([MarshalAs(UnmanagedType.U1)] bool showLegacyPurchasesDialogOnSuccess)
         {
             ShowModal(new UserStatusDialog());
-            if (showLegacyPurchasesDialogOnSuccess && App.GetService<CloudServicesService>().HasSession())
+            if (showLegacyPurchasesDialogOnSuccess && WebServicesInterface.HasSession())
             {
                 ShowLegacyPurchasesDialog();
             }
