@@ -24,12 +24,12 @@ namespace Velmelia.Interop.Persona.Services
 		#region Session
 
 		/// <summary>
-		/// Signed out: there is never a session.
+		/// The one answer to "signed in": the web services' session.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool HasSession()
 		{
-			return false;
+			return WebServicesInterface.HasSession();
 		}
 
 		/// <summary>
