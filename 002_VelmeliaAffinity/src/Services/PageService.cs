@@ -9,8 +9,9 @@ namespace Velmelia.Affinity.Services
 {
     /// <summary>
     /// Finds, shows and hides the pages of the studio. A page is known by its identifier (the
-    /// constant of PageIds named like the page's class, a control of Velmelia.Affinity.UI.Studio)
-    /// and stands in the window profile of the current studio as a StudioPage of that identifier.
+    /// &lt;Class&gt;PageId constant of this service, or the constant of PageIds, named like the
+    /// page's class, a control of Velmelia.Affinity.UI.Studio or one of its sub-namespaces) and
+    /// stands in the window profile of the current studio as a StudioPage of that identifier.
     /// </summary>
     public class PageService : IPageService
     {
@@ -102,47 +103,66 @@ namespace Velmelia.Affinity.Services
         public const uint TransformPageId = PageIds.TransformPage;
         public const uint TypographyPageId = PageIds.TypographyPage;
 
-        private Dictionary<uint, string> m_namesById;
+        private Dictionary<string, uint> m_idsByName;
+        private Dictionary<string, Type> m_pageTypes;
 
         /// <summary>
-        /// The page names of the identifiers, from the constants of PageIds.
+        /// The identifiers by page name: the name of each constant of PageIds, and the page class
+        /// that each &lt;Class&gt;PageId constant of this service names.
         /// </summary>
-        private Dictionary<uint, string> NamesById
+        private Dictionary<string, uint> IdsByName
         {
             get
             {
-                if (m_namesById == null)
+                if (m_idsByName == null)
                 {
-                    m_namesById = new Dictionary<uint, string>();
-                    foreach (FieldInfo constant in typeof(PageIds).GetFields(BindingFlags.Public | BindingFlags.Static))
-                    {
-                        if (constant.IsLiteral && constant.FieldType == typeof(uint) && constant.Name != nameof(PageIds.Separator))
-                        {
-                            uint id = (uint)constant.GetRawConstantValue();
-                            if (!m_namesById.ContainsKey(id))
-                            {
-                                m_namesById.Add(id, constant.Name);
-                            }
-                        }
-                    }
+                    m_idsByName = new Dictionary<string, uint>();
+                    AddNames(typeof(PageIds), "");
+                    AddNames(typeof(PageService), "Id");
                 }
-                return m_namesById;
+                return m_idsByName;
+            }
+        }
+
+        private void AddNames(Type constants, string suffix)
+        {
+            foreach (FieldInfo constant in constants.GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (constant.IsLiteral && constant.FieldType == typeof(uint) && constant.Name.EndsWith("Page" + suffix))
+                {
+                    m_idsByName[constant.Name.Substring(0, constant.Name.Length - suffix.Length)] = (uint)constant.GetRawConstantValue();
+                }
             }
         }
 
         /// <summary>
-        /// The identifier of the page of that name; null when PageIds has none.
+        /// The classes of Velmelia.Affinity.UI.Studio and its sub-namespaces, by name.
+        /// </summary>
+        private Dictionary<string, Type> PageTypes
+        {
+            get
+            {
+                if (m_pageTypes == null)
+                {
+                    m_pageTypes = new Dictionary<string, Type>();
+                    foreach (Type type in typeof(PageService).Assembly.GetTypes())
+                    {
+                        if (type.Namespace != null && (type.Namespace + ".").StartsWith(PageNamespace))
+                        {
+                            m_pageTypes.TryAdd(type.Name, type);
+                        }
+                    }
+                }
+                return m_pageTypes;
+            }
+        }
+
+        /// <summary>
+        /// The identifier of the page of that name; null when it names no page.
         /// </summary>
         private uint? GetUID(string pageName)
         {
-            foreach (KeyValuePair<uint, string> pair in NamesById)
-            {
-                if (pair.Value == pageName)
-                {
-                    return pair.Key;
-                }
-            }
-            return null;
+            return pageName != null && IdsByName.TryGetValue(pageName, out uint uid) ? uid : null;
         }
 
         /// <summary>
@@ -150,11 +170,14 @@ namespace Velmelia.Affinity.Services
         /// </summary>
         public Type GetPageTypeFromUID(uint uid)
         {
-            if (!NamesById.TryGetValue(uid, out string name))
+            foreach (KeyValuePair<string, uint> pair in IdsByName)
             {
-                return null;
+                if (pair.Value == uid && PageTypes.TryGetValue(pair.Key, out Type type))
+                {
+                    return type;
+                }
             }
-            return typeof(PageService).Assembly.GetType(PageNamespace + name);
+            return null;
         }
 
         /// <summary>
