@@ -46,7 +46,8 @@ namespace Velmelia.Windows.UI.Studio
         }
 
         /// <summary>
-        /// Floats the object in a new float site of the profile, at its floating size.
+        /// Floats the object in a new float site of the profile, at its floating size. A document
+        /// floats in a document group of a document group container of its own.
         /// </summary>
         public static StudioFloatSite Float(StudioObject ob, WindowProfile profile)
         {
@@ -56,6 +57,14 @@ namespace Velmelia.Windows.UI.Studio
             }
             ob.Detach();
             StudioFloatSite site = profile.AddAsFloat(ob);
+            if (ob is StudioDocumentPage)
+            {
+                StudioDocumentGroup documents = new StudioDocumentGroup();
+                StudioDocumentGroupContainer container = new StudioDocumentGroupContainer();
+                container.Add(documents);
+                site.Add(container);
+                documents.Add(ob);
+            }
             ob.IsVisible = true;
             return site;
         }
