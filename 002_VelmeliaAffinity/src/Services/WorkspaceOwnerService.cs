@@ -130,7 +130,8 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The studio preset of the given index becomes the current workspace's layout.
+        /// A copy of the studio preset of the given index becomes the current workspace's layout,
+        /// so that changes to the layout leave the preset as it was.
         /// </summary>
         public void SetWindowProfile(int index)
         {
@@ -138,7 +139,7 @@ namespace Velmelia.Affinity.Services
             {
                 return;
             }
-            workspace.WindowProfile = workspace.PresetWindowProfiles[index];
+            workspace.WindowProfile = new WndProfWindowProfile(workspace.PresetWindowProfiles[index]).Get(workspace);
             Apply();
         }
 

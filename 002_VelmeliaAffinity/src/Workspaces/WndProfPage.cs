@@ -65,7 +65,13 @@ namespace Velmelia.Affinity.Workspaces
             // Id holds a page type, mapped to a UID before the workspace's page factory creates a
             // new page.
             var uid = ps.GetUIDFromPageType(Id);
-            Interop.Persona.Workspaces.IPageDescriptor pageDescriptor = new Interop.Persona.Workspaces.IPageDescriptor(uid);
+            // The titles are those of the page of that UID in the workspace's own layout.
+            StudioPage page = workspace.GetDefaultPage(uid);
+            Interop.Persona.Workspaces.IPageDescriptor pageDescriptor = new Interop.Persona.Workspaces.IPageDescriptor(uid)
+            {
+                LongName = page?.Title,
+                ShortName = page?.ShortTitle,
+            };
             StudioObject pg = workspace.PageFactory.Create(pageDescriptor);
             return pg;
         }

@@ -744,6 +744,18 @@ namespace Velmelia.Affinity.Workspaces
             get { return m_pageFactory; }
         }
 
+        private WindowProfile m_defaultPages;
+
+        /// <summary>
+        /// The page of the identifier in the workspace's own layout (made once), whose titles a
+        /// page made again from a saved or copied layout takes; null when that layout has none.
+        /// </summary>
+        public StudioPage GetDefaultPage(uint uid)
+        {
+            m_defaultPages ??= GetDefaultWindowProfile();
+            return m_defaultPages.Find(x => x is StudioPage page && page.UId == uid) as StudioPage;
+        }
+
         /// <summary>
         /// The studio panels of the workspace's layout (its window profile), in layout order,
         /// hidden ones included, each as the descriptor of its page; document pages are not
