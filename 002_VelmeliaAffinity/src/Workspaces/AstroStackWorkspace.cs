@@ -3,6 +3,7 @@ using Velmelia.Affinity.Commands;
 using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Windows.UI.Studio;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -284,6 +285,26 @@ namespace Velmelia.Affinity.Workspaces
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The stacking pages: the files to stack and the results at the left of the documents,
+        /// the preview and the options at their right.
+        /// </summary>
+        public override WindowProfile GetDefaultWindowProfile()
+        {
+            StudioBook files = new StudioBook();
+            files.Add(PageFactory.CreateAstroStackFilesPage(true));
+            StudioBook results = new StudioBook();
+            results.Add(PageFactory.CreateAstroStackResultsPage(true));
+
+            StudioBook preview = new StudioBook();
+            preview.Add(PageFactory.CreateAstroStackPreviewPage(true));
+            StudioBook options = new StudioBook();
+            options.Add(PageFactory.CreateAstroStackOptionsPage(true));
+            options.Add(PageFactory.CreateAstroStackRAWOptionsPage(true));
+
+            return CreateWindowProfile(new[] { files, results }, new[] { preview, options });
         }
     }
 }

@@ -1,5 +1,6 @@
 using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona.Workspaces;
+using Velmelia.Windows.UI.Studio;
 
 namespace Velmelia.Affinity.Workspaces
 {
@@ -26,6 +27,30 @@ namespace Velmelia.Affinity.Workspaces
         /// Localised name of the workspace.
         /// </summary>
         public override string LocalName => StringTable.DevelopWorkspace;
+
+        /// <summary>
+        /// The develop pages at the right of the documents: the adjustments in one book, the
+        /// presets and snapshots in another, and the autofocus and quick adjustments pages below.
+        /// </summary>
+        public override WindowProfile GetDefaultWindowProfile()
+        {
+            StudioBook adjustments = new StudioBook();
+            adjustments.Add(PageFactory.CreateDevelopBasicPage());
+            adjustments.Add(PageFactory.CreateDevelopLensPage());
+            adjustments.Add(PageFactory.CreateDevelopDetailsPage());
+            adjustments.Add(PageFactory.CreateDevelopTonesPage());
+            adjustments.Add(PageFactory.CreateDevelopOverlaysPage());
+
+            StudioBook presets = new StudioBook();
+            presets.Add(PageFactory.CreateDevelopPresetsPage());
+            presets.Add(PageFactory.CreateDevelopSnapshotsPage());
+
+            StudioBook camera = new StudioBook();
+            camera.Add(PageFactory.CreateAutoFocusPage());
+            camera.Add(PageFactory.CreateQuickAdjustmentsPage(false));
+
+            return CreateWindowProfile(new StudioBook[0], new[] { adjustments, presets, camera });
+        }
 
         /// <summary>
         /// A new develop workspace with its defaults.

@@ -1211,8 +1211,8 @@ public class LayoutWorkspace : Workspace
 
 	/// <summary>
 	/// This builds the default panel layout. There are three stacked books in the right shelf, one
-	/// book in the left shelf, the document area between them, and a bottom book that floats rather
-	/// than docks.
+	/// book in the left shelf, the document area between them, a bottom book that floats rather
+	/// than docks, and the hidden script editor floating on its own.
 	/// </summary>
 	public override WindowProfile GetDefaultWindowProfile()
 	{
@@ -1253,6 +1253,8 @@ public class LayoutWorkspace : Workspace
 		leftBook.Add( PageFactory.CreatePreflightPage() );
 		leftBook.Add( PageFactory.CreateBooksPage() );
 		leftBook.Add( PageFactory.CreateTagsPage() );
+		leftBook.Add( PageFactory.CreateDataMergePage() );
+		leftBook.Add( PageFactory.CreateScriptsLibraryPage() );
 
 		StudioBook bottomPanelBook = new();
 
@@ -1337,6 +1339,11 @@ public class LayoutWorkspace : Workspace
 		// The bottom book is added as a float, not to the dock tree, so by default it opens as a
 		// separate floating panel.
 		profile.AddAsFloat( bottomPanelBook );
+
+		// The script editor floats hidden in a window of its own until a script is edited.
+		StudioBook scriptEditorBook = new();
+		scriptEditorBook.Add( PageFactory.CreateScriptEditorPage() );
+		profile.AddAsFloat( scriptEditorBook );
 
 		return profile;
 	}

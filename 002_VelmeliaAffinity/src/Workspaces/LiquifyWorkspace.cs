@@ -4,6 +4,7 @@ using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.UserInterface;
+using Velmelia.Windows.UI.Studio;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -352,6 +353,22 @@ namespace Velmelia.Affinity.Workspaces
             shortcuts.ToolKeys = CreateToolKeysShortcuts();
 
             return shortcuts;
+        }
+
+        /// <summary>
+        /// The liquify pages at the right of the documents, each in a book of its own, as high
+        /// as it needs.
+        /// </summary>
+        public override WindowProfile GetDefaultWindowProfile()
+        {
+            StudioBook mesh = new StudioBook();
+            mesh.Add(PageFactory.CreateLiquifyMeshPage());
+            StudioBook brush = new StudioBook();
+            brush.Add(PageFactory.CreateLiquifyBrushPage());
+            StudioBook mask = new StudioBook();
+            mask.Add(PageFactory.CreateLiquifyMaskPage());
+
+            return CreateWindowProfile(new StudioBook[0], new[] { mesh, brush, mask });
         }
     }
 }

@@ -3,6 +3,7 @@ using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Windows.UI.Studio;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -280,6 +281,22 @@ namespace Velmelia.Affinity.Workspaces
             };
 
             return commands.AsReadOnly();
+        }
+
+        /// <summary>
+        /// The tone map pages at the right of the documents: the tone map and its overlays in one
+        /// book, the presets in another.
+        /// </summary>
+        public override WindowProfile GetDefaultWindowProfile()
+        {
+            StudioBook toneMap = new StudioBook();
+            toneMap.Add(PageFactory.CreateToneMapPage());
+            toneMap.Add(PageFactory.CreateToneMapOverlaysPage());
+
+            StudioBook presets = new StudioBook();
+            presets.Add(PageFactory.CreateToneMapPresetsPage());
+
+            return CreateWindowProfile(new StudioBook[0], new[] { toneMap, presets });
         }
     }
 

@@ -145,6 +145,32 @@ namespace Velmelia.Affinity.Workspaces
 				}
 			}
 
+			return CreateWindowProfile(leftStudioShelves, rightStudioShelves, topStudioShelves, bottomStudioShelves, studioBooks);
+		}
+
+		/// <summary>
+		/// The default layout of the pages that the page factory made, book by book: the left
+		/// books stacked at the left of the documents, the right books at their right, and each
+		/// floating book in a window of its own.
+		/// </summary>
+		protected WindowProfile CreateWindowProfile(StudioBook[] leftBooks, StudioBook[] rightBooks, params StudioBook[] floatingBooks)
+		{
+			return CreateWindowProfile(new List<StudioShelf> { CreateVerticalShelf(200, leftBooks) }, new List<StudioShelf> { CreateVerticalShelf(PageFactory.DefaultMinWidth, rightBooks) },
+				new List<StudioShelf>(), new List<StudioShelf>(), new List<StudioBook>(floatingBooks));
+		}
+
+		private static StudioShelf CreateVerticalShelf(double width, StudioBook[] books)
+		{
+			var shelf = new StudioShelf { Orientation = Orientation.Vertical, DockedWidth = new SplitterLength(width, SplitterUnitType.Pixel) };
+			foreach (var book in books)
+			{
+				shelf.Add(book);
+			}
+			return shelf;
+		}
+
+		private WindowProfile CreateWindowProfile(List<StudioShelf> leftStudioShelves, List<StudioShelf> rightStudioShelves, List<StudioShelf> topStudioShelves, List<StudioShelf> bottomStudioShelves, List<StudioBook> studioBooks)
+		{
 			//Assign to Windows Root with mainsite
 			var dock = StudioDockRoot.Create();
 			dock.DockedWidth = new SplitterLength(0, SplitterUnitType.Auto);
