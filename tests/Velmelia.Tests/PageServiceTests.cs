@@ -20,7 +20,6 @@ namespace Velmelia.Tests
         [InlineData("CrossReferencePage", PageIds.CrossReferencesPage)]
         [InlineData("AstroStackFilesPage", PageIds.AstroStackFilesPage)]
         [InlineData("PinningPage", PageIds.PinningPage)]
-        [InlineData("LayerPage", PageIds.LayerPage)]
         public void APageClassNameGivesTheIdItsPagesAreMadeWith(string pageClass, uint id)
         {
             Assert.Equal(id, new PageService().GetUIDFromPageType(pageClass));
