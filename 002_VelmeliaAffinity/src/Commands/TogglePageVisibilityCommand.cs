@@ -46,7 +46,10 @@ namespace Velmelia.Affinity.Commands
             get { return m_descriptor.UID; }
         }
 
-        public override string Text => m_descriptor.LongName;
+        /// <summary>
+        /// The title of the command's page.
+        /// </summary>
+        public override string Text => GetService<PageService>().FindStudioPage(m_descriptor.UID)?.Title;
 
         public override bool IsCheckable => true;
 

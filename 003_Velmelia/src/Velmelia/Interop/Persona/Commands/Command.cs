@@ -54,9 +54,9 @@ namespace Velmelia.Interop.Persona.Commands
         protected virtual bool UseSlices => false;
 
         /// <summary>
-        /// The text shown for the command.
+        /// The text shown for the command: the string of the command's name.
         /// </summary>
-        public virtual string Text => string.Empty;
+        public virtual string Text => GetService<IStringService>().GetString(GetType().Name);
 
         /// <summary>
         /// The text shown in a menu; the command's Text unless a subclass gives another.
