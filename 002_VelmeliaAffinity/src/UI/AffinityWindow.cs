@@ -4,9 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Input;
 using System.Windows.Media;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
@@ -89,7 +92,7 @@ namespace Velmelia.Affinity.UI
             ReleaseDocumentPages();
             if (workspace is Workspace ws)
             {
-                AddMenuItems(m_menu.Items, ws.GetDefaultMenu());
+                AddMenuItems(m_menu.Items, ws.Menu);
                 m_toolHost.Tools = MakeTools(ws);
                 PageManager.Instance.WindowProfile = ws.WindowProfile;
             }
@@ -99,6 +102,31 @@ namespace Velmelia.Affinity.UI
             }
             UpdateToolbar();
             ShowCurrentView();
+        }
+
+        /// <summary>
+        /// A key that no control took runs the command the workspace's shortcuts bind it to,
+        /// when the command can run; a checkable command's check flips first.
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            Key key = e.Key == Key.System ? e.SystemKey : e.Key;
+            ModifierKeys modifiers = Keyboard.Modifiers;
+            uint virtualKey = (uint)KeyInterop.VirtualKeyFromKey(key);
+            string characters = Win32.Keyboard.GetCharactersFromVirtualKey(virtualKey, modifiers, true);
+            char character = string.IsNullOrEmpty(characters) ? '\0' : characters[0];
+            ModifierKeys characterModifiers = character != '\0' ? Win32.Keyboard.GetEffectiveModifiers(virtualKey, (short)character, modifiers) : modifiers;
+            Command command = (m_workspace as Workspace)?.Shortcuts.FindBinding(key, modifiers, character, characterModifiers)?.Command;
+            if (!e.Handled && command != null && command.CanExecute(null))
+            {
+                if (command.IsCheckable)
+                {
+                    command.IsChecked = command.IsChecked == null ? null : !command.IsChecked;
+                }
+                command.ExecuteShortcut(null);
+                e.Handled = true;
+            }
         }
 
         /// <summary>
@@ -247,6 +275,13 @@ namespace Velmelia.Affinity.UI
             {
                 menuItem.Command = item.Command;
                 menuItem.CommandParameter = item.CommandParameter;
+                if (item.Command != null && item.Command.IsCheckable)
+                {
+                    // The check follows the command's; a click flips it before the command runs.
+                    item.Command.UpdateIsChecked();
+                    menuItem.IsCheckable = true;
+                    menuItem.SetBinding(MenuItem.IsCheckedProperty, new Binding(nameof(Command.IsChecked)) { Source = item.Command, Mode = BindingMode.TwoWay, TargetNullValue = false });
+                }
             }
             return menuItem;
         }

@@ -92,6 +92,18 @@ namespace Velmelia.Affinity.Workspaces
                 return bindings;
             }
         }
+
+        /// <summary>
+        /// The binding of a key pressed: a key shortcut matches the key and the modifiers held, a
+        /// character shortcut the character the key types and the modifiers that typing it leaves
+        /// over. Null when the key runs nothing.
+        /// </summary>
+        public WorkspaceShortcutBinding FindBinding(Key key, ModifierKeys modifierKeys, char character, ModifierKeys characterModifierKeys)
+        {
+            return ExpandedBindings.FirstOrDefault(each => each.Shortcut.Character != 0
+                ? each.Shortcut.Character == character && each.Shortcut.ModifierKeys == characterModifierKeys
+                : each.Shortcut.Key == key && each.Shortcut.ModifierKeys == modifierKeys);
+        }
     }
 
     /// <summary>
