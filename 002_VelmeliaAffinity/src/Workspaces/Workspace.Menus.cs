@@ -243,7 +243,8 @@ namespace Velmelia.Affinity.Workspaces
             return new WorkspaceMenuItem(StringTable.Workspace_MenuItem_Spelling, new List<WorkspaceMenuItem>
             {
                 new WorkspaceMenuItem(typeof(CheckSpellingCommand)),
-                new WorkspaceMenuItem(typeof(SpellingCommand)),
+                new WorkspaceMenuItem(typeof(ContextIgnoreMisspeltWordCommand)),
+                new WorkspaceMenuItem(typeof(LearnMisspeltWordCommand)),
                 new WorkspaceMenuSeparator(),
                 new WorkspaceMenuItem(typeof(ShowSpellingOptionsCommand)),
             });
