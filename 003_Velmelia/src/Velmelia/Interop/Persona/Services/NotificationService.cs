@@ -47,5 +47,45 @@ namespace Velmelia.Interop.Persona.Services
         {
             NextViewPoint?.Invoke(sender, e);
         }
+
+        public void Raise_CurrentViewToolChanged(object sender, DocumentViewEventArgs e)
+        {
+            CurrentViewToolChanged?.Invoke(sender, e);
+        }
+
+        public void Raise_CurrentViewZoomChanged(object sender, EventArgs e)
+        {
+            CurrentViewZoomChanged?.Invoke(sender, e);
+        }
+
+        public void Raise_CurrentViewScrollChanged(object sender, EventArgs e)
+        {
+            CurrentViewScrollChanged?.Invoke(sender, e);
+        }
+
+        public void Raise_CurrentViewRotated(object sender, EventArgs e)
+        {
+            CurrentViewRotated?.Invoke(sender, e);
+        }
+
+        public void Raise_ActiveViewIndexChanged(object sender, EventArgs e)
+        {
+            ActiveViewIndexChanged?.Invoke(sender, e);
+        }
+
+        public void Raise_ScriptsChanged(object sender, EventArgs e)
+        {
+            ScriptsChanged?.Invoke(sender, e);
+        }
+
+        public void Raise_FontCacheChanged(object sender, EventArgs e)
+        {
+            FontCacheChanged?.Invoke(sender, e);
+        }
+
+        public void Raise_ToolsCustomisationChanged(object sender, BoolEventArgs e)
+        {
+            ToolsCustomisationChanged?.Invoke(sender, e);
+        }
     }
 }
