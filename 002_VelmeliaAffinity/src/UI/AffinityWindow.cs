@@ -1,16 +1,23 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
+using System.Windows.Interop;
 using System.Windows.Media;
+using Velmelia.Affinity.UI.Controls;
+using Velmelia.Affinity.Settings;
+using Velmelia.Affinity.UI.Pinning;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Workspaces;
 using Velmelia.Windows.UI.Studio;
 using Velmelia.Windows.UI.Studio.Controls;
@@ -27,6 +34,8 @@ namespace Velmelia.Affinity.UI
     {
         private readonly Menu m_menu = new Menu();
         private readonly ToolBar m_toolbar = new ToolBar();
+        private readonly ContentControl m_contextBarSite = new ContentControl { Focusable = false };
+        private readonly ContextBar m_contextBar = new ContextBar { ItemsSource = ContextBarManager.Instance.Items };
         private readonly ToolHost m_toolHost = new ToolHost();
         private readonly StudioHost m_studioHost = new StudioHost();
         private readonly Dictionary<IDocumentView, StudioDocumentPage> m_documentPages = new Dictionary<IDocumentView, StudioDocumentPage>();
@@ -41,9 +50,11 @@ namespace Velmelia.Affinity.UI
             DockPanel root = new DockPanel { LastChildFill = true };
             DockPanel.SetDock(m_menu, System.Windows.Controls.Dock.Top);
             DockPanel.SetDock(m_toolbar, System.Windows.Controls.Dock.Top);
+            DockPanel.SetDock(m_contextBarSite, System.Windows.Controls.Dock.Top);
             DockPanel.SetDock(m_toolHost, System.Windows.Controls.Dock.Left);
             root.Children.Add(m_menu);
             root.Children.Add(m_toolbar);
+            root.Children.Add(m_contextBarSite);
             root.Children.Add(m_toolHost);
             root.Children.Add(m_studioHost);
             Content = root;
@@ -60,6 +71,17 @@ namespace Velmelia.Affinity.UI
             documentViewService.CurrentViewChanged += (sender, e) => ShowCurrentView();
             documentViewService.Views.CollectionChanged += (sender, e) => ShowCurrentView();
             Closed += (sender, e) => DisposeHost();
+            ContextBarManager.Instance.PropertyChanged += (sender, e) => UpdateContextBar();
+            UpdateContextBar();
+
+            // The studio's shelves follow the interface bindings, also when the studio's controls
+            // are made again.
+            foreach (DependencyProperty property in new[] { InterfaceBindings.StudioVisibleProperty, InterfaceBindings.LeftStudioVisibleProperty,
+                InterfaceBindings.RightStudioVisibleProperty, InterfaceBindings.TopStudioVisibleProperty, InterfaceBindings.BottomStudioVisibleProperty })
+            {
+                DependencyPropertyDescriptor.FromProperty(property, typeof(InterfaceBindings)).AddValueChanged(Application.Current.InterfaceBindings, (sender, e) => ShowStudioShelves(m_studioHost.Content as StudioGroupControl));
+            }
+            m_studioHost.LayoutUpdated += (sender, e) => ShowStudioShelves(m_studioHost.Content as StudioGroupControl);
         }
 
         /// <summary>
@@ -154,6 +176,62 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
+        /// The context bar stands under the toolbar while it is docked, floats in a window of its
+        /// own while it is not, and shows nowhere while it is turned off.
+        /// </summary>
+        private void UpdateContextBar()
+        {
+            ContextBarManager manager = ContextBarManager.Instance;
+            PinnableWindow window = PinningManager.Instance.GetFloat(m_contextBarSite);
+            if (window != null)
+            {
+                window.Content = null;
+                PinningManager.Instance.CloseFloat(m_contextBarSite);
+            }
+            m_contextBarSite.Content = manager.IsShowing && manager.IsDocked ? m_contextBar : null;
+            if (manager.IsShowing && !manager.IsDocked)
+            {
+                PinningManager.Instance.CreateFloat(typeof(ContextBarWindow), m_contextBarSite, m_contextBar);
+                PinningManager.Instance.ShowFloat(m_contextBarSite);
+            }
+        }
+
+        /// <summary>
+        /// Every part of the main site but the one holding the document group is a shelf at a side
+        /// of the documents: before them in a row at the left, after them at the right; before
+        /// them in a column at the top, after them at the bottom. A shelf shows while the studio
+        /// and its side show.
+        /// </summary>
+        private static void ShowStudioShelves(StudioGroupControl control)
+        {
+            InterfaceBindings bindings = Application.Current.InterfaceBindings;
+            bool horizontal = control != null && control.ColumnDefinitions.Count > 0;
+            bool beforeDocuments = true;
+            foreach (FrameworkElement element in control?.Children.OfType<FrameworkElement>().Where(each => !(each is GridSplitter)) ?? Enumerable.Empty<FrameworkElement>())
+            {
+                StudioObject ob = element.DataContext as StudioObject;
+                if (ob is StudioDocumentGroup || ob?.Find(each => each is StudioDocumentGroup) != null)
+                {
+                    beforeDocuments = false;
+                    ShowStudioShelves(element as StudioGroupControl);
+                    continue;
+                }
+                bool shown = bindings.StudioVisible && (horizontal
+                    ? (beforeDocuments ? bindings.LeftStudioVisible : bindings.RightStudioVisible)
+                    : (beforeDocuments ? bindings.TopStudioVisible : bindings.BottomStudioVisible));
+                double limit = shown ? double.PositiveInfinity : 0;
+                if (horizontal && control.ColumnDefinitions[Grid.GetColumn(element)].MaxWidth != limit)
+                {
+                    control.ColumnDefinitions[Grid.GetColumn(element)].MaxWidth = limit;
+                }
+                else if (!horizontal && control.RowDefinitions[Grid.GetRow(element)].MaxHeight != limit)
+                {
+                    control.RowDefinitions[Grid.GetRow(element)].MaxHeight = limit;
+                }
+            }
+        }
+
+        /// <summary>
         /// The document views are let go with the window.
         /// </summary>
         public void DisposeHost()
@@ -190,10 +268,14 @@ namespace Velmelia.Affinity.UI
                     if (!m_documentPages.ContainsKey(view))
                     {
                         string path = view.Document?.Path;
+                        // The view stands in a host that the pinning manager follows while it shows.
+                        DocumentViewHostControl host = new DocumentViewHostControl { Content = view.RenderControl };
+                        host.Loaded += (sender, e) => PinningManager.Instance.RegisterSite(host, new WindowInteropHelper(this).Handle);
+                        host.Unloaded += (sender, e) => PinningManager.Instance.UnregisterSite(host);
                         StudioDocumentPage page = new StudioDocumentPage("Document" + m_documentPages.Count)
                         {
                             Title = string.IsNullOrEmpty(path) ? Application.Current.Name : Path.GetFileName(path),
-                            Content = view.RenderControl
+                            Content = host
                         };
                         group.Add(page);
                         m_documentPages.Add(view, page);
@@ -305,13 +387,53 @@ namespace Velmelia.Affinity.UI
                 {
                     content.Children.Add(new TextBlock { Text = item.Text, HorizontalAlignment = HorizontalAlignment.Center });
                 }
-                m_toolbar.Items.Add(new Button
+                // A command with drop-down content opens it instead of running.
+                object dropDown = runCommands ? item.Command?.DropDownContent : null;
+                Button button = new Button
                 {
                     Content = content,
                     ToolTip = item.ToolTip,
-                    Command = runCommands ? item.Command : null
-                });
+                    Command = runCommands && dropDown == null ? item.Command : null
+                };
+                if (dropDown != null)
+                {
+                    button.Click += (sender, e) => OpenDropDown(button, item.Command, dropDown);
+                }
+                m_toolbar.Items.Add(button);
             }
+        }
+
+        /// <summary>
+        /// Opens a command's drop-down under its button: a menu of workspace items, a context menu,
+        /// or a control (given as itself or as its type) in a popup. The command is open while it shows.
+        /// </summary>
+        private static void OpenDropDown(FrameworkElement target, Command command, object dropDown)
+        {
+            ContextMenu menu = dropDown as ContextMenu;
+            if (dropDown is WorkspaceMenuItem menuItem)
+            {
+                menu = new ContextMenu();
+                AddMenuItems(menu.Items, menuItem.Items);
+            }
+            command.IsOpen = true;
+            if (menu != null)
+            {
+                menu.PlacementTarget = target;
+                menu.Placement = PlacementMode.Bottom;
+                menu.Closed += (sender, e) => command.IsOpen = false;
+                menu.IsOpen = true;
+                return;
+            }
+            Popup popup = new Popup
+            {
+                PlacementTarget = target,
+                Placement = PlacementMode.Bottom,
+                StaysOpen = false,
+                Child = dropDown as UIElement ?? (UIElement)Activator.CreateInstance((Type)dropDown)
+            };
+            // The control leaves the popup as it closes, so that it can be shown again.
+            popup.Closed += (sender, e) => { popup.Child = null; command.IsOpen = false; };
+            popup.IsOpen = true;
         }
 
         /// <summary>

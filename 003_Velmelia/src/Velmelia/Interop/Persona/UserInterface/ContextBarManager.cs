@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 
 namespace Velmelia.Interop.Persona.UserInterface
@@ -26,6 +27,12 @@ namespace Velmelia.Interop.Persona.UserInterface
         {
             get { return s_instance; }
         }
+
+        /// <summary>
+        /// The items the context toolbar shows for the current view, as the engine builds them
+        /// from the registered containers.
+        /// </summary>
+        public ObservableCollection<ContextBarItem> Items { get; } = new ObservableCollection<ContextBarItem>();
 
         /// <summary>
         /// Whether the context toolbar is shown; it is shown until it is turned off.
