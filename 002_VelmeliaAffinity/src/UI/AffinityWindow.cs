@@ -127,12 +127,17 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
-        /// A key that no control took runs the command the workspace's shortcuts bind it to,
-        /// when the command can run; a checkable command's check flips first.
+        /// A key that no control took, and that was not typed into a text box, runs the command
+        /// the workspace's shortcuts bind it to, when the command can run; a checkable command's
+        /// check flips first.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
+            if (e.Handled || e.OriginalSource is TextBoxBase)
+            {
+                return;
+            }
             Key key = e.Key == Key.System ? e.SystemKey : e.Key;
             ModifierKeys modifiers = Keyboard.Modifiers;
             uint virtualKey = (uint)KeyInterop.VirtualKeyFromKey(key);
@@ -140,7 +145,7 @@ namespace Velmelia.Affinity.UI
             char character = string.IsNullOrEmpty(characters) ? '\0' : characters[0];
             ModifierKeys characterModifiers = character != '\0' ? Win32.Keyboard.GetEffectiveModifiers(virtualKey, (short)character, modifiers) : modifiers;
             Command command = (m_workspace as Workspace)?.Shortcuts.FindBinding(key, modifiers, character, characterModifiers)?.Command;
-            if (!e.Handled && command != null && command.CanExecute(null))
+            if (command != null && command.CanExecute(null))
             {
                 if (command.IsCheckable)
                 {
