@@ -28,10 +28,11 @@ namespace SetupUI {
 		}
 
 		public static Operation CreateFromArgs(Args args) {
-			if(args.GetStringArg("Operation") == "Install") {
-				return new InstallOperation(
-					args.GetStringArg("InstallPath"),
-					args.GetBoolArg("WantShortcut").Value);
+			string path = args.GetStringArg("InstallPath");
+			bool? wantShortcut = args.GetBoolArg("WantShortcut");
+			// Install arguments without a path or a True/False shortcut flag make no operation either.
+			if(args.GetStringArg("Operation") == "Install" && path != null && wantShortcut.HasValue) {
+				return new InstallOperation(path, wantShortcut.Value);
 			}
 			return null;
 		}

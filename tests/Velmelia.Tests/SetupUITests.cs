@@ -48,11 +48,21 @@ namespace Velmelia.Tests
             Assert.Null(args.GetBoolArg("Missing"));
         }
 
+        // App answers a command line that makes no operation with UnknownOperationMessage and exit code 87.
         [Fact]
-        public void InstallWithoutShortcutFlagIsRefused()
+        public void InstallWithoutShortcutFlagMakesNoOperation()
         {
             var args = new Args(new[] { "/Operation=Install", @"/InstallPath=C:\App" });
-            Assert.Throws<InvalidOperationException>(() => InstallOperation.CreateFromArgs(args));
+            Assert.Null(InstallOperation.CreateFromArgs(args));
+            Assert.Null(DotNetOperation.CreateFromArgs(args));
+        }
+
+        [Fact]
+        public void InstallWithoutPathMakesNoOperation()
+        {
+            var args = new Args(new[] { "/Operation=Install", "/WantShortcut=True" });
+            Assert.Null(InstallOperation.CreateFromArgs(args));
+            Assert.Null(DotNetOperation.CreateFromArgs(args));
         }
     }
 }
