@@ -87,13 +87,21 @@ namespace SetupUI {
 			startInfo.UseShellExecute = true;
 			startInfo.Verb = "runas";
 			Log.WriteLine("Running elevated: " + startInfo.Arguments);
+			// The elevated process writes the same log, so this one lets go of it until that ends.
+			Log.Close();
 			try {
 				using(Process process = Process.Start(startInfo)) {
 					process.WaitForExit();
+					if(log) {
+						Log.Open();
+					}
 					Log.WriteLine("Elevated process finished, exit code: " + process.ExitCode);
 					return process.ExitCode;
 				}
 			} catch(Win32Exception ex) {
+				if(log) {
+					Log.Open();
+				}
 				Log.WriteLine("Elevation failed: " + ex.Message);
 				return (int)Msi.ERROR.INSTALL_USEREXIT;
 			}
