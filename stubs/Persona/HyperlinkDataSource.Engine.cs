@@ -1,5 +1,5 @@
 // Stands in for the native engine: the halves of the hyperlinks page's data source and of its
-// entries that connect the page to the document's hyperlinks, sort them by a column and open the
+// entries that read the document's hyperlinks into the page, sort them by a column and open the
 // properties of one. The engine is not here: the document holds no hyperlink, so there is nothing
 // to list, sort or edit.
 
@@ -7,11 +7,10 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class HyperlinkDataSource
     {
-        void Connect()
-        {
-        }
-
-        void Disconnect()
+        /// <summary>
+        /// The engine reads the document's hyperlinks into the page.
+        /// </summary>
+        void ReadHyperlinks()
         {
         }
 

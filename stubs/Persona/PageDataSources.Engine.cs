@@ -1,7 +1,7 @@
 // Stands in for the native engine: the half of the reading order, preflight, info sampler and
 // popup data sources that reads from and writes to the engine's document (articles of the
-// reading order, preflight profiles and results, the sampler's colour source, the popup's
-// controller). The engine is not here: the document holds no article, no preflight profile or
+// reading order, preflight profiles, results, checks and fixes, the sampler's colour source,
+// the popup's controller). The engine is not here: the document holds no article, no preflight profile or
 // result and no sampler, so a command finds nothing to act on and a write goes nowhere.
 using System.Runtime.InteropServices;
 
@@ -10,9 +10,10 @@ namespace Velmelia.Interop.Persona.Data
     public partial class ReadingOrderPageDataSource
     {
         /// <summary>
-        /// The engine starts or stops following the document's reading order.
+        /// The engine reads the document's reading order (its articles and their entries) into
+        /// the tree under the root.
         /// </summary>
-        protected void OnIsVisibleChanged()
+        void ReadArticles(ReadingOrderEntryModel root)
         {
         }
 
@@ -81,6 +82,35 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         void OnSelectedProfileChanged([MarshalAs(UnmanagedType.U1)] bool user)
+        {
+        }
+
+        /// <summary>
+        /// The engine makes a preflight profile of the document's current checks.
+        /// </summary>
+        void OnCreatePreset(object @object)
+        {
+        }
+
+        void OnManagePresets(object @object)
+        {
+        }
+
+        /// <summary>
+        /// The engine checks the document against the selected profile now.
+        /// </summary>
+        void OnCheckNow(object @object)
+        {
+        }
+
+        /// <summary>
+        /// The engine shows the given result's object in the view, or fixes it.
+        /// </summary>
+        void OnLocate(object @object)
+        {
+        }
+
+        void OnFix(object @object)
         {
         }
     }

@@ -213,6 +213,42 @@ namespace Velmelia.Interop.Persona
                 // Adding an article needs an active tool. With no tool, the command is disabled.
                 return GetCurrentTool() != null;
             }
+            /// <summary>
+            /// Follows the document's articles while the page is visible, and reads them when it
+            /// is shown.
+            /// </summary>
+            protected void OnIsVisibleChanged()
+            {
+                InteropService interopService = GetService<InteropService>();
+                if (IsVisible)
+                {
+                    if (interopService != null)
+                    {
+                        interopService.ExportArticlesChangedNotification += OnExportArticlesChanged;
+                    }
+                    Refresh();
+                }
+                else if (interopService != null)
+                {
+                    interopService.ExportArticlesChangedNotification -= OnExportArticlesChanged;
+                }
+            }
+
+            void OnExportArticlesChanged(object sender, ExportArticlesChangedNotificationEventArgs e)
+            {
+                Refresh();
+            }
+
+            /// <summary>
+            /// Reads the document's reading order into the tree again and shows it.
+            /// </summary>
+            void Refresh()
+            {
+                ReadArticles(m_root);
+                UpdateVisibility();
+                UpdateButtons();
+            }
+
             void UpdateButtons()
             {
                 // Each RaiseCanExecuteChanged prompts bound controls to call the command's

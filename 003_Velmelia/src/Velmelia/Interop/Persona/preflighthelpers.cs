@@ -742,6 +742,30 @@ namespace Velmelia.Interop.Persona
             public PreflightPageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
                 : base(serviceProvider)
             {
+                bool keepAlive = false;
+                try
+                {
+                    m_results = new PreflightResultsHandle();
+                    m_createPresetCommand = new DelegateCommand(OnCreatePreset, CanCreatePreset);
+                    m_managePresetsCommand = new DelegateCommand(OnManagePresets, CanManagePresets);
+                    m_setSortOrderCommand = new DelegateCommand(OnSetSortOrderCommand);
+                    m_checkNowCommand = new DelegateCommand(OnCheckNow);
+                    m_locateCommand = new DelegateCommand(OnLocate);
+                    m_fixCommand = new DelegateCommand(OnFix);
+
+                    Velmelia.Interop.Persona.Services.InteropService preflightService = GetService<Velmelia.Interop.Persona.Services.InteropService>();
+                    preflightService.PreflightResultsUpdatedNotification += OnPreflightResultsUpdatedNotification;
+                    preflightService.PreflightProfileChangedNotification += OnPreflightProfileChangedNotification;
+                    keepAlive = true;
+                }
+                finally
+                {
+                    // As on the preflight status: a failed construction disposes the base.
+                    if (!keepAlive)
+                    {
+                        base.Dispose(true);
+                    }
+                }
             }
 
             #region Properties

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Data source of the anchors page: the anchors of the current document as a tree under an
     /// invisible root, listed flat or grouped (IsShowHierarchical). The tree is read again from the
-    /// document whenever the page is shown, the document changes or the grouping changes, and
+    /// document whenever the page is shown, the document, its anchors or the grouping change, and
     /// only while the page is visible.
     /// </summary>
     public partial class AnchorsPageDataSource : DataSourceWithTool
@@ -89,15 +89,29 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// A page that becomes visible reads the anchors again, as it did not follow the document
-        /// while hidden.
+        /// Follows the document's anchors while the page is visible, and reads them again when it
+        /// is shown, as it did not follow the document while hidden.
         /// </summary>
         protected virtual void OnIsVisibleChanged()
         {
+            InteropService interopService = GetService<InteropService>();
             if (IsVisible)
             {
+                if (interopService != null)
+                {
+                    interopService.AnchorsChangedNotification += OnAnchorsChanged;
+                }
                 Refill();
             }
+            else if (interopService != null)
+            {
+                interopService.AnchorsChangedNotification -= OnAnchorsChanged;
+            }
+        }
+
+        private void OnAnchorsChanged(object sender, AnchorsChangedNotificationEventArgs e)
+        {
+            Refill();
         }
 
         protected override void OnDocumentChanged()

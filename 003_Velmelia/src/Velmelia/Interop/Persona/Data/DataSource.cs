@@ -45,11 +45,8 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public T GetService<T>() where T : class, IService
         {
-            T result;
-            if (m_serviceProvider != null)
-                result = m_serviceProvider.GetService<T>();
-            else
-                result = Application.Current != null ? Application.Current.GetService<T>() : null;
+            Velmelia.Interop.Persona.Services.IServiceProvider provider = GetServiceProvider();
+            T result = provider != null ? provider.GetService<T>() : null;
             GC.KeepAlive(this);
             return result;
         }
@@ -59,7 +56,17 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public Velmelia.Interop.Persona.Services.IServiceProvider GetServiceProvider()
         {
-            return m_serviceProvider ?? Application.Current;
+            return m_serviceProvider ?? GetApplication();
+        }
+
+        /// <summary>
+        /// The running application, asked only when the data source was given no provider, so a
+        /// data source given one loads no WPF type.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Velmelia.Interop.Persona.Services.IServiceProvider GetApplication()
+        {
+            return Application.Current;
         }
 
         protected virtual void OnPropertyChanged(string propertyName)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -58,6 +59,40 @@ namespace Velmelia.Interop.Persona.Data
                     OnPropertyChanged("SelectedHyperlinks");
                 }
             }
+        }
+
+        /// <summary>
+        /// Follows the document's hyperlinks and their data, and reads them now.
+        /// </summary>
+        void Connect()
+        {
+            InteropService interopService = GetService<InteropService>();
+            if (interopService != null)
+            {
+                interopService.HyperlinkChangedNotification += OnHyperlinkChanged;
+                interopService.HyperlinkDataChangedNotification += OnHyperlinkDataChanged;
+            }
+            ReadHyperlinks();
+        }
+
+        void Disconnect()
+        {
+            InteropService interopService = GetService<InteropService>();
+            if (interopService != null)
+            {
+                interopService.HyperlinkChangedNotification -= OnHyperlinkChanged;
+                interopService.HyperlinkDataChangedNotification -= OnHyperlinkDataChanged;
+            }
+        }
+
+        private void OnHyperlinkChanged(object sender, HyperlinkChangedNotificationEventArgs e)
+        {
+            ReadHyperlinks();
+        }
+
+        private void OnHyperlinkDataChanged(object sender, HyperlinkDataChangedNotificationEventArgs e)
+        {
+            ReadHyperlinks();
         }
     }
 }

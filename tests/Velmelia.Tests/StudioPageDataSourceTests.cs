@@ -1,0 +1,85 @@
+using System.Collections.ObjectModel;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class StudioPageDataSourceTests
+    {
+        /// <summary>
+        /// The interop hub, with the engine's anchors notification raised by the test.
+        /// </summary>
+        private class Hub : InteropService
+        {
+            public void RaiseAnchorsChanged()
+            {
+                raise_AnchorsChangedNotification(this, new AnchorsChangedNotificationEventArgs());
+            }
+        }
+
+        private class PreflightPage : PreflightPageDataSource
+        {
+            public PreflightPage(ServiceManager services) : base(services)
+            {
+            }
+
+            public void SwitchDocument()
+            {
+                OnDocumentChanged();
+            }
+        }
+
+        private class AnchorsPage : AnchorsPageDataSource
+        {
+            public AnchorsPage(ServiceManager services) : base(services)
+            {
+            }
+
+            public ObservableCollection<AnchorEntryModel> Entries
+            {
+                get { return m_root.Children; }
+            }
+        }
+
+        private static ServiceManager Services(InteropService hub)
+        {
+            ServiceManager services = new ServiceManager();
+            services.AddService<InteropService>(hub);
+            return services;
+        }
+
+        [Fact]
+        public void PreflightPageFollowsADocumentSwitchAndDisposes()
+        {
+            PreflightPage dataSource = new PreflightPage(Services(new InteropService()));
+
+            // With no document, the preset commands are off and the page is disabled.
+            dataSource.SwitchDocument();
+            Assert.False(dataSource.IsEnabled);
+            Assert.False(dataSource.CreatePresetCommand.CanExecute(null));
+            Assert.False(dataSource.ManagePresetsCommand.CanExecute(null));
+
+            dataSource.Dispose();
+        }
+
+        [Fact]
+        public void AnchorsPageReadsTheAnchorsAgainWhenTheyChangeOnlyWhileVisible()
+        {
+            Hub hub = new Hub();
+            AnchorsPage dataSource = new AnchorsPage(Services(hub));
+            dataSource.IsVisible = true;
+
+            // No document is open, so a read leaves the tree empty.
+            dataSource.Entries.Add(new AnchorEntryModel());
+            hub.RaiseAnchorsChanged();
+            Assert.Empty(dataSource.Entries);
+
+            dataSource.IsVisible = false;
+            dataSource.Entries.Add(new AnchorEntryModel());
+            hub.RaiseAnchorsChanged();
+            Assert.Single(dataSource.Entries);
+        }
+    }
+}
