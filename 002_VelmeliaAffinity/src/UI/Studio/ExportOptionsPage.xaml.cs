@@ -1,16 +1,19 @@
 using System.Windows.Controls;
+using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Affinity.UI.Studio
 {
 	/// <summary>
-	/// Content of the export options studio page. The page service and the command that shows or hides the
-	/// page know it by its type; it shows nothing inside the page's frame.
+	/// Content of the export options studio page, over an ExportOptionsDataSource; the export
+	/// document options dialog hosts it and sets its data source up from the export's options.
 	/// </summary>
 	public partial class ExportOptionsPage : Border
 	{
 		public ExportOptionsPage()
 		{
 			InitializeComponent();
+
+			DataContext = new ExportOptionsDataSource();
 		}
 	}
 }
