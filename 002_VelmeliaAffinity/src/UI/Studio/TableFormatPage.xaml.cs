@@ -13,22 +13,17 @@ namespace Velmelia.Affinity.UI.Studio
 		{
 			InitializeComponent();
 
+			DataSource = new TableFormatPageDataSource();
 			IsVisibleChanged += Page_IsVisibleChanged;
 		}
 
+		/// <summary>
+		/// The data source follows the document's formats and the selection only while the page is
+		/// shown, and loads the formats when it is.
+		/// </summary>
 		private void Page_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
-			// As on the 32-bit preview page: the data source is made when the page is shown, and
-			// disposed and cleared when it is hidden.
-			if (IsVisible)
-			{
-				DataSource = new TableFormatPageDataSource();
-			}
-			else if (DataSource != null)
-			{
-				DataSource.Dispose();
-				DataSource = null;
-			}
+			DataSource.SetVisible(IsVisible);
 		}
 
 		private TableFormatPageDataSource DataSource
