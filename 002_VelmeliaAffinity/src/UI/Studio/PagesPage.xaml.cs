@@ -1,10 +1,16 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using Velmelia.Affinity.UI.Studio.Pages;
 using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Affinity.UI.Studio
 {
 	/// <summary>
-	/// Content of the pages studio page, over a <see cref="Pages.PagesPageViewModel"/>.
+	/// Content of the pages studio page, over a <see cref="Pages.PagesPageViewModel"/>: its masters
+	/// and spreads, the pages selected in them, and its actions, as buttons and as the lists' menus.
 	/// </summary>
 	public partial class PagesPage : Border
 	{
@@ -24,9 +30,73 @@ namespace Velmelia.Affinity.UI.Studio
 			IsVisibleChanged += PagesPage_IsVisibleChanged;
 		}
 
+		private PagesPageViewModel ViewModel
+		{
+			get { return (PagesPageViewModel)DataContext; }
+		}
+
 		private void PagesPage_IsVisibleChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
 		{
-			((Pages.PagesPageViewModel)DataContext).OnIsVisibleChanged(IsVisible);
+			ViewModel.OnIsVisibleChanged(IsVisible);
+		}
+
+		private void SpreadsList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			ViewModel.Select(spreadsList.SelectedItems.Cast<SpreadThumbnailViewModel>().SelectMany(spread => spread.PageIndexes).ToList());
+		}
+
+		private void MastersList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			SpreadThumbnailViewModel master = mastersList.SelectedItem as SpreadThumbnailViewModel;
+			ViewModel.MouseDownSpread = master;
+			if (master != null)
+			{
+				ViewModel.SelectMaster(master);
+			}
+			else
+			{
+				ViewModel.ClearMasterSelection();
+			}
+		}
+
+		/// <summary>
+		/// A double click shows the whole spread or master in the view.
+		/// </summary>
+		private void List_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+		{
+			SpreadThumbnailViewModel spread = ((ListBox)sender).SelectedItem as SpreadThumbnailViewModel;
+			if (spread != null)
+			{
+				ViewModel.ShowPage(spread, HitZone.AllPages);
+			}
+		}
+
+		private void SpreadsList_ContextMenuOpening(object sender, ContextMenuEventArgs e)
+		{
+			ViewModel.PrepareContextMenu();
+			FillMenu(spreadsList.ContextMenu, ViewModel.SpreadsContextMenuItems);
+		}
+
+		private void MastersList_ContextMenuOpening(object sender, ContextMenuEventArgs e)
+		{
+			ViewModel.PrepareMasterSpreadsContextMenu();
+			FillMenu(mastersList.ContextMenu, ViewModel.MasterSpreadsContextMenuItems);
+		}
+
+		/// <summary>
+		/// The view model's menu items as menu entries; its null items are separators.
+		/// </summary>
+		private static void FillMenu(ContextMenu menu, IEnumerable<MenuItemViewModel> items)
+		{
+			Style menuItemStyle = System.Windows.Application.Current.FindResource("ContextMenuItemStyle") as Style;
+			Style separatorStyle = System.Windows.Application.Current.FindResource("SeparatorMenuItemStyle") as Style;
+			menu.Items.Clear();
+			foreach (MenuItemViewModel item in items)
+			{
+				menu.Items.Add(item == null
+					? new MenuItem { Style = separatorStyle }
+					: new MenuItem { Header = item.Caption, Command = item.Command, CommandParameter = item.CommandParameter, Style = menuItemStyle });
+			}
 		}
 	}
 }
