@@ -1,8 +1,9 @@
 // Stands in for the native engine: the half of the reading order, preflight, info sampler and
 // popup data sources that reads from and writes to the engine's document (articles of the
 // reading order, preflight profiles, results, checks and fixes, the sampler's colour source,
-// the popup's controller). The engine is not here: the document holds no article, no preflight profile or
-// result and no sampler, so a command finds nothing to act on and a write goes nowhere.
+// the popup's controller). The engine is not here: the document holds no article, no preflight
+// profile or result and no sampler, so a command finds nothing to act on and a write goes
+// nowhere.
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data
