@@ -60,7 +60,8 @@ namespace Velmelia.Affinity.UI.Studio
 		}
 
 		/// <summary>
-		/// A double click shows the whole spread or master in the view.
+		/// A double click shows the whole spread or master in the view; showing it clears the page
+		/// selection, so the list of spreads is cleared too.
 		/// </summary>
 		private void List_MouseDoubleClick(object sender, MouseButtonEventArgs e)
 		{
@@ -68,6 +69,7 @@ namespace Velmelia.Affinity.UI.Studio
 			if (spread != null)
 			{
 				ViewModel.ShowPage(spread, HitZone.AllPages);
+				spreadsList.UnselectAll();
 			}
 		}
 
