@@ -60,7 +60,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             {
                 return;
             }
-            m_dataSource.PerformDialogButtonAction(m_dataSource.OkButton);
+            PerformDialogButtonAction(m_dataSource.OkButton, true);
         }
 
         /// <summary>
@@ -68,7 +68,23 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// </summary>
         protected override void OnCancelButtonExecute(object param)
         {
-            m_dataSource.PerformDialogButtonAction(m_dataSource.CancelButton);
+            PerformDialogButtonAction(m_dataSource.CancelButton, false);
+        }
+
+        /// <summary>
+        /// The data source acts on its button; where the engine reflects no such button, the
+        /// dialog closes as OK or as cancel.
+        /// </summary>
+        private void PerformDialogButtonAction(DialogButtonReflectedItem button, bool isOK)
+        {
+            if (button == null)
+            {
+                m_dataSource.OnRequestClose(isOK);
+            }
+            else
+            {
+                m_dataSource.PerformDialogButtonAction(button);
+            }
         }
 
         /// <summary>
@@ -81,7 +97,7 @@ namespace Velmelia.Affinity.UI.Dialogs
 
         protected override void CloseWindow()
         {
-            m_dataSource.PerformDialogButtonAction(m_dataSource.CancelButton);
+            PerformDialogButtonAction(m_dataSource.CancelButton, false);
         }
 
         protected override void OnClosed(EventArgs e)
