@@ -1,5 +1,9 @@
 using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
+using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 
@@ -21,6 +25,38 @@ namespace Velmelia.Affinity.UI.Dialogs
             DataContext = dataSource;
             m_dataSource.DismissHandler += OnRequestClose;
             CloseDialogCommand = new DelegateCommand(param => OnAcceptButtonExecute(param));
+            DockPanel buttonRow = new DockPanel { LastChildFill = false };
+            DockPanel.SetDock(buttonRow, Dock.Bottom);
+            buttonRow.Children.Add(CreateButtons("LeftButtons", Dock.Left));
+            buttonRow.Children.Add(CreateButtons("RightButtons", Dock.Right));
+            DockPanel content = new DockPanel();
+            content.Children.Add(buttonRow);
+            content.Children.Add(CreateLayout());
+            Content = content;
+        }
+
+        /// <summary>
+        /// The layout of a data source's reflected items (its Properties), less the dialog buttons,
+        /// which stand in the dialog's button row. A dialog or page whose markup gives its own
+        /// content replaces it.
+        /// </summary>
+        internal static ReflectedCategoryLayout CreateLayout()
+        {
+            ReflectedCategoryLayout layout = new ReflectedCategoryLayout();
+            Grid.SetIsSharedSizeScope(layout, true);
+            layout.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("Properties"));
+            layout.Items.Filter = item => !(item is DialogButtonReflectedItem);
+            return layout;
+        }
+
+        private static ItemsControl CreateButtons(string path, Dock dock)
+        {
+            FrameworkElementFactory row = new FrameworkElementFactory(typeof(StackPanel));
+            row.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            ItemsControl buttons = new ItemsControl { ItemsPanel = new ItemsPanelTemplate(row) };
+            DockPanel.SetDock(buttons, dock);
+            buttons.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(path));
+            return buttons;
         }
 
         /// <summary>

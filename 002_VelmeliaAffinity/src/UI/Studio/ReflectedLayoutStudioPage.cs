@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Velmelia.Affinity.UI.Dialogs;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows.UI.Studio.Controls;
 
@@ -10,6 +11,11 @@ namespace Velmelia.Affinity.UI.Studio
     /// </summary>
     public class ReflectedLayoutStudioPage : UserControl, IStudioContextMenu
     {
+        public ReflectedLayoutStudioPage()
+        {
+            Content = ReflectedLayoutDialog.CreateLayout();
+        }
+
         /// <summary>
         /// The page's data source.
         /// </summary>
