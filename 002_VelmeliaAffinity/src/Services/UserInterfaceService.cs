@@ -1029,19 +1029,32 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no table of contents style editor.
+        /// The level and page number of the table of contents style in a popup at the pointer over
+        /// the view; each change goes to the style at once.
         /// </summary>
         public void ShowTOCStyleEditor(IDocumentView view, TOCStyleSink sink)
         {
+            TOCStyleEditorDataSource dataSource = new TOCStyleEditorDataSource(App, sink);
+            TextBox level = new TextBox();
+            level.SetBinding(TextBox.TextProperty, nameof(dataSource.Level));
+            CheckBox pageNumber = new CheckBox { Content = StringResources.TOCStyleEditor_PageNumberLabel };
+            pageNumber.SetBinding(ToggleButton.IsCheckedProperty, nameof(dataSource.PageNumber));
+            StackPanel editor = new StackPanel { DataContext = dataSource };
+            editor.Children.Add(new TextBlock { Text = StringResources.TOCStyleEditor_Level });
+            editor.Children.Add(level);
+            editor.Children.Add(pageNumber);
+            Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), editor);
+            popup.Closed += (sender, e) => dataSource.Dispose();
         }
 
         /// <summary>
-        /// The program holds no table format editor: the format is not changed.
+        /// The table format's border rows and columns, picked in its cells; true when accepted.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowTableFormatEditor(TableFormatDataSource format)
         {
-            return false;
+            Velmelia.Affinity.UI.Controls.Table.TableCellSelector selector = new Velmelia.Affinity.UI.Controls.Table.TableCellSelector { TableFormat = format };
+            return ShowModal(new LabelledRowsDialog(StringResources.TableFormat_Title, selector));
         }
 
         public void ShowSetHyperlinkCommand(HyperlinkPropertiesDataSource source)
@@ -1101,19 +1114,25 @@ namespace Velmelia.Affinity.Services
         #region Books
 
         /// <summary>
-        /// The program holds no page number options dialog for books.
+        /// How the chapter numbers its pages; on OK the data source holds the choice.
         /// </summary>
         public void ShowBookPageNumberOptionsDialog(BooksPageOptionsDataSource source)
         {
+            ShowModal(new BookPageNumberOptionsDialog(source));
         }
 
         /// <summary>
-        /// The program holds no chapter synchronisation dialog: nothing is synchronised.
+        /// What the chapters take over from the source chapter; on OK they are synchronised.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowSynchronizeChaptersDialog(SynchronizeChaptersDataSource source)
         {
-            return false;
+            if (!ShowModal(new SynchronizeChaptersDialog(source)))
+            {
+                return false;
+            }
+            source.Commit();
+            return true;
         }
 
         public void ShowBooksPage()
