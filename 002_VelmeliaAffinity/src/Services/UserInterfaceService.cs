@@ -506,11 +506,14 @@ namespace Velmelia.Affinity.Services
         #region Import and paste
 
         /// <summary>
-        /// The program holds no PDF import options dialog: the import is cancelled.
+        /// The PDF's pages with the options it is imported with; the options on OK, null when the
+        /// import is cancelled.
         /// </summary>
         public LoadDocumentOptionsWrapper ShowPdfImportOptionsDialog(string pathname)
         {
-            return null;
+            LoadDocumentOptionsWrapper options = new LoadDocumentOptionsWrapper();
+            Velmelia.Affinity.UI.Controls.PdfPreviewControl preview = new Velmelia.Affinity.UI.Controls.PdfPreviewControl { PathName = pathname, LoadDocumentOptions = options, Width = 300, Height = 300 };
+            return ShowModal(new LabelledRowsDialog(StringResources.PdfImportOptionsDialog_Title, preview)) ? options : null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -520,12 +523,12 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no paste special dialog: nothing is pasted.
+        /// The clipboard format to paste; on OK the data source holds it.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowPasteSpecialDialog(IPasteSpecialDataSource dataSource)
         {
-            return false;
+            return ShowModal(new PasteSpecialDialog((PasteSpecialDataSource)dataSource));
         }
 
         #endregion
