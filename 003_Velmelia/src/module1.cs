@@ -23,7 +23,7 @@ internal static unsafe void ShowDeletePagesDialog2(Velmelia.Interop.Persona.anj.
     // Same lifetime as above: disposed only after ShowDeletePagesDialog returns normally.
     DeletePagesDataSource dataSource;
     dataSource = new DeletePagesDataSource(Application.Current);
-    Application.Current.GetService<IUserInterfaceService>().ShowDeletePagesDialog(dataSource);
+    if (Application.Current.GetService<IUserInterfaceService>().ShowDeletePagesDialog(dataSource)) dataSource.Commit();
     if (dataSource != null) ((IDisposable)dataSource).Dispose();
 }
 internal static unsafe void ShowOpenTypeDialog2(Velmelia.Interop.Persona.anj.__l2.ecy* self)

@@ -24,5 +24,13 @@ namespace Velmelia.Interop.Persona.Data
 		private void Update()
 		{
 		}
+
+		/// <summary>
+		/// The engine deletes pageCount pages of the master at masterIndex; the stand-in has no
+		/// master, so nothing is deleted.
+		/// </summary>
+		private void Commit(int masterIndex, int pageCount)
+		{
+		}
 	}
 }

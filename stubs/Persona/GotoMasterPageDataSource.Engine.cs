@@ -16,5 +16,12 @@ namespace Velmelia.Interop.Persona.Data
 			MasterPages = new Collection<string>();
 			MasterSpreads = new ObservableCollection<SpreadThumbnailInfo>();
 		}
+
+		/// <summary>
+		/// The engine shows the master at masterIndex; the stand-in has no master to show.
+		/// </summary>
+		private void Commit(int masterIndex)
+		{
+		}
 	}
 }

@@ -13,5 +13,12 @@ namespace Velmelia.Interop.Persona.Data
 		private void Initialise()
 		{
 		}
+
+		/// <summary>
+		/// The engine shows the page numbered page; the stand-in has no document to show.
+		/// </summary>
+		private void Commit(int page)
+		{
+		}
 	}
 }

@@ -229,14 +229,10 @@ namespace Velmelia.Affinity.Services
             return ShowModal(new AddMasterPagesDialog(dataSource));
         }
 
-        /// <summary>
-        /// The data source holds nothing to edit: the user confirms the deletion of the current
-        /// spread's pages; true when OK was pressed.
-        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowDeletePagesDialog(DeletePagesDataSource dataSource)
         {
-            return ShowMessage(StringResources.DeletePages_TitleLabel, null, MessageChoice.OK | MessageChoice.Cancel, MessageIcon.Question) == MessageChoice.OK;
+            return ShowModal(new DeletePagesDialog(dataSource));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -128,7 +128,8 @@ namespace Velmelia.Interop.Persona.Commands
 
                 // The dialog asks the user to confirm, because deleting master pages can affect
                 // all spreads.
-                this.GetService<IUserInterfaceService>().ShowDeleteMasterPagesDialog(dataSource);
+                if (this.GetService<IUserInterfaceService>().ShowDeleteMasterPagesDialog(dataSource))
+                    dataSource.Commit();
             }
             else
             {
@@ -138,7 +139,8 @@ namespace Velmelia.Interop.Persona.Commands
                 // Must run before the dialog so that the dialog opens on the current spread.
                 dataSource.InitWithCurrentSpread();
 
-                this.GetService<IUserInterfaceService>().ShowDeletePagesDialog(dataSource);
+                if (this.GetService<IUserInterfaceService>().ShowDeletePagesDialog(dataSource))
+                    dataSource.Commit();
             }
             GC.KeepAlive(this);
         }
@@ -177,12 +179,14 @@ namespace Velmelia.Interop.Persona.Commands
                 // than constructing one directly.
                 GotoMasterPageDataSource dataSource = this.GetService<IUserInterfaceService>().CreateGotoMasterPageDataSource();
 
-                this.GetService<IUserInterfaceService>().ShowGotoMasterPageDialog(dataSource);
+                if (this.GetService<IUserInterfaceService>().ShowGotoMasterPageDialog(dataSource))
+                    dataSource.Commit();
             }
             else
             {
                 GotoPageDataSource dataSource = new GotoPageDataSource(Application.Current);
-                this.GetService<IUserInterfaceService>().ShowGotoPageDialog(dataSource);
+                if (this.GetService<IUserInterfaceService>().ShowGotoPageDialog(dataSource))
+                    dataSource.Commit();
             }
             GC.KeepAlive(this);
         }

@@ -117,6 +117,14 @@ namespace Velmelia.Interop.Persona.Data
 
 		protected abstract SpreadThumbnailInfo GetViewModel(int index);
 
+		/// <summary>
+		/// Deletes the pages of the master chosen.
+		/// </summary>
+		public void Commit()
+		{
+			Commit(MasterIndex, PageCount);
+		}
+
         #endregion
 
 

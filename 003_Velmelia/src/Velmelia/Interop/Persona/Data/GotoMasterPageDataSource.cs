@@ -73,6 +73,14 @@ namespace Velmelia.Interop.Persona.Data
 		protected abstract SpreadThumbnailInfo CreateViewModel();
 
 		protected abstract SpreadThumbnailInfo GetViewModel(int index);
+
+		/// <summary>
+		/// Goes to the master chosen.
+		/// </summary>
+		public void Commit()
+		{
+			Commit(MasterIndex);
+		}
         #region Method stubs and trampolines
 
 

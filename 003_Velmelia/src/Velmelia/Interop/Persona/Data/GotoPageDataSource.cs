@@ -62,7 +62,13 @@ namespace Velmelia.Interop.Persona.Data
 
         #endregion
 
-
+		/// <summary>
+		/// Goes to the page chosen.
+		/// </summary>
+		public void Commit()
+		{
+			Commit(Page);
+		}
     }
 
 }
