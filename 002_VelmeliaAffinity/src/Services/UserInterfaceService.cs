@@ -322,17 +322,27 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no new document dialog.
+        /// The new document dialog; the program holds no home screen whose category it would open
+        /// on.
         /// </summary>
         public void ShowNewDocumentDialogWithCategory(HomePageType cat)
         {
+            ShowNewDocumentDialog();
         }
 
         /// <summary>
-        /// The program holds no new document dialog.
+        /// The settings of a new document, opened on those used last; on OK the document is made.
         /// </summary>
         public void ShowNewDocumentDialog()
         {
+            using (NewDocumentDataSource dataSource = new NewDocumentDataSource(App))
+            {
+                dataSource.Initialise();
+                if (ShowModal(new NewDocumentDialog(dataSource)))
+                {
+                    dataSource.Commit();
+                }
+            }
         }
 
         public void CloseNewDocumentDialog()
