@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using Velmelia.Affinity.Services;
 using Velmelia.Affinity.Settings;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Units;
@@ -56,6 +58,20 @@ namespace Velmelia.Tests
             dataSource.PageCount = 2;
             dataSource.Commit();
             Assert.Equal((4, 2), (dataSource.FromPage, dataSource.PageCount));
+        }
+
+        [Fact]
+        public void SwitchingDocumentsGoesRoundTheViewsEitherWay()
+        {
+            List<string> views = new List<string> { "first", "second", "third" };
+
+            Assert.Equal("second", DocumentViewService.GetNextView(views, "first", false));
+            Assert.Equal("first", DocumentViewService.GetNextView(views, "third", false));
+            Assert.Equal("third", DocumentViewService.GetNextView(views, "first", true));
+            // From no current view, the first going forward and the last going back.
+            Assert.Equal("first", DocumentViewService.GetNextView(views, null, false));
+            Assert.Equal("third", DocumentViewService.GetNextView(views, null, true));
+            Assert.Null(DocumentViewService.GetNextView(new List<string>(), null, false));
         }
     }
 }

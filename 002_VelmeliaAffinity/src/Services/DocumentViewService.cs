@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
@@ -99,6 +100,25 @@ namespace Velmelia.Affinity.Services
             {
                 Application.Current.GetSettings<IMruSettings>().AddPath(path, false);
             }
+        }
+
+        /// <summary>
+        /// The view after the current one among the views, or before it when reversed, going round
+        /// from the last to the first; from no current view, the first (or the last); none when
+        /// there are no views.
+        /// </summary>
+        public static T GetNextView<T>(IList<T> views, T current, bool reverse)
+        {
+            if (views.Count == 0)
+            {
+                return default;
+            }
+            int index = views.IndexOf(current);
+            if (index < 0 && reverse)
+            {
+                index = 0;
+            }
+            return views[(index + (reverse ? views.Count - 1 : 1)) % views.Count];
         }
 
         /// <summary>

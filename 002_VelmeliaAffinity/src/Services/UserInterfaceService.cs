@@ -589,10 +589,12 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no document switcher: the documents are switched by their tabs.
+        /// The next document view becomes current, or the previous one when reversed.
         /// </summary>
         public void ShowSwitchDocumentDialog([MarshalAs(UnmanagedType.U1)] bool reverse)
         {
+            IDocumentViewService views = App.GetService<IDocumentViewService>();
+            views.CurrentView = DocumentViewService.GetNextView(views.Views, views.CurrentView, reverse);
         }
 
         #endregion
@@ -874,12 +876,12 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The files to place: any file that the program opens.
+        /// The files to place: any file, for the engine to place as it can.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowOpenPlaceFileDialog(ref string[] paths)
         {
-            return ShowOpenFileDialog(ref paths, Owner, FileTypes.All, true, null);
+            return ShowOpenFileDialog(ref paths, Owner, new List<string>(), true, null);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

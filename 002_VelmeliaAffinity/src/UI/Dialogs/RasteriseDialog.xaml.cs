@@ -11,11 +11,11 @@ namespace Velmelia.Affinity.UI.Dialogs
         public RasteriseDialog()
         {
             InitializeComponent();
+            DataContext = new RasteriseDialogModel();
         }
 
         /// <summary>
-        /// The constructor never assigns DataContext, so this is null until a caller or the XAML
-        /// supplies a RasteriseDialogModel.
+        /// The choices the dialog is opened on and gives back.
         /// </summary>
         public RasteriseDialogModel Model
         {
