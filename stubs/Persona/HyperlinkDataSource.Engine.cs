@@ -1,7 +1,7 @@
 // Stands in for the native engine: the halves of the hyperlinks page's data source and of its
-// entries that connect the page to the document's hyperlinks, sort them by a column and open the
-// properties of one. The engine is not here: the document holds no hyperlink, so there is nothing
-// to list, sort or edit.
+// entries that connect the page to the document's hyperlinks, sort them by a column and select
+// one in the document. The engine is not here: the document holds no hyperlink, so there is
+// nothing to list, sort or select.
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -22,7 +22,10 @@ namespace Velmelia.Interop.Persona.Data
 
     public partial class HyperlinkEntry
     {
-        public void EditHyperlinkProperties()
+        /// <summary>
+        /// The engine selects the hyperlink's text in the document.
+        /// </summary>
+        private void Select()
         {
         }
     }

@@ -754,6 +754,19 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// The current book is exported, or printed, through the program's dialogs.
+        /// </summary>
+        private void OnExport(object parameter)
+        {
+            GetService<IUserInterfaceService>().ShowExportDialog(CurrentBook);
+        }
+
+        private void OnPrint(object parameter)
+        {
+            GetService<IUserInterfaceService>().ShowPrintDialog(CurrentBook);
+        }
+
         public virtual DelegateCommand ExportCommand
         {
             get
