@@ -229,14 +229,10 @@ namespace Velmelia.Affinity.Services
             return ShowModal(new AddMasterPagesDialog(dataSource));
         }
 
-        /// <summary>
-        /// The data source holds nothing to edit: the user confirms the deletion of the current
-        /// spread's pages; true when OK was pressed.
-        /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowDeletePagesDialog(DeletePagesDataSource dataSource)
         {
-            return ShowMessage(StringResources.DeletePages_TitleLabel, null, MessageChoice.OK | MessageChoice.Cancel, MessageIcon.Question) == MessageChoice.OK;
+            return ShowModal(new DeletePagesDialog(dataSource));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -326,17 +322,27 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no new document dialog.
+        /// The new document dialog; the program holds no home screen whose category it would open
+        /// on.
         /// </summary>
         public void ShowNewDocumentDialogWithCategory(HomePageType cat)
         {
+            ShowNewDocumentDialog();
         }
 
         /// <summary>
-        /// The program holds no new document dialog.
+        /// The settings of a new document, opened on those used last; on OK the document is made.
         /// </summary>
         public void ShowNewDocumentDialog()
         {
+            using (NewDocumentDataSource dataSource = new NewDocumentDataSource(App))
+            {
+                dataSource.Initialise();
+                if (ShowModal(new NewDocumentDialog(dataSource)))
+                {
+                    dataSource.Commit();
+                }
+            }
         }
 
         public void CloseNewDocumentDialog()
@@ -507,11 +513,14 @@ namespace Velmelia.Affinity.Services
         #region Import and paste
 
         /// <summary>
-        /// The program holds no PDF import options dialog: the import is cancelled.
+        /// The PDF's pages with the options it is imported with; the options on OK, null when the
+        /// import is cancelled.
         /// </summary>
         public LoadDocumentOptionsWrapper ShowPdfImportOptionsDialog(string pathname)
         {
-            return null;
+            LoadDocumentOptionsWrapper options = new LoadDocumentOptionsWrapper();
+            Velmelia.Affinity.UI.Controls.PdfPreviewControl preview = new Velmelia.Affinity.UI.Controls.PdfPreviewControl { PathName = pathname, LoadDocumentOptions = options, Width = 300, Height = 300 };
+            return ShowModal(new LabelledRowsDialog(StringResources.PdfImportOptionsDialog_Title, preview)) ? options : null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -521,12 +530,12 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no paste special dialog: nothing is pasted.
+        /// The clipboard format to paste; on OK the data source holds it.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowPasteSpecialDialog(IPasteSpecialDataSource dataSource)
         {
-            return false;
+            return ShowModal(new PasteSpecialDialog((PasteSpecialDataSource)dataSource));
         }
 
         #endregion
@@ -581,10 +590,12 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no document switcher: the documents are switched by their tabs.
+        /// The next document view becomes current, or the previous one when reversed.
         /// </summary>
         public void ShowSwitchDocumentDialog([MarshalAs(UnmanagedType.U1)] bool reverse)
         {
+            IDocumentViewService views = App.GetService<IDocumentViewService>();
+            views.CurrentView = DocumentViewService.GetNextView(views.Views, views.CurrentView, reverse);
         }
 
         #endregion
@@ -866,12 +877,12 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The files to place: any file that the program opens.
+        /// The files to place: any file, for the engine to place as it can.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowOpenPlaceFileDialog(ref string[] paths)
         {
-            return ShowOpenFileDialog(ref paths, Owner, FileTypes.All, true, null);
+            return ShowOpenFileDialog(ref paths, Owner, new List<string>(), true, null);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -1030,19 +1041,32 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The program holds no table of contents style editor.
+        /// The level and page number of the table of contents style in a popup at the pointer over
+        /// the view; each change goes to the style at once.
         /// </summary>
         public void ShowTOCStyleEditor(IDocumentView view, TOCStyleSink sink)
         {
+            TOCStyleEditorDataSource dataSource = new TOCStyleEditorDataSource(App, sink);
+            TextBox level = new TextBox();
+            level.SetBinding(TextBox.TextProperty, nameof(dataSource.Level));
+            CheckBox pageNumber = new CheckBox { Content = StringResources.TOCStyleEditor_PageNumberLabel };
+            pageNumber.SetBinding(ToggleButton.IsCheckedProperty, nameof(dataSource.PageNumber));
+            StackPanel editor = new StackPanel { DataContext = dataSource };
+            editor.Children.Add(new TextBlock { Text = StringResources.TOCStyleEditor_Level });
+            editor.Children.Add(level);
+            editor.Children.Add(pageNumber);
+            Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), editor);
+            popup.Closed += (sender, e) => dataSource.Dispose();
         }
 
         /// <summary>
-        /// The program holds no table format editor: the format is not changed.
+        /// The table format's border rows and columns, picked in its cells; true when accepted.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowTableFormatEditor(TableFormatDataSource format)
         {
-            return false;
+            Velmelia.Affinity.UI.Controls.Table.TableCellSelector selector = new Velmelia.Affinity.UI.Controls.Table.TableCellSelector { TableFormat = format };
+            return ShowModal(new LabelledRowsDialog(StringResources.TableFormat_Title, selector));
         }
 
         public void ShowSetHyperlinkCommand(HyperlinkPropertiesDataSource source)
@@ -1102,19 +1126,25 @@ namespace Velmelia.Affinity.Services
         #region Books
 
         /// <summary>
-        /// The program holds no page number options dialog for books.
+        /// How the chapter numbers its pages; on OK the data source holds the choice.
         /// </summary>
         public void ShowBookPageNumberOptionsDialog(BooksPageOptionsDataSource source)
         {
+            ShowModal(new BookPageNumberOptionsDialog(source));
         }
 
         /// <summary>
-        /// The program holds no chapter synchronisation dialog: nothing is synchronised.
+        /// What the chapters take over from the source chapter; on OK they are synchronised.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowSynchronizeChaptersDialog(SynchronizeChaptersDataSource source)
         {
-            return false;
+            if (!ShowModal(new SynchronizeChaptersDialog(source)))
+            {
+                return false;
+            }
+            source.Commit();
+            return true;
         }
 
         public void ShowBooksPage()
