@@ -29,7 +29,6 @@ namespace Velmelia.Affinity.UI.Dialogs.Export
 		public ExportListConflictsDialog(List<FileRec> recs)
 		{
 			m_recs = recs;
-			InitializeComponent();
 
 			ExportNewItemsOnlyCommand = new DelegateCommand(OnExportNewItemsOnly, CanExportNewItemsOnly);
 
@@ -75,6 +74,9 @@ namespace Velmelia.Affinity.UI.Dialogs.Export
 					ConflictList.Add(new RecExtra(m_recs[i], i));
 				}
 			}
+
+			// The list and the command are bound by the markup, so they are made first.
+			InitializeComponent();
 		}
 
 		/// <summary>
