@@ -280,13 +280,14 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
-        /// A button for each tool of the workspace, with the tool's icon.
+        /// A button for each tool of the workspace's tool pane as the user customised it, with the
+        /// tool's icon.
         /// </summary>
         private static UIElement MakeTools(Workspace workspace)
         {
             IImageService imageService = Application.Current.GetService<IImageService>();
             StackPanel panel = new StackPanel();
-            foreach (WorkspaceToolPaneControl control in WorkspaceToolPaneControlFactory.Create(workspace.GetDefaultTools(), workspace))
+            foreach (WorkspaceToolPaneControl control in workspace.Tools)
             {
                 if (control is WorkspaceToolPaneSeparator)
                 {

@@ -537,8 +537,8 @@ namespace Velmelia.Affinity.Workspaces
         private WorkspaceToolPane m_toolPane;
 
         /// <summary>
-        /// The workspace's tool pane, its tools in their order; made with the default tools when
-        /// first asked for.
+        /// The workspace's tool pane, its tools in their order; made when first asked for with the
+        /// tools saved in the workspace's folder, or the default tools when none are saved.
         /// </summary>
         public WorkspaceToolPane ToolPane
         {
@@ -547,6 +547,11 @@ namespace Velmelia.Affinity.Workspaces
                 if (m_toolPane == null)
                 {
                     m_toolPane = new WorkspaceToolPane(this);
+                    List<WorkspaceToolPaneItemId> saved = new WorkspaceSerialiser(this).LoadTools();
+                    if (saved != null)
+                    {
+                        m_toolPane.SetIds(saved);
+                    }
                 }
                 return m_toolPane;
             }

@@ -69,7 +69,7 @@ namespace Velmelia.Affinity.Workspaces
 		}
 
 		/// <summary>
-		/// Attempt to save window profiles and shortcuts
+		/// Attempt to save window profiles, shortcuts and the tool pane
 		/// </summary>
 		public bool Save()
 		{
@@ -79,6 +79,9 @@ namespace Velmelia.Affinity.Workspaces
 				return false;
 
 			if (!SaveWindowProfiles())
+				return false;
+
+			if (!SaveTools())
 				return false;
 
 			return true;
