@@ -4,20 +4,11 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Behind the title exceptions preferences page, which binds to it.
     /// </summary>
-    public class TitleExceptionsPreferencesDataSource : DataSource
+    public class TitleExceptionsPreferencesDataSource : WordListPreferencesDataSource
     {
         public TitleExceptionsPreferencesDataSource(Services.IServiceProvider serviceProvider)
             : base(serviceProvider)
         {
-        }
-
-        /// <summary>
-        /// Returns true if an existing panel requires restart when closed.
-        /// </summary>
-        public bool RequiresRestart()
-        {
-            // Changes in this page never need a restart before they take effect.
-            return false;
         }
     }
 }
