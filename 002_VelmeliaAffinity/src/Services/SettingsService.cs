@@ -22,6 +22,7 @@ namespace Velmelia.Affinity.Services
         private string m_directory;
         private string m_sharedDirectory;
         private bool m_loaded;
+        private bool m_servicesInitialised;
 
         public event EventHandler<SharedSettingsChangedEventArgs> SharedSettingsChanged;
 
@@ -69,7 +70,8 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// The settings object of type T (a class or an interface of one). It is made the first
-        /// time, and read from its file when the settings have been loaded already.
+        /// time, read from its file when the settings have been loaded already, and told that the
+        /// services exist when they do.
         /// </summary>
         public T GetSettings<T>() where T : class, ISettings
         {
@@ -83,6 +85,10 @@ namespace Velmelia.Affinity.Services
             if (m_loaded)
             {
                 LoadFile(settings);
+            }
+            if (m_servicesInitialised)
+            {
+                OnServicesInitialised(settings);
             }
             return settings;
         }
@@ -159,13 +165,10 @@ namespace Velmelia.Affinity.Services
                     }
                 }
             }
-            catch (XmlException)
+            catch (Exception e) when (e is XmlException || e is IOException || e is FormatException || e is OverflowException || e is ArgumentException || e is InvalidOperationException)
             {
-                // A damaged file counts as none: the settings keep their defaults.
-                settings.IsLoaded = false;
-            }
-            catch (IOException)
-            {
+                // A damaged file (or a value in it that can't be read) counts as none: the
+                // settings are given their defaults.
                 settings.IsLoaded = false;
             }
         }
@@ -205,18 +208,29 @@ namespace Velmelia.Affinity.Services
             for (int i = 0; i < m_settings.Count; i++)
             {
                 m_settings[i] = (ISettings)Activator.CreateInstance(m_settings[i].GetType());
+                if (m_servicesInitialised)
+                {
+                    OnServicesInitialised(m_settings[i]);
+                }
             }
         }
 
         /// <summary>
-        /// Settings whose work needs other services do it now.
+        /// Settings whose work needs other services do it now; those made later do it as they are
+        /// made.
         /// </summary>
         public void OnServicesInitialised()
         {
-            foreach (Velmelia.Interop.Persona.Settings.Settings settings in m_settings.OfType<Velmelia.Interop.Persona.Settings.Settings>().ToList())
+            m_servicesInitialised = true;
+            foreach (ISettings settings in m_settings.ToList())
             {
-                settings.OnServicesInitialised();
+                OnServicesInitialised(settings);
             }
+        }
+
+        private static void OnServicesInitialised(ISettings settings)
+        {
+            (settings as Velmelia.Interop.Persona.Settings.Settings)?.OnServicesInitialised();
         }
 
         private string GetPath(ISettings settings)

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using Velmelia.Affinity.Services;
+using Velmelia.Interop.Persona.Settings;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class SettingsAndEngineLogicTests
+    {
+        /// <summary>
+        /// Settings that note when they are told that the services exist.
+        /// </summary>
+        public class LateSettings : Velmelia.Interop.Persona.Settings.Settings
+        {
+            public override string Name => "Late";
+            public bool ServicesInitialised { get; private set; }
+
+            public override void OnServicesInitialised()
+            {
+                ServicesInitialised = true;
+            }
+        }
+
+        private static void InFolder(Action<string> test)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "SettingsAndEngineLogicTests-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                test(root);
+            }
+            finally
+            {
+                if (Directory.Exists(root))
+                {
+                    Directory.Delete(root, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void AFileWithAValueThatCantBeReadCountsAsNone()
+        {
+            InFolder(root =>
+            {
+                Directory.CreateDirectory(root);
+                File.WriteAllText(Path.Combine(root, new PerformanceSettings().GetFilename()), "<Settings><UsePerfectClipping>yes</UsePerfectClipping></Settings>");
+                var service = new SettingsService(root, root);
+
+                service.Load();
+
+                Assert.False(service.GetSettings<PerformanceSettings>().IsLoaded);
+            });
+        }
+
+        [Fact]
+        public void SettingsMadeAfterTheServicesExistAreToldSoToo()
+        {
+            InFolder(root =>
+            {
+                var service = new SettingsService(root, root);
+                service.Load();
+                service.OnServicesInitialised();
+
+                Assert.True(service.GetSettings<LateSettings>().ServicesInitialised);
+            });
+        }
+    }
+}
