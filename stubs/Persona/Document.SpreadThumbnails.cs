@@ -1,13 +1,22 @@
-// Stands in for the native engine: the engine renders a spread of the document, or a master
-// spread, into the thumbnail that the pages page shows. The document here holds no spread, so no
-// thumbnail comes back.
+// Stands in for the native engine: the document's caches of spread, master spread and artboard
+// previews, and the previews that the engine renders into them. The document here holds no spread,
+// so it has no cache and no preview comes back.
 using System.Windows.Media;
 
 namespace Velmelia.Interop.Persona
 {
     public partial class Document
     {
-        public ImageSource GetSpreadThumbnail(int spreadIndex, bool isMaster)
+        internal unsafe global::Kernel.NativeRecord62* GetImageCache(global::Affinity.TopLevelItemType itemType)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The engine answers the cached preview of the item at the index, rendering it first
+        /// when the cache holds none.
+        /// </summary>
+        internal unsafe ImageSource GetCachedImage(global::Affinity.TopLevelImageCache* cache, int index)
         {
             return null;
         }

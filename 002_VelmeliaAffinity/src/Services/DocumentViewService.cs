@@ -56,8 +56,7 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// Has the engine make another view of the view's document; the new view comes to Views
-        /// when the engine reports it, so none is returned here.
+        /// Has the engine make another view of the view's document; the new view joins Views.
         /// </summary>
         public IDocumentView CreateNewView(IDocumentView view)
         {
@@ -65,8 +64,12 @@ namespace Velmelia.Affinity.Services
             {
                 throw new ArgumentNullException(nameof(view));
             }
-            DocumentLoader.CreateView(view);
-            return null;
+            IDocumentView newView = DocumentLoader.CreateView(view);
+            if (newView != null)
+            {
+                m_views.Add(newView);
+            }
+            return newView;
         }
 
         public void LoadDocument(string path, [MarshalAs(UnmanagedType.U1)] bool addToRecent, [MarshalAs(UnmanagedType.U1)] bool isSample, [MarshalAs(UnmanagedType.U1)] bool openAsUntitled)
@@ -102,13 +105,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// Closes every view; each view that closes leaves Views.
+        /// Has the engine close every view; it saves or asks about each document's changes, and
+        /// each view that it closes leaves Views when the engine reports it.
         /// </summary>
         public void CloseAllDocuments()
         {
             foreach (IDocumentView view in m_views.ToList())
             {
-                m_views.Remove(view);
+                DocumentLoader.CloseView(view);
             }
         }
     }

@@ -42,6 +42,7 @@ namespace Velmelia.Affinity.UI.Studio.Pages
 
         protected int currentSpreadIndex = -1;
         protected SpreadThumbnailViewModel? currentSpread;
+        private SpreadImageCache? imageCache;
 
         public event EventHandler<CurrentViewSpreadChangedEventArgs>? CurrentViewSpreadChanged;
         public event EventHandler<CurrentViewSpreadChangedEventArgs>? CurrentDocumentChanged;
@@ -607,11 +608,37 @@ namespace Velmelia.Affinity.UI.Studio.Pages
             SpreadThumbnailViewModel? spread = (isMaster ? MasterSpreads : Spreads).FirstOrDefault(s => s.SpreadIndex == spreadIndex);
             if (spread != null)
             {
-                spread.RequestThumbnail(Document!);
+                spread.RequestThumbnail(ImageCache);
                 // The tooltip is rebuilt together with the thumbnail because both describe the
                 // same spread.
                 spread.ToolTip = GetToolTip(spreadIndex, isMaster);
             }
+        }
+
+        /// <summary>
+        /// The previews of the current document's spreads and masters; another document has its
+        /// own.
+        /// </summary>
+        private SpreadImageCache ImageCache
+        {
+            get
+            {
+                if (imageCache == null || imageCache.Document != Document)
+                {
+                    imageCache?.Dispose();
+                    imageCache = new SpreadImageCache(Document!);
+                }
+                return imageCache;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                imageCache?.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InteropService_DescriptionChangedNotification(object? sender, DescriptionChangedNotificationEventArgs e)

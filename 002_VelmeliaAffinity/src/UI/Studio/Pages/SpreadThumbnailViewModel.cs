@@ -94,11 +94,11 @@ namespace Velmelia.Affinity.UI.Studio.Pages
         }
 
         /// <summary>
-        /// Asks the document for a new rendering of this spread.
+        /// Takes this spread's preview anew from the document's previews.
         /// </summary>
-        public void RequestThumbnail(Document document)
+        public void RequestThumbnail(SpreadImageCache imageCache)
         {
-            Thumbnail = document.GetSpreadThumbnail(SpreadIndex, IsMaster);
+            Thumbnail = imageCache.GetSpreadImage(SpreadIndex, IsMaster);
         }
     }
 }
