@@ -1,46 +1,45 @@
-// Stands in for the native engine: the trampolines of the LUT adjustment's preset group into the
-// engine's preset library, which stores the categories and their presets, shares linked ones with
-// the other apps and makes the previews. The library is not here: what the group is told to change
-// is changed in the group's own lists, and there is nothing to read back from a library.
+// Stands in for the native engine: the engine's preset library behind the LUT adjustment's preset
+// group, which stores the categories and their presets, shares linked ones with the other apps
+// and renders the previews. The library is not here: it holds no category and no preset, and what
+// it is told to change reaches no library.
+using System.Collections.Generic;
+
 namespace Velmelia.Interop.Persona.Data
 {
     public partial class LUT3DAdjustmentPresetGroup
     {
-        public void RenameCategory(LUT3DAdjustmentPresetCategory category, string name)
+        /// <summary>
+        /// The library's categories, by name or in the order they were added.
+        /// </summary>
+        private List<LUT3DAdjustmentPresetCategory> ReadLibraryCategories(bool sortByName)
         {
-            if (category != null)
-                category.Name = name;
+            return new List<LUT3DAdjustmentPresetCategory>();
         }
 
         /// <summary>
-        /// The engine also deletes the category from the other apps when asked; the stand-in has
-        /// no other apps to reach.
+        /// The names of the presets of the library's category.
         /// </summary>
-        public void DeleteCategory(LUT3DAdjustmentPresetCategory category, bool deleteFromOtherApps)
+        private List<string> ReadLibraryPresets(uint categoryUid)
         {
-            if (category == null)
-                return;
-            Categories.Remove(category);
-            if (SelectedCategory == category)
-            {
-                SelectedCategory = null;
-                Presets.Clear();
-            }
+            return new List<string>();
         }
 
-        /// <summary>
-        /// The engine makes the copy, with its name and id, in its library; the stand-in has no
-        /// library to copy into.
-        /// </summary>
-        public void DuplicateCategory(LUT3DAdjustmentPresetCategory category)
+        private void RenameLibraryCategory(uint categoryUid, string name)
+        {
+        }
+
+        private void DeleteLibraryCategory(uint categoryUid, bool deleteFromOtherApps)
         {
         }
 
         /// <summary>
-        /// The engine reads the categories and presets again from its library and renders their
-        /// previews; the stand-in has no library, so the lists stay as they are.
+        /// The engine makes the copy, with its name and id, in its library.
         /// </summary>
-        public void UpdatePreviewsAndCategories()
+        private void DuplicateLibraryCategory(uint categoryUid)
+        {
+        }
+
+        private void UpdateLibraryPreviews()
         {
         }
     }

@@ -23,21 +23,5 @@ namespace Velmelia.Interop.Persona.Data
         {
             m_items = new List<PreviewMenuItem>();
         }
-
-        /// <summary>
-        /// Whether the previews built for the prefix hold any item.
-        /// </summary>
-        protected bool HasItems(uint prefix, bool alternateCategory)
-        {
-            if (alternateCategory)
-            {
-                CreateContextMenuForAlternateCategory(prefix);
-            }
-            else
-            {
-                CreateContextMenu(prefix);
-            }
-            return m_items.Count > 0;
-        }
     }
 }

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Velmelia.Affinity.Services;
+using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Settings;
 using Xunit;
 
@@ -64,6 +68,49 @@ namespace Velmelia.Tests
 
                 Assert.True(service.GetSettings<LateSettings>().ServicesInitialised);
             });
+        }
+
+        [Fact]
+        public void DeletingTheSelectedLutCategoryTakesItOutAndLeavesNoPresets()
+        {
+            var group = new LUT3DAdjustmentPresetGroup(0);
+            var kept = new LUT3DAdjustmentPresetCategory("Kept", 1, false, false);
+            var deleted = new LUT3DAdjustmentPresetCategory("Deleted", 2, false, false);
+            group.Categories.Add(kept);
+            group.Categories.Add(deleted);
+            group.SelectedCategory = deleted;
+            group.Presets.Add("Preset");
+
+            group.DeleteCategory(deleted, false);
+
+            Assert.Equal(new[] { kept }, group.Categories);
+            Assert.Null(group.SelectedCategory);
+            Assert.Empty(group.Presets);
+        }
+
+        /// <summary>
+        /// A data source's constructor asks the (WPF) application for services, which can't load
+        /// here: the data source is made without it, its option table given as the constructor
+        /// gives it.
+        /// </summary>
+        private static ExportOptionsDataSource NewExportOptions()
+        {
+            var options = (ExportOptionsDataSource)RuntimeHelpers.GetUninitializedObject(typeof(ExportOptionsDataSource));
+            typeof(ExportOptionsDataSource).GetField("m_properties", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(options, new Dictionary<PropertyIds, ExportOptionsDataSource.Property>());
+            return options;
+        }
+
+        [Fact]
+        public void ExportOptionsComeBackFromTheOptionsHandedOn()
+        {
+            ExportOptionsDataSource first = NewExportOptions();
+            first.GetProperty(PropertyIds.Resampler).V = 3;
+            ExportOptionsDataSource second = NewExportOptions();
+
+            second.SetupFromExportOptions(first.GetFileExportOptionsWrapper(), false, null, null, null);
+
+            Assert.Equal(3, second.GetProperty(PropertyIds.Resampler).V);
+            Assert.Equal(0, second.GetProperty(PropertyIds.Matte).V);
         }
     }
 }

@@ -61,6 +61,35 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// Takes the option values of the given options and keeps the document, book and scope
+        /// they are for.
+        /// </summary>
+        public void SetupFromExportOptions(FileExportOptionsWrapper options, bool canEmbedMetadata, Document document, BookEntry book, ExportScope exportScope)
+        {
+            m_canEmbedMetadata = canEmbedMetadata;
+            m_document = document;
+            m_book = book;
+            m_exportScope = exportScope;
+            if (options != null)
+            {
+                foreach (KeyValuePair<PropertyIds, object> pair in options.Values)
+                    GetProperty(pair.Key).V = pair.Value;
+            }
+            OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// A holder of the option values as they stand.
+        /// </summary>
+        public FileExportOptionsWrapper GetFileExportOptionsWrapper()
+        {
+            Dictionary<PropertyIds, object> values = new Dictionary<PropertyIds, object>();
+            foreach (KeyValuePair<PropertyIds, Property> pair in m_properties)
+                values.Add(pair.Key, pair.Value.V);
+            return new FileExportOptionsWrapper(values);
+        }
+
+        /// <summary>
         /// The option of the given id. An option that was never given a value reads as 0, the
         /// first value of its enum.
         /// </summary>

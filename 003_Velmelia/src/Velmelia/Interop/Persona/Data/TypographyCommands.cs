@@ -58,6 +58,22 @@ namespace Velmelia.Interop.Persona.Data
             return HasItems(GetPrefix(), false);
         }
 
+        /// <summary>
+        /// Whether the previews built for the prefix hold any item.
+        /// </summary>
+        protected bool HasItems(uint prefix, bool alternateCategory)
+        {
+            if (alternateCategory)
+            {
+                CreateContextMenuForAlternateCategory(prefix);
+            }
+            else
+            {
+                CreateContextMenu(prefix);
+            }
+            return m_items.Count > 0;
+        }
+
         protected override void OnIsOpenChanged()
         {
             // Rebuilds the items and refreshes each item's checked state every time the drop-down
