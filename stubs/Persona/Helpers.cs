@@ -1,8 +1,8 @@
 // Stands in for the native engine: the scripting helpers that the interop layer reaches through
 // Helpers. The engine is not here: there is no script document, runner or log sink behind a
 // pointer, so each query answers the default value (no display name) and each change does
-// nothing (a save saves nothing), except the document flags (dirty, untrusted, module), which
-// keep what they are set to.
+// nothing (a save saves nothing), except the document's text and flags (dirty, untrusted,
+// module), which keep what they are set to.
 internal static unsafe class Helpers
 {
     internal static void AddRef(void* countable)
@@ -107,6 +107,26 @@ internal static unsafe class Helpers
 
     internal static void ReloadFromLibrary(void* document)
     {
+    }
+
+    // The text each script document was given, by the document's address.
+    private static readonly global::System.Collections.Generic.Dictionary<nint, string> s_texts = new global::System.Collections.Generic.Dictionary<nint, string>();
+
+    internal static string GetText(void* document)
+    {
+        lock (s_texts)
+        {
+            s_texts.TryGetValue((nint)document, out string text);
+            return text;
+        }
+    }
+
+    internal static void SetText(void* document, string text)
+    {
+        lock (s_texts)
+        {
+            s_texts[(nint)document] = text;
+        }
     }
 
     internal static string GetDisplayName(void* document)

@@ -30,6 +30,7 @@ namespace Microsoft.Toolkit.Wpf.UI.Controls
         public event EventHandler<WebViewControlNavigationStartingEventArgs> NavigationStarting;
         public event EventHandler<WebViewControlNavigationCompletedEventArgs> NavigationCompleted;
         public event EventHandler<WebViewControlUnsupportedUriSchemeIdentifiedEventArgs> UnsupportedUriSchemeIdentified;
+        public event EventHandler<WebViewControlScriptNotifyEventArgs> ScriptNotify;
 
         public void Navigate(string source)
         {
@@ -76,6 +77,19 @@ namespace Microsoft.Toolkit.Win32.UI.Controls.Interop.WinRT
         public bool IsSuccess { get; }
 
         public global::Windows.Web.WebErrorStatus WebErrorStatus { get; }
+    }
+
+    /// <summary>
+    /// What the page handed to window.external.notify.
+    /// </summary>
+    public sealed class WebViewControlScriptNotifyEventArgs : EventArgs
+    {
+        public WebViewControlScriptNotifyEventArgs(string value)
+        {
+            Value = value;
+        }
+
+        public string Value { get; }
     }
 
     public sealed class WebViewControlUnsupportedUriSchemeIdentifiedEventArgs : EventArgs

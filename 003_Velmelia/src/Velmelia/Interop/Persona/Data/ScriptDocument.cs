@@ -66,6 +66,25 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// The script itself, as the engine's document holds it.
+        /// </summary>
+        public unsafe string Text
+        {
+            get
+            {
+                string __ret = Helpers.GetText(m_document.op_MemberSelection());
+                System.GC.KeepAlive(this);
+                return __ret;
+            }
+
+            set
+            {
+                Helpers.SetText(m_document.op_MemberSelection(), value);
+                System.GC.KeepAlive(this);
+            }
+        }
+
         public unsafe int CurrentCategoryIndex
         {
             get
@@ -260,6 +279,7 @@ namespace Velmelia.Interop.Persona.Data
             // includes names that are not defined in this file.
             Helpers.ReloadFromLibrary(m_document.op_MemberSelection());
             OnPropertyChanged("DisplayName");
+            OnPropertyChanged("Text");
             OnPropertyChanged("ScriptDescription");
             OnPropertyChanged("Untrusted");
             OnPropertyChanged("AllowFileSystem");
