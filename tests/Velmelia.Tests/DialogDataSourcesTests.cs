@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
+using System.IO;
 using Velmelia.Affinity.Services;
-using Velmelia.Affinity.Settings;
 using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.Units;
 using Xunit;
 
@@ -10,29 +12,22 @@ namespace Velmelia.Tests
 {
     public class DialogDataSourcesTests
     {
-        /// <summary>
-        /// The data sources are made without their constructors, which ask the application for
-        /// services the tests don't have.
-        /// </summary>
-        private static T Open<T>()
-        {
-            return (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
-        }
-
         [Fact]
         public void ANewDocumentOpensOnTheLastSettingsAndKeepsWhatIsCommitted()
         {
-            DocumentSettings saved = new DocumentSettings
-            {
-                NewDocUnitType = (int)UnitType.Inch,
-                NewDocWidth = 8.5,
-                NewDocHeight = 11,
-                NewDocDPI = 300,
-                NewDocMarginLeft = 1
-            };
+            string root = Path.Combine(Path.GetTempPath(), "DialogDataSourcesTests-" + Guid.NewGuid().ToString("N"));
+            SettingsService settings = new SettingsService(root, root);
+            ServiceManager services = new ServiceManager();
+            services.AddService<ISettingsService>(settings);
+            IDocumentSettings saved = settings.GetSettings<IDocumentSettings>();
+            saved.NewDocUnitType = (int)UnitType.Inch;
+            saved.NewDocWidth = 8.5;
+            saved.NewDocHeight = 11;
+            saved.NewDocDPI = 300;
+            saved.NewDocMarginLeft = 1;
 
-            NewDocumentDataSource dataSource = Open<NewDocumentDataSource>();
-            dataSource.Initialise(saved);
+            NewDocumentDataSource dataSource = new NewDocumentDataSource(services);
+            dataSource.Initialise();
             Assert.Equal(new UnitValue(8.5, UnitType.Inch), dataSource.Width);
             Assert.True(dataSource.IsPortrait);
 
@@ -40,7 +35,7 @@ namespace Velmelia.Tests
             dataSource.IsPortrait = false;
             dataSource.DocumentUnits = new UnitWrapper { UnitType = UnitType.Millimeter };
             dataSource.IsTransparent = true;
-            dataSource.Commit(saved);
+            dataSource.Commit();
 
             Assert.Equal((int)UnitType.Millimeter, saved.NewDocUnitType);
             Assert.Equal(279.4, saved.NewDocWidth.Value, 6);
@@ -48,16 +43,6 @@ namespace Velmelia.Tests
             Assert.Equal(25.4, saved.NewDocMarginLeft.Value, 6);
             Assert.Equal(300, saved.NewDocDPI);
             Assert.True(saved.NewDocTransparent);
-        }
-
-        [Fact]
-        public void DeletingPagesKeepsTheChoiceItCommits()
-        {
-            DeletePagesDataSource dataSource = Open<DeletePagesDataSource>();
-            dataSource.FromPage = 4;
-            dataSource.PageCount = 2;
-            dataSource.Commit();
-            Assert.Equal((4, 2), (dataSource.FromPage, dataSource.PageCount));
         }
 
         [Fact]

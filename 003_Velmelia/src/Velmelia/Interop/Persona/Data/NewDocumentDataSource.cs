@@ -186,16 +186,12 @@ namespace Velmelia.Interop.Persona.Data
             return GetService<Services.ISettingsService>().GetSettings<IDocumentSettings>();
         }
 
-        public void Initialise()
-        {
-            Initialise(GetDocumentSettings());
-        }
-
         /// <summary>
         /// Opens on the new-document settings, with the engine's presets and colour profiles.
         /// </summary>
-        public void Initialise(IDocumentSettings settings)
+        public void Initialise()
         {
+            IDocumentSettings settings = GetDocumentSettings();
             UnitType units = (UnitType)(settings.NewDocUnitType ?? (int)UnitType.Pixel);
             DocumentUnits = new UnitWrapper { UnitType = units };
             Width = new UnitValue(settings.NewDocWidth ?? 0, units);
@@ -215,17 +211,13 @@ namespace Velmelia.Interop.Persona.Data
             OnPropertyChanged(nameof(DocumentProfiles));
         }
 
-        public void Commit()
-        {
-            Commit(GetDocumentSettings());
-        }
-
         /// <summary>
         /// Keeps the values as the new-document settings, sizes in the units chosen, and has the
         /// engine make the document, in pixels at the resolution chosen.
         /// </summary>
-        public void Commit(IDocumentSettings settings)
+        public void Commit()
         {
+            IDocumentSettings settings = GetDocumentSettings();
             UnitType units = DocumentUnits.UnitType;
             UnitValueConverter converter = new UnitValueConverter(Resolution.Value);
             settings.NewDocUnitType = (int)units;
