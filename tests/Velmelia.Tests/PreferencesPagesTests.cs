@@ -1,9 +1,7 @@
-using System.Collections.ObjectModel;
 using System.IO;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Xml;
 using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 using Xunit;
 
@@ -35,10 +33,7 @@ namespace Velmelia.Tests
         [Fact]
         public void WordListKeepsEachWordOnceInAnyCase()
         {
-            // As the constructor leaves it when the engine keeps no words; the constructor itself
-            // asks the application's services, which the tests don't have.
-            var abbreviations = (AbbreviationsPreferencesDataSource)RuntimeHelpers.GetUninitializedObject(typeof(AbbreviationsPreferencesDataSource));
-            typeof(WordListPreferencesDataSource).GetField("m_words", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(abbreviations, new ObservableCollection<string>());
+            var abbreviations = new AbbreviationsPreferencesDataSource(new ServiceManager());
 
             abbreviations.Add(" etc. ");
             abbreviations.Add("ETC.");
