@@ -44,14 +44,22 @@ namespace Velmelia.Interop.Persona.Services
             return m_mainWorkspaces[index];
         }
 
-        public IWorkspace DevelopWorkspace { get; set; }
-
-        public IWorkspace ToneMapWorkspace { get; set; }
-
-        public IWorkspace LiquifyWorkspace { get; set; }
+        private IWorkspace m_developWorkspace;
+        private IWorkspace m_toneMapWorkspace;
+        private IWorkspace m_liquifyWorkspace;
 
         /// <summary>
-        /// The main workspaces followed by the persona workspaces that are set.
+        /// The persona workspaces: each is the one given, or else the one that the product's
+        /// provider makes from its id when first asked for.
+        /// </summary>
+        public IWorkspace DevelopWorkspace { get => m_developWorkspace ??= MakeWorkspace(WorkspaceIds.DevelopPersona); set => m_developWorkspace = value; }
+
+        public IWorkspace ToneMapWorkspace { get => m_toneMapWorkspace ??= MakeWorkspace(WorkspaceIds.ToneMappingPersona); set => m_toneMapWorkspace = value; }
+
+        public IWorkspace LiquifyWorkspace { get => m_liquifyWorkspace ??= MakeWorkspace(WorkspaceIds.LiquifyPersona); set => m_liquifyWorkspace = value; }
+
+        /// <summary>
+        /// The main workspaces followed by the persona workspaces.
         /// </summary>
         public List<IWorkspace> AllWorkspaces => GetAllWorkspaces(true, true);
 
