@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using Velmelia.Affinity.UI.ToolPanels;
 using Velmelia.Interop.Persona.Data;
@@ -22,6 +23,15 @@ namespace Velmelia.Affinity.UI.Effects
 
         private void EffectToolPanel_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            // The effect's control is the one of this namespace named after its data source
+            // (GaussianBlurToolPanelDataSource: GaussianBlurControl, AstroStretchToolPanelDataSource:
+            // AstroStretchToolControl); an effect without one shows the header and footer alone.
+            string name = typeof(EffectToolPanel).Namespace + "." + DataContext?.GetType().Name.Replace("PanelDataSource", string.Empty);
+            Type controlType = DataContext == null ? null
+                : typeof(EffectToolPanel).Assembly.GetType(name + "Control")
+                ?? (name.EndsWith("Tool", StringComparison.Ordinal) ? typeof(EffectToolPanel).Assembly.GetType(name.Substring(0, name.Length - 4) + "Control") : null);
+            EffectControl.Content = controlType == null ? null : Activator.CreateInstance(controlType);
+
             // Texture effects get a resizable window that starts at its 640 by 400 minimum. Manual
             // sizing stops it snapping back to its content, and its position is remembered.
             if (DataContext is ProceduralTextureToolPanelDataSource tds)
