@@ -4,7 +4,6 @@ using System.Windows;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
-using IServiceProvider = Velmelia.Interop.Persona.Services.IServiceProvider;
 
 namespace Velmelia.Affinity.Services
 {
@@ -13,18 +12,11 @@ namespace Velmelia.Affinity.Services
     /// the adjustment's control (the control of Velmelia.Affinity.UI.AdjustmentLayerPanels named
     /// like the adjustment) over the adjustment's data source.
     /// </summary>
-    public class AdjustmentLayerPanelService : IAdjustmentLayerPanelService
+    public class AdjustmentLayerPanelService : LayerPanelService, IAdjustmentLayerPanelService
     {
         private const string ControlNamespace = "Velmelia.Affinity.UI.AdjustmentLayerPanels.";
         private const string DataSourceSuffix = "AdjustmentLayerPanelDataSource";
         private const string ControlSuffix = "AdjustmentLayerControl";
-
-        private Window m_panel;
-        private IDocumentView m_panelView;
-
-        public void Initialise(IServiceProvider serviceProvider)
-        {
-        }
 
         /// <summary>
         /// Shows a new data source for the adjustment of that type.
@@ -71,53 +63,7 @@ namespace Velmelia.Affinity.Services
                 SizeToContent = SizeToContent.WidthAndHeight,
                 ShowInTaskbar = false
             };
-            // Owned by the view's window, so that it stays above the document.
-            if (view != null && view.RenderControl != null)
-            {
-                panel.Owner = Window.GetWindow(view.RenderControl);
-            }
-            panel.Closed += (sender, e) =>
-            {
-                if (m_panel == panel)
-                {
-                    m_panel = null;
-                    m_panelView = null;
-                }
-            };
-            m_panel = panel;
-            m_panelView = view;
-            panel.Show();
-        }
-
-        /// <summary>
-        /// Hides the panel, whichever view it belongs to.
-        /// </summary>
-        public void HidePanel()
-        {
-            Window panel = m_panel;
-            m_panel = null;
-            m_panelView = null;
-            panel?.Close();
-        }
-
-        /// <summary>
-        /// Hides the panel when it belongs to the view.
-        /// </summary>
-        public void HidePanel(IDocumentView view)
-        {
-            if (m_panel != null && ReferenceEquals(m_panelView, view))
-            {
-                HidePanel();
-            }
-        }
-
-        /// <summary>
-        /// The tool of the view takes the place of the panel, so it is hidden whichever view it
-        /// belongs to.
-        /// </summary>
-        public void HideCurrentPanel(IDocumentView view)
-        {
-            HidePanel();
+            ShowPanel(view, panel);
         }
 
         /// <summary>
