@@ -1,17 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Xunit;
+using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
 namespace Velmelia.Tests
 {
     public class LayerPanelTests
     {
+        private const BindingFlags NonPublicInstance = BindingFlags.Instance | BindingFlags.NonPublic;
+
         /// <summary>
         /// The names of the classes of that namespace in the assembly of T, lower case, read from
         /// its metadata (loading them would load WPF, which the tests lack).
@@ -47,6 +53,32 @@ namespace Velmelia.Tests
                 .Select(n => n.Replace("paneldatasource", "control"))
                 .Where(n => !controls.Contains(n)).ToArray();
             Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
+        {
+            Dictionary<EffectType, string> titles = new Dictionary<EffectType, string>();
+            foreach (EffectType type in Enum.GetValues<EffectType>())
+            {
+                titles.Add(type, type.ToString());
+            }
+            // Made without its constructor, which asks the application for services the tests
+            // don't have, for a selection (that of the stand-in, whose layers carry no effect).
+            EffectsDataSource dataSource = (EffectsDataSource)RuntimeHelpers.GetUninitializedObject(typeof(EffectsDataSource));
+            typeof(EffectsDataSource).GetField("m_selection", NonPublicInstance).SetValue(dataSource, RuntimeHelpers.GetUninitializedObject(typeof(DocumentSelection)));
+            typeof(EffectsDataSource).GetProperty(nameof(EffectsDataSource.Items)).SetValue(dataSource,
+                typeof(EffectsDataSource).GetMethod("CreateItems", NonPublicInstance).Invoke(dataSource, new object[] { false, titles }));
+            dataSource.Update();
+
+            Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
+                typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
+                typeof(EffectsDataSourceItemBevelEmboss), typeof(EffectsDataSourceItemPhongBevel) }, dataSource.Items.Select(i => i.GetType()));
+            // Each item is titled after its own effect and has its settings; the selection carries
+            // no effect, so none is enabled.
+            Assert.All(dataSource.Items, i => Assert.Equal(i.GetEffectType().ToString(), i.Title));
+            Assert.All(dataSource.Items, i => Assert.NotEmpty(i.Params));
+            Assert.All(dataSource.Items, i => Assert.False(i.IsEnabled));
         }
     }
 }

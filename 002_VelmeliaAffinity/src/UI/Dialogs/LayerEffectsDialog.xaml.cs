@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using Velmelia.Affinity.Resources;
 using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
+using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
@@ -10,10 +14,26 @@ namespace Velmelia.Affinity.UI.Dialogs
     /// </summary>
     public partial class LayerEffectsDialog : AffinityDialog
     {
+        /// <summary>
+        /// The titles of the effect items, here and on the effects page.
+        /// </summary>
+        internal static readonly IReadOnlyDictionary<EffectType, string> EffectTitles = new Dictionary<EffectType, string>
+        {
+            { EffectType.GaussianBlur, StringTable.Effect_GaussianBlur },
+            { EffectType.OuterGlow, StringTable.Effect_OuterGlow },
+            { EffectType.InnerGlow, StringTable.Effect_InnerGlow },
+            { EffectType.OutlineEffect, StringTable.Effect_Stroke },
+            { EffectType.ColorOverlayEffect, StringTable.Effect_ColourOverlay },
+            { EffectType.GradientOverlay, StringTable.Effect_GradientOverlay },
+            { EffectType.Bevel, StringTable.Effect_BevelEmboss },
+            { EffectType.PhongBevel, StringTable.Effect_3D },
+        };
+
         public LayerEffectsDialog(DocumentSelection selection)
         {
             Selection = selection;
             InitializeComponent();
+            EffectsList.ItemsSource = new EffectsDataSource(Application.Current, selection, false, EffectTitles).Items;
         }
 
         /// <summary>

@@ -1,13 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using Velmelia.Interop.Persona.Services;
+using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
+
 namespace Velmelia.Interop.Persona.Data
 {
     /// <summary>
-    /// The data source of the layer effects dialog: the effect items shown there belong to it.
+    /// The data source of the layer effects dialog and the effects page: one item for each layer
+    /// effect, its settings read from the effect that the selection's layers carry.
     /// </summary>
-    public class EffectsDataSource : DataSource
+    public partial class EffectsDataSource : DataSource
     {
-        public EffectsDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+        private readonly DocumentSelection m_selection;
+
+        /// <summary>
+        /// The effects of a selection (null: the current document's selection), each item titled
+        /// as titles names its effect; a compact item (the effects page's) shows fewer settings.
+        /// </summary>
+        public EffectsDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider, DocumentSelection selection, bool compact, IReadOnlyDictionary<EffectType, string> titles)
             : base(serviceProvider)
         {
+            m_selection = selection;
+            Items = CreateItems(compact, titles);
+            Update();
+        }
+
+        /// <summary>
+        /// The effect items, in the order of their effect types.
+        /// </summary>
+        public ObservableCollection<EffectsDataSourceItemBase> Items { get; private set; }
+
+        private ObservableCollection<EffectsDataSourceItemBase> CreateItems(bool compact, IReadOnlyDictionary<EffectType, string> titles)
+        {
+            return new ObservableCollection<EffectsDataSourceItemBase>
+            {
+                new EffectsDataSourceItemGaussianBlur(this, titles[EffectType.GaussianBlur], compact),
+                new EffectsDataSourceItemOuterGlow(this, titles[EffectType.OuterGlow], compact),
+                new EffectsDataSourceItemInnerGlow(this, titles[EffectType.InnerGlow], compact),
+                new EffectsDataSourceItemStroke(this, titles[EffectType.OutlineEffect], compact, 0),
+                new EffectsDataSourceItemColourOverlay(this, titles[EffectType.ColorOverlayEffect], compact, 0),
+                new EffectsDataSourceItemGradientOverlay(this, titles[EffectType.GradientOverlay], compact, 0),
+                new EffectsDataSourceItemBevelEmboss(this, titles[EffectType.Bevel], compact),
+                new EffectsDataSourceItemPhongBevel(this, titles[EffectType.PhongBevel], compact),
+            };
+        }
+
+        /// <summary>
+        /// Reads each item from the selection's effect of its kind: an effect the layers carry is
+        /// enabled, and its settings take the effect's values.
+        /// </summary>
+        public unsafe void Update()
+        {
+            DocumentSelection selection = m_selection ?? GetService<IDocumentViewService>()?.CurrentDocument?.Selection;
+            foreach (EffectsDataSourceItemBase item in Items)
+            {
+                EffectHandle* effect = selection != null ? GetEffect(selection, item.GetEffectType(), item.Index) : null;
+                item.IsEnabled = effect != null;
+                foreach (EffectsDataSourceItemParam param in item.Params)
+                {
+                    param.UpdateWithEffect(effect);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The page follows the current document: its selection's effects are read again.
+        /// </summary>
+        protected override void OnDocumentChanged()
+        {
+            Update();
         }
     }
 }
