@@ -1,7 +1,7 @@
 // Stands in for the native engine: the command handlers of the presets data sources, which act
 // on the engine's presets holder (create, restore, export, import a preset; rename, link, delete,
-// restore, export, import a category). The engine is not here: no presets holder is connected, so
-// a handler does nothing and no command is available.
+// restore, export, import a category), and the popup's holder. The engine is not here: its holder
+// carries no preset, so a handler does nothing and no command is available.
 
 namespace Velmelia.Interop.Persona.Data;
 
@@ -109,12 +109,9 @@ public partial class PresetsPopupDataSource
         return false;
     }
 
-    private void OnManagePresets(object parameter)
-    {
-    }
-
-    private bool CanManagePresets(object parameter)
-    {
-        return false;
-    }
+    /// <summary>
+    /// The engine's holder of the presets that the popup offers, which the presets manager is
+    /// opened on.
+    /// </summary>
+    private readonly PresetsHolder m_holder = new PresetsHolder();
 }

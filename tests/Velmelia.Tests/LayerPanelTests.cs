@@ -9,6 +9,7 @@ using System.Reflection.PortableExecutable;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
 using Xunit;
 using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
@@ -16,6 +17,20 @@ namespace Velmelia.Tests
 {
     public class LayerPanelTests
     {
+        /// <summary>
+        /// A panel service that keeps the calls made to it.
+        /// </summary>
+        public class PanelServiceCalls : DispatchProxy
+        {
+            public List<(string Name, object[] Arguments)> Calls { get; } = new List<(string, object[])>();
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                Calls.Add((targetMethod.Name, args));
+                return targetMethod.ReturnType == typeof(bool) ? false : null;
+            }
+        }
+
         private const BindingFlags NonPublicInstance = BindingFlags.Instance | BindingFlags.NonPublic;
 
         /// <summary>
@@ -79,6 +94,21 @@ namespace Velmelia.Tests
             Assert.All(dataSource.Items, i => Assert.Equal(i.GetEffectType().ToString(), i.Title));
             Assert.All(dataSource.Items, i => Assert.NotEmpty(i.Params));
             Assert.All(dataSource.Items, i => Assert.False(i.IsEnabled));
+        }
+
+        [Fact]
+        public void ManagePresetsOpensTheManagerOnThePopupsHolder()
+        {
+            IPanelService panelService = DispatchProxy.Create<IPanelService, PanelServiceCalls>();
+            ServiceManager services = new ServiceManager();
+            services.AddService<IPanelService>(panelService);
+            PresetsPopupDataSource dataSource = new PresetsPopupDataSource(services);
+
+            Assert.True(dataSource.ManagePresetsCommand.CanExecute(null));
+            dataSource.ManagePresetsCommand.Execute(null);
+            (string name, object[] arguments) = Assert.Single(((PanelServiceCalls)(object)panelService).Calls);
+            Assert.Equal(nameof(IPanelService.ShowPresetsManager), name);
+            Assert.IsType<PresetsHolder>(Assert.Single(arguments));
         }
     }
 }

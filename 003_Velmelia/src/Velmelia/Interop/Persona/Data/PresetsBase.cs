@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 public abstract class PresetsBase : INotifyPropertyChanged, IDisposable
 {
-    private readonly Velmelia.Interop.Persona.Services.IServiceProvider m_serviceProvider;
+    protected readonly Velmelia.Interop.Persona.Services.IServiceProvider m_serviceProvider;
     private bool m_isThumbnailsView;
     private bool m_lockOpen;
 

@@ -53,6 +53,19 @@ public partial class PresetsPopupDataSource : PresetsBase
         }
     }
 
+    /// <summary>
+    /// Opens the presets manager on the engine's holder of the presets that the popup offers.
+    /// </summary>
+    private void OnManagePresets(object parameter)
+    {
+        m_serviceProvider.GetService<Velmelia.Interop.Persona.Services.IPanelService>().ShowPresetsManager(m_holder);
+    }
+
+    private bool CanManagePresets(object parameter)
+    {
+        return true;
+    }
+
     private void ReleaseUnmanagedResources()
     {
     }

@@ -11,5 +11,6 @@ namespace Velmelia.Interop.Persona.Services
         void ShowTextWrapDialog();
         void ShowOpenTypeDialog();
         void ShowConvertNotesDialog();
+        bool ShowPresetsManager(Velmelia.Interop.Persona.Data.PresetsHolder holder);
     }
 }
