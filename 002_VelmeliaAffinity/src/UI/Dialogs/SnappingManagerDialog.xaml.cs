@@ -6,8 +6,7 @@ namespace Velmelia.Affinity.UI.Dialogs
     public partial class SnappingManagerDialog : Velmelia.Affinity.UI.Dialogs.AffinityDialog
     {
         /// <summary>
-        /// This constructor sets no DataContext, so every binding must come from the XAML or the
-        /// caller.
+        /// The hosted SnappingManager makes its own data source.
         /// </summary>
         public SnappingManagerDialog()
         {
