@@ -1,18 +1,22 @@
 using System.Windows.Input;
-using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Affinity.UI.Dialogs
 {
     /// <summary>
     /// The spelling check of the text being edited: it shows the word that the text tool is
-    /// checking. The panel service runs Find Next each time it shows the dialog.
+    /// checking, and changes, ignores or learns it. The panel service runs Find Next each time it
+    /// shows the dialog.
     /// </summary>
     public partial class SpellingOptionsDialog : AffinityDialog
     {
         public SpellingOptionsDialog()
         {
             FindNextCommand = new DelegateCommand(OnFindNext);
+            // The word replacing the checked one is the one typed when Change is clicked.
+            ChangeCommand = new DelegateCommand(parameter => new ReplaceMisspeltWordCommand(ReplacementText.Text).Execute(parameter));
+            IgnoreCommand = new ContextIgnoreMisspeltWordCommand();
+            LearnCommand = new LearnMisspeltWordCommand();
             InitializeComponent();
         }
 
@@ -22,11 +26,15 @@ namespace Velmelia.Affinity.UI.Dialogs
         /// </summary>
         public ICommand FindNextCommand { get; }
 
+        public ICommand ChangeCommand { get; }
+
+        public SpellingCommand IgnoreCommand { get; }
+
+        public SpellingCommand LearnCommand { get; }
+
         private void OnFindNext(object parameter)
         {
-            Tool tool = Tool.Current;
-            IDocumentView view = Velmelia.Interop.Persona.Application.GetCurrentView();
-            WordText.Text = tool != null && view != null ? tool.GetCurrentWord(view) : string.Empty;
+            WordText.Text = IgnoreCommand.GetCurrentWord();
         }
     }
 }

@@ -26,14 +26,13 @@ namespace Velmelia.Interop.Persona.Commands
         /// <summary>
         /// Gets the text that is being checked.
         /// </summary>
-        /// <returns>A string containing the text</returns>
-        protected string GetCurrentWord()
+        /// <returns>A string containing the text; empty with no current tool or view</returns>
+        public string GetCurrentWord()
         {
-            // Throws if there is no current tool, because the tool is used without a null check.
             Tool currentTool = Tool.Current;
             IDocumentView currentView = GetCurrentView();
             // The word comes from the tool's state for the current view, not from a stored value.
-            string word = currentTool.GetCurrentWord(currentView);
+            string word = currentTool != null && currentView != null ? currentTool.GetCurrentWord(currentView) : string.Empty;
 
             GC.KeepAlive(this);
             return (word);
