@@ -33,7 +33,10 @@ namespace Velmelia.Affinity.UI.Dialogs
         {
             Selection = selection;
             InitializeComponent();
-            EffectsList.ItemsSource = new EffectsDataSource(Application.Current, selection, false, EffectTitles).Items;
+            EffectsDataSource dataSource = new EffectsDataSource(Application.Current, selection, false, EffectTitles);
+            EffectsList.ItemsSource = dataSource.Items;
+            // The data source follows the current view until it is disposed.
+            Closed += (sender, e) => dataSource.Dispose();
         }
 
         /// <summary>
