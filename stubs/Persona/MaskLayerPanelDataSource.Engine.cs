@@ -1,13 +1,12 @@
 // Stands in for the native engine: the half of the mask layer panel's data source that has the
-// engine add a mask layer of a given type to the document of a view (and, with showPanel, open
-// the panel of its settings). The engine is not here: no document holds layers, so nothing is
-// added.
+// engine add a mask layer of a given type to the document of a view. The engine is not here: no
+// document holds layers, so nothing is added.
 
 namespace Velmelia.Interop.Persona.Data
 {
     public abstract partial class MaskLayerPanelDataSource
     {
-        public static void AddMaskLayerForType(IDocumentView view, MaskLayerType type, bool showPanel)
+        private static void AddMaskLayer(IDocumentView view, MaskLayerType type)
         {
         }
     }
