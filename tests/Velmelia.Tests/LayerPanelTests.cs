@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Reflection.Metadata;
+using System.Reflection.PortableExecutable;
+using Velmelia.Affinity.Services;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Xunit;
+using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
+
+namespace Velmelia.Tests
+{
+    public class LayerPanelTests
+    {
+        /// <summary>
+        /// A panel service that keeps the calls made to it.
+        /// </summary>
+        public class PanelServiceCalls : DispatchProxy
+        {
+            public List<(string Name, object[] Arguments)> Calls { get; } = new List<(string, object[])>();
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                Calls.Add((targetMethod.Name, args));
+                return targetMethod.ReturnType == typeof(bool) ? false : null;
+            }
+        }
+
+        private const BindingFlags NonPublicInstance = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// The names of the classes of that namespace in the assembly of T, lower case, read from
+        /// its metadata (loading them would load WPF, which the tests lack).
+        /// </summary>
+        private static string[] TypeNames<T>(string ns)
+        {
+            using PEReader pe = new PEReader(File.OpenRead(typeof(T).Assembly.Location));
+            MetadataReader metadata = pe.GetMetadataReader();
+            return metadata.TypeDefinitions.Select(h => metadata.GetTypeDefinition(h))
+                .Where(t => metadata.GetString(t.Namespace) == ns)
+                .Select(t => metadata.GetString(t.Name).ToLowerInvariant()).ToArray();
+        }
+
+        [Fact]
+        public void EachMaskTypeWithSettingsGetsItsOwnDataSource()
+        {
+            Assert.Equal(typeof(BandpassMaskLayerPanelDataSource), MaskLayerPanelService.GetDataSourceType(MaskLayerType.Bandpass));
+            Assert.Equal(typeof(HueRangeMaskLayerPanelDataSource), MaskLayerPanelService.GetDataSourceType(MaskLayerType.HueRange));
+            Assert.Equal(typeof(IntensityRangeMaskLayerPanelDataSource), MaskLayerPanelService.GetDataSourceType(MaskLayerType.IntensityRange));
+            // The masks without settings show no panel.
+            Assert.Null(MaskLayerPanelService.GetDataSourceType(MaskLayerType.Default));
+            Assert.Null(MaskLayerPanelService.GetDataSourceType(MaskLayerType.Empty));
+            Assert.Null(MaskLayerPanelService.GetDataSourceType(MaskLayerType.Compound));
+        }
+
+        [Fact]
+        public void EveryAdjustmentDataSourceHasTheControlTheServiceLooksFor()
+        {
+            // Matched by name as AdjustmentLayerPanelService matches them, the case of letters aside.
+            string[] controls = TypeNames<AdjustmentLayerPanelService>("Velmelia.Affinity.UI.AdjustmentLayerPanels");
+            string[] missing = TypeNames<AdjustmentLayerPanelDataSource>("Velmelia.Interop.Persona.Data")
+                .Where(n => n.EndsWith("adjustmentlayerpaneldatasource") && n != "adjustmentlayerpaneldatasource")
+                .Select(n => n.Replace("paneldatasource", "control"))
+                .Where(n => !controls.Contains(n)).ToArray();
+            Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
+        {
+            Dictionary<EffectType, string> titles = new Dictionary<EffectType, string>();
+            foreach (EffectType type in Enum.GetValues<EffectType>())
+            {
+                titles.Add(type, type.ToString());
+            }
+            // Made without its constructor, which asks the application for services the tests
+            // don't have, for a selection (that of the stand-in, whose layers carry no effect).
+            EffectsDataSource dataSource = (EffectsDataSource)RuntimeHelpers.GetUninitializedObject(typeof(EffectsDataSource));
+            typeof(EffectsDataSource).GetField("m_selection", NonPublicInstance).SetValue(dataSource, RuntimeHelpers.GetUninitializedObject(typeof(DocumentSelection)));
+            typeof(EffectsDataSource).GetProperty(nameof(EffectsDataSource.Items)).SetValue(dataSource,
+                typeof(EffectsDataSource).GetMethod("CreateItems", NonPublicInstance).Invoke(dataSource, new object[] { false, titles }));
+            dataSource.Update();
+
+            Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
+                typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
+                typeof(EffectsDataSourceItemBevelEmboss), typeof(EffectsDataSourceItemPhongBevel) }, dataSource.Items.Select(i => i.GetType()));
+            // Each item is titled after its own effect and has its settings; the selection carries
+            // no effect, so none is enabled.
+            Assert.All(dataSource.Items, i => Assert.Equal(i.GetEffectType().ToString(), i.Title));
+            Assert.All(dataSource.Items, i => Assert.NotEmpty(i.Params));
+            Assert.All(dataSource.Items, i => Assert.False(i.IsEnabled));
+        }
+
+        [Fact]
+        public void ManagePresetsOpensTheManagerOnThePopupsHolder()
+        {
+            IPanelService panelService = DispatchProxy.Create<IPanelService, PanelServiceCalls>();
+            ServiceManager services = new ServiceManager();
+            services.AddService<IPanelService>(panelService);
+            PresetsPopupDataSource dataSource = new PresetsPopupDataSource(services);
+
+            Assert.True(dataSource.ManagePresetsCommand.CanExecute(null));
+            dataSource.ManagePresetsCommand.Execute(null);
+            (string name, object[] arguments) = Assert.Single(((PanelServiceCalls)(object)panelService).Calls);
+            Assert.Equal(nameof(IPanelService.ShowPresetsManager), name);
+            Assert.IsType<PresetsHolder>(Assert.Single(arguments));
+        }
+    }
+}
