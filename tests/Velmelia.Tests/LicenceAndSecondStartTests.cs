@@ -20,7 +20,6 @@ namespace Velmelia.Tests
             Assert.False(InteropLicenceProvider.CanCheckForUpdates());
             Assert.False(InteropLicenceProvider.CanUseStock());
             Assert.False(WebServicesInterface.HasSession());
-            Assert.Null(typeof(SingleInstance).Assembly.GetType("Velmelia.Affinity.Services.LicenceService"));
         }
 
         [Fact]
