@@ -65,9 +65,6 @@ namespace Velmelia.Interop.Persona.Data
             public List<string> Labels = new List<string>();
             public List<StackedImage> StackedImages = new List<StackedImage>();
 
-            public int CurrentFileGroup;
-            public AstroStackImageType CurrentFileType = AstroStackImageType.RawLight;
-            public int CurrentFile;
             public int CurrentStackedImage;
             public bool ShowStackedImage;
 
@@ -194,10 +191,6 @@ namespace Velmelia.Interop.Persona.Data
             if (state != null && group >= 0 && group < state.FileGroups.Count)
             {
                 state.FileGroups.RemoveAt(group);
-                if (state.CurrentFileGroup >= state.FileGroups.Count)
-                {
-                    state.CurrentFileGroup = state.FileGroups.Count - 1;
-                }
             }
         }
 
@@ -345,9 +338,6 @@ namespace Velmelia.Interop.Persona.Data
             ToolState state = GetState(tool);
             if (state != null)
             {
-                state.CurrentFileGroup = group;
-                state.CurrentFileType = type;
-                state.CurrentFile = index;
                 state.ShowStackedImage = false;
             }
         }
