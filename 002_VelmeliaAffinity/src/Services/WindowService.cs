@@ -171,12 +171,7 @@ namespace Velmelia.Affinity.Services
         /// </summary>
         public IDocumentView GetNextView(ObservableCollection<IDocumentView> views, IDocumentView view)
         {
-            if (views == null || views.Count == 0)
-            {
-                return null;
-            }
-            int index = views.IndexOf(view);
-            return views[(index + 1) % views.Count];
+            return views == null ? null : DocumentViewService.GetNextView(views, view, false);
         }
 
         /// <summary>
