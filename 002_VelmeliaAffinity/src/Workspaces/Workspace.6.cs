@@ -386,10 +386,7 @@ namespace Velmelia.Affinity.Workspaces
                 {
                     return null;
                 }
-                WorkspaceCommandShortcut first = shortcuts[0];
-                return first.Char != '\0'
-                    ? new Shortcut(first.Key, (short)first.Char, first.ModifierKeys)
-                    : new Shortcut(first.Key, first.ModifierKeys, first.Extended);
+                return shortcuts[0].ToShortcut();
             }
         }
 

@@ -76,13 +76,9 @@ namespace Velmelia.Affinity.Workspaces
                 foreach (WorkspaceCommandShortcut shortcut in Commands.Concat(GlobalCommands))
                 {
                     Command command = commandService.RegisterCommand(shortcut.CommandType);
-                    if (shortcut.Char != '\0')
+                    if (shortcut.Char != '\0' || shortcut.Key != Key.None)
                     {
-                        bindings.Add(new WorkspaceShortcutBinding(command, new Shortcut(shortcut.Key, (short)shortcut.Char, shortcut.ModifierKeys)));
-                    }
-                    else if (shortcut.Key != Key.None)
-                    {
-                        bindings.Add(new WorkspaceShortcutBinding(command, new Shortcut(shortcut.Key, shortcut.ModifierKeys, shortcut.Extended)));
+                        bindings.Add(new WorkspaceShortcutBinding(command, shortcut.ToShortcut()));
                     }
                     if (shortcut.AlternateKey != Key.None)
                     {
@@ -143,6 +139,14 @@ namespace Velmelia.Affinity.Workspaces
             Char = theChar;
             ModifierKeys = modifierKeys;
             Extended = extended;
+        }
+
+        /// <summary>
+        /// The key, or the character with its modifiers, as a shortcut.
+        /// </summary>
+        public Shortcut ToShortcut()
+        {
+            return Char != '\0' ? new Shortcut(Key, (short)Char, ModifierKeys) : new Shortcut(Key, ModifierKeys, Extended);
         }
 
         protected bool IsSameKeyAs(WorkspaceShortcut other)
