@@ -650,10 +650,19 @@ namespace Velmelia.Affinity.Workspaces
             {
                 if (m_toolbar == null)
                 {
-                    m_toolbar = new ObservableCollection<WorkspaceToolbarItem>((IEnumerable<WorkspaceToolbarItem>)new WorkspaceSerialiser(this).LoadToolbar() ?? GetDefaultToolbar());
+                    m_toolbar = new ObservableCollection<WorkspaceToolbarItem>(SavedToolbar);
                 }
                 return m_toolbar;
             }
+        }
+
+        /// <summary>
+        /// The toolbar saved in the workspace's folder, or the default entries when none is saved
+        /// (or it was saved under another toolbar schema).
+        /// </summary>
+        private IEnumerable<WorkspaceToolbarItem> SavedToolbar
+        {
+            get { return (IEnumerable<WorkspaceToolbarItem>)new WorkspaceSerialiser(this).LoadToolbar() ?? GetDefaultToolbar(); }
         }
 
         /// <summary>
@@ -663,7 +672,6 @@ namespace Velmelia.Affinity.Workspaces
         public void ResetToolbar()
         {
             SetToolbar(GetDefaultToolbar());
-            (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
         }
 
         /// <summary>
@@ -675,15 +683,16 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
-        /// Reads the toolbar saved in the workspace's folder (the default entries when none is
-        /// saved, or it was saved under another toolbar schema), which the main window shows.
+        /// Reads the toolbar saved in the workspace's folder, which the main window shows.
         /// </summary>
         public void LoadToolbar()
         {
-            SetToolbar((IEnumerable<WorkspaceToolbarItem>)new WorkspaceSerialiser(this).LoadToolbar() ?? GetDefaultToolbar());
-            (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
+            SetToolbar(SavedToolbar);
         }
 
+        /// <summary>
+        /// The toolbar takes the entries, and the main window shows it again.
+        /// </summary>
         private void SetToolbar(IEnumerable<WorkspaceToolbarItem> items)
         {
             ObservableCollection<WorkspaceToolbarItem> toolbar = Toolbar;
@@ -692,6 +701,7 @@ namespace Velmelia.Affinity.Workspaces
             {
                 toolbar.Add(item);
             }
+            (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
         }
 
         /// <summary>
