@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Controls;
 using Velmelia.Affinity.Resources;
@@ -47,11 +46,6 @@ namespace Velmelia.Affinity.UI.Dialogs
             };
             m_transparent = AddCheckRow(StringTable.NewDocumentDialogTransparentLabel, dataSource.IsTransparent);
             AddButtons();
-        }
-
-        private static bool TryRead(TextBox box, out double value)
-        {
-            return double.TryParse(box.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out value) && value >= 0;
         }
 
         /// <summary>
