@@ -30,18 +30,6 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// The document of the current view, or null when no document is open.
-        /// </summary>
-        public Document Document
-        {
-            get
-            {
-                IDocumentViewService documentViewService = GetService<IDocumentViewService>();
-                return documentViewService != null ? documentViewService.CurrentDocument : null;
-            }
-        }
-
-        /// <summary>
         /// Is the panel visible
         /// </summary>
         public virtual bool IsVisible

@@ -24,6 +24,18 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The document of the current view, or null when no document is open.
+        /// </summary>
+        public Document Document
+        {
+            get
+            {
+                IDocumentViewService documentViewService = GetService<IDocumentViewService>();
+                return documentViewService != null ? documentViewService.CurrentDocument : null;
+            }
+        }
+
+        /// <summary>
         /// Called when the tool of the current view changes.
         /// </summary>
         protected virtual void OnToolChanged()

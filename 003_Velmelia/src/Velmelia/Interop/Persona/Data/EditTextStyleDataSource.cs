@@ -19,18 +19,6 @@ namespace Velmelia.Interop.Persona.Data
 
 		public virtual bool IsFormatPicker { get {return m_isFormatPicker;}}
 
-		/// <summary>
-		/// The document whose text style is edited: the current one.
-		/// </summary>
-		public Document Document
-		{
-			get
-			{
-				Velmelia.Interop.Persona.Services.IDocumentViewService service = GetService<Velmelia.Interop.Persona.Services.IDocumentViewService>();
-				return service != null ? service.CurrentDocument : null;
-			}
-		}
-		
 		public virtual double UnitPrecision
 		{
 			get { return m_unitPrecision; }
