@@ -164,23 +164,12 @@ namespace Velmelia.Interop.Persona.Data
 
         #region File groups and labels
 
-        public static int GetFileGroupCount(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0 : state.FileGroups.Count;
-        }
+        public static int GetFileGroupCount(Tool tool) => Read(tool, state => state.FileGroups.Count);
 
         /// <summary>
         /// Adds an empty group at the end.
         /// </summary>
-        public static void AddFileGroup(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.FileGroups.Add(new FileGroup());
-            }
-        }
+        public static void AddFileGroup(Tool tool) => Write(tool, state => state.FileGroups.Add(new FileGroup()));
 
         /// <summary>
         /// Removes the group with its files; the groups after it move down by one.
@@ -206,23 +195,12 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
-        public static int GetNumberOfLabels(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0 : state.Labels.Count;
-        }
+        public static int GetNumberOfLabels(Tool tool) => Read(tool, state => state.Labels.Count);
 
         /// <summary>
         /// Adds a label at the end of the labels, named by its number as the groups are.
         /// </summary>
-        public static void AddFileGroupLabel(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.Labels.Add((state.Labels.Count + 1).ToString(CultureInfo.CurrentCulture));
-            }
-        }
+        public static void AddFileGroupLabel(Tool tool) => Write(tool, state => state.Labels.Add((state.Labels.Count + 1).ToString(CultureInfo.CurrentCulture)));
 
         /// <summary>
         /// The group's label, or an empty string when the group has none or does not exist.
@@ -277,23 +255,31 @@ namespace Velmelia.Interop.Persona.Data
         public static int RemoveFiles(Tool tool, int group, AstroStackImageType type, IndexSet indexes)
         {
             FileGroup fileGroup = GetFileGroup(tool, group);
-            if (fileGroup == null || indexes == null || indexes.Count == 0)
+            return fileGroup == null ? 0 : Remove(fileGroup.GetFiles(type), indexes);
+        }
+
+        /// <summary>
+        /// Removes the items at the given indexes and answers the index of the item to make
+        /// current, by the rule of <see cref="RemoveFiles"/>.
+        /// </summary>
+        private static int Remove<T>(List<T> items, IndexSet indexes)
+        {
+            if (indexes == null || indexes.Count == 0)
             {
                 return 0;
             }
-            List<SourceFile> files = fileGroup.GetFiles(type);
             int first = indexes.FirstIndex;
             // Highest first, so each removal leaves the lower indexes in place.
-            for (int index = files.Count - 1; index >= 0; index--)
+            for (int index = items.Count - 1; index >= 0; index--)
             {
                 if (indexes.Contains(index))
                 {
-                    files.RemoveAt(index);
+                    items.RemoveAt(index);
                 }
             }
-            if (first >= files.Count)
+            if (first >= items.Count)
             {
-                first = files.Count - 1;
+                first = items.Count - 1;
             }
             return first < 0 ? 0 : first;
         }
@@ -333,14 +319,7 @@ namespace Velmelia.Interop.Persona.Data
         /// <summary>
         /// Makes the file the one the view shows, in place of the stacked image.
         /// </summary>
-        public static void SetCurrentFile(Tool tool, int group, AstroStackImageType type, int index)
-        {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.ShowStackedImage = false;
-            }
-        }
+        public static void SetCurrentFile(Tool tool, int group, AstroStackImageType type, int index) => Write(tool, state => state.ShowStackedImage = false);
 
         /// <summary>
         /// The fraction of the light frames, best first, that go into the stack.
@@ -372,26 +351,18 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public static bool GetShowStackedImage(Tool tool) => Read(tool, state => state.ShowStackedImage);
 
-        public static int GetStackedImageCount(Tool tool)
-        {
-            ToolState state = GetState(tool);
-            return state == null ? 0 : state.StackedImages.Count;
-        }
+        public static int GetStackedImageCount(Tool tool) => Read(tool, state => state.StackedImages.Count);
 
         public static int GetCurrentStackedImage(Tool tool) => Read(tool, state => state.CurrentStackedImage);
 
         /// <summary>
         /// Makes the stacked image the one the view shows, in place of a source file.
         /// </summary>
-        public static void SetCurrentStackedImage(Tool tool, int index)
+        public static void SetCurrentStackedImage(Tool tool, int index) => Write(tool, state =>
         {
-            ToolState state = GetState(tool);
-            if (state != null)
-            {
-                state.CurrentStackedImage = index;
-                state.ShowStackedImage = true;
-            }
-        }
+            state.CurrentStackedImage = index;
+            state.ShowStackedImage = true;
+        });
 
         public static string GetStackedImageName(Tool tool, int index)
         {
@@ -446,27 +417,7 @@ namespace Velmelia.Interop.Persona.Data
         /// Removes the stacked images at the given indexes and answers the index of the one to make
         /// current, by the same rule as <see cref="RemoveFiles"/>.
         /// </summary>
-        public static int RemoveStackedImages(Tool tool, IndexSet indexes)
-        {
-            ToolState state = GetState(tool);
-            if (state == null || indexes == null || indexes.Count == 0)
-            {
-                return 0;
-            }
-            int first = indexes.FirstIndex;
-            for (int index = state.StackedImages.Count - 1; index >= 0; index--)
-            {
-                if (indexes.Contains(index))
-                {
-                    state.StackedImages.RemoveAt(index);
-                }
-            }
-            if (first >= state.StackedImages.Count)
-            {
-                first = state.StackedImages.Count - 1;
-            }
-            return first < 0 ? 0 : first;
-        }
+        public static int RemoveStackedImages(Tool tool, IndexSet indexes) => Read(tool, state => Remove(state.StackedImages, indexes));
 
         #endregion
 
@@ -561,11 +512,7 @@ namespace Velmelia.Interop.Persona.Data
         /// The stretch's controls (comboBox false) and its method box (comboBox true) are enabled
         /// while the stretch is applied.
         /// </summary>
-        public static bool GetToneStretchOptionsEnabled(Tool tool, bool comboBox)
-        {
-            ToolState state = GetState(tool);
-            return state != null && state.ApplyToneStretch;
-        }
+        public static bool GetToneStretchOptionsEnabled(Tool tool, bool comboBox) => GetApplyToneStretch(tool);
 
         #endregion
 
