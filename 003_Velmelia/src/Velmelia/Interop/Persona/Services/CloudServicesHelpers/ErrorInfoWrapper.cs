@@ -17,6 +17,14 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
 			m_traceId = traceId;
 		}
 
+		/// <summary>
+		/// A copy of the error, for the wrappers that read it from a notification.
+		/// </summary>
+		protected ErrorInfoWrapper(ErrorInfoWrapper errorInfo)
+			: this(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+		{
+		}
+
 		public string Code
 		{
 			get { return m_code; }

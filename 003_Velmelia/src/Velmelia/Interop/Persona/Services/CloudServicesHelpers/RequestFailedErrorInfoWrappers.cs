@@ -6,12 +6,7 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
     public class BeginSessionErrorInfoWrapper : ErrorInfoWrapper
     {
         public BeginSessionErrorInfoWrapper(CloudSvcsBeginSessionFailedEventArgs e)
-            : this(CloudServicesService.GetErrorInfo(e))
-        {
-        }
-
-        private BeginSessionErrorInfoWrapper(ErrorInfoWrapper errorInfo)
-            : base(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+            : base(CloudServicesService.GetErrorInfo(e))
         {
         }
     }
@@ -23,12 +18,7 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
     public class RegisterPurchaseErrorInfoWrapper : ErrorInfoWrapper
     {
         public RegisterPurchaseErrorInfoWrapper(CloudSvcsRegisterPurchaseFailedEventArgs e)
-            : this(CloudServicesService.GetErrorInfo(e))
-        {
-        }
-
-        private RegisterPurchaseErrorInfoWrapper(ErrorInfoWrapper errorInfo)
-            : base(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+            : base(CloudServicesService.GetErrorInfo(e))
         {
         }
     }
@@ -40,12 +30,7 @@ namespace Velmelia.Interop.Persona.Services.CloudServicesHelpers
     public class RegisterPurchaseReceiptValidationErrorInfoWrapper : ErrorInfoWrapper
     {
         public RegisterPurchaseReceiptValidationErrorInfoWrapper(CloudSvcsRegisterPurchaseReceiptValidationFailedEventArgs e)
-            : this(CloudServicesService.GetErrorInfo(e))
-        {
-        }
-
-        private RegisterPurchaseReceiptValidationErrorInfoWrapper(ErrorInfoWrapper errorInfo)
-            : base(errorInfo.Code, errorInfo.Description, errorInfo.TraceId)
+            : base(CloudServicesService.GetErrorInfo(e))
         {
         }
     }
