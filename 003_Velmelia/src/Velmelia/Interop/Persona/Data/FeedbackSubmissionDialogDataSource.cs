@@ -49,7 +49,7 @@ namespace Velmelia.Interop.Persona.Data
             }
             foreach (string filename in filenames)
             {
-                if (string.IsNullOrEmpty(filename) || !File.Exists(filename) || m_attachments.Contains(filename))
+                if (!CanAttach(filename))
                 {
                     return false;
                 }
@@ -68,11 +68,19 @@ namespace Velmelia.Interop.Persona.Data
             }
             foreach (string filename in filenames)
             {
-                if (!string.IsNullOrEmpty(filename) && File.Exists(filename) && !m_attachments.Contains(filename))
+                if (CanAttach(filename))
                 {
                     m_attachments.Add(filename);
                 }
             }
+        }
+
+        /// <summary>
+        /// True when the name names a file that exists and is not attached yet.
+        /// </summary>
+        private bool CanAttach(string filename)
+        {
+            return !string.IsNullOrEmpty(filename) && File.Exists(filename) && !m_attachments.Contains(filename);
         }
     }
 }
