@@ -29,14 +29,13 @@ namespace Velmelia.Interop.Persona.Data
 		/// ReleaseResources unsubscribes.
 		/// </summary>
 		public PageSetupDataSource(Velmelia.Interop.Persona.Commands.Command command)
+			: this((Velmelia.Interop.Persona.Services.IServiceProvider)null)
 		{
-			m_selectionManager = new SelectionHandle();
-			Application.Current.GetService<InteropService>().DocumentCacheBitmapChangedNotification += new DocumentCacheBitmapChangedNotificationHandler(OnDocumentCacheBitmapChangedNotification);
 		}
 
 		/// <summary>
 		/// The data source of the spread setup that the pages page opens for chosen spreads, with
-		/// the page as its service provider; it follows the same notifications as the one above.
+		/// the page as its service provider (the application's services for the command's).
 		/// </summary>
 		public PageSetupDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
 			: base(serviceProvider)
