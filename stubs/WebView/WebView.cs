@@ -1,6 +1,6 @@
 // Stands in for the Windows Community Toolkit's WPF web view control (the package
 // Microsoft.Toolkit.Wpf.UI.Controls.WebView, which NuGet here does not serve): the members that
-// the user status dialog and the script editor tab call, and no more. There is no embedded browser behind it: the system
+// the user status dialog calls, and no more. There is no embedded browser behind it: the system
 // is reported to have only the legacy control, so the dialog opens its pages in the user's
 // browser instead; navigating or running a script in it fails.
 
@@ -25,12 +25,11 @@ namespace Microsoft.Toolkit.Wpf.UI.Controls
     /// <summary>
     /// An embedded browser. No browser is behind it here.
     /// </summary>
-    public class WebView : FrameworkElement, IDisposable
+    public class WebView : FrameworkElement
     {
         public event EventHandler<WebViewControlNavigationStartingEventArgs> NavigationStarting;
         public event EventHandler<WebViewControlNavigationCompletedEventArgs> NavigationCompleted;
         public event EventHandler<WebViewControlUnsupportedUriSchemeIdentifiedEventArgs> UnsupportedUriSchemeIdentified;
-        public event EventHandler<WebViewControlScriptNotifyEventArgs> ScriptNotify;
 
         public void Navigate(string source)
         {
@@ -40,13 +39,6 @@ namespace Microsoft.Toolkit.Wpf.UI.Controls
         public Task<string> InvokeScriptAsync(string scriptName, params string[] arguments)
         {
             return Task.FromException<string>(new InvalidOperationException("No embedded browser is available."));
-        }
-
-        /// <summary>
-        /// No browser is behind it, so there is nothing to release.
-        /// </summary>
-        public void Dispose()
-        {
         }
     }
 }
@@ -77,19 +69,6 @@ namespace Microsoft.Toolkit.Win32.UI.Controls.Interop.WinRT
         public bool IsSuccess { get; }
 
         public global::Windows.Web.WebErrorStatus WebErrorStatus { get; }
-    }
-
-    /// <summary>
-    /// What the page handed to window.external.notify.
-    /// </summary>
-    public sealed class WebViewControlScriptNotifyEventArgs : EventArgs
-    {
-        public WebViewControlScriptNotifyEventArgs(string value)
-        {
-            Value = value;
-        }
-
-        public string Value { get; }
     }
 
     public sealed class WebViewControlUnsupportedUriSchemeIdentifiedEventArgs : EventArgs

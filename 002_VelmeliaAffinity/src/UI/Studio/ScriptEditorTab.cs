@@ -1,23 +1,22 @@
 using System;
 using System.Threading.Tasks;
-using System.Web;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Microsoft.Toolkit.Win32.UI.Controls.Interop.WinRT;
-using Microsoft.Toolkit.Wpf.UI.Controls;
 using Velmelia.Affinity.Services;
+using Velmelia.Affinity.UI.Controls;
 using Velmelia.Interop.Persona.Data;
+using DelegateCommand = Velmelia.Interop.Persona.Commands.DelegateCommand;
 
 namespace Velmelia.Affinity.UI.Studio
 {
     /// <summary>
-    /// One open script on the script editor page: the content of its tab. The editor itself is a
-    /// web view; the script is the engine's document, which the tab saves through.
+    /// One open script on the script editor page: the content of its tab. The editor itself is the
+    /// code view; the script is the engine's document, which the tab saves through.
     /// </summary>
     public class ScriptEditorTab : Border
     {
-        private WebView m_webView;
+        private CodeView m_codeView;
         private DispatcherOperation m_pendingEditorFocus;
 
         public ScriptEditorTab(ScriptDocument document)
@@ -25,65 +24,18 @@ namespace Velmelia.Affinity.UI.Studio
             Document = document;
             DataContext = document;
 
-            // The editor is the script editor page of the program's resources; a script read
-            // again from the library is handed to it again.
-            m_webView = new WebView { Focusable = true };
-            m_webView.NavigationCompleted += WebView_NavigationCompleted;
-            m_webView.ScriptNotify += (sender, e) => Document.MarkDirty();
-            Child = m_webView;
+            // The code view is handed the script, and each edit in it marks the document dirty; a
+            // script read again from the library is handed to it again.
+            m_codeView = new CodeView { Focusable = true, Code = document.Text, EditorChangedCommand = new DelegateCommand(param => Document.MarkDirty()) };
+            Child = m_codeView;
             document.PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == nameof(ScriptDocument.Text))
-                    _ = ShowScriptAsync();
+                    m_codeView.Code = Document.Text;
             };
-            try
-            {
-                m_webView.Navigate(Application.Current.ResourcesDirectory + "/Ace/js-editor.html");
-            }
-            catch (InvalidOperationException exception)
-            {
-                MessageBox.Show(exception.Message, Document.DisplayName, MessageBoxButton.OK, MessageBoxImage.Warning);
-            }
         }
 
         public ScriptDocument Document { get; }
-
-        /// <summary>
-        /// Once the editor page is in, it is handed the script, and each edit in it tells the
-        /// page's host, so the document is marked dirty.
-        /// </summary>
-        private async void WebView_NavigationCompleted(object sender, WebViewControlNavigationCompletedEventArgs e)
-        {
-            if (!e.IsSuccess)
-                return;
-            await ShowScriptAsync();
-            await InvokeEditorAsync("editor.session.on('change', function() { if (!window.hostSetsValue) window.external.notify('change'); });");
-        }
-
-        /// <summary>
-        /// Hands the script to the editor; that change is not an edit.
-        /// </summary>
-        private Task ShowScriptAsync()
-        {
-            return InvokeEditorAsync("window.hostSetsValue = true; editor.setValue(" + HttpUtility.JavaScriptStringEncode(Document.Text, true) + ", -1); window.hostSetsValue = false;");
-        }
-
-        /// <summary>
-        /// Runs the script in the editor page and answers its result; null, after saying why,
-        /// when the page can't run it.
-        /// </summary>
-        private async Task<string> InvokeEditorAsync(string script)
-        {
-            try
-            {
-                return await m_webView.InvokeScriptAsync("eval", script);
-            }
-            catch (InvalidOperationException exception)
-            {
-                MessageBox.Show(exception.Message, Document.DisplayName, MessageBoxButton.OK, MessageBoxImage.Warning);
-                return null;
-            }
-        }
 
         /// <summary>
         /// Raised when a save put the script under a new library entry, so its LeafUid changed.
@@ -92,15 +44,12 @@ namespace Velmelia.Affinity.UI.Studio
 
         /// <summary>
         /// Hands the script as the editor holds it to the document, and the document to the
-        /// engine to save. False when nothing was saved (the editor could not give the script, or
-        /// the engine did not save it), and the tab then stays as it was.
+        /// engine to save. False when the engine did not save it, and the tab then stays as it was.
         /// </summary>
         public async Task<bool> SaveAsync()
         {
-            string text = await InvokeEditorAsync("editor.getValue();");
-            if (text == null)
-                return false;
-            Document.Text = text;
+            await m_codeView.SyncFromEditor();
+            Document.Text = m_codeView.Code;
             uint leafUid = Document.LeafUid;
             bool saved = Document.Save();
             if (saved && Document.LeafUid != leafUid)
@@ -128,17 +77,17 @@ namespace Velmelia.Affinity.UI.Studio
         }
 
         /// <summary>
-        /// Releases the web view; the tab shows nothing after this.
+        /// Releases the code view's web view; the tab shows nothing after this.
         /// </summary>
         public void DisposeWebView()
         {
             CancelPendingEditorFocus();
-            if (m_webView == null)
+            if (m_codeView == null)
                 return;
 
             Child = null;
-            m_webView.Dispose();
-            m_webView = null;
+            m_codeView.webView.Dispose();
+            m_codeView = null;
         }
 
         /// <summary>
@@ -151,7 +100,7 @@ namespace Velmelia.Affinity.UI.Studio
             m_pendingEditorFocus = Dispatcher.BeginInvoke(DispatcherPriority.Input, new Action(() =>
             {
                 m_pendingEditorFocus = null;
-                m_webView?.Focus();
+                m_codeView?.webView.Focus();
             }));
         }
 
