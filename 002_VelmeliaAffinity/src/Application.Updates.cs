@@ -16,8 +16,7 @@ namespace Velmelia.Affinity
         private volatile AppUpdateInfo m_pendingUpdate;
 
         /// <summary>
-        /// The program's way to the web services; its own data is kept in the application data
-        /// folder.
+        /// The program's way to the web services.
         /// </summary>
         public WebServicesInterface WsInterface
         {
@@ -25,7 +24,7 @@ namespace Velmelia.Affinity
             {
                 if (m_wsInterface == null)
                 {
-                    m_wsInterface = new WebServicesInterface(ApplicationDataDirectory);
+                    m_wsInterface = new WebServicesInterface();
                 }
                 return m_wsInterface;
             }

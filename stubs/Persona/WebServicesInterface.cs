@@ -1,6 +1,5 @@
 // Stands in for the maker's web services, which this build does not reach: no session, no account, no update.
 using System;
-using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using Velmelia.Interop.Persona.Services.CloudServicesHelpers;
@@ -14,8 +13,8 @@ namespace Velmelia.Interop.Persona
 	/// them, so it stands in for them: there is no session and no account, registration and
 	/// sign-out fail at once saying so, no entitlement is held, the update check finds no update,
 	/// and no registration notification is ever raised. What is local stays real: the
-	/// registration reminders, the system proxy query, the operating system's name and the
-	/// embedded browser blacklist.
+	/// registration reminders, the system proxy query and the operating system's name; the
+	/// embedded browser is not blacklisted.
 	/// </summary>
 	public class WebServicesInterface
 	{
@@ -24,75 +23,28 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		public const string ServicesUnavailableCode = "client.services-unavailable";
 
-		private const string EmbeddedBrowserSessionFileName = "EmbeddedBrowser.session";
-
 		private static bool s_registrationReminderSet;
-
-		private readonly string m_dataDirectory;
-
-		/// <summary>
-		/// The interface of a program whose own data (the blacklist's session marker) is kept in
-		/// dataDirectory.
-		/// </summary>
-		public WebServicesInterface(string dataDirectory)
-		{
-			m_dataDirectory = dataDirectory;
-		}
 
 		#region Embedded browser blacklist
 
 		/// <summary>
-		/// Open while the embedded browser is in use: a marker file stands in the program's data
-		/// folder until the session is disposed. A marker left by a session that never ended (the
-		/// program stopped while the browser was in use) blacklists the embedded browser.
+		/// Open while the embedded browser is in use. No session of it is recorded here, so there
+		/// is nothing to end.
 		/// </summary>
 		public sealed class FeatureBlacklistSession : IDisposable
 		{
-			private readonly string m_markerPath;
-			private bool m_disposed;
-
-			internal FeatureBlacklistSession(string markerPath)
-			{
-				m_markerPath = markerPath;
-				if (m_markerPath != null)
-				{
-					Directory.CreateDirectory(Path.GetDirectoryName(m_markerPath));
-					File.WriteAllText(m_markerPath, DateTime.UtcNow.ToString("o"));
-				}
-			}
-
 			public void Dispose()
 			{
-				if (m_disposed)
-				{
-					return;
-				}
-				m_disposed = true;
-				if (m_markerPath != null && File.Exists(m_markerPath))
-				{
-					File.Delete(m_markerPath);
-				}
 			}
-		}
-
-		private string EmbeddedBrowserMarkerPath
-		{
-			get { return string.IsNullOrEmpty(m_dataDirectory) ? null : Path.Combine(m_dataDirectory, EmbeddedBrowserSessionFileName); }
 		}
 
 		/// <summary>
-		/// True when a session of the embedded browser never ended, unless the configuration
-		/// override turns the blacklist off.
+		/// The embedded browser is not blacklisted.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool EmbeddedBrowserIsBlacklisted()
 		{
-			if (GetConfigOverride().disableBlacklist)
-			{
-				return false;
-			}
-			string markerPath = EmbeddedBrowserMarkerPath;
-			return markerPath != null && File.Exists(markerPath);
+			return false;
 		}
 
 		/// <summary>
@@ -100,7 +52,7 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		public FeatureBlacklistSession MakeEmbeddedBrowserBlacklistSession()
 		{
-			return new FeatureBlacklistSession(EmbeddedBrowserMarkerPath);
+			return new FeatureBlacklistSession();
 		}
 
 		#endregion
@@ -320,7 +272,7 @@ namespace Velmelia.Interop.Persona
 
 		#endregion
 
-		private static ErrorInfoWrapper UnavailableError()
+		internal static ErrorInfoWrapper UnavailableError()
 		{
 			return new ErrorInfoWrapper(ServicesUnavailableCode, "The web services cannot be reached from this build.", null);
 		}

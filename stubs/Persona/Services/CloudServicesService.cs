@@ -17,9 +17,9 @@ namespace Velmelia.Interop.Persona.Services
 	public class CloudServicesService : IService
 	{
 		/// <summary>
-		/// The error code of every request: the cloud services are not reached.
+		/// The error code of every request: the web services' own.
 		/// </summary>
-		public const string ServicesUnavailableCode = "client.services-unavailable";
+		public const string ServicesUnavailableCode = WebServicesInterface.ServicesUnavailableCode;
 
 		#region Session
 
@@ -33,11 +33,11 @@ namespace Velmelia.Interop.Persona.Services
 		}
 
 		/// <summary>
-		/// No account, so no email address.
+		/// The web services' account email address.
 		/// </summary>
 		public string GetAccountEmailAddress()
 		{
-			return null;
+			return WebServicesInterface.GetAccountEmailAddress();
 		}
 
 		/// <summary>
@@ -66,12 +66,12 @@ namespace Velmelia.Interop.Persona.Services
 		}
 
 		/// <summary>
-		/// No account, so no entitlement of any kind.
+		/// The web services' answer for the entitlement.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool HasEntitlement(string entitlement)
 		{
-			return false;
+			return WebServicesInterface.HasEntitlement(entitlement);
 		}
 
 		/// <summary>
@@ -218,11 +218,11 @@ namespace Velmelia.Interop.Persona.Services
 		#region Configuration and help
 
 		/// <summary>
-		/// No overrides.
+		/// The web services' configuration overrides.
 		/// </summary>
 		public ConfigOverrideWrapper GetConfigOverride()
 		{
-			return new ConfigOverrideWrapper();
+			return WebServicesInterface.GetConfigOverride();
 		}
 
 		/// <summary>
@@ -349,28 +349,22 @@ namespace Velmelia.Interop.Persona.Services
 
 		public static ErrorInfoWrapper GetErrorInfo(EventArgs e)
 		{
-			return UnavailableError();
+			return WebServicesInterface.UnavailableError();
 		}
 
 		#endregion
 
 		/// <summary>
-		/// The language tag to put in a store or account page address. The services that would
-		/// narrow it to the locales they serve are not reached, so the tag is given as it is.
+		/// The language tag to put in a store or account page address, as the web services give it.
 		/// </summary>
 		public static string SanitiseLocaleForStore(string ietfLanguageTag)
 		{
-			return ietfLanguageTag;
-		}
-
-		private static ErrorInfoWrapper UnavailableError()
-		{
-			return new ErrorInfoWrapper(ServicesUnavailableCode, "The account services cannot be reached from this build.", null);
+			return WebServicesInterface.SanitiseLocaleForStore(ietfLanguageTag);
 		}
 
 		private ApiRequestCreationResult Unavailable()
 		{
-			return new ApiRequestCreationResult(UnavailableError());
+			return new ApiRequestCreationResult(WebServicesInterface.UnavailableError());
 		}
 	}
 }
