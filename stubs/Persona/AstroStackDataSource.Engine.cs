@@ -6,7 +6,6 @@
 // measuring the stacked image for an automatic tone stretch all read the images, which are not
 // here: nothing can be copied or built, and the stretch values stay as they are.
 using System.Collections.Generic;
-using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Velmelia.Interop.Persona.Units;
@@ -56,8 +55,7 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// What one tool holds. A new tool has one empty group to add files to, and the tone stretch
-        /// at the values the preview page's reset writes.
+        /// What one tool holds. A new tool has one empty group to add files to.
         /// </summary>
         private class ToolState
         {
@@ -79,12 +77,12 @@ namespace Velmelia.Interop.Persona.Data
             public float DrizzleScale;
             public float DrizzleFraction;
 
-            public int Method = 1;
-            public float Gamma = 1.0f;
-            public float Factor = 0.125f;
-            public float Compression = 0.5f;
-            public float BlackPoint = 0.0f;
-            public bool ApplyToneStretch = true;
+            public int Method;
+            public float Gamma;
+            public float Factor;
+            public float Compression;
+            public float BlackPoint;
+            public bool ApplyToneStretch;
 
             public AstroStackCFAFormat CFAFormat;
             public AstroStackDemosaicMethod DemosaicMethod;
@@ -198,9 +196,9 @@ namespace Velmelia.Interop.Persona.Data
         public static int GetNumberOfLabels(Tool tool) => Read(tool, state => state.Labels.Count);
 
         /// <summary>
-        /// Adds a label at the end of the labels, named by its number as the groups are.
+        /// Adds the label at the end of the labels.
         /// </summary>
-        public static void AddFileGroupLabel(Tool tool) => Write(tool, state => state.Labels.Add((state.Labels.Count + 1).ToString(CultureInfo.CurrentCulture)));
+        private static void AddFileGroupLabel(Tool tool, string label) => Write(tool, state => state.Labels.Add(label));
 
         /// <summary>
         /// The group's label, or an empty string when the group has none or does not exist.
@@ -248,27 +246,26 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Removes the files at the given indexes and answers the index of the file to make
-        /// current: the one that now stands where the first removed file stood, or the last one
-        /// when the removed files were at the end (0 when none is left).
+        /// Removes the files at the given indexes.
         /// </summary>
-        public static int RemoveFiles(Tool tool, int group, AstroStackImageType type, IndexSet indexes)
+        private static void RemoveFileEntries(Tool tool, int group, AstroStackImageType type, IndexSet indexes)
         {
             FileGroup fileGroup = GetFileGroup(tool, group);
-            return fileGroup == null ? 0 : Remove(fileGroup.GetFiles(type), indexes);
+            if (fileGroup != null)
+            {
+                Remove(fileGroup.GetFiles(type), indexes);
+            }
         }
 
         /// <summary>
-        /// Removes the items at the given indexes and answers the index of the item to make
-        /// current, by the rule of <see cref="RemoveFiles"/>.
+        /// Removes the items at the given indexes.
         /// </summary>
-        private static int Remove<T>(List<T> items, IndexSet indexes)
+        private static void Remove<T>(List<T> items, IndexSet indexes)
         {
-            if (indexes == null || indexes.Count == 0)
+            if (indexes == null)
             {
-                return 0;
+                return;
             }
-            int first = indexes.FirstIndex;
             // Highest first, so each removal leaves the lower indexes in place.
             for (int index = items.Count - 1; index >= 0; index--)
             {
@@ -277,11 +274,6 @@ namespace Velmelia.Interop.Persona.Data
                     items.RemoveAt(index);
                 }
             }
-            if (first >= items.Count)
-            {
-                first = items.Count - 1;
-            }
-            return first < 0 ? 0 : first;
         }
 
         /// <summary>
@@ -414,10 +406,9 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Removes the stacked images at the given indexes and answers the index of the one to make
-        /// current, by the same rule as <see cref="RemoveFiles"/>.
+        /// Removes the stacked images at the given indexes.
         /// </summary>
-        public static int RemoveStackedImages(Tool tool, IndexSet indexes) => Read(tool, state => Remove(state.StackedImages, indexes));
+        private static void RemoveStackedImageEntries(Tool tool, IndexSet indexes) => Write(tool, state => Remove(state.StackedImages, indexes));
 
         #endregion
 

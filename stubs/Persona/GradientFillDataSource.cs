@@ -1,17 +1,14 @@
 // Stands in for the native engine: a gradient fill as the engine edits it, a row of stops. The
-// engine is not here: a stop is kept only by its position along the gradient (0 to 1), and the
-// edits move, add and remove positions the way the gradient editor asks.
-using System.Collections.Generic;
-
+// engine is not here: the stand-in keeps how many stops there are; where each stop sits, and how
+// an added, copied or reversed stop is placed, is the engine's.
 namespace Velmelia.Interop.Persona.Data
 {
     public class GradientFillDataSource
     {
-        private readonly List<double> m_stops;
+        private int m_count;
 
         public GradientFillDataSource()
         {
-            m_stops = new List<double>();
         }
 
         /// <summary>
@@ -19,44 +16,40 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public GradientFillDataSource(GradientFillDataSource source)
         {
-            m_stops = new List<double>(source.m_stops);
+            m_count = source.m_count;
         }
 
         public int Count
         {
-            get { return m_stops.Count; }
+            get { return m_count; }
         }
 
         /// <summary>
-        /// Adds a stop halfway between the stop at index and the next one.
+        /// Adds a stop between the stop at index and the next one.
         /// </summary>
         public void InsertAfter(int index)
         {
-            double next = index + 1 < m_stops.Count ? m_stops[index + 1] : m_stops[index];
-            m_stops.Insert(index + 1, (m_stops[index] + next) / 2);
+            m_count++;
         }
 
         /// <summary>
-        /// Adds a second stop at the place of the stop at index, right after it.
+        /// Adds a copy of the stop at index right after it.
         /// </summary>
         public void CopyAfter(int index)
         {
-            m_stops.Insert(index + 1, m_stops[index]);
+            m_count++;
         }
 
         public void DeleteAt(int index)
         {
-            m_stops.RemoveAt(index);
+            m_count--;
         }
 
         /// <summary>
-        /// Turns the gradient end to end: the last stop comes first, at the mirrored place.
+        /// Turns the gradient end to end; the count of stops stays.
         /// </summary>
         public void Reverse()
         {
-            m_stops.Reverse();
-            for (int i = 0; i < m_stops.Count; i++)
-                m_stops[i] = 1 - m_stops[i];
         }
     }
 }

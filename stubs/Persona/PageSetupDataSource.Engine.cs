@@ -1,7 +1,5 @@
 // Stands in for the native engine: the part of PageSetupDataSource that reaches the engine's
-// selection and spread preview, kept beside the class so that it waits with it while it does not
-// build.
-using System;
+// selection and spread preview.
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data
@@ -14,26 +12,6 @@ namespace Velmelia.Interop.Persona.Data
 		/// </summary>
 		private void OnDocumentCacheBitmapChangedNotification(object sender, DocumentCacheBitmapChangedNotificationEventArgs e)
 		{
-		}
-
-		/// <summary>
-		/// Empty when the handle holds no selection or the engine reports the held one empty. The
-		/// stand-in locks nothing, so bIgnoreLock changes nothing.
-		/// </summary>
-		[return: MarshalAs(UnmanagedType.U1)]
-		protected unsafe bool IsSelectionEmpty([MarshalAs(UnmanagedType.U1)] bool bIgnoreLock)
-		{
-			bool empty = !m_selectionManager.op_Implicit() || Module1.IsSelectionEmpty(m_selectionManager.op_MemberSelection());
-			GC.KeepAlive(this);
-			return empty;
-		}
-
-		/// <summary>
-		/// Drops the selection the handle holds.
-		/// </summary>
-		protected unsafe void DoClearSelection()
-		{
-			m_selectionManager.op_Assign(null);
 		}
 
 		/// <summary>

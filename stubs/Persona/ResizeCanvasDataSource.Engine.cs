@@ -1,7 +1,6 @@
 // Stands in for the native engine: the half of the resize canvas dialog that reads the current
 // document's size in pixels, resolution, units and size limits from the engine, and has the
-// engine resize the canvas, kept beside the class so that it waits with it while it does not
-// build. The engine is not here: no document is read, so the dialog opens on no pixels at the
+// engine resize the canvas. The engine is not here: no document is read, so the dialog opens on no pixels at the
 // default resolution in pixels, with the smallest canvas of one pixel and no largest, and a resize
 // reaches no document.
 

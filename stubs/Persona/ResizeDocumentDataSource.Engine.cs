@@ -1,7 +1,6 @@
 // Stands in for the native engine: the half of the resize document dialog that reads the current
 // document's size in pixels, resolution and units from the engine, and has the engine resize the
-// document, kept beside the class so that it waits with it while it does not build. The engine is
-// not here: no document is read, so the dialog opens on no pixels at the default resolution in
+// document. The engine is not here: no document is read, so the dialog opens on no pixels at the default resolution in
 // pixels, and a resize reaches no document.
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,6 +1,5 @@
 // Stands in for the native engine: the part of SynchronizeChaptersDataSource that applies the
-// chosen styles and master pages to the chapters of the engine book, kept beside the class so that
-// it waits with it while it does not build.
+// chosen styles and master pages to the chapters of the engine book.
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data

@@ -104,6 +104,26 @@ namespace Velmelia.Interop.Persona.Data
 			}
 		}
 		/// <summary>
+		/// Empty when the handle holds no selection or the engine reports the held one empty;
+		/// bIgnoreLock is the engine's to weigh.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected unsafe bool IsSelectionEmpty([MarshalAs(UnmanagedType.U1)] bool bIgnoreLock)
+		{
+			bool empty = !m_selectionManager.op_Implicit() || Module1.IsSelectionEmpty(m_selectionManager.op_MemberSelection());
+			GC.KeepAlive(this);
+			return empty;
+		}
+
+		/// <summary>
+		/// Drops the selection the handle holds.
+		/// </summary>
+		protected unsafe void DoClearSelection()
+		{
+			m_selectionManager.op_Assign(null);
+		}
+
+		/// <summary>
 		/// Clears currently selected item in given dialog.
 		/// </summary>
 		protected void ClearSelection()
