@@ -61,11 +61,11 @@ namespace Velmelia.Affinity.Resources.Schemes
 			set
 			{
 				// Compares references, so assigning the same scheme again raises no events.
+				// SchemeChanged is raised by Refresh, once the scheme's dictionary is in place.
 				if (_ActiveScheme != value)
 				{
 					this.Raise_SchemeChanging(this, EventArgs.Empty);
 					this._ActiveScheme = value;
-					this.Raise_SchemeChanged(this, EventArgs.Empty);
 				}
 			}
 		}
