@@ -457,12 +457,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The product key dialog: the licence check and the store registration. The licence
-        /// provider's states hold none that the dialog tells apart (InteropAcquireLicenceState
-        /// declares no value), so it opens at the registration's first step.
+        /// The licence check's message, then the product key dialog with the store registration.
+        /// The licence provider's states hold none that the dialog tells apart
+        /// (InteropAcquireLicenceState declares no value), so it opens at the registration's first
+        /// step.
         /// </summary>
         public void ShowProductKeyDialog(InteropAcquireLicenceState state)
         {
+            InteropLicenceProvider.ShowLicenceCheck();
             ShowModal(new ProductKeyDialog());
         }
 

@@ -54,6 +54,14 @@ namespace Velmelia.Interop.Persona
 			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->GetLicenceInfoForCurrentApp();
 		}
 
+		/// <summary>
+		/// Tells the user, in a message, which account the licence was checked for.
+		/// </summary>
+		public static void ShowLicenceCheck()
+		{
+			Module1.ShowLicenceCheck();
+		}
+
 		public static unsafe bool HasDWGLicense()
 		{
 			return ApplicationWrapper.GetApplication()->GetLicenceProvider()->HasDWGLicense();
