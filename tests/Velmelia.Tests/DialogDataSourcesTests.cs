@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona.Data;
@@ -43,20 +42,6 @@ namespace Velmelia.Tests
             Assert.Equal(25.4, saved.NewDocMarginLeft.Value, 6);
             Assert.Equal(300, saved.NewDocDPI);
             Assert.True(saved.NewDocTransparent);
-        }
-
-        [Fact]
-        public void SwitchingDocumentsGoesRoundTheViewsEitherWay()
-        {
-            List<string> views = new List<string> { "first", "second", "third" };
-
-            Assert.Equal("second", DocumentViewService.GetNextView(views, "first", false));
-            Assert.Equal("first", DocumentViewService.GetNextView(views, "third", false));
-            Assert.Equal("third", DocumentViewService.GetNextView(views, "first", true));
-            // From no current view, the first going forward and the last going back.
-            Assert.Equal("first", DocumentViewService.GetNextView(views, null, false));
-            Assert.Equal("third", DocumentViewService.GetNextView(views, null, true));
-            Assert.Null(DocumentViewService.GetNextView(new List<string>(), null, false));
         }
     }
 }

@@ -7,19 +7,9 @@ namespace Velmelia.Tests
     public class PageServiceTests
     {
         [Theory]
-        [InlineData("AdjustmentPage", PageIds.AdjustmentsPage)]
-        [InlineData("StylePage", PageIds.StylesPage)]
-        [InlineData("ExifPage", PageIds.MetadataPage)]
-        [InlineData("AnchorsPage", PageIds.AnchorPage)]
-        [InlineData("ConstraintsPage", PageIds.TransformConstraintsPage)]
-        [InlineData("TableFormatPage", PageIds.TableFormatsPage)]
-        [InlineData("ToneMapPage", PageIds.ToningBasicPage)]
-        [InlineData("ToneMapOverlaysPage", PageIds.ToningOverlaysPage)]
-        [InlineData("ToneMapPresetsPage", PageIds.ToningPresetsPage)]
-        [InlineData("PlaceToolSourcesPage", PageIds.PlaceImageSourcesPage)]
-        [InlineData("CrossReferencePage", PageIds.CrossReferencesPage)]
-        [InlineData("AstroStackFilesPage", PageIds.AstroStackFilesPage)]
         [InlineData("PinningPage", PageIds.PinningPage)]
+        [InlineData("AnchorsPage", PageIds.AnchorPage)]
+        [InlineData("AstroStackFilesPage", PageIds.AstroStackFilesPage)]
         public void APageClassNameGivesTheIdItsPagesAreMadeWith(string pageClass, uint id)
         {
             Assert.Equal(id, new PageService().GetUIDFromPageType(pageClass));

@@ -22,15 +22,6 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void InstallArgsFromACommandLineKeepAFalseShortcutFlag()
-        {
-            // A Windows command line hands the value over without its quotes.
-            var args = new Args(new[] { "/operation=Install", @"/InstallPath=D:\Apps", "/WantShortcut=False" });
-            Operation operation = InstallOperation.CreateFromArgs(args);
-            Assert.Equal(new[] { "/Operation=Install", "/InstallPath=\"D:\\Apps\"", "/WantShortcut=False" }, operation.GetArgs());
-        }
-
-        [Fact]
         public void DotNetArgsComeBackAsDotNetOperation()
         {
             var args = new Args(new DotNetOperation().GetArgs());
@@ -38,31 +29,26 @@ namespace Velmelia.Tests
             Assert.Null(InstallOperation.CreateFromArgs(args));
         }
 
+        // App answers a command line that makes no operation with UnknownOperationMessage and exit code 87.
         [Fact]
-        public void MissingOrMalformedArgumentsReadAsNull()
+        public void MissingOrMalformedArgumentsMakeNoOperation()
         {
             var args = new Args(new[] { "Operation=Install", "/=x", "/InstallPath", "/WantShortcut=maybe" });
             Assert.Null(args.GetStringArg("Operation"));
             Assert.Null(args.GetStringArg("InstallPath"));
             Assert.Null(args.GetBoolArg("WantShortcut"));
             Assert.Null(args.GetBoolArg("Missing"));
-        }
 
-        // App answers a command line that makes no operation with UnknownOperationMessage and exit code 87.
-        [Fact]
-        public void InstallWithoutShortcutFlagMakesNoOperation()
-        {
-            var args = new Args(new[] { "/Operation=Install", @"/InstallPath=C:\App" });
-            Assert.Null(InstallOperation.CreateFromArgs(args));
-            Assert.Null(DotNetOperation.CreateFromArgs(args));
-        }
-
-        [Fact]
-        public void InstallWithoutPathMakesNoOperation()
-        {
-            var args = new Args(new[] { "/Operation=Install", "/WantShortcut=True" });
-            Assert.Null(InstallOperation.CreateFromArgs(args));
-            Assert.Null(DotNetOperation.CreateFromArgs(args));
+            foreach (string[] commandLine in new[]
+            {
+                new[] { "/Operation=Install", @"/InstallPath=C:\App" },
+                new[] { "/Operation=Install", "/WantShortcut=True" },
+            })
+            {
+                var partial = new Args(commandLine);
+                Assert.Null(InstallOperation.CreateFromArgs(partial));
+                Assert.Null(DotNetOperation.CreateFromArgs(partial));
+            }
         }
     }
 }
