@@ -1,0 +1,21 @@
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class ContextBarItemTests
+    {
+        [Fact]
+        public void SpiralStyleComboListsTheStylesThroughItsEngineHalfAndSelectsByData()
+        {
+            SpiralStyleContextBarItem item = new SpiralStyleContextBarItem();
+
+            // The combo box template binds Items and SelectedItem; the engine half names each style.
+            Assert.Equal(6, item.Items.Count);
+            Assert.Equal("StarTop", item.Items[4].Text);
+            item.SelectItemWithData(item.Items[4].Data);
+            Assert.Same(item.Items[4], item.SelectedItem);
+            item.SelectItemWithData("no style");
+            Assert.Null(item.SelectedItem);
+        }
+    }
+}
