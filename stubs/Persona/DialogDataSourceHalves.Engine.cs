@@ -1,5 +1,6 @@
 // Stands in for the native engine: the halves of dialog, popup and panel data sources that hand
-// the user's choices to the engine or ask it about the document: a tool panel shown, DWG import
+// the user's choices to the engine or ask it about the document: a tool panel shown, applied or
+// cancelled, a live effect merged, deleted or reset, DWG import
 // options read from the file, a document merge's page ranges checked, a pixel art resize, a
 // table sort, the font variation and preset popups filled, a picture frame's properties read,
 // the place tool's selected sources, the script dialog's layout and the stacked astro result
@@ -16,6 +17,44 @@ namespace Velmelia.Interop.Persona.Data
         /// The engine starts the tool's work on the view when its panel shows.
         /// </summary>
         public void OnShow()
+        {
+        }
+
+        /// <summary>
+        /// The engine applies the tool's work to the view's document when its panel applies.
+        /// </summary>
+        public void OnApply()
+        {
+        }
+
+        /// <summary>
+        /// The engine drops the tool's work when its panel cancels.
+        /// </summary>
+        public void OnCancel()
+        {
+        }
+    }
+
+    public abstract partial class EffectToolPanelDataSource
+    {
+        /// <summary>
+        /// The engine merges the live effect into its layer.
+        /// </summary>
+        public void OnMerge()
+        {
+        }
+
+        /// <summary>
+        /// The engine deletes the live effect.
+        /// </summary>
+        public void OnDelete()
+        {
+        }
+
+        /// <summary>
+        /// The engine resets the effect's settings.
+        /// </summary>
+        public void OnReset()
         {
         }
     }

@@ -5,7 +5,7 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// The data source of the panel of an effect (a filter applied to a layer or as a live filter).
     /// </summary>
-    public abstract class EffectToolPanelDataSource : ToolPanelDataSource
+    public abstract partial class EffectToolPanelDataSource : ToolPanelDataSource
     {
         private Persona.RasterBlendMode m_rasterBlendMode = Persona.RasterBlendMode.Normal;
 
@@ -65,27 +65,6 @@ namespace Velmelia.Interop.Persona.Data
         /// Called when the panel is brought up to date.
         /// </summary>
         protected virtual void OnUpdate()
-        {
-        }
-
-        /// <summary>
-        /// Called when the user merges the live effect into its layer.
-        /// </summary>
-        public virtual void OnMerge()
-        {
-        }
-
-        /// <summary>
-        /// Called when the user deletes the live effect.
-        /// </summary>
-        public virtual void OnDelete()
-        {
-        }
-
-        /// <summary>
-        /// Called when the user resets the effect's settings.
-        /// </summary>
-        public virtual void OnReset()
         {
         }
     }

@@ -54,20 +54,6 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Called when the panel applies the tool's work.
-        /// </summary>
-        public virtual void OnApply()
-        {
-        }
-
-        /// <summary>
-        /// Called when the panel drops the tool's work.
-        /// </summary>
-        public virtual void OnCancel()
-        {
-        }
-
-        /// <summary>
         /// True when closing the panel without applying drops the tool's work.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
