@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
@@ -19,16 +18,16 @@ namespace Velmelia.Affinity.Services
         private const string ControlSuffix = "AdjustmentLayerControl";
 
         /// <summary>
-        /// Shows a new data source for the adjustment of that type.
+        /// Shows a new data source for the adjustment of that type; an adjustment without a data
+        /// source shows none.
         /// </summary>
         public void ShowPanel(IDocumentView view, AdjustmentLayerType type)
         {
             Type dataSourceType = FindType(typeof(AdjustmentLayerPanelDataSource).Assembly, typeof(AdjustmentLayerPanelDataSource).Namespace + "." + type + DataSourceSuffix);
-            if (dataSourceType == null)
+            if (dataSourceType != null)
             {
-                throw new ArgumentException("No panel for the adjustment " + type, nameof(type));
+                ShowPanel(view, (AdjustmentLayerPanelDataSource)Activator.CreateInstance(dataSourceType));
             }
-            ShowPanel(view, (AdjustmentLayerPanelDataSource)Activator.CreateInstance(dataSourceType));
         }
 
         /// <summary>
@@ -40,8 +39,6 @@ namespace Velmelia.Affinity.Services
             {
                 throw new ArgumentNullException(nameof(dataSource));
             }
-            HidePanel();
-
             string name = dataSource.GetType().Name;
             if (name.EndsWith(DataSourceSuffix, StringComparison.Ordinal))
             {
@@ -53,7 +50,7 @@ namespace Velmelia.Affinity.Services
                 throw new ArgumentException("No control for " + dataSource.GetType().Name, nameof(dataSource));
             }
 
-            Window panel = new Window
+            ShowPanel(view, dataSource, () => new Window
             {
                 Content = Activator.CreateInstance(controlType),
                 DataContext = dataSource,
@@ -62,8 +59,7 @@ namespace Velmelia.Affinity.Services
                 ResizeMode = ResizeMode.NoResize,
                 SizeToContent = SizeToContent.WidthAndHeight,
                 ShowInTaskbar = false
-            };
-            ShowPanel(view, panel);
+            });
         }
 
         /// <summary>
@@ -72,8 +68,7 @@ namespace Velmelia.Affinity.Services
         /// </summary>
         private static Type FindType(System.Reflection.Assembly assembly, string fullName)
         {
-            return assembly.GetType(fullName, false, true)
-                ?? assembly.GetTypes().FirstOrDefault(t => string.Equals(t.FullName, fullName, StringComparison.OrdinalIgnoreCase));
+            return assembly.GetType(fullName, false, true);
         }
     }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Windows;
 using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
 using IServiceProvider = Velmelia.Interop.Persona.Services.IServiceProvider;
 
 namespace Velmelia.Affinity.Services
@@ -18,10 +20,14 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// Shows the panel over the view, in place of any panel shown before.
+        /// Shows the panel over the view, in place of any panel shown before; its data source
+        /// sends its settings to the view's document.
         /// </summary>
-        protected void ShowPanel(IDocumentView view, Window panel)
+        protected void ShowPanel(IDocumentView view, ToolPanelDataSource dataSource, Func<Window> createPanel)
         {
+            HidePanel();
+            dataSource.DocumentView = view;
+            Window panel = createPanel();
             // Owned by the view's window, so that it stays above the document.
             if (view != null && view.RenderControl != null)
             {

@@ -39,10 +39,7 @@ namespace Velmelia.Affinity.Services
         /// </summary>
         public void ShowPanel(IDocumentView view, MaskLayerPanelDataSource dataSource)
         {
-            HidePanel();
-            // The data source sends its settings to the view's document.
-            dataSource.DocumentView = view;
-            ShowPanel(view, new MaskLayerPanel(dataSource));
+            ShowPanel(view, dataSource, () => new MaskLayerPanel(dataSource));
         }
     }
 }
