@@ -1,6 +1,6 @@
 // Stands in for the native engine: the layer effect of a kind (and index, for the kinds a layer
-// may carry more than once) that a selection's layers carry. A stand-in selection holds no node,
-// so it carries no effect.
+// may carry more than once) that a selection's layers carry, and the edit of an effect's setting
+// applied to them. A stand-in selection holds no node, so it carries no effect and takes no edit.
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -9,6 +9,21 @@ namespace Velmelia.Interop.Persona.Data
         private static unsafe EffectHandle* GetEffect(DocumentSelection selection, FilterEffectsChangedNotification.EffectType type, int index)
         {
             return null;
+        }
+
+        /// <summary>
+        /// The engine builds the command of the edited setting through the item's GetApplyCommand
+        /// and applies it to the selection's layers (as a preview while the setting says so).
+        /// </summary>
+        private static void ApplyEdit(DocumentSelection selection, EffectsDataSourceItemBase item, EffectsDataSourceItemParam param)
+        {
+        }
+
+        /// <summary>
+        /// The engine drops the previews of the item's effect on the selection's layers.
+        /// </summary>
+        private static void ClearPreviews(DocumentSelection selection, EffectsDataSourceItemBase item)
+        {
         }
     }
 }

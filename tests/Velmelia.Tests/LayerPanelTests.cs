@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
+using Velmelia.Interop.Persona.Commands;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
@@ -30,8 +31,6 @@ namespace Velmelia.Tests
                 return targetMethod.ReturnType == typeof(bool) ? false : null;
             }
         }
-
-        private const BindingFlags NonPublicInstance = BindingFlags.Instance | BindingFlags.NonPublic;
 
         /// <summary>
         /// The names of the classes of that namespace in the assembly of T, lower case, read from
@@ -70,21 +69,19 @@ namespace Velmelia.Tests
             Assert.Empty(missing);
         }
 
+        /// <summary>
+        /// Each layer effect titled after its own name.
+        /// </summary>
+        private static Dictionary<EffectType, string> EffectTitles()
+        {
+            return Enum.GetValues<EffectType>().ToDictionary(type => type, type => type.ToString());
+        }
+
         [Fact]
         public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
         {
-            Dictionary<EffectType, string> titles = new Dictionary<EffectType, string>();
-            foreach (EffectType type in Enum.GetValues<EffectType>())
-            {
-                titles.Add(type, type.ToString());
-            }
-            // Made without its constructor, which asks the application for services the tests
-            // don't have, for a selection (that of the stand-in, whose layers carry no effect).
-            EffectsDataSource dataSource = (EffectsDataSource)RuntimeHelpers.GetUninitializedObject(typeof(EffectsDataSource));
-            typeof(EffectsDataSource).GetField("m_selection", NonPublicInstance).SetValue(dataSource, RuntimeHelpers.GetUninitializedObject(typeof(DocumentSelection)));
-            typeof(EffectsDataSource).GetProperty(nameof(EffectsDataSource.Items)).SetValue(dataSource,
-                typeof(EffectsDataSource).GetMethod("CreateItems", NonPublicInstance).Invoke(dataSource, new object[] { false, titles }));
-            dataSource.Update();
+            // For a selection (that of the stand-in, whose layers carry no effect).
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), (DocumentSelection)RuntimeHelpers.GetUninitializedObject(typeof(DocumentSelection)), false, EffectTitles());
 
             Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
                 typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
@@ -94,6 +91,31 @@ namespace Velmelia.Tests
             Assert.All(dataSource.Items, i => Assert.Equal(i.GetEffectType().ToString(), i.Title));
             Assert.All(dataSource.Items, i => Assert.NotEmpty(i.Params));
             Assert.All(dataSource.Items, i => Assert.False(i.IsEnabled));
+        }
+
+        [Fact]
+        public void ALayerEffectEditReachesItsEndEditCommand()
+        {
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
+            EffectsDataSourceItemBase blur = dataSource.Items[0];
+            // The data source gives each item the command that hands its edits to the engine.
+            Assert.NotNull(blur.EndEditCommand);
+            List<object> edits = new List<object>();
+            blur.EndEditCommand = new DelegateCommand(param => edits.Add(param));
+
+            EffectsDataSourceItemDoubleParam radius = blur.Params.OfType<EffectsDataSourceItemDoubleParam>().First();
+            EffectsDataSourceItemBoolParam preserveAlpha = blur.Params.OfType<EffectsDataSourceItemBoolParam>().First();
+            radius.Value = 4;
+            radius.Value = 4;
+            preserveAlpha.Value = !preserveAlpha.Value;
+            // A value set again is no edit.
+            Assert.Equal(new object[] { radius, preserveAlpha }, edits);
+        }
+
+        [Fact]
+        public void AnAdjustmentWithoutADataSourceShowsNoPanel()
+        {
+            new AdjustmentLayerPanelService().ShowPanel(null, AdjustmentLayerType.Curves);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Runtime.InteropServices;
+using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
 using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
@@ -23,6 +25,13 @@ namespace Velmelia.Interop.Persona.Data
             m_selection = selection;
             Items = CreateItems(compact, titles);
             Update();
+            InteropService interopService = GetService<InteropService>();
+            if (interopService != null)
+            {
+                // The selection's effects are read again when they change or another is selected.
+                interopService.FilterEffectsChangedNotification += OnFilterEffectsChangedNotification;
+                interopService.NewSelectionNotification += OnNewSelectionNotification;
+            }
         }
 
         /// <summary>
@@ -30,9 +39,18 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public ObservableCollection<EffectsDataSourceItemBase> Items { get; private set; }
 
+        /// <summary>
+        /// The selection whose effects are shown and edited.
+        /// </summary>
+        private DocumentSelection Selection => m_selection ?? GetService<IDocumentViewService>()?.CurrentDocument?.Selection;
+
+        /// <summary>
+        /// The items, each handing an edit of its settings (and the drop of its previews) to the
+        /// engine for the selection.
+        /// </summary>
         private ObservableCollection<EffectsDataSourceItemBase> CreateItems(bool compact, IReadOnlyDictionary<EffectType, string> titles)
         {
-            return new ObservableCollection<EffectsDataSourceItemBase>
+            ObservableCollection<EffectsDataSourceItemBase> items = new ObservableCollection<EffectsDataSourceItemBase>
             {
                 new EffectsDataSourceItemGaussianBlur(this, titles[EffectType.GaussianBlur], compact),
                 new EffectsDataSourceItemOuterGlow(this, titles[EffectType.OuterGlow], compact),
@@ -43,6 +61,12 @@ namespace Velmelia.Interop.Persona.Data
                 new EffectsDataSourceItemBevelEmboss(this, titles[EffectType.Bevel], compact),
                 new EffectsDataSourceItemPhongBevel(this, titles[EffectType.PhongBevel], compact),
             };
+            foreach (EffectsDataSourceItemBase item in items)
+            {
+                item.EndEditCommand = new DelegateCommand(param => ApplyEdit(Selection, item, (EffectsDataSourceItemParam)param));
+                item.ClearPreviewsCommand = new DelegateCommand(param => ClearPreviews(Selection, item));
+            }
+            return items;
         }
 
         /// <summary>
@@ -51,7 +75,7 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public unsafe void Update()
         {
-            DocumentSelection selection = m_selection ?? GetService<IDocumentViewService>()?.CurrentDocument?.Selection;
+            DocumentSelection selection = Selection;
             foreach (EffectsDataSourceItemBase item in Items)
             {
                 EffectHandle* effect = selection != null ? GetEffect(selection, item.GetEffectType(), item.Index) : null;
@@ -69,6 +93,27 @@ namespace Velmelia.Interop.Persona.Data
         protected override void OnDocumentChanged()
         {
             Update();
+        }
+
+        private void OnFilterEffectsChangedNotification(object sender, FilterEffectsChangedNotificationEventArgs e)
+        {
+            Update();
+        }
+
+        private void OnNewSelectionNotification(object sender, NewSelectionNotificationEventArgs e)
+        {
+            Update();
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            InteropService interopService = disposing ? GetService<InteropService>() : null;
+            if (interopService != null)
+            {
+                interopService.FilterEffectsChangedNotification -= OnFilterEffectsChangedNotification;
+                interopService.NewSelectionNotification -= OnNewSelectionNotification;
+            }
+            base.Dispose(disposing);
         }
     }
 }

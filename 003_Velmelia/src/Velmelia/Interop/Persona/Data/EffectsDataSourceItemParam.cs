@@ -46,13 +46,14 @@ namespace Velmelia.Interop.Persona.Data
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				// Only a real change marks the item modified and notifies bound views, so
-				// reassigning the same value is silent.
+				// Only a real change marks the item modified, notifies bound views and is sent to
+				// the effect, so reassigning the same value is silent.
 				if (m_currentValue != value)
 				{
 					m_currentValue = value;
 					m_modified = true;
 					OnPropertyChanged("Value");
+					m_parent.EndEdit(this);
 				}
 			}
 		}
@@ -121,6 +122,7 @@ namespace Velmelia.Interop.Persona.Data
 					m_currentValue = value;
 					m_modified = true;
 					OnPropertyChanged("Value");
+					m_parent.EndEdit(this);
 				}
 			}
 		}
