@@ -5,7 +5,8 @@
 
 internal partial class Module1
 {
-    internal static void ExecuteCommand(string descriptor, bool useSlices, global::Velmelia.Interop.Persona.Document document)
+    // The engine reads what else it needs (a spelling replacement's word) from the command it is handed.
+    internal static void ExecuteCommand(global::Velmelia.Interop.Persona.Commands.Command command, string descriptor, bool useSlices, global::Velmelia.Interop.Persona.Document document)
     {}
 }
 

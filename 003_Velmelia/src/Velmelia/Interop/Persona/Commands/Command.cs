@@ -136,11 +136,12 @@ namespace Velmelia.Interop.Persona.Commands
         }
 
         /// <summary>
-        /// Hands the command to the engine by its Descriptor.
+        /// Hands the command to the engine by its Descriptor; the engine reads what it needs of
+        /// the command (a replacement's word, its Text) from the command itself.
         /// </summary>
         public virtual void Execute(object parameter)
         {
-            Module1.ExecuteCommand(Descriptor, UseSlices, GetCurrentDocument());
+            Module1.ExecuteCommand(this, Descriptor, UseSlices, GetCurrentDocument());
         }
 
         /// <summary>
