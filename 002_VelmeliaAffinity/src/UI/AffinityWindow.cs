@@ -128,8 +128,8 @@ namespace Velmelia.Affinity.UI
 
         /// <summary>
         /// A key that no control took, and that was not typed into a text box, runs the command
-        /// the workspace's shortcuts bind it to, when the command can run; a checkable command's
-        /// check flips first.
+        /// the workspace's shortcuts bind it to (or chooses the tool of a tool key), with the
+        /// shortcut's parameter, when the command can run; a checkable command's check flips first.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -144,14 +144,16 @@ namespace Velmelia.Affinity.UI
             string characters = Win32.Keyboard.GetCharactersFromVirtualKey(virtualKey, modifiers, true);
             char character = string.IsNullOrEmpty(characters) ? '\0' : characters[0];
             ModifierKeys characterModifiers = character != '\0' ? Win32.Keyboard.GetEffectiveModifiers(virtualKey, (short)character, modifiers) : modifiers;
-            Command command = (m_workspace as Workspace)?.Shortcuts.FindBinding(key, modifiers, character, characterModifiers)?.Command;
-            if (command != null && command.CanExecute(null))
+            ToolType currentTool = Application.Current.GetService<IDocumentViewService>().CurrentView?.ToolType ?? ToolType.None;
+            WorkspaceShortcutBinding binding = (m_workspace as Workspace)?.Shortcuts.FindBinding(key, modifiers, character, characterModifiers, currentTool);
+            Command command = binding?.Command;
+            if (command != null && command.CanExecute(binding.CommandParameter))
             {
                 if (command.IsCheckable)
                 {
                     command.IsChecked = command.IsChecked == null ? null : !command.IsChecked;
                 }
-                command.ExecuteShortcut(null);
+                command.ExecuteShortcut(binding.CommandParameter);
                 e.Handled = true;
             }
         }

@@ -64,8 +64,8 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// Every key of the command shortcuts, document and global, in the order of the set, each
         /// with the command it runs (the one the command service holds for the type, which the
-        /// menus and the toolbar share). A command's alternate key is a binding of its own; a
-        /// shortcut with no key and no character binds nothing.
+        /// menus and the toolbar share) and the shortcut's parameter. A command's alternate key is
+        /// a binding of its own; a shortcut with no key and no character binds nothing.
         /// </summary>
         public IEnumerable<WorkspaceShortcutBinding> ExpandedBindings
         {
@@ -78,11 +78,11 @@ namespace Velmelia.Affinity.Workspaces
                     Command command = commandService.RegisterCommand(shortcut.CommandType);
                     if (shortcut.Char != '\0' || shortcut.Key != Key.None)
                     {
-                        bindings.Add(new WorkspaceShortcutBinding(command, shortcut.ToShortcut()));
+                        bindings.Add(new WorkspaceShortcutBinding(command, shortcut.CommandParameter, shortcut.ToShortcut()));
                     }
                     if (shortcut.AlternateKey != Key.None)
                     {
-                        bindings.Add(new WorkspaceShortcutBinding(command, new Shortcut(shortcut.AlternateKey, shortcut.AlternateModifierKeys, false)));
+                        bindings.Add(new WorkspaceShortcutBinding(command, shortcut.CommandParameter, new Shortcut(shortcut.AlternateKey, shortcut.AlternateModifierKeys, false)));
                     }
                 }
                 return bindings;
@@ -92,28 +92,51 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// The binding of a key pressed: a key shortcut matches the key and the modifiers held, a
         /// character shortcut the character the key types and the modifiers that typing it leaves
-        /// over. Null when the key runs nothing.
+        /// over. When no command binds the key, a tool key binds it to choosing its tool, the one
+        /// after the current tool among the tools that share the key. Null when the key runs
+        /// nothing.
         /// </summary>
-        public WorkspaceShortcutBinding FindBinding(Key key, ModifierKeys modifierKeys, char character, ModifierKeys characterModifierKeys)
+        public WorkspaceShortcutBinding FindBinding(Key key, ModifierKeys modifierKeys, char character, ModifierKeys characterModifierKeys, ToolType currentTool)
         {
-            return ExpandedBindings.FirstOrDefault(each => each.Shortcut.Character != 0
-                ? each.Shortcut.Character == character && each.Shortcut.ModifierKeys == characterModifierKeys
-                : each.Shortcut.Key == key && each.Shortcut.ModifierKeys == modifierKeys);
+            Func<Shortcut, bool> matches = shortcut => shortcut.Character != 0
+                ? shortcut.Character == character && shortcut.ModifierKeys == characterModifierKeys
+                : shortcut.Key == key && shortcut.ModifierKeys == modifierKeys;
+            WorkspaceShortcutBinding binding = ExpandedBindings.FirstOrDefault(each => matches(each.Shortcut));
+            List<WorkspaceToolTypeShortcut> tools = ToolTypes.Where(each => matches(each.ToShortcut())).ToList();
+            if (binding != null || tools.Count == 0)
+            {
+                return binding;
+            }
+            ToolType tool = NextTool(tools.Select(each => each.ToolType).ToList(), currentTool);
+            Command setTool = Velmelia.Interop.Persona.Application.Current.GetService<ICommandService>().RegisterCommand(typeof(SetToolCommand));
+            return new WorkspaceShortcutBinding(setTool, tool, tools.First(each => each.ToolType == tool).ToShortcut());
+        }
+
+        /// <summary>
+        /// The tool a key shared by the given tools chooses: the one after the current tool, round
+        /// to the first; the first when the current tool is none of them.
+        /// </summary>
+        public static ToolType NextTool(List<ToolType> tools, ToolType currentTool)
+        {
+            return tools[(tools.IndexOf(currentTool) + 1) % tools.Count];
         }
     }
 
     /// <summary>
-    /// A command with one key that runs it.
+    /// A command, with the parameter it runs with, and one key that runs it.
     /// </summary>
     public class WorkspaceShortcutBinding
     {
         public Command Command { get; private set; }
 
+        public object CommandParameter { get; private set; }
+
         public Shortcut Shortcut { get; private set; }
 
-        public WorkspaceShortcutBinding(Command command, Shortcut shortcut)
+        public WorkspaceShortcutBinding(Command command, object commandParameter, Shortcut shortcut)
         {
             Command = command;
+            CommandParameter = commandParameter;
             Shortcut = shortcut;
         }
     }

@@ -307,7 +307,7 @@ namespace Velmelia.Affinity.UI.Dialogs.SpotlightSearch
 						AttributeString(shortcutBinding.Command.Text, query),
 						AttributeString(shortcutBinding.Shortcut.ToString(), query),
 						shortcutBinding.Command,
-						null,
+						shortcutBinding.CommandParameter,
 						"",
 						"",
 						location,
