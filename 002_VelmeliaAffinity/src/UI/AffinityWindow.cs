@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -12,13 +13,17 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.Settings;
+using Velmelia.Affinity.UI.Dialogs.PersonaEditor;
 using Velmelia.Affinity.UI.Pinning;
 using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.UserInterface;
 using Velmelia.Interop.Persona.Workspaces;
+using Velmelia.Windows.DragDrop;
 using Velmelia.Windows.UI.Studio;
 using Velmelia.Windows.UI.Studio.Controls;
 
@@ -33,7 +38,7 @@ namespace Velmelia.Affinity.UI
     public class AffinityWindow : Window, Velmelia.Interop.Persona.Services.IDocumentViewHostOwner
     {
         private readonly Menu m_menu = new Menu();
-        private readonly ToolBar m_toolbar = new ToolBar();
+        private readonly FrameworkToolBar m_toolbar = new FrameworkToolBar();
         private readonly ContentControl m_contextBarSite = new ContentControl { Focusable = false };
         private readonly ContextBar m_contextBar = new ContextBar { ItemsSource = ContextBarManager.Instance.Items };
         private readonly ToolHost m_toolHost = new ToolHost();
@@ -58,6 +63,8 @@ namespace Velmelia.Affinity.UI
             root.Children.Add(m_toolHost);
             root.Children.Add(m_studioHost);
             Content = root;
+            m_toolbar.SetResourceReference(ItemsControl.ItemContainerStyleProperty, "WorkspaceToolbarItemStyle");
+            Velmelia.Windows.DragDrop.DragDrop.SetDropHandler(m_toolbar, new ToolbarDropHandler());
 
             // A studio page gets the program's page of its identifier the first time it shows.
             IPageService pageService = Application.Current.GetService<IPageService>();
@@ -168,18 +175,41 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
-        /// Shows the current workspace's toolbar, as the user customised it, as the workspace owner
-        /// service says: shown or not, with the buttons' text or without.
+        /// Shows the current workspace's toolbar, the entries as the user customised them, as the
+        /// workspace owner service says: shown or not, with the buttons' text or without. While it
+        /// is customised, it takes the entries dropped on it.
         /// </summary>
         public void UpdateToolbar()
         {
             IWorkspaceOwnerService owner = Application.Current.GetService<IWorkspaceOwnerService>();
-            m_toolbar.Items.Clear();
             m_toolbar.Visibility = owner.IsToolbarVisible || owner.IsCustomisingToolbar ? Visibility.Visible : Visibility.Collapsed;
-            if (m_workspace is Workspace ws)
-            {
-                AddToolbarItems(ws.Toolbar, owner.ShowText, !owner.IsCustomisingToolbar);
-            }
+            m_toolbar.ShowText = owner.ShowText;
+            m_toolbar.IsReadOnly = owner.IsCustomisingToolbar;
+            m_toolbar.ItemsSource = (m_workspace as Workspace)?.Toolbar;
+            Velmelia.Windows.DragDrop.DragDrop.SetIsDropTarget(m_toolbar, owner.IsCustomisingToolbar);
+        }
+
+        /// <summary>
+        /// The toolbar takes the default set dragged from the toolbar page through the page's set
+        /// handler, which puts the set in place of the toolbar's entries, and a single entry through
+        /// the library's default handler, which inserts it where it is dropped.
+        /// </summary>
+        private class ToolbarDropHandler : IDropTarget
+        {
+            private readonly IDropTarget m_set = new CustomiseToolbarViewModel.DefaultSetDropHandler();
+            private readonly IDropTarget m_item = new DefaultDropHandler();
+
+            private IDropTarget For(IDropInfo dropInfo) => dropInfo.Data is List<IWorkspaceToolbarItem> ? m_set : m_item;
+
+            public bool CanAcceptDropInfo(IDropInfo dropInfo) => For(dropInfo).CanAcceptDropInfo(dropInfo);
+
+            public void DragOver(IDropInfo dropInfo) => For(dropInfo).DragOver(dropInfo);
+
+            public int Drop(IDropInfo dropInfo) => For(dropInfo).Drop(dropInfo);
+
+            public void DragEnter(IDropInfo dropInfo, IDragSource dragSource) => For(dropInfo).DragEnter(dropInfo, dragSource);
+
+            public void DragLeave(IDropInfo dropInfo, IDragSource dragSource) => For(dropInfo).DragLeave(dropInfo, dragSource);
         }
 
         /// <summary>
@@ -375,98 +405,26 @@ namespace Velmelia.Affinity.UI
             return menuItem;
         }
 
-        private void AddToolbarItems(IEnumerable<WorkspaceToolbarItem> items, bool showText, bool runCommands)
-        {
-            foreach (WorkspaceToolbarItem item in items)
-            {
-                if (item.HasChildren)
-                {
-                    AddToolbarItems(item.Children, showText, runCommands);
-                    m_toolbar.Items.Add(new Separator());
-                    continue;
-                }
-                StackPanel content = new StackPanel();
-                if (item.Image != null)
-                {
-                    content.Children.Add(new Image { Source = item.Image, Stretch = Stretch.None });
-                }
-                if (showText || item.Image == null)
-                {
-                    content.Children.Add(new TextBlock { Text = item.Text, HorizontalAlignment = HorizontalAlignment.Center });
-                }
-                // A command with drop-down content opens it instead of running.
-                object dropDown = runCommands ? item.Command?.DropDownContent : null;
-                Button button = new Button
-                {
-                    Content = content,
-                    ToolTip = item.ToolTip,
-                    Command = runCommands && dropDown == null ? item.Command : null
-                };
-                if (dropDown != null)
-                {
-                    button.Click += (sender, e) => OpenDropDown(button, item.Command, dropDown);
-                }
-                m_toolbar.Items.Add(button);
-            }
-        }
-
         /// <summary>
-        /// Opens a command's drop-down under its button: a menu of workspace items, a context menu,
-        /// or a control (given as itself or as its type) in a popup. The command is open while it shows.
-        /// </summary>
-        private static void OpenDropDown(FrameworkElement target, Command command, object dropDown)
-        {
-            ContextMenu menu = dropDown as ContextMenu;
-            if (dropDown is WorkspaceMenuItem menuItem)
-            {
-                menu = new ContextMenu();
-                AddMenuItems(menu.Items, menuItem.Items);
-            }
-            command.IsOpen = true;
-            if (menu != null)
-            {
-                menu.PlacementTarget = target;
-                menu.Placement = PlacementMode.Bottom;
-                menu.Closed += (sender, e) => command.IsOpen = false;
-                menu.IsOpen = true;
-                return;
-            }
-            Popup popup = new Popup
-            {
-                PlacementTarget = target,
-                Placement = PlacementMode.Bottom,
-                StaysOpen = false,
-                Child = dropDown as UIElement ?? (UIElement)Activator.CreateInstance((Type)dropDown)
-            };
-            // The control leaves the popup as it closes, so that it can be shown again.
-            popup.Closed += (sender, e) => { popup.Child = null; command.IsOpen = false; };
-            popup.IsOpen = true;
-        }
-
-        /// <summary>
-        /// A button for each tool of the workspace's tool pane as the user customised it, with the
-        /// tool's icon.
+        /// A button for each entry of the workspace's tool pane as the user customised it, in as
+        /// many columns as the tool settings say; a change to the entries (a tool dropped in while
+        /// the tools are customised) is told to the tools customisation.
         /// </summary>
         private static UIElement MakeTools(Workspace workspace)
         {
-            IImageService imageService = Application.Current.GetService<IImageService>();
-            StackPanel panel = new StackPanel();
-            foreach (WorkspaceToolPaneControl control in workspace.Tools)
-            {
-                if (control is WorkspaceToolPaneSeparator)
-                {
-                    panel.Children.Add(new Separator());
-                    continue;
-                }
-                ImageSource icon = string.IsNullOrEmpty(control.Image) ? null : imageService.GetIcon(control.Image);
-                panel.Children.Add(new Button
-                {
-                    Content = icon != null ? (object)new Image { Source = icon, Stretch = Stretch.None } : control.Text,
-                    ToolTip = control.Text,
-                    Command = control.Command
-                });
-            }
-            return panel;
+            FrameworkElementFactory grid = new FrameworkElementFactory(typeof(UniformGrid));
+            grid.SetValue(UniformGrid.ColumnsProperty, Application.Current.GetSettings<ToolSettings>().ToolPaneColumns);
+            grid.SetValue(UniformGrid.VerticalAlignmentProperty, VerticalAlignment.Top);
+            ItemsControl tools = new ItemsControl { ItemsSource = workspace.ToolPane.Controls, ItemsPanel = new ItemsPanelTemplate(grid) };
+            tools.SetResourceReference(ItemsControl.ItemTemplateProperty, "WorkspaceToolPaneItemTemplate");
+            workspace.ToolPane.Controls.CollectionChanged -= OnToolsChanged;
+            workspace.ToolPane.Controls.CollectionChanged += OnToolsChanged;
+            return tools;
+        }
+
+        private static void OnToolsChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            ((NotificationService)Application.Current.GetService<INotificationService>()).Raise_ToolsCustomisationChanged(sender, new BoolEventArgs(true));
         }
     }
 }

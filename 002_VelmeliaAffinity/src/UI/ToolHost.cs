@@ -32,7 +32,11 @@ namespace Velmelia.Affinity.UI
         public object Tools
         {
             get { return m_toolsPresenter.Content; }
-            set { m_toolsPresenter.Content = value; }
+            set
+            {
+                m_toolsPresenter.Content = value;
+                UpdateDropTarget();
+            }
         }
 
         /// <summary>
@@ -78,7 +82,8 @@ namespace Velmelia.Affinity.UI
         }
 
         /// <summary>
-        /// While the tools are customised, they stay shown whatever IsShowing says.
+        /// While the tools are customised, they stay shown whatever IsShowing says, and take the
+        /// tools dropped on them.
         /// </summary>
         public bool IsCustomising
         {
@@ -87,6 +92,15 @@ namespace Velmelia.Affinity.UI
             {
                 m_isCustomising = value;
                 UpdatePlacement();
+                UpdateDropTarget();
+            }
+        }
+
+        private void UpdateDropTarget()
+        {
+            if (m_toolsPresenter.Content is UIElement tools)
+            {
+                Velmelia.Windows.DragDrop.DragDrop.SetIsDropTarget(tools, m_isCustomising);
             }
         }
 

@@ -691,7 +691,8 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
-        /// The toolbar takes the entries, and the main window shows it again.
+        /// The toolbar takes the entries, which the main window's toolbar, showing this list,
+        /// shows.
         /// </summary>
         private void SetToolbar(IEnumerable<WorkspaceToolbarItem> items)
         {
@@ -701,7 +702,6 @@ namespace Velmelia.Affinity.Workspaces
             {
                 toolbar.Add(item);
             }
-            (System.Windows.Application.Current?.MainWindow as Velmelia.Affinity.UI.AffinityWindow)?.UpdateToolbar();
         }
 
         /// <summary>

@@ -130,10 +130,12 @@ namespace Velmelia.Affinity.Workspaces
 		private const string ToolsFilename = "Tools.xml";
 
 		/// <summary>
-		/// Writes the workspace's tool pane; false when the file cannot be written.
+		/// Writes the workspace's tool pane, its ids first brought in line with its entries (which
+		/// the tools customisation drops tools in); false when the file cannot be written.
 		/// </summary>
 		public bool SaveTools()
 		{
+			m_workspace.ToolPane.Sync();
 			return WriteFile(ToolsFilename, writer =>
 			{
 				writer.WriteStartElement("Tools");

@@ -31,6 +31,14 @@ namespace Velmelia.Affinity.UI.Controls
                 _expander.Click += Expander_Click;
         }
 
+        /// <summary>
+        /// A click leaves the check alone: it follows the item's command, as the item's template
+        /// binds it.
+        /// </summary>
+        protected override void OnToggle()
+        {
+        }
+
         private void Expander_Click(object sender, RoutedEventArgs e)
         {
             // Handled, so the click does not bubble on to this button as its own Click.
