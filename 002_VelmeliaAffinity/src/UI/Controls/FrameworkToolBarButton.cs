@@ -32,11 +32,15 @@ namespace Velmelia.Affinity.UI.Controls
         }
 
         /// <summary>
-        /// A click leaves the check alone: it follows the item's command, as the item's template
-        /// binds it.
+        /// The check is the item's command's, as the item's template binds it: a click flips it,
+        /// before the command runs, only for a checkable command.
         /// </summary>
         protected override void OnToggle()
         {
+            if ((Command as Velmelia.Interop.Persona.Commands.Command)?.IsCheckable == true)
+            {
+                base.OnToggle();
+            }
         }
 
         private void Expander_Click(object sender, RoutedEventArgs e)
