@@ -31,6 +31,18 @@ namespace Velmelia.Affinity.UI.Controls
                 _expander.Click += Expander_Click;
         }
 
+        /// <summary>
+        /// The check is the item's command's, as the item's template binds it: a click flips it,
+        /// before the command runs, only for a checkable command.
+        /// </summary>
+        protected override void OnToggle()
+        {
+            if ((Command as Velmelia.Interop.Persona.Commands.Command)?.IsCheckable == true)
+            {
+                base.OnToggle();
+            }
+        }
+
         private void Expander_Click(object sender, RoutedEventArgs e)
         {
             // Handled, so the click does not bubble on to this button as its own Click.
