@@ -1007,10 +1007,15 @@ namespace Velmelia.Affinity.Services
         #region Text
 
         /// <summary>
-        /// The program holds no reflected tab stop popup.
+        /// The tab stop's reflected items in a popup at the pointer over the view; the data source
+        /// goes when the popup closes.
         /// </summary>
-        public void ShowReflectedTabStopEditor(IDocumentView view, ReflectedPopupDataSource dataSource)
+        public void ShowReflectedTabStopEditor(IDocumentView view, PopupDataSourceWithReflection dataSource)
         {
+            ReflectedCategoryLayout layout = ReflectedLayoutDialog.CreateLayout("Reflecteds.Values");
+            layout.DataContext = dataSource;
+            Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), layout);
+            popup.Closed += (sender, e) => dataSource.Dispose();
         }
 
         /// <summary>

@@ -36,15 +36,15 @@ namespace Velmelia.Affinity.UI.Dialogs
         }
 
         /// <summary>
-        /// The layout of a data source's reflected items (its Properties), less the dialog buttons,
-        /// which stand in the dialog's button row. A dialog or page whose markup gives its own
-        /// content replaces it.
+        /// The layout of a data source's reflected items (its Properties, or those at the given
+        /// path), less the dialog buttons, which stand in the dialog's button row. A dialog or page
+        /// whose markup gives its own content replaces it.
         /// </summary>
-        internal static ReflectedCategoryLayout CreateLayout()
+        internal static ReflectedCategoryLayout CreateLayout(string path = "Properties")
         {
             ReflectedCategoryLayout layout = new ReflectedCategoryLayout();
             Grid.SetIsSharedSizeScope(layout, true);
-            layout.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("Properties"));
+            layout.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(path));
             layout.Items.Filter = item => !(item is DialogButtonReflectedItem);
             return layout;
         }

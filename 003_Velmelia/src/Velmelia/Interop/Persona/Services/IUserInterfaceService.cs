@@ -209,7 +209,7 @@ namespace Velmelia.Interop.Persona.Services
                                                                     [MarshalAs(UnmanagedType.U1)] bool useMagnification);
         [return: MarshalAs(UnmanagedType.U1)] bool ShowRenameLayerDialog();
         [return: MarshalAs(UnmanagedType.U1)] bool ShowPasswordEntryDialog(PasswordEntryDataSource dataSource);
-        void ShowReflectedTabStopEditor(IDocumentView view, ReflectedPopupDataSource dataSource);
+        void ShowReflectedTabStopEditor(IDocumentView view, PopupDataSourceWithReflection dataSource);
         void ShowReflectedFontVariationsPopup(IDocumentView view, FontVariationsPopupDataSource dataSource);
         void ShowAddCaptionDialog(CaptionControllerDataSource dataSource);
 
