@@ -1053,7 +1053,7 @@ namespace Velmelia.Affinity.Services
         {
             TOCStyleEditorDataSource dataSource = new TOCStyleEditorDataSource(App, sink);
             TextBox level = new TextBox();
-            level.SetBinding(TextBox.TextProperty, nameof(dataSource.Level));
+            level.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(dataSource.Level)) { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
             CheckBox pageNumber = new CheckBox { Content = StringResources.TOCStyleEditor_PageNumberLabel };
             pageNumber.SetBinding(ToggleButton.IsCheckedProperty, nameof(dataSource.PageNumber));
             StackPanel editor = new StackPanel { DataContext = dataSource };
