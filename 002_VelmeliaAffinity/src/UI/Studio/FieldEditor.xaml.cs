@@ -6,15 +6,18 @@ namespace Velmelia.Affinity.UI.Studio
 {
     /// <summary>
     /// The dialog in which the fields page edits the format of a field whose formatter is modal;
-    /// the field is its data context.
+    /// the field's format model is its data context, its reflected items laid out above the buttons,
+    /// and its dismiss request closes the dialog.
     /// </summary>
     public partial class FieldEditor : AffinityDialog
     {
-        public FieldEditor(FieldViewModel field)
+        public FieldEditor(FieldFormatViewModel formatModel)
         {
             InitializeComponent();
             Title = StringTable.FieldEditor_Title;
-            DataContext = field;
+            DataContext = formatModel;
+            formatModel.DismissHandler += OnRequestClose;
+            Layout.Children.Add(ReflectedLayoutDialog.CreateLayout());
         }
     }
 }

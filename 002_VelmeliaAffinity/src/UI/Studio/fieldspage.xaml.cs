@@ -21,13 +21,14 @@ namespace Velmelia.Affinity.UI.Studio
         {
             // The clicked element's DataContext is the field bound by the item template.
             FieldViewModel field = (e.OriginalSource as FrameworkElement).DataContext as FieldViewModel;
+            FieldFormatViewModel formatModel = ViewModel.CreateFormatModel(field);
 
             if (field.UsesModalFormatter)
             {
-                FieldEditor modal = new FieldEditor(field);
+                FieldEditor modal = new FieldEditor(formatModel);
                 // ShowDialog blocks until the editor closes.
                 modal.ShowDialog();
-
+                formatModel.Dispose();
             }
             else
             {
@@ -40,7 +41,6 @@ namespace Velmelia.Affinity.UI.Studio
                 popup.Focusable = true;
 
                 FieldFormatPopup content = new();
-                FieldFormatViewModel formatModel = ViewModel.CreateFormatModel(field);
                 content.DataContext = formatModel;
                 formatModel.DismissHandler += FormatModel_DismissHandler;
                 popup.Content = content;
