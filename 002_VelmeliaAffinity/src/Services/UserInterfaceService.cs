@@ -37,6 +37,7 @@ namespace Velmelia.Affinity.Services
     {
         private BrushEditor m_brushEditor;
         private LearnDialog m_learnDialog;
+        private NewDocumentDialog m_newDocumentDialog;
         private Velmelia.Affinity.UI.Dialogs.SpotlightSearch.SpotlightSearch m_spotlightSearch;
         private Popup m_popup;
 
@@ -338,15 +339,24 @@ namespace Velmelia.Affinity.Services
             using (NewDocumentDataSource dataSource = new NewDocumentDataSource(App))
             {
                 dataSource.Initialise();
-                if (ShowModal(new NewDocumentDialog(dataSource)))
+                m_newDocumentDialog = new NewDocumentDialog(dataSource);
+                m_newDocumentDialog.Closed += (sender, e) => m_newDocumentDialog = null;
+                if (ShowModal(m_newDocumentDialog))
                 {
                     dataSource.Commit();
                 }
             }
         }
 
+        /// <summary>
+        /// Closes the open new document dialog, as its cancel does.
+        /// </summary>
         public void CloseNewDocumentDialog()
         {
+            if (IsOpen(m_newDocumentDialog))
+            {
+                m_newDocumentDialog.Close();
+            }
         }
 
         /// <summary>

@@ -70,11 +70,12 @@ namespace Velmelia.Affinity.UI.Dialogs
                 }
                 UnitWrapper units = m_dataSource.UnitTypes[m_units.SelectedIndex];
                 m_dataSource.DocumentUnits = units;
+                // The orientation swaps the sides it disagrees with, so it goes before the typed sides.
+                m_dataSource.IsPortrait = m_portrait.IsChecked == true;
                 m_dataSource.Width = Read(m_width, units);
                 m_dataSource.Height = Read(m_height, units);
                 TryRead(m_resolution, out double resolution);
                 m_dataSource.Resolution = new UnitValue(resolution, global::Kernel.UnitValue.UnitType.DPI);
-                m_dataSource.IsPortrait = m_portrait.IsChecked == true;
                 m_dataSource.IncludeMargins = m_includeMargins.IsChecked == true;
                 m_dataSource.LeftMargin = Read(m_margins[0], units);
                 m_dataSource.RightMargin = Read(m_margins[1], units);
