@@ -3,6 +3,7 @@ using System.IO;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Settings;
 using Velmelia.Interop.Persona.Units;
 using Xunit;
 
@@ -34,6 +35,44 @@ namespace Velmelia.Tests
             // Given after them, the orientation swaps them.
             dataSource.IsPortrait = true;
             Assert.Equal(new UnitValue(8.5, UnitType.Inch), dataSource.Width);
+        }
+
+        [Fact]
+        public void OnlyAChangedLanguageNeedsARestart()
+        {
+            ServiceManager services = Services();
+            services.GetService<ISettingsService>().GetSettings<GeneralSettings>().Language = "en-GB";
+            GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json"));
+
+            dataSource.EnableHaptics = true;
+            Assert.False(dataSource.RequiresRestart());
+            dataSource.Language = "fr-FR";
+            Assert.True(dataSource.RequiresRestart());
+            dataSource.Language = "en-GB";
+            Assert.False(dataSource.RequiresRestart());
+        }
+
+        [Fact]
+        public void CrashAndAnalyticsOptionsReachTheCrashHandlerAndTheCloudServices()
+        {
+            ServiceManager services = Services();
+            CloudServicesService cloud = new CloudServicesService();
+            services.AddService(cloud);
+            string path = Path.Combine(Path.GetTempPath(), "DialogsAndPreferencesTests-" + Guid.NewGuid().ToString("N"), "CrashHandlerOptions.json");
+
+            GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, path);
+            Assert.False(dataSource.AutomaticallyUploadCrashReports);
+            dataSource.AutomaticallyUploadCrashReports = true;
+            dataSource.IncludeDiagnosticIdInCrashReports = true;
+            dataSource.EnableAnalytics = true;
+
+            Assert.True(cloud.IsAnalyticsEnabled());
+            string options = File.ReadAllText(path);
+            Assert.Contains("\"EnableAutomaticUploads\":true", options);
+            Assert.Contains("\"IncludeDiagnosticId\":true", options);
+            GeneralPreferencesDataSource reopened = new GeneralPreferencesDataSource(services, path);
+            Assert.True(reopened.AutomaticallyUploadCrashReports);
+            Assert.True(reopened.IncludeDiagnosticIdInCrashReports);
         }
     }
 }

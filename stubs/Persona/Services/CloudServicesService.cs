@@ -11,8 +11,8 @@ namespace Velmelia.Interop.Persona.Services
 	/// Stands in for the maker's cloud services (account sign-in, account creation, store purchase
 	/// registration, teams, content sync and the usage events sent to them), which this build does
 	/// not reach. The user is signed out and has no account: no session begins, every request
-	/// fails at once with an error saying so, and no completion notification is ever raised. What
-	/// the program sets (analytics consent, sync choices) and the usage events go nowhere.
+	/// fails at once with an error saying so, and no completion notification is ever raised. The
+	/// analytics consent is kept as given; the sync choices and the usage events go nowhere.
 	/// </summary>
 	public class CloudServicesService : IService
 	{
@@ -259,10 +259,19 @@ namespace Velmelia.Interop.Persona.Services
 		#region Settings
 
 		// The user's answer to the analytics consent prompt and the sync choices would go to the
-		// services, which are not reached.
+		// services, which are not reached; the analytics answer is kept as the services keep it.
+
+		private bool m_analyticsEnabled;
 
 		public void SetAnalyticsEnabled([MarshalAs(UnmanagedType.U1)] bool enabled)
 		{
+			m_analyticsEnabled = enabled;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool IsAnalyticsEnabled()
+		{
+			return m_analyticsEnabled;
 		}
 
 		public void SetShouldSyncFavouriteFontFamilies([MarshalAs(UnmanagedType.U1)] bool shouldSync)

@@ -1,3 +1,4 @@
+using System.IO;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -8,15 +9,57 @@ namespace Velmelia.Interop.Persona.Data
     public partial class GeneralPreferencesDataSource : DataSource
     {
         private readonly Settings.GeneralSettings m_settings;
+        private readonly string m_initialLanguage;
+        private readonly string m_crashHandlerOptionsPath;
+        private readonly CrashHandlerOptionsData m_crashHandlerOptions;
 
         public GeneralPreferencesDataSource(Services.IServiceProvider serviceProvider)
-            : base(serviceProvider)
+            : this(serviceProvider, Path.Combine(Application.Current.ApplicationDataDirectory, CrashHandlerOptionsData.FileName))
         {
-            m_settings = GetService<Services.ISettingsService>().GetSettings<Settings.GeneralSettings>();
         }
 
         /// <summary>
-        /// The options of the page, kept in the general settings.
+        /// The crash handler's options are those kept in the given file.
+        /// </summary>
+        public GeneralPreferencesDataSource(Services.IServiceProvider serviceProvider, string crashHandlerOptionsPath)
+            : base(serviceProvider)
+        {
+            m_settings = GetService<Services.ISettingsService>().GetSettings<Settings.GeneralSettings>();
+            m_initialLanguage = m_settings.Language;
+            m_crashHandlerOptionsPath = crashHandlerOptionsPath;
+            m_crashHandlerOptions = CrashHandlerOptionsData.Load(crashHandlerOptionsPath);
+        }
+
+        /// <summary>
+        /// The language is taken when the program starts, so a changed one needs a restart.
+        /// </summary>
+        public bool RequiresRestart()
+        {
+            return m_settings.Language != m_initialLanguage;
+        }
+
+        /// <summary>
+        /// Crash report upload and the diagnostic id are the crash handler's options, analytics the
+        /// cloud services' setting.
+        /// </summary>
+        public bool AutomaticallyUploadCrashReports
+        {
+            get => m_crashHandlerOptions.EnableAutomaticUploads == true;
+            set { m_crashHandlerOptions.EnableAutomaticUploads = value; m_crashHandlerOptions.Save(m_crashHandlerOptionsPath); }
+        }
+        public bool IncludeDiagnosticIdInCrashReports
+        {
+            get => m_crashHandlerOptions.IncludeDiagnosticId;
+            set { m_crashHandlerOptions.IncludeDiagnosticId = value; m_crashHandlerOptions.Save(m_crashHandlerOptionsPath); }
+        }
+        public bool EnableAnalytics
+        {
+            get => GetService<Services.CloudServicesService>().IsAnalyticsEnabled();
+            set => GetService<Services.CloudServicesService>().SetAnalyticsEnabled(value);
+        }
+
+        /// <summary>
+        /// The other options of the page, kept in the general settings.
         /// </summary>
         public bool CopyItemsAsSVG { get => m_settings.CopyItemsAsSVG; set => m_settings.CopyItemsAsSVG = value; }
         public bool ReopenDocumentOnStartup { get => m_settings.ReopenDocumentOnStartup; set => m_settings.ReopenDocumentOnStartup = value; }
@@ -29,9 +72,6 @@ namespace Velmelia.Interop.Persona.Data
         public bool SmartCopyPaste { get => m_settings.SmartCopyPaste; set => m_settings.SmartCopyPaste = value; }
         public bool LoadXmpSidecarMetadata { get => m_settings.LoadXmpSidecarMetadata; set => m_settings.LoadXmpSidecarMetadata = value; }
         public bool SafeStockSearchResultsOnly { get => m_settings.SafeStockSearchResultsOnly; set => m_settings.SafeStockSearchResultsOnly = value; }
-        public bool AutomaticallyUploadCrashReports { get => m_settings.AutomaticallyUploadCrashReports; set => m_settings.AutomaticallyUploadCrashReports = value; }
-        public bool IncludeDiagnosticIdInCrashReports { get => m_settings.IncludeDiagnosticIdInCrashReports; set => m_settings.IncludeDiagnosticIdInCrashReports = value; }
-        public bool EnableAnalytics { get => m_settings.EnableAnalytics; set => m_settings.EnableAnalytics = value; }
         public bool EnableHaptics { get => m_settings.EnableHaptics; set => m_settings.EnableHaptics = value; }
         public string Language { get => m_settings.Language; set => m_settings.Language = value; }
         public string LensProfilesDir { get => m_settings.LensProfilesDir; set => m_settings.LensProfilesDir = value; }

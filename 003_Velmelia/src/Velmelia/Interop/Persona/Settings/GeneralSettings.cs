@@ -18,9 +18,6 @@ namespace Velmelia.Interop.Persona.Settings
         private bool m_smartCopyPaste;
         private bool m_loadXmpSidecarMetadata;
         private bool m_safeStockSearchResultsOnly;
-        private bool m_automaticallyUploadCrashReports;
-        private bool m_includeDiagnosticIdInCrashReports;
-        private bool m_enableAnalytics;
         private bool m_enableHaptics;
         private string m_language;
         private string m_lensProfilesDir;
@@ -57,9 +54,6 @@ namespace Velmelia.Interop.Persona.Settings
         public bool SmartCopyPaste { get => m_smartCopyPaste; set => SetValue(ref m_smartCopyPaste, value, nameof(SmartCopyPaste)); }
         public bool LoadXmpSidecarMetadata { get => m_loadXmpSidecarMetadata; set => SetValue(ref m_loadXmpSidecarMetadata, value, nameof(LoadXmpSidecarMetadata)); }
         public bool SafeStockSearchResultsOnly { get => m_safeStockSearchResultsOnly; set => SetValue(ref m_safeStockSearchResultsOnly, value, nameof(SafeStockSearchResultsOnly)); }
-        public bool AutomaticallyUploadCrashReports { get => m_automaticallyUploadCrashReports; set => SetValue(ref m_automaticallyUploadCrashReports, value, nameof(AutomaticallyUploadCrashReports)); }
-        public bool IncludeDiagnosticIdInCrashReports { get => m_includeDiagnosticIdInCrashReports; set => SetValue(ref m_includeDiagnosticIdInCrashReports, value, nameof(IncludeDiagnosticIdInCrashReports)); }
-        public bool EnableAnalytics { get => m_enableAnalytics; set => SetValue(ref m_enableAnalytics, value, nameof(EnableAnalytics)); }
         public bool EnableHaptics { get => m_enableHaptics; set => SetValue(ref m_enableHaptics, value, nameof(EnableHaptics)); }
         public string Language { get => m_language; set => SetValue(ref m_language, value, nameof(Language)); }
         public string LensProfilesDir { get => m_lensProfilesDir; set => SetValue(ref m_lensProfilesDir, value, nameof(LensProfilesDir)); }
@@ -79,9 +73,6 @@ namespace Velmelia.Interop.Persona.Settings
                 case nameof(SmartCopyPaste): SmartCopyPaste = ReadBooleanNode(reader); break;
                 case nameof(LoadXmpSidecarMetadata): LoadXmpSidecarMetadata = ReadBooleanNode(reader); break;
                 case nameof(SafeStockSearchResultsOnly): SafeStockSearchResultsOnly = ReadBooleanNode(reader); break;
-                case nameof(AutomaticallyUploadCrashReports): AutomaticallyUploadCrashReports = ReadBooleanNode(reader); break;
-                case nameof(IncludeDiagnosticIdInCrashReports): IncludeDiagnosticIdInCrashReports = ReadBooleanNode(reader); break;
-                case nameof(EnableAnalytics): EnableAnalytics = ReadBooleanNode(reader); break;
                 case nameof(EnableHaptics): EnableHaptics = ReadBooleanNode(reader); break;
                 case nameof(Language): Language = ReadNullableStringNode(reader); break;
                 case nameof(LensProfilesDir): LensProfilesDir = ReadNullableStringNode(reader); break;
@@ -102,9 +93,6 @@ namespace Velmelia.Interop.Persona.Settings
             WriteBooleanNode(writer, nameof(SmartCopyPaste), SmartCopyPaste);
             WriteBooleanNode(writer, nameof(LoadXmpSidecarMetadata), LoadXmpSidecarMetadata);
             WriteBooleanNode(writer, nameof(SafeStockSearchResultsOnly), SafeStockSearchResultsOnly);
-            WriteBooleanNode(writer, nameof(AutomaticallyUploadCrashReports), AutomaticallyUploadCrashReports);
-            WriteBooleanNode(writer, nameof(IncludeDiagnosticIdInCrashReports), IncludeDiagnosticIdInCrashReports);
-            WriteBooleanNode(writer, nameof(EnableAnalytics), EnableAnalytics);
             WriteBooleanNode(writer, nameof(EnableHaptics), EnableHaptics);
             if (Language != null) WriteStringNode(writer, nameof(Language), Language);
             if (LensProfilesDir != null) WriteStringNode(writer, nameof(LensProfilesDir), LensProfilesDir);
