@@ -1018,12 +1018,13 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// The tab stop's reflected items in a popup at the pointer over the view; the data source
-        /// goes when the popup closes.
+        /// pumps its updates while the popup is open and goes when it closes.
         /// </summary>
         public void ShowReflectedTabStopEditor(IDocumentView view, PopupDataSourceWithReflection dataSource)
         {
             ReflectedCategoryLayout layout = ReflectedLayoutDialog.CreateLayout("Reflecteds.Values");
             layout.DataContext = dataSource;
+            dataSource.Start();
             Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), layout);
             popup.Closed += (sender, e) => dataSource.Dispose();
         }
