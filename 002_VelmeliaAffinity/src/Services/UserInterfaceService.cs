@@ -37,6 +37,7 @@ namespace Velmelia.Affinity.Services
     {
         private BrushEditor m_brushEditor;
         private LearnDialog m_learnDialog;
+        private NewDocumentDialog m_newDocumentDialog;
         private Velmelia.Affinity.UI.Dialogs.SpotlightSearch.SpotlightSearch m_spotlightSearch;
         private Popup m_popup;
 
@@ -338,15 +339,24 @@ namespace Velmelia.Affinity.Services
             using (NewDocumentDataSource dataSource = new NewDocumentDataSource(App))
             {
                 dataSource.Initialise();
-                if (ShowModal(new NewDocumentDialog(dataSource)))
+                m_newDocumentDialog = new NewDocumentDialog(dataSource);
+                m_newDocumentDialog.Closed += (sender, e) => m_newDocumentDialog = null;
+                if (ShowModal(m_newDocumentDialog))
                 {
                     dataSource.Commit();
                 }
             }
         }
 
+        /// <summary>
+        /// Closes the open new document dialog, as its cancel does.
+        /// </summary>
         public void CloseNewDocumentDialog()
         {
+            if (IsOpen(m_newDocumentDialog))
+            {
+                m_newDocumentDialog.Close();
+            }
         }
 
         /// <summary>
@@ -1009,10 +1019,16 @@ namespace Velmelia.Affinity.Services
         #region Text
 
         /// <summary>
-        /// The program holds no reflected tab stop popup.
+        /// The tab stop's reflected items in a popup at the pointer over the view; the data source
+        /// pumps its updates while the popup is open and goes when it closes.
         /// </summary>
-        public void ShowReflectedTabStopEditor(IDocumentView view, ReflectedPopupDataSource dataSource)
+        public void ShowReflectedTabStopEditor(IDocumentView view, PopupDataSourceWithReflection dataSource)
         {
+            ReflectedCategoryLayout layout = ReflectedLayoutDialog.CreateLayout("Reflecteds.Values");
+            layout.DataContext = dataSource;
+            dataSource.Start();
+            Popup popup = OpenPopup(view as UIElement, PlacementMode.MousePoint, new Point(), layout);
+            popup.Closed += (sender, e) => dataSource.Dispose();
         }
 
         /// <summary>
@@ -1050,7 +1066,7 @@ namespace Velmelia.Affinity.Services
         {
             TOCStyleEditorDataSource dataSource = new TOCStyleEditorDataSource(App, sink);
             TextBox level = new TextBox();
-            level.SetBinding(TextBox.TextProperty, nameof(dataSource.Level));
+            level.SetBinding(TextBox.TextProperty, new System.Windows.Data.Binding(nameof(dataSource.Level)) { UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
             CheckBox pageNumber = new CheckBox { Content = StringResources.TOCStyleEditor_PageNumberLabel };
             pageNumber.SetBinding(ToggleButton.IsCheckedProperty, nameof(dataSource.PageNumber));
             StackPanel editor = new StackPanel { DataContext = dataSource };

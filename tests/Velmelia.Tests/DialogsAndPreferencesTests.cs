@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using Velmelia.Affinity.Services;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Settings;
+using Velmelia.Interop.Persona.Units;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class DialogsAndPreferencesTests
+    {
+        private static ServiceManager Services()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "DialogsAndPreferencesTests-" + Guid.NewGuid().ToString("N"));
+            ServiceManager services = new ServiceManager();
+            services.AddService<ISettingsService>(new SettingsService(root, root));
+            return services;
+        }
+
+        [Fact]
+        public void TypedSidesOfANewDocumentStandWhenTheOrientationGoesFirst()
+        {
+            // As the new document dialog accepts: the portrait box, then the typed width and height.
+            NewDocumentDataSource dataSource = new NewDocumentDataSource(Services());
+            dataSource.Width = new UnitValue(8.5, UnitType.Inch);
+            dataSource.Height = new UnitValue(11, UnitType.Inch);
+            dataSource.IsPortrait = true;
+            dataSource.Width = new UnitValue(11, UnitType.Inch);
+            dataSource.Height = new UnitValue(8.5, UnitType.Inch);
+
+            Assert.Equal(new UnitValue(11, UnitType.Inch), dataSource.Width);
+            Assert.Equal(new UnitValue(8.5, UnitType.Inch), dataSource.Height);
+            // Given after them, the orientation swaps them.
+            dataSource.IsPortrait = true;
+            Assert.Equal(new UnitValue(8.5, UnitType.Inch), dataSource.Width);
+        }
+
+        [Fact]
+        public void OnlyAChangedLanguageNeedsARestart()
+        {
+            ServiceManager services = Services();
+            services.GetService<ISettingsService>().GetSettings<GeneralSettings>().Language = "en-GB";
+            GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json"));
+
+            dataSource.EnableHaptics = true;
+            Assert.False(dataSource.RequiresRestart());
+            dataSource.Language = "fr-FR";
+            Assert.True(dataSource.RequiresRestart());
+            dataSource.Language = "en-GB";
+            Assert.False(dataSource.RequiresRestart());
+        }
+
+        [Fact]
+        public void CrashAndAnalyticsOptionsReachTheCrashHandlerAndTheCloudServices()
+        {
+            ServiceManager services = Services();
+            CloudServicesService cloud = new CloudServicesService();
+            services.AddService(cloud);
+            string path = Path.Combine(Path.GetTempPath(), "DialogsAndPreferencesTests-" + Guid.NewGuid().ToString("N"), "CrashHandlerOptions.json");
+
+            GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, path);
+            Assert.False(dataSource.AutomaticallyUploadCrashReports);
+            dataSource.AutomaticallyUploadCrashReports = true;
+            dataSource.IncludeDiagnosticIdInCrashReports = true;
+            dataSource.EnableAnalytics = true;
+
+            Assert.True(cloud.IsAnalyticsEnabled());
+            string options = File.ReadAllText(path);
+            Assert.Contains("\"EnableAutomaticUploads\":true", options);
+            Assert.Contains("\"IncludeDiagnosticId\":true", options);
+            GeneralPreferencesDataSource reopened = new GeneralPreferencesDataSource(services, path);
+            Assert.True(reopened.AutomaticallyUploadCrashReports);
+            Assert.True(reopened.IncludeDiagnosticIdInCrashReports);
+        }
+    }
+}
