@@ -148,8 +148,9 @@ namespace Help
 		{
 			EnsureMergedDictionaries();
 
-			// sets the active scheme based on the id passed in:
-			var SchemeColors = new SchemeColorsDeferredResourceDictionary(SchemeId, new SchemeService());
+			// sets the active scheme based on the id passed in, the dark one when none was (a wrong
+			// count of arguments), so that the error message is drawn with it:
+			var SchemeColors = new SchemeColorsDeferredResourceDictionary(SchemeId ?? DarkScheme.SchemeId, new SchemeService());
 			Resources.MergedDictionaries[0] = SchemeColors;
 		}
 
