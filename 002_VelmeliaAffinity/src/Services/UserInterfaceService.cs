@@ -1065,7 +1065,7 @@ namespace Velmelia.Affinity.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowTableFormatEditor(TableFormatDataSource format)
         {
-            Velmelia.Affinity.UI.Controls.Table.TableCellSelector selector = new Velmelia.Affinity.UI.Controls.Table.TableCellSelector { TableFormat = format };
+            Velmelia.Affinity.UI.Controls.Table.TableCellSelector selector = new Velmelia.Affinity.UI.Controls.Table.TableCellSelector { TableFormat = format, Cells = format.Cells, TableWidth = format.TableWidth, TableHeight = format.TableHeight };
             return ShowModal(new LabelledRowsDialog(StringResources.TableFormat_Title, selector));
         }
 
