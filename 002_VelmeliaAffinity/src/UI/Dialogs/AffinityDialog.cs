@@ -226,7 +226,8 @@ namespace Velmelia.Affinity.UI.Dialogs
 
         /// <summary>
         /// Closing the window by its close box or by the system counts as cancelling: the window
-        /// stays open when PerformCancel refuses, and CloseWindow then has its say.
+        /// stays open when PerformCancel refuses, and CloseWindow then has its say once this
+        /// close is over (a close asked for while it is being cancelled would be lost).
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -235,7 +236,7 @@ namespace Velmelia.Affinity.UI.Dialogs
                 if (!PerformCancel())
                 {
                     e.Cancel = true;
-                    CloseWindow();
+                    Dispatcher.BeginInvoke(new Action(CloseWindow));
                 }
             }
             base.OnClosing(e);
