@@ -81,6 +81,14 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The dialog data source that the button's click is handed to.
+        /// </summary>
+        internal void SetParent(DialogDataSourceWithReflection parent)
+        {
+            m_parent = parent;
+        }
+
+        /// <summary>
         /// With no parent, either never set or cleared, a click does nothing and throws nothing.
         /// </summary>
         protected override void Execute(object parameter)

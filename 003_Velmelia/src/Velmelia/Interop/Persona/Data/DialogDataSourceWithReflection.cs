@@ -153,7 +153,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// <summary>
 		/// The button rows are rebuilt from the reflected items: the default button is the OK
 		/// button and the cancel button the Cancel button, both on the right; the other buttons
-		/// go on the left.
+		/// go on the left. Each button hands its click to this data source.
 		/// </summary>
 		private void UpdateButtons()
 		{
@@ -167,6 +167,7 @@ namespace Velmelia.Interop.Persona.Data
 				{
 					if (item is DialogButtonReflectedItem button)
 					{
+						button.SetParent(this);
 						if (button.IsDefault && okButton == null)
 						{
 							okButton = button;
