@@ -226,7 +226,7 @@ namespace Velmelia.Affinity.Services
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowAddMasterPagesDialog(AddMasterPagesDataSource dataSource)
         {
-            return ShowModal(new AddMasterPagesDialog(dataSource));
+            return ShowModal(new AddMasterPagesDialog(dataSource) { CallerIsResponsibleForDataSource = true });
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
