@@ -113,9 +113,10 @@ namespace Velmelia.Affinity
                 {
                     return;
                 }
-                catch (IOException)
+                catch (Exception e) when (e is IOException || e is InvalidDataException)
                 {
-                    // A sender that went away half way: wait for the next one.
+                    // A sender that went away half way, or a malformed message: wait for the next
+                    // one.
                 }
             }
         }
