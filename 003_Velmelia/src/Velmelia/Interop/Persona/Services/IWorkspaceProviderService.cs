@@ -92,10 +92,20 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// Saves every workspace; all are tried even when one fails.
+        /// True once the workspaces have read their saved layouts and shortcuts. Until then they
+        /// hold only their defaults, and saving those would replace what was saved.
+        /// </summary>
+        public bool IsLoaded { get; set; }
+
+        /// <summary>
+        /// Saves every workspace once they were loaded; all are tried even when one fails.
         /// </summary>
         public void SaveWorkspaces()
         {
+            if (!IsLoaded)
+            {
+                return;
+            }
             foreach (IWorkspace workspace in GetAllWorkspaces(true, true))
             {
                 workspace.Save();
