@@ -487,6 +487,12 @@ namespace Velmelia.Affinity.Resources {
             }
         }
         
+        public static string PreferencesDialog_EnableScripting {
+            get {
+                return ResourceManager.GetString("PreferencesDialog_EnableScripting", resourceCulture);
+            }
+        }
+        
         public static string PreferencesDialog_EXR {
             get {
                 return ResourceManager.GetString("PreferencesDialog_EXR", resourceCulture);

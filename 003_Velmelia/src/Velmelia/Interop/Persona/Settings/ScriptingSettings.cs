@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Settings
 {
@@ -23,39 +21,22 @@ namespace Velmelia.Interop.Persona.Settings
 
         public override string Name => "ScriptingPreferences";
 
-        /// <summary>
-        /// The native calls marshal bool as one byte (I1), not the default four-byte Win32 BOOL, so
-        /// both sides must agree on that size.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.I1)]
-        private extern bool SPScriptingSettings_get_ScriptingEnabled();
+        // The engine's half, answered beside the class's other engine half.
+        private partial bool SPScriptingSettings_get_ScriptingEnabled();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private extern void SPScriptingSettings_set_ScriptingEnabled([MarshalAs(UnmanagedType.I1)] bool value);
+        private partial void SPScriptingSettings_set_ScriptingEnabled(bool value);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.I1)]
-        private extern bool SPScriptingSettings_get_CanEditScriptingEnabled();
+        private partial bool SPScriptingSettings_get_CanEditScriptingEnabled();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.I1)]
-        private extern bool SPScriptingSettings_get_CanEditDefaultPermissions();
+        private partial bool SPScriptingSettings_get_CanEditDefaultPermissions();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.I1)]
-        private extern bool SPScriptingSettings_get_AllowCodeGenerationFromStrings();
+        private partial bool SPScriptingSettings_get_AllowCodeGenerationFromStrings();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        private extern void SPScriptingSettings_set_AllowCodeGenerationFromStrings([MarshalAs(UnmanagedType.I1)] bool value);
+        private partial void SPScriptingSettings_set_AllowCodeGenerationFromStrings(bool value);
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.I1)]
-        private extern bool SPScriptingSettings_get_CanEditAllowCodeGenerationFromStrings();
+        private partial bool SPScriptingSettings_get_CanEditAllowCodeGenerationFromStrings();
 
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAs(UnmanagedType.I1)]
-        private extern bool SPScriptingSettings_get_CanEditRoots();
+        private partial bool SPScriptingSettings_get_CanEditRoots();
 
         /// <summary>
         /// The getter reports the native value, while the setter also records it in the field for
