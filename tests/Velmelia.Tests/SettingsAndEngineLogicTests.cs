@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Settings;
@@ -86,31 +83,6 @@ namespace Velmelia.Tests
             Assert.Equal(new[] { kept }, group.Categories);
             Assert.Null(group.SelectedCategory);
             Assert.Empty(group.Presets);
-        }
-
-        /// <summary>
-        /// A data source's constructor asks the (WPF) application for services, which can't load
-        /// here: the data source is made without it, its option table given as the constructor
-        /// gives it.
-        /// </summary>
-        private static ExportOptionsDataSource NewExportOptions()
-        {
-            var options = (ExportOptionsDataSource)RuntimeHelpers.GetUninitializedObject(typeof(ExportOptionsDataSource));
-            typeof(ExportOptionsDataSource).GetField("m_properties", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(options, new Dictionary<PropertyIds, ExportOptionsDataSource.Property>());
-            return options;
-        }
-
-        [Fact]
-        public void ExportOptionsComeBackFromTheOptionsHandedOn()
-        {
-            ExportOptionsDataSource first = NewExportOptions();
-            first.GetProperty(PropertyIds.Resampler).V = 3;
-            ExportOptionsDataSource second = NewExportOptions();
-
-            second.SetupFromExportOptions(first.GetFileExportOptionsWrapper(), false, null, null, null);
-
-            Assert.Equal(3, second.GetProperty(PropertyIds.Resampler).V);
-            Assert.Equal(0, second.GetProperty(PropertyIds.Matte).V);
         }
     }
 }

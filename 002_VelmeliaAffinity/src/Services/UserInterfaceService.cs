@@ -1166,8 +1166,8 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The export dialog over the document; the model keeps what the user chose. The brand kit
-        /// is not offered, so its ids are not used.
+        /// The export dialog over the document: the model of what the user chose, or null when the
+        /// user cancelled. The brand kit is not offered, so its ids are not used.
         /// </summary>
         public ExportModel ShowExportDialog(Document document, string brandKitId, string brandKitAssetCategoryKitId)
         {
@@ -1175,22 +1175,21 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The export dialog over the book; the model keeps what the user chose.
+        /// The export dialog over the book: the model of what the user chose, or null when the
+        /// user cancelled.
         /// </summary>
         public ExportModel ShowExportDialog(BookEntry bookEntry)
         {
             ExportModel model = new ExportModel();
             model.Initialise(bookEntry);
-            ShowModal(new ExportDocumentDialog(model));
-            return model;
+            return ShowModal(new ExportDocumentDialog(model)) ? model : null;
         }
 
         public ExportModel ShowExportDialog(Document document)
         {
             ExportModel model = new ExportModel();
             ExportDocumentDialog dialog = new ExportDocumentDialog(model) { Document = document };
-            ShowModal(dialog);
-            return model;
+            return ShowModal(dialog) ? model : null;
         }
 
         /// <summary>

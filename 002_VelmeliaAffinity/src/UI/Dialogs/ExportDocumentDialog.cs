@@ -107,6 +107,9 @@ public partial class ExportDocumentDialog : AffinityDialog, INotifyPropertyChang
             Pages.Add(page);
         }
 
+        // The format list shows the pages through the page collection.
+        CollectionView.Source = Pages;
+
         // Determine the starting index for the workflow (scan through the list, looking for the index where the format is 
         // the required format).
         ISettingsService settingsService = Application.Current.GetService<ISettingsService>();

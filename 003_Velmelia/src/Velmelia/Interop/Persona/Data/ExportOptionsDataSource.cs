@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -9,22 +11,21 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public partial class ExportOptionsDataSource : DataSource
     {
-        private readonly Dictionary<PropertyIds, Property> m_properties = new Dictionary<PropertyIds, Property>();
+        private readonly Dictionary<PropertyIds, ExportProperty> m_properties = new Dictionary<PropertyIds, ExportProperty>();
+        private readonly ObservableCollection<ExportProperty> m_shownProperties = new ObservableCollection<ExportProperty>();
         private FileTypeItem m_currentFileType;
         private bool m_canEmbedMetadata;
         private Document m_document;
         private BookEntry m_book;
         private ExportScope m_exportScope;
 
-        /// <summary>
-        /// One export option of the data source; V holds its value.
-        /// </summary>
-        public class Property
+        public ExportOptionsDataSource()
+            : this(null)
         {
-            public object V { get; set; }
         }
 
-        public ExportOptionsDataSource()
+        public ExportOptionsDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
         {
         }
 
@@ -45,6 +46,14 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The options of the export, as they were handed in, each shown by the template of its type.
+        /// </summary>
+        public ObservableCollection<ExportProperty> Properties
+        {
+            get { return m_shownProperties; }
+        }
+
+        /// <summary>
         /// The options as they stand; a change here asks the export preview to be made again.
         /// </summary>
         public FileExportOptionsWrapper Options
@@ -61,8 +70,8 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Takes the option values of the given options and keeps the document, book and scope
-        /// they are for.
+        /// Takes the options of the given options, each typed by its value, in place of those held,
+        /// and keeps the document, book and scope they are for.
         /// </summary>
         public void SetupFromExportOptions(FileExportOptionsWrapper options, bool canEmbedMetadata, Document document, BookEntry book, ExportScope exportScope)
         {
@@ -70,12 +79,58 @@ namespace Velmelia.Interop.Persona.Data
             m_document = document;
             m_book = book;
             m_exportScope = exportScope;
+            m_properties.Clear();
+            m_shownProperties.Clear();
             if (options != null)
             {
                 foreach (KeyValuePair<PropertyIds, object> pair in options.Values)
-                    GetProperty(pair.Key).V = pair.Value;
+                {
+                    // An option with a list of values is a unit value picked from its list.
+                    IPropertyValuesProvider values = GetValuesProvider(pair.Key);
+                    ExportProperty property = new ExportProperty(pair.Key, default(Renderer.FileExportOptionsChanges.Flags), values != null ? typeof(Units.UnitValue) : pair.Value?.GetType());
+                    property.V = pair.Value;
+                    property.ValuesProvider = values;
+                    property.PropertyChanged += Property_PropertyChanged;
+                    m_properties.Add(pair.Key, property);
+                    m_shownProperties.Add(property);
+                }
             }
             OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The list of values that the option of the given id is picked from, or null.
+        /// </summary>
+        private IPropertyValuesProvider GetValuesProvider(PropertyIds id)
+        {
+            switch (id)
+            {
+                case PropertyIds.PixelFormat: return new PixelFormatValuesProvider(this, false, false);
+                case PropertyIds.Resampler: return new ResamplerValuesProvider();
+                case PropertyIds.IccProfile: return new ColourProfileValuesProvider(this);
+                case PropertyIds.RasterisePolicy: return new RasterisePolicyTypeValuesProvider();
+                case PropertyIds.PaletteType: return new PaletteTypeValuesProvider();
+                case PropertyIds.AcadVersion: return new AcadVersionTypeValuesProvider();
+                case PropertyIds.CicpPrimaries: return new CicpPrimariesValuesProvider();
+                case PropertyIds.CicpTransfer: return new CicpTransferFunctionValuesProvider();
+                case PropertyIds.PdfCompatibility: return new PdfCompatibiltyValuesProvider();
+                case PropertyIds.PdfEmbedFonts: return new PdfEmbedFontsValuesProvider(this);
+                case PropertyIds.PdfColourSpace: return new ColourSpaceValuesProvider(this);
+                case PropertyIds.ExrCompressionMethod: return new ExrCompressionMethodTypeValuesProvider();
+                case PropertyIds.TiffCompressionMethod: return new TiffCompressionMethodTypeValuesProvider();
+                case PropertyIds.EPubCoverPageType: return new EPubCoverPageTypeValuesProvider();
+                case PropertyIds.EPubPaginationSourceType: return new EPUBPaginationSourceTypeValuesProvider();
+                default: return null;
+            }
+        }
+
+        /// <summary>
+        /// A value the user changes is handed on with the options, which makes the preview again.
+        /// </summary>
+        private void Property_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "V")
+                OnPropertyChanged(nameof(Options));
         }
 
         /// <summary>
@@ -84,21 +139,22 @@ namespace Velmelia.Interop.Persona.Data
         public FileExportOptionsWrapper GetFileExportOptionsWrapper()
         {
             Dictionary<PropertyIds, object> values = new Dictionary<PropertyIds, object>();
-            foreach (KeyValuePair<PropertyIds, Property> pair in m_properties)
+            foreach (KeyValuePair<PropertyIds, ExportProperty> pair in m_properties)
                 values.Add(pair.Key, pair.Value.V);
             return new FileExportOptionsWrapper(values);
         }
 
         /// <summary>
-        /// The option of the given id. An option that was never given a value reads as 0, the
-        /// first value of its enum.
+        /// The option of the given id. An option that was never handed in reads as 0, the first
+        /// value of its enum, and is not shown.
         /// </summary>
-        public Property GetProperty(PropertyIds id)
+        public ExportProperty GetProperty(PropertyIds id)
         {
-            Property property;
+            ExportProperty property;
             if (!m_properties.TryGetValue(id, out property))
             {
-                property = new Property { V = 0 };
+                property = new ExportProperty(id, default(Renderer.FileExportOptionsChanges.Flags));
+                property.V = 0;
                 m_properties.Add(id, property);
             }
             return property;

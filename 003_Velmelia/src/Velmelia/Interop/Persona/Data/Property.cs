@@ -72,6 +72,20 @@ namespace Velmelia.Interop.Persona.Data
 			}
 		}
 
+		/// <summary>
+		/// The list of values to choose from, when the property has one.
+		/// </summary>
+		public IPropertyValuesProvider ValuesProvider
+		{
+			get { return m_valuesProvider; }
+			set
+			{
+				m_valuesProvider = value;
+				OnPropertyChanged("ValuesProvider");
+				OnPropertyChanged("HasValues");
+			}
+		}
+
 		public bool HasValues
 		{
 			get { return m_valuesProvider != null && m_valuesProvider.HasValues; }

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class ExportAndPrintTests
+    {
+        [Fact]
+        public void GetPropertyGivesTheExportPropertyOfTheIdWithTheValueHandedIn()
+        {
+            ExportOptionsDataSource options = new ExportOptionsDataSource(new ServiceManager());
+            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object> { { PropertyIds.Lossless, true } }), false, null, null, null);
+
+            ExportProperty lossless = options.GetProperty(PropertyIds.Lossless);
+            Assert.Equal(PropertyIds.Lossless, lossless.Id);
+            Assert.Equal(true, lossless.V);
+            Assert.Same(lossless, Assert.Single(options.Properties));
+            // An option never handed in reads as the first value of its enum and is not shown.
+            Assert.Equal(0, options.GetProperty(PropertyIds.Matte).V);
+            Assert.Single(options.Properties);
+        }
+    }
+}
