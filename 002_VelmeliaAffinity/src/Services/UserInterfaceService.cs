@@ -1209,7 +1209,10 @@ namespace Velmelia.Affinity.Services
         public PrintDocumentDialogModel ShowPrintDialog(BookEntry bookEntry)
         {
             PrintDocumentDialog dialog = new PrintDocumentDialog(bookEntry);
-            return ShowModal(dialog) ? dialog.GetDocumentModel() : null;
+            if (ShowModal(dialog))
+                return dialog.GetDocumentModel();
+            dialog.GetDocumentModel().Dispose();
+            return null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
