@@ -3,6 +3,8 @@ using System.Collections.ObjectModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Export;
+using Velmelia.Interop.Persona.Models;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
 
@@ -755,16 +757,40 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// The current book is exported, or printed, through the program's dialogs.
+        /// The current book is exported, or printed, as the user accepts in the program's dialogs:
+        /// the export through the exporter's book export command, the print through the book print
+        /// command.
         /// </summary>
         private void OnExport(object parameter)
         {
-            GetService<IUserInterfaceService>().ShowExportDialog(CurrentBook);
+            ExportModel model = GetService<IUserInterfaceService>().ShowExportDialog(CurrentBook);
+            if (model == null)
+                return;
+            using (Exporter exporter = new Exporter(CurrentBook))
+            {
+                exporter.ExportBook(model);
+            }
         }
 
-        private void OnPrint(object parameter)
+        private unsafe void OnPrint(object parameter)
         {
-            GetService<IUserInterfaceService>().ShowPrintDialog(CurrentBook);
+            PrintDocumentDialogModel model = GetService<IUserInterfaceService>().ShowPrintDialog(CurrentBook);
+            if (model == null)
+                return;
+            // The native command holds the model as a native class holds a managed object: by a
+            // handle, in its eight bytes.
+            GCHandle handle = GCHandle.Alloc(model);
+            try
+            {
+                System.IntPtr command = GCHandle.ToIntPtr(handle);
+                Module1.BeginPrintBook((PrintBookCommand*)&command);
+                Module1.EndPrintBook((PrintBookCommand*)&command);
+            }
+            finally
+            {
+                handle.Free();
+                model.Dispose();
+            }
         }
 
         public virtual DelegateCommand ExportCommand

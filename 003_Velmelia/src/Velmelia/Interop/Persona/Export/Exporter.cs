@@ -20,6 +20,26 @@ namespace Velmelia.Interop.Persona.Export
         private bool m_isTemporary;
         private Collection<string> m_pathsToDelete;
 
+        /// <summary>
+        /// The exporter of the book, whose commands hand the export to the engine.
+        /// </summary>
+        public Exporter(BookEntry book)
+        {
+            m_book = book;
+            m_exportCommand = new ExportCommand();
+            m_exportBookCommand = new ExportBookCommand();
+        }
+
+        /// <summary>
+        /// Hands the book, with the format and options the user accepted, to the engine's book
+        /// export command.
+        /// </summary>
+        public void ExportBook(Velmelia.Interop.Persona.Models.ExportModel model)
+        {
+            m_exportBookCommand.Execute(m_book, model);
+            GC.KeepAlive(this);
+        }
+
         private void __XmlBindableTypeDestructor()
         {
             DisposeXmlBindableBase();
