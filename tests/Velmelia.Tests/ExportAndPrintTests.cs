@@ -35,15 +35,23 @@ namespace Velmelia.Tests
         public void GetPropertyGivesTheExportPropertyOfTheIdWithTheValueHandedIn()
         {
             ExportOptionsDataSource options = new ExportOptionsDataSource(new ServiceManager());
-            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object> { { PropertyIds.Lossless, true } }), false, null, null, null);
+            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object>
+            {
+                { PropertyIds.Lossless, true },
+                { PropertyIds.PdfUserPassword, "secret" },
+            }), false, null, null, null);
 
             ExportProperty lossless = options.GetProperty(PropertyIds.Lossless);
             Assert.Equal(PropertyIds.Lossless, lossless.Id);
+            Assert.Equal(typeof(bool), lossless.Type);
             Assert.Equal(true, lossless.V);
-            Assert.Same(lossless, Assert.Single(options.Properties));
+            // A password is kept as well as shown.
+            PasswordExportProperty password = Assert.IsType<PasswordExportProperty>(options.GetProperty(PropertyIds.PdfUserPassword));
+            Assert.Equal("secret", password.InternalValue);
+            Assert.Equal(new ExportProperty[] { lossless, password }, options.Properties);
             // An option never handed in reads as the first value of its enum and is not shown.
             Assert.Equal(0, options.GetProperty(PropertyIds.Matte).V);
-            Assert.Single(options.Properties);
+            Assert.Equal(2, options.Properties.Count);
         }
     }
 }

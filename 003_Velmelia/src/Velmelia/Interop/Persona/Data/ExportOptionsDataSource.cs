@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -85,17 +86,42 @@ namespace Velmelia.Interop.Persona.Data
             {
                 foreach (KeyValuePair<PropertyIds, object> pair in options.Values)
                 {
-                    // An option with a list of values is a unit value picked from its list.
-                    IPropertyValuesProvider values = GetValuesProvider(pair.Key);
-                    ExportProperty property = new ExportProperty(pair.Key, default(Renderer.FileExportOptionsChanges.Flags), values != null ? typeof(Units.UnitValue) : pair.Value?.GetType());
-                    property.V = pair.Value;
-                    property.ValuesProvider = values;
+                    ExportProperty property = CreateProperty(pair.Key, pair.Value);
                     property.PropertyChanged += Property_PropertyChanged;
                     m_properties.Add(pair.Key, property);
                     m_shownProperties.Add(property);
                 }
             }
             OnPropertyChanged(string.Empty);
+        }
+
+        /// <summary>
+        /// The option of the given id, of its kind (a password, the EPUB cover page number, or an
+        /// option typed by its value), labelled by the string of its id, holding the value.
+        /// </summary>
+        private ExportProperty CreateProperty(PropertyIds id, object value)
+        {
+            IStringService strings = GetService<IStringService>();
+            Renderer.FileExportOptionsChanges2.Flags flags = default(Renderer.FileExportOptionsChanges2.Flags);
+            switch (id)
+            {
+                case PropertyIds.PdfUserPassword:
+                case PropertyIds.PdfMasterPassword:
+                    PasswordExportProperty password = new PasswordExportProperty(id, flags, strings, typeof(string), PropertySubType.Password);
+                    password.SetPassword(value as string);
+                    return password;
+                case PropertyIds.EPUBCoverPageNum:
+                    EPUBCoverPageNumProperty coverPage = new EPUBCoverPageNumProperty(id, flags, strings);
+                    coverPage.V = value;
+                    return coverPage;
+                default:
+                    // An option with a list of values is a unit value picked from its list.
+                    IPropertyValuesProvider values = GetValuesProvider(id);
+                    ExportProperty property = new ExportProperty(id, flags, strings, values != null ? typeof(Units.UnitValue) : value?.GetType());
+                    property.V = value;
+                    property.ValuesProvider = values;
+                    return property;
+            }
         }
 
         /// <summary>
