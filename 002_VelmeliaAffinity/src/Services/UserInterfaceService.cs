@@ -1184,8 +1184,8 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The export dialog over the document; the model keeps what the user chose. The brand kit
-        /// is not offered, so its ids are not used.
+        /// The export dialog over the document: the model of what the user chose, or null when the
+        /// user cancelled. The brand kit is not offered, so its ids are not used.
         /// </summary>
         public ExportModel ShowExportDialog(Document document, string brandKitId, string brandKitAssetCategoryKitId)
         {
@@ -1193,22 +1193,21 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The export dialog over the book; the model keeps what the user chose.
+        /// The export dialog over the book: the model of what the user chose, or null when the
+        /// user cancelled.
         /// </summary>
         public ExportModel ShowExportDialog(BookEntry bookEntry)
         {
             ExportModel model = new ExportModel();
             model.Initialise(bookEntry);
-            ShowModal(new ExportDocumentDialog(model));
-            return model;
+            return ShowModal(new ExportDocumentDialog(model)) ? model : null;
         }
 
         public ExportModel ShowExportDialog(Document document)
         {
             ExportModel model = new ExportModel();
             ExportDocumentDialog dialog = new ExportDocumentDialog(model) { Document = document };
-            ShowModal(dialog);
-            return model;
+            return ShowModal(dialog) ? model : null;
         }
 
         /// <summary>
@@ -1228,7 +1227,10 @@ namespace Velmelia.Affinity.Services
         public PrintDocumentDialogModel ShowPrintDialog(BookEntry bookEntry)
         {
             PrintDocumentDialog dialog = new PrintDocumentDialog(bookEntry);
-            return ShowModal(dialog) ? dialog.GetDocumentModel() : null;
+            if (ShowModal(dialog))
+                return dialog.GetDocumentModel();
+            dialog.GetDocumentModel().Dispose();
+            return null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

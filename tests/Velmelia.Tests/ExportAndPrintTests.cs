@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Models;
+using Velmelia.Interop.Persona.Services;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class ExportAndPrintTests
+    {
+        /// <summary>
+        /// The print dialog's colour model, with what it was initialised from in view.
+        /// </summary>
+        private class ColourModel : PrintColourDialogModel
+        {
+            public BookEntry Book => m_book;
+            public Document Document => m_document;
+        }
+
+        [Fact]
+        public void APrintModelInitialisedFromABookPrintsTheBookInPlaceOfTheDocument()
+        {
+            ColourModel colour = new ColourModel();
+            colour.Initialise(new Document());
+            BookEntry book = new BookEntry();
+
+            colour.Initialise(book);
+
+            Assert.Same(book, colour.Book);
+            Assert.Null(colour.Document);
+        }
+
+        [Fact]
+        public void GetPropertyGivesTheExportPropertyOfTheIdWithTheValueHandedIn()
+        {
+            ExportOptionsDataSource options = new ExportOptionsDataSource(new ServiceManager());
+            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object>
+            {
+                { PropertyIds.Lossless, true },
+                { PropertyIds.PdfUserPassword, "secret" },
+            }), false, null, null, null);
+
+            ExportProperty lossless = options.GetProperty(PropertyIds.Lossless);
+            Assert.Equal(PropertyIds.Lossless, lossless.Id);
+            Assert.Equal(typeof(bool), lossless.Type);
+            Assert.Equal(true, lossless.V);
+            // A password is kept as well as shown.
+            PasswordExportProperty password = Assert.IsType<PasswordExportProperty>(options.GetProperty(PropertyIds.PdfUserPassword));
+            Assert.Equal("secret", password.InternalValue);
+            Assert.Equal(new ExportProperty[] { lossless, password }, options.Properties);
+            // An option never handed in reads as the first value of its enum and is not shown.
+            Assert.Equal(0, options.GetProperty(PropertyIds.Matte).V);
+            Assert.Equal(2, options.Properties.Count);
+        }
+    }
+}
