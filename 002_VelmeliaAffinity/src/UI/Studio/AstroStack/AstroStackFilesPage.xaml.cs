@@ -22,5 +22,10 @@ namespace Velmelia.Affinity.UI.Studio.AstroStack
                 ((AstroStackFilesPageViewModel)DataContext).InstallNotifications(IsVisible);
             };
         }
+
+        private void Files_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ((AstroStackFilesPageViewModel)DataContext).SelectionChangedCommand.Execute(AstroStackItem.Indexes(((ListBox)sender).SelectedItems));
+        }
     }
 }

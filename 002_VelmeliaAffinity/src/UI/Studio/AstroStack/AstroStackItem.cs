@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Linq;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Windows;
 
@@ -40,6 +42,14 @@ namespace Velmelia.Affinity.UI.Studio.AstroStack
         /// The row's index in the tool's list.
         /// </summary>
         public int Index { get; private set; }
+
+        /// <summary>
+        /// The indexes of the rows chosen in a page's list, as its SelectionChangedCommand takes them.
+        /// </summary>
+        public static IndexSet Indexes(IList rows)
+        {
+            return new IndexSet(rows.Cast<AstroStackItem>().Select(row => row.Index));
+        }
 
         public string Title
         {

@@ -26,5 +26,10 @@ namespace Velmelia.Affinity.UI.Studio.AstroStack
                 ((AstroStackResultsPageViewModel)DataContext).InstallNotifications(IsVisible);
             };
         }
+
+        private void Results_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ((AstroStackResultsPageViewModel)DataContext).SelectionChangedCommand.Execute(AstroStackItem.Indexes(((ListBox)sender).SelectedItems));
+        }
     }
 }
