@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -9,6 +10,7 @@ namespace Velmelia.Interop.Persona.Data
     public partial class LibraryPageDataSource : DataSource
     {
         private bool m_isListMode;
+        private readonly ObservableCollection<Macro> m_macros = new ObservableCollection<Macro>();
 
         public LibraryPageDataSource(Services.IServiceProvider serviceProvider)
             : base(serviceProvider)
@@ -29,6 +31,15 @@ namespace Velmelia.Interop.Persona.Data
                     OnPropertyChanged("IsListMode");
                 }
             }
+        }
+
+        /// <summary>
+        /// The macros of the library, each in its category, as the engine fills them while the page
+        /// is connected.
+        /// </summary>
+        public ObservableCollection<Macro> Macros
+        {
+            get { return m_macros; }
         }
 
         /// <summary>

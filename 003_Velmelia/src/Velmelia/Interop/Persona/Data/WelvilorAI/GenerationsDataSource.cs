@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+
 namespace Velmelia.Interop.Persona.Data.WelvilorAI;
 
 /// <summary>
@@ -6,7 +8,17 @@ namespace Velmelia.Interop.Persona.Data.WelvilorAI;
 /// </summary>
 public partial class GenerationsDataSource : DataSource
 {
+    private readonly ObservableCollection<GeneratedImage> m_images = new ObservableCollection<GeneratedImage>();
+
     public GenerationsDataSource()
     {
+    }
+
+    /// <summary>
+    /// The generated images, as the engine fills them while the page is connected.
+    /// </summary>
+    public ObservableCollection<GeneratedImage> Images
+    {
+        get { return m_images; }
     }
 }
