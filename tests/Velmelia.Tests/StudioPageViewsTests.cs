@@ -1,0 +1,24 @@
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class StudioPageViewsTests
+    {
+        [Fact]
+        public void DevelopSnapshotsDeleteNeedsAChosenSnapshotAndAddNeedsADevelopTool()
+        {
+            ServiceManager services = new ServiceManager();
+            services.AddService<InteropService>(new InteropService());
+            DevelopSnapshotsDataSource dataSource = new DevelopSnapshotsDataSource(services);
+
+            // No snapshot is chosen and no view holds a develop tool.
+            Assert.False(dataSource.DeleteSnapshot.CanExecute(null));
+            Assert.False(dataSource.AddSnapshot.CanExecute(null));
+
+            dataSource.SelectedSnapshot = 0;
+            Assert.True(dataSource.DeleteSnapshot.CanExecute(null));
+        }
+    }
+}
