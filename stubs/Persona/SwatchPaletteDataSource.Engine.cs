@@ -1,5 +1,5 @@
-// Stands in for the native engine: the half of the swatch palette's data source that asks the
-// engine whether the shown palette takes new swatches, hands it the selection's fill and line
+// Stands in for the native engine: the half of the swatch palette's data source that reads the
+// shown palette's swatches, asks the engine whether the shown palette takes new swatches, hands it the selection's fill and line
 // colours to add as swatches or as global colours, and hands it the swatches and fills dropped on
 // the palette. The engine is not here: there is no palette shown and no selection, so nothing can
 // be added or moved.
@@ -9,6 +9,13 @@ namespace Velmelia.Interop.Persona.Data
 {
     public partial class SwatchPaletteDataSource
     {
+        /// <summary>
+        /// The engine puts the shown palette's swatches in the palette; none is shown.
+        /// </summary>
+        void ReadSwatches(SwatchPalette palette)
+        {
+        }
+
         /// <summary>
         /// The engine tells whether the shown palette is one the user may add to; none is shown.
         /// </summary>
