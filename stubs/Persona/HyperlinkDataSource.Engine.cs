@@ -2,15 +2,16 @@
 // entries that read the document's hyperlinks into the page, sort them by a column and select
 // one in the document. The engine is not here: the document holds no hyperlink, so there is
 // nothing to list, sort or select.
+using System.Collections.ObjectModel;
 
 namespace Velmelia.Interop.Persona.Data
 {
     public partial class HyperlinkDataSource
     {
         /// <summary>
-        /// The engine reads the document's hyperlinks into the page.
+        /// The engine reads the document's hyperlinks into the page's list.
         /// </summary>
-        void ReadHyperlinks()
+        void FillHyperlinks(ObservableCollection<HyperlinkEntry> hyperlinks)
         {
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 using Velmelia.Interop.Persona.Services;
 
@@ -12,6 +13,7 @@ namespace Velmelia.Interop.Persona.Data
     {
         private bool m_isVisible;
         private List<HyperlinkEntry> m_selectedHyperlinks = new List<HyperlinkEntry>();
+        private readonly ObservableCollection<HyperlinkEntry> m_hyperlinks = new ObservableCollection<HyperlinkEntry>();
 
         public HyperlinkDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
             : base(serviceProvider)
@@ -43,6 +45,14 @@ namespace Velmelia.Interop.Persona.Data
                     OnPropertyChanged("IsVisible");
                 }
             }
+        }
+
+        /// <summary>
+        /// The document's hyperlinks as the engine read them last, which the page lists.
+        /// </summary>
+        public virtual ObservableCollection<HyperlinkEntry> Hyperlinks
+        {
+            get { return m_hyperlinks; }
         }
 
         /// <summary>
@@ -83,6 +93,12 @@ namespace Velmelia.Interop.Persona.Data
                 interopService.HyperlinkChangedNotification -= OnHyperlinkChanged;
                 interopService.HyperlinkDataChangedNotification -= OnHyperlinkDataChanged;
             }
+        }
+
+        void ReadHyperlinks()
+        {
+            m_hyperlinks.Clear();
+            FillHyperlinks(m_hyperlinks);
         }
 
         private void OnHyperlinkChanged(object sender, HyperlinkChangedNotificationEventArgs e)
