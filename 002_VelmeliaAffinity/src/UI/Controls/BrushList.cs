@@ -21,12 +21,7 @@ namespace Velmelia.Affinity.UI.Controls
 
 		public void Init(BrushType brushType)
 		{
-			var brushGalleryService = Application.Current.GetService<IBrushGalleryService>();
-			m_brushGalleryManager = brushGalleryService != null ? brushGalleryService.GetManager(brushType) as BrushGalleryManager : null;
-			if (m_brushGalleryManager == null)
-			{
-				m_brushGalleryManager = new BrushGalleryManager(brushType);
-			}
+			m_brushGalleryManager = (BrushGalleryManager)Application.Current.GetService<IBrushGalleryService>().GetManager(brushType);
 
 			if (m_brushGalleryManager.SelectedGallery == null && m_brushGalleryManager.Galleries.Count > 0)
 			{
