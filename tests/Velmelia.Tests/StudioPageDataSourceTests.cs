@@ -1,4 +1,4 @@
-using System.Collections.ObjectModel;
+using System.Collections.Generic;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
@@ -37,7 +37,7 @@ namespace Velmelia.Tests
             {
             }
 
-            public ObservableCollection<AnchorEntryModel> Entries
+            public List<EntryModel> Entries
             {
                 get { return m_root.Children; }
             }

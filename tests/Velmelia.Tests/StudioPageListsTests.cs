@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
@@ -21,6 +22,23 @@ namespace Velmelia.Tests
             {
                 raise_DocumentPaletteNotification(this, new DocumentPaletteNotificationEventArgs());
             }
+        }
+
+        private class IndexPage : IndexPageDataSource
+        {
+            public IndexPage(ServiceManager services) : base(services)
+            {
+            }
+
+            public EntryModel Root
+            {
+                get { return m_root; }
+            }
+        }
+
+        private static T Entry<T>(bool expanded) where T : EntryModel, new()
+        {
+            return new T { Children = new List<EntryModel>(), VisibleChildren = new List<EntryModel>(), IsExpanded = expanded };
         }
 
         private static ServiceManager Services(InteropService hub)
@@ -58,6 +76,31 @@ namespace Velmelia.Tests
             dataSource.Palette.Add(new SwatchPaletteItem());
             hub.RaiseDocumentPalette();
             Assert.Empty(dataSource.Palette);
+        }
+
+        [Fact]
+        public void TreeListsTheShownEntriesOfExpandedEntriesOnly()
+        {
+            IndexPage dataSource = new IndexPage(Services(new InteropService()));
+            TopicModel topic = Entry<TopicModel>(true);
+            topic.Children.Add(Entry<IndexMarkModel>(false));
+            dataSource.Root.Children.Add(topic);
+
+            dataSource.ShowMarks = true;
+            Assert.Same(topic, Assert.Single(dataSource.Root.VisibleChildren));
+            Assert.Single(topic.VisibleChildren);
+
+            // Hidden marks leave the topic with nothing to list or expand.
+            dataSource.ShowMarks = false;
+            Assert.Empty(topic.VisibleChildren);
+            Assert.False(topic.ShowExpander);
+
+            // A collapsed topic lists none of its shown entries, but still offers to expand.
+            dataSource.ShowMarks = true;
+            topic.IsExpanded = false;
+            dataSource.UpdateFilter();
+            Assert.Empty(topic.VisibleChildren);
+            Assert.True(topic.ShowExpander);
         }
     }
 }

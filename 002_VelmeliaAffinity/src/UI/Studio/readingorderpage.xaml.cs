@@ -98,7 +98,7 @@ namespace Velmelia.Affinity.UI.Studio
         private void TreeNodeExpander_Click(object sender, RoutedEventArgs e)
         {
             ToggleButton tog = e.OriginalSource as ToggleButton;
-            ReadingOrderTreeNodeViewModel vm = tog.DataContext as ReadingOrderTreeNodeViewModel;
+            Index.IndexEntryTreeNodeViewModel vm = tog.DataContext as Index.IndexEntryTreeNodeViewModel;
             vm.Source.IsExpanded = !vm.Source.IsExpanded;
             ViewModel.UpdateVisibility();
         }
@@ -114,9 +114,9 @@ namespace Velmelia.Affinity.UI.Studio
                 FrameworkElement source = ((DependencyObject)originalSource).GetVisualAncestor<FrameworkElement>();
                 if (source != null)
                 {
-                    if (source.DataContext is ReadingOrderTreeNodeViewModel)
+                    if (source.DataContext is Index.IndexEntryTreeNodeViewModel)
                     {
-                        return ((ReadingOrderTreeNodeViewModel)source.DataContext).Source;
+                        return (ReadingOrderEntryModel)((Index.IndexEntryTreeNodeViewModel)source.DataContext).Source;
                     }
                     else if (source.DataContext is ReadingOrderEntryModel)
                     {
@@ -305,9 +305,9 @@ namespace Velmelia.Affinity.UI.Studio
                 FrameworkElement source = ((DependencyObject)e.OriginalSource).GetVisualAncestor<FrameworkElement>();
                 if (source != null)
                 {
-                    if (source.DataContext is ReadingOrderTreeNodeViewModel)
+                    if (source.DataContext is Index.IndexEntryTreeNodeViewModel)
                     {
-                        ViewModel.Drop(((ReadingOrderTreeNodeViewModel)source.DataContext).Source, e.KeyStates.HasFlag(DragDropKeyStates.ShiftKey));
+                        ViewModel.Drop((ReadingOrderEntryModel)((Index.IndexEntryTreeNodeViewModel)source.DataContext).Source, e.KeyStates.HasFlag(DragDropKeyStates.ShiftKey));
                     }
                     else if (source.DataContext is ReadingOrderEntryModel)
                     {
@@ -517,9 +517,9 @@ namespace Velmelia.Affinity.UI.Studio
                 FrameworkElement source = ((DependencyObject)e.OriginalSource).GetVisualAncestor<FrameworkElement>();
                 if (source != null)
                 {
-                    if (source.DataContext is ReadingOrderTreeNodeViewModel)
+                    if (source.DataContext is Index.IndexEntryTreeNodeViewModel)
                     {
-                        ViewModel.PreviewDrop((ReadingOrderTreeNodeViewModel)source.DataContext);
+                        ViewModel.PreviewDrop((Index.IndexEntryTreeNodeViewModel)source.DataContext);
                     }
                     else if (source.DataContext is ReadingOrderEntryModel)
                     {

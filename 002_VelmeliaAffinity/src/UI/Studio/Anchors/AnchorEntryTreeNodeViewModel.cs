@@ -1,45 +1,19 @@
-using System;
 using Velmelia.Interop.Persona.Data;
 
 namespace Velmelia.Affinity.UI.Studio.Anchors
 {
     /// <summary>
-    /// Tree node holding an AnchorEntryModel and an edit-mode flag. Both setters raise a
-    /// notification only when the value actually changes.
+    /// Tree node holding an AnchorEntryModel and an edit-mode flag: a row of the index page's
+    /// kind whose entry is an anchor.
     /// </summary>
     class AnchorEntryTreeNodeViewModel : 
-        UI.Studio.Index.TreeNodeViewModel
+        UI.Studio.Index.IndexEntryTreeNodeViewModel
     {
-        private AnchorEntryModel entryViewModel = null;
-
-        private Boolean editMode = false;
-
-        public AnchorEntryModel Source
+        public new AnchorEntryModel Source
 		{
-            set
-            {
-                if (entryViewModel != value)
-                {
-                    entryViewModel = value;
-                    OnPropertyChanged("Source");
-                }
-            }
+            set { base.Source = value; }
 
-            get { return entryViewModel; } 
+            get { return (AnchorEntryModel)base.Source; } 
 		}
-
-        public Boolean EditMode
-        {
-            get { return editMode; }
-
-            set
-            {
-                if (editMode != value)
-                {
-                    editMode = value;
-                    OnPropertyChanged("EditMode");
-                }
-            }
-        }
     }
 }

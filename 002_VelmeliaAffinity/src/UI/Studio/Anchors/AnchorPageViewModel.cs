@@ -117,7 +117,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         private IEnumerable<AnchorEntryModel> GetModelWithChildren(AnchorEntryModel root)
         {
-            return Enumerable.Repeat(root, 1).Concat(root.Children.SelectMany(c => GetModelWithChildren(c)));
+            return Enumerable.Repeat(root, 1).Concat(root.Children.SelectMany(c => GetModelWithChildren((AnchorEntryModel)c)));
         }
 
         internal void DoubleClick(AnchorEntryModel item)
@@ -160,55 +160,12 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         }
 
         /// <summary>
-        /// Reuses existing row view models by position instead of recreating them, then trims the
-        /// surplus. With five rows and three visible anchors, rows 0 to 2 are refilled and rows 3
-        /// and 4 are removed. The root itself gets no row; its children sit at level 0.
+        /// The root itself gets no row; its children sit at level 0. Every sync ends any rename
+        /// in progress.
         /// </summary>
         private void SyncTreeNodes()
         {
-            int viewCount = 0;
-            int level = 0;
-
-            var node = m_root;
-            AddViewModels(ref viewCount, level, node);
-
-            // If we have fewer view models then underlying items, remove extra view models
-            while (Items.Count > viewCount)
-            {
-                Items.RemoveAt(Items.Count - 1);
-            }
-        }
-
-        /// <summary>
-        /// index is shared by reference, so each child's rows follow its parent's row immediately
-        /// and the flat list keeps tree order.
-        /// </summary>
-        private void AddViewModels(ref int index, int level, AnchorEntryModel node)
-        {
-            foreach (AnchorEntryModel child in node.VisibleChildren)
-            {
-                AnchorEntryTreeNodeViewModel viewModel;
-
-                if (index < Items.Count)
-                {
-                    viewModel = Items[index];
-                }
-                else
-                {
-                    viewModel = new AnchorEntryTreeNodeViewModel();
-                    Items.Add(viewModel);
-                }
-
-                viewModel.Source = child;
-                viewModel.HasChildren = child.ShowExpander;
-                viewModel.Level = level;
-                // Resetting here means every sync ends any rename in progress.
-                viewModel.EditMode = false;
-
-                index++;
-
-                AddViewModels(ref index, level + 1, child);
-            }
+            Index.IndexEntryTreeNodeViewModel.Sync(Items, m_root);
         }
 
         #endregion

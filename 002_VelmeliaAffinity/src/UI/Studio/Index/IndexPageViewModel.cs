@@ -308,57 +308,9 @@ namespace Velmelia.Affinity.UI.Studio.Index
             }
         }
 
-        /// <summary>
-        /// Rebuilds the flat row list from the entry tree, reusing existing row view models by
-        /// position so the bound list is edited in place rather than replaced. Rows left over past
-        /// the last visible entry are trimmed from the end.
-        /// </summary>
         private void SyncTreeNodes()
         {
-            int index = 0;
-            int level = 0;
-            var node = m_root;
-
-            AddViewModels(ref index, level, node);
-
-            while (Items.Count > index)
-            {
-                Items.RemoveAt(Items.Count - 1);
-            }
-        }
-
-        /// <summary>
-        /// Walks the visible children depth-first, so each entry's row is followed by the rows of
-        /// its own visible descendants. For example, a root with children A (child A1) and B gives
-        /// rows A at level 0, A1 at level 1 and B at level 0, and index ends at 3.
-        /// </summary>
-        private void AddViewModels(ref int index, int level, EntryModel node)
-        {
-            foreach (var child in node.VisibleChildren)
-            {
-                IndexEntryTreeNodeViewModel vm;
-
-                if (index < Items.Count)
-                {
-                    vm = Items[index];
-                }
-                else
-                {
-                    vm = new IndexEntryTreeNodeViewModel();
-                    Items.Add(vm);
-                }
-
-                // A reused row may have held a different entry, so every field is reassigned and
-                // any in-progress edit is cancelled.
-                vm.Source = child;
-                vm.HasChildren = child.ShowExpander;
-                vm.Level = level;
-                vm.EditMode = false;
-
-                index += 1;
-
-                AddViewModels(ref index, level+1, child);
-            }
+            IndexEntryTreeNodeViewModel.Sync(Items, m_root);
         }
 
         internal void PreviewDrop(IndexEntryTreeNodeViewModel targetContainer)

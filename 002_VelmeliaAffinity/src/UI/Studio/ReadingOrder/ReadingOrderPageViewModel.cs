@@ -71,8 +71,8 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
 
         #region Tree management
 
-        private ObservableCollection<ReadingOrderTreeNodeViewModel> items = new ObservableCollection<ReadingOrderTreeNodeViewModel>();
-        public ObservableCollection<ReadingOrderTreeNodeViewModel> Items
+        private ObservableCollection<Index.IndexEntryTreeNodeViewModel> items = new ObservableCollection<Index.IndexEntryTreeNodeViewModel>();
+        public ObservableCollection<Index.IndexEntryTreeNodeViewModel> Items
         {
             get { return items; }
             set
@@ -86,50 +86,11 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
         }
 
         /// <summary>
-        /// Reuses existing row view models by position instead of recreating them, then trims the
-        /// surplus. The root itself gets no row; its children sit at level 0.
+        /// The root itself gets no row; its children sit at level 0.
         /// </summary>
         private void SyncTreeNodes()
         {
-            int index = 0;
-
-            AddViewModels(ref index, 0, m_root);
-
-            while (Items.Count > index)
-            {
-                Items.RemoveAt(Items.Count - 1);
-            }
-        }
-
-        /// <summary>
-        /// index is shared by reference, so each child's rows follow its parent's row immediately
-        /// and the flat list keeps tree order.
-        /// </summary>
-        private void AddViewModels(ref int index, int level, ReadingOrderEntryModel node)
-        {
-            foreach (ReadingOrderEntryModel child in node.VisibleChildren)
-            {
-                ReadingOrderTreeNodeViewModel viewModel;
-
-                if (index < Items.Count)
-                {
-                    viewModel = Items[index];
-                }
-                else
-                {
-                    viewModel = new ReadingOrderTreeNodeViewModel();
-                    Items.Add(viewModel);
-                }
-
-                viewModel.Source = child;
-                viewModel.HasChildren = child.Children.Count > 0;
-                viewModel.Level = level;
-                viewModel.EditMode = false;
-
-                index++;
-
-                AddViewModels(ref index, level + 1, child);
-            }
+            Index.IndexEntryTreeNodeViewModel.Sync(Items, m_root);
         }
 
         #endregion
@@ -139,7 +100,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
         /// <summary>
         /// Highlights the target container.
         /// </summary>
-        internal void PreviewDrop(ReadingOrderTreeNodeViewModel targetContainer)
+        internal void PreviewDrop(Index.IndexEntryTreeNodeViewModel targetContainer)
         {
             if (highlighted == targetContainer)
             {
@@ -218,13 +179,13 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
             }
 
             // Materialised so later changes to the list do not alter it.
-            return Items.Where(i => TreeView.SelectedItems.Contains(i)).Select(i => i.Source).ToList();
+            return Items.Where(i => TreeView.SelectedItems.Contains(i)).Select(i => (ReadingOrderEntryModel)i.Source).ToList();
         }
 
         /// <summary>
         /// Returns the container for the given target, or null when the entry has no row.
         /// </summary>
-        internal ReadingOrderTreeNodeViewModel GetContainerForModel(ReadingOrderEntryModel target)
+        internal Index.IndexEntryTreeNodeViewModel GetContainerForModel(ReadingOrderEntryModel target)
         {
             return Items.FirstOrDefault(i => i.Source == target);
         }
@@ -239,7 +200,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
             OnSelectedReadingModelsChanged();
         }
 
-        private ReadingOrderTreeNodeViewModel highlighted;
+        private Index.IndexEntryTreeNodeViewModel highlighted;
         private bool dropAtTop;
         private bool isHighlighted;
 

@@ -15,7 +15,7 @@ namespace Velmelia.Interop.Persona
         {
             /// <summary>
             /// m_root is the invisible root whose children are the top-level reading-order entries.
-            /// It is set to null on dispose.
+            /// It is always expanded, so its children are always shown; it is set to null on dispose.
             /// </summary>
             protected ReadingOrderEntryModel m_root;
 
@@ -30,6 +30,7 @@ namespace Velmelia.Interop.Persona
                 : base(serviceProvider)
             {
                 m_root = new ReadingOrderEntryModel();
+                m_root.IsExpanded = true;
 
                 // Define commands
                 m_addArticleCommand = new DelegateCommand(OnAddArticle, CanAddArticle);
@@ -149,7 +150,7 @@ namespace Velmelia.Interop.Persona
             public virtual void UpdateVisibility()
             {
                 // The walk begins at the root, which is updated last after all of its descendants.
-                UpdateVisibilityOfSubTree(m_root);
+                m_root.UpdateVisibleSubTree(entry => true);
             }
 
             #region Generic data source functions
@@ -192,21 +193,6 @@ namespace Velmelia.Interop.Persona
                 }
                 return true;
             }
-            /// <summary>
-            /// The walk is post-order, so children settle their visible lists before the parent
-            /// recomputes its own from IsExpanded. Recursion depth equals the tree depth.
-            /// </summary>
-            void UpdateVisibilityOfSubTree(ReadingOrderEntryModel item)
-            {
-                foreach(ReadingOrderEntryModel element0 in item.Children)
-                {
-                    ReadingOrderEntryModel child = element0;
-                    UpdateVisibilityOfSubTree(child);
-                }
-                
-                item.UpdateVisibleChildren(item.IsExpanded);
-            }
-            
             [return: MarshalAsAttribute(UnmanagedType.U1)]
             bool CanAddArticle(object @object)
             {

@@ -114,7 +114,7 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public virtual void UpdateVisibility()
         {
-            UpdateVisibilityOfSubTree(m_root);
+            m_root.UpdateVisibleSubTree(entry => true);
         }
 
         /// <summary>
@@ -170,20 +170,6 @@ namespace Velmelia.Interop.Persona.Data
             }
 
             UpdateVisibility();
-        }
-
-        /// <summary>
-        /// Post-order walk, so children settle their visible lists before the parent recomputes
-        /// its own from IsExpanded.
-        /// </summary>
-        void UpdateVisibilityOfSubTree(AnchorEntryModel item)
-        {
-            foreach (AnchorEntryModel child in item.Children)
-            {
-                UpdateVisibilityOfSubTree(child);
-            }
-
-            item.UpdateVisibleChildren(item.IsExpanded);
         }
     }
 }

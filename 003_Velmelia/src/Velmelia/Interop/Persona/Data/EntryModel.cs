@@ -218,6 +218,21 @@ namespace Velmelia.Interop.Persona.Data
 			ShowExpander = show;
 		}
 
+		/// <summary>
+		/// Works out which entries below this one are shown, children first: each child is shown
+		/// when isShown says so, and every entry lists its shown children only while it is
+		/// expanded. The index, anchors and reading order pages' trees all go through here.
+		/// </summary>
+		public void UpdateVisibleSubTree(Predicate<EntryModel> isShown)
+		{
+			foreach (EntryModel child in Children)
+			{
+				child.IsVisible = isShown(child);
+				child.UpdateVisibleSubTree(isShown);
+			}
+			UpdateVisibleChildren(IsExpanded);
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool SelectionEquivalent(EntryModel other)
 		{

@@ -136,17 +136,7 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public virtual void UpdateFilter()
         {
-            UpdateFilter(m_root);
-        }
-
-        private void UpdateFilter(EntryModel entry)
-        {
-            foreach (EntryModel child in entry.Children)
-            {
-                child.IsVisible = ShowMarks || !(child is IndexMarkModel);
-                UpdateFilter(child);
-            }
-            entry.UpdateVisibleChildren(entry.IsExpanded);
+            m_root.UpdateVisibleSubTree(entry => ShowMarks || !(entry is IndexMarkModel));
         }
     }
 }

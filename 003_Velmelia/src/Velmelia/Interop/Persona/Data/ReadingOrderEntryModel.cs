@@ -1,37 +1,12 @@
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-
 namespace Velmelia.Interop.Persona.Data
 {
 	/// <summary>
-	/// One entry of the reading-order tree: an article or an item placed in one. The tree shows
-	/// only the children of an expanded entry.
+	/// One entry of the reading-order tree: an article or an item placed in one, shown by its name
+	/// as an anchor entry is. The tree shows only the children of an expanded entry.
 	/// </summary>
-	public class ReadingOrderEntryModel : INotifyPropertyChanged
+	public class ReadingOrderEntryModel : AnchorEntryModel
 	{
-		private readonly ObservableCollection<ReadingOrderEntryModel> m_children = new ObservableCollection<ReadingOrderEntryModel>();
-		private readonly ObservableCollection<ReadingOrderEntryModel> m_visibleChildren = new ObservableCollection<ReadingOrderEntryModel>();
 		private bool m_isArticle;
-		private bool m_isExpanded;
-
-		public event PropertyChangedEventHandler PropertyChanged;
-
-		public ReadingOrderEntryModel()
-		{
-		}
-
-		public ObservableCollection<ReadingOrderEntryModel> Children
-		{
-			get { return m_children; }
-		}
-
-		/// <summary>
-		/// The children as the tree shows them: all of them when expanded, none otherwise.
-		/// </summary>
-		public ObservableCollection<ReadingOrderEntryModel> VisibleChildren
-		{
-			get { return m_visibleChildren; }
-		}
 
 		public bool IsArticle
 		{
@@ -43,34 +18,6 @@ namespace Velmelia.Interop.Persona.Data
 					OnPropertyChanged("IsArticle");
 				}
 			}
-		}
-
-		public bool IsExpanded
-		{
-			get { return m_isExpanded; }
-			set
-			{
-				if (m_isExpanded != value) {
-					m_isExpanded = value;
-					OnPropertyChanged("IsExpanded");
-				}
-			}
-		}
-
-		public void UpdateVisibleChildren(bool isExpanded)
-		{
-			m_visibleChildren.Clear();
-			if (isExpanded) {
-				foreach (ReadingOrderEntryModel child in m_children)
-					m_visibleChildren.Add(child);
-			}
-		}
-
-		protected void OnPropertyChanged(string propertyName)
-		{
-			PropertyChangedEventHandler handler = PropertyChanged;
-			if (handler != null)
-				handler(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }
