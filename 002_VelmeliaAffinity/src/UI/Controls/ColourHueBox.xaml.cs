@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using Velmelia.Interop.Persona.Colours;
 using Velmelia.Interop.Persona.UserInterface;
@@ -399,6 +400,25 @@ namespace Velmelia.Affinity.UI.Controls
         public ColourHueBox()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Dragging the hue slider is a slider edit: its start, each step (after the slider has set
+        /// Hue) and its end hand the edited colour to the host.
+        /// </summary>
+        private void HueSlider_DragStarted(object sender, DragStartedEventArgs e)
+        {
+            InternalBeginSliderEditCommand.Execute(null);
+        }
+
+        private void HueSlider_DragDelta(object sender, DragDeltaEventArgs e)
+        {
+            InternalContinueSliderEditCommand.Execute(null);
+        }
+
+        private void HueSlider_DragCompleted(object sender, DragCompletedEventArgs e)
+        {
+            InternalEndSliderEditCommand.Execute(null);
         }
 
         private void Refresh()
