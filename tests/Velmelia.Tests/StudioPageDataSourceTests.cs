@@ -9,13 +9,24 @@ namespace Velmelia.Tests
     public class StudioPageDataSourceTests
     {
         /// <summary>
-        /// The interop hub, with the engine's anchors notification raised by the test.
+        /// The interop hub, with the engine's anchors, hyperlink and palette notifications raised by
+        /// the test.
         /// </summary>
         private class Hub : InteropService
         {
             public void RaiseAnchorsChanged()
             {
                 raise_AnchorsChangedNotification(this, new AnchorsChangedNotificationEventArgs());
+            }
+
+            public void RaiseHyperlinkChanged()
+            {
+                raise_HyperlinkChangedNotification(this, new HyperlinkChangedNotificationEventArgs());
+            }
+
+            public void RaiseDocumentPalette()
+            {
+                raise_DocumentPaletteNotification(this, new DocumentPaletteNotificationEventArgs());
             }
         }
 
@@ -41,6 +52,23 @@ namespace Velmelia.Tests
             {
                 get { return m_root.Children; }
             }
+        }
+
+        private class IndexPage : IndexPageDataSource
+        {
+            public IndexPage(ServiceManager services) : base(services)
+            {
+            }
+
+            public EntryModel Root
+            {
+                get { return m_root; }
+            }
+        }
+
+        private static T Entry<T>(bool expanded) where T : EntryModel, new()
+        {
+            return new T { Children = new List<EntryModel>(), VisibleChildren = new List<EntryModel>(), IsExpanded = expanded };
         }
 
         private static ServiceManager Services(InteropService hub)
@@ -80,6 +108,56 @@ namespace Velmelia.Tests
             dataSource.Entries.Add(new AnchorEntryModel());
             hub.RaiseAnchorsChanged();
             Assert.Single(dataSource.Entries);
+        }
+
+        [Fact]
+        public void HyperlinksPageListsWhatTheEngineReads()
+        {
+            Hub hub = new Hub();
+            HyperlinkDataSource dataSource = new HyperlinkDataSource(Services(hub));
+            dataSource.IsVisible = true;
+
+            // The document holds no hyperlink, so a read leaves the list empty.
+            dataSource.Hyperlinks.Add(new HyperlinkEntry());
+            hub.RaiseHyperlinkChanged();
+            Assert.Empty(dataSource.Hyperlinks);
+        }
+
+        [Fact]
+        public void SwatchesViewListsThePalettesSwatchesAsTheEngineReadsThem()
+        {
+            Hub hub = new Hub();
+            SwatchPaletteDataSource dataSource = new SwatchPaletteDataSource(Services(hub));
+
+            // No palette is shown, so a read after the palettes change leaves the list empty.
+            dataSource.Palette.Add(new SwatchPaletteItem());
+            hub.RaiseDocumentPalette();
+            Assert.Empty(dataSource.Palette);
+        }
+
+        [Fact]
+        public void TreeListsTheShownEntriesOfExpandedEntriesOnly()
+        {
+            IndexPage dataSource = new IndexPage(Services(new InteropService()));
+            TopicModel topic = Entry<TopicModel>(true);
+            topic.Children.Add(Entry<IndexMarkModel>(false));
+            dataSource.Root.Children.Add(topic);
+
+            dataSource.ShowMarks = true;
+            Assert.Same(topic, Assert.Single(dataSource.Root.VisibleChildren));
+            Assert.Single(topic.VisibleChildren);
+
+            // Hidden marks leave the topic with nothing to list or expand.
+            dataSource.ShowMarks = false;
+            Assert.Empty(topic.VisibleChildren);
+            Assert.False(topic.ShowExpander);
+
+            // A collapsed topic lists none of its shown entries, but still offers to expand.
+            dataSource.ShowMarks = true;
+            topic.IsExpanded = false;
+            dataSource.UpdateFilter();
+            Assert.Empty(topic.VisibleChildren);
+            Assert.True(topic.ShowExpander);
         }
     }
 }
