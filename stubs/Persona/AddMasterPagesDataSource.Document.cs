@@ -1,6 +1,5 @@
 // Stands in for the native engine: the part of the engine document (stubs/Persona/Document.cs)
-// that hands out the data source of the Add Master Pages dialog, kept beside that data source so
-// that it waits with it while it does not build.
+// that hands out the data source of the Add Master Pages dialog.
 
 namespace Velmelia.Interop.Persona
 {

@@ -1,5 +1,5 @@
-// Stands in for the native engine: the part of AddPagesDataSource that adds the pages to the
-// engine document, kept beside the class so that it waits with it while it does not build.
+// Stands in for the native engine: the part of AddPagesDataSource that adds the pages to the engine
+// document.
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 

@@ -1,6 +1,5 @@
 // Stands in for the native engine: the part of DeleteMasterPagesDataSource that reads the master
-// pages of the engine document, kept beside the class so that it waits with it while it does not
-// build.
+// pages of the engine document.
 using System.Collections.ObjectModel;
 
 namespace Velmelia.Interop.Persona.Data

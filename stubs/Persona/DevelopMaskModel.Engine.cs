@@ -1,5 +1,5 @@
 // Stands in for the native engine: the part of DevelopMaskModel that hands a mask update to the
-// engine, kept beside the class so that it waits with it while it does not build.
+// engine.
 namespace Velmelia.Interop.Persona.Data
 {
 	public abstract partial class DevelopMaskModel

@@ -1,6 +1,5 @@
 // Stands in for the native engine: the part of GotoPageDataSource that reads the current page and
-// the page count from the engine document, kept beside the class so that it waits with it while
-// it does not build.
+// the page count from the engine document.
 
 namespace Velmelia.Interop.Persona.Data
 {

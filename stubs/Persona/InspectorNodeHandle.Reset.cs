@@ -1,5 +1,4 @@
-// Stands in for the native engine: the reference counting behind this handle, kept beside the
-// handle so that it waits with it while the handle does not build.
+// Stands in for the native engine: the reference counting behind this handle.
 
 namespace Velmelia.Interop.Persona
 {

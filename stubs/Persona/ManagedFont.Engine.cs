@@ -1,5 +1,5 @@
 // Stands in for the native engine: the part of ManagedFont that the engine fills from the native
-// font, kept beside the class so that it waits with it while it does not build.
+// font.
 using System.Runtime.InteropServices;
 using Kernel;
 

@@ -1,6 +1,5 @@
 // Stands in for the native engine: the trampolines of the master placement dialog's data source
-// into the engine, which reads the selected master placement and applies the dialog's edits to
-// it. Kept beside the data source so that it waits with it while it does not build.
+// into the engine, which reads the selected master placement and applies the dialog's edits to it.
 using System.Runtime.InteropServices;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,7 +1,6 @@
-// Stands in for the native engine: the half of the miscellaneous preferences data source that
-// has the engine put its fills, brushes, object styles, text styles, user defaults and fonts back
-// to their factory defaults, kept beside the class so that it waits with it while it does not
-// build. The engine is not here: no resource is held, so nothing is reset.
+// Stands in for the native engine: the half of the miscellaneous preferences data source that has
+// the engine put its fills, brushes, object styles, text styles, user defaults and fonts back to
+// their factory defaults. The engine is not here: no resource is held, so nothing is reset.
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,7 +1,7 @@
 // Stands in for the native engine: the half of the modify selection data source that hands the
 // radius, circular and alignment settings to the engine's selection tool (smooth, feather,
-// grow/shrink, outline), kept beside the class so that it waits with it while it does not build.
-// The engine is not here: the values stay in the data source and reach no selection.
+// grow/shrink, outline). The engine is not here: the values stay in the data source and reach no
+// selection.
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,5 +1,4 @@
-// Stands in for the native engine: the reference counting behind the handles of Module1.cs, kept
-// beside them so that they wait with them while they do not build.
+// Stands in for the native engine: the reference counting behind the handles of Module1.cs.
 
 namespace Velmelia.Interop.Persona
 {

@@ -1,5 +1,4 @@
-// Stands in for the native engine: the copy constructor of the native index parameter, kept beside
-// its handle so that it waits with NativeLayouts.NativeIndexParamData while that does not build.
+// Stands in for the native engine: the copy constructor of the native index parameter.
 
 internal partial class Module1
 {

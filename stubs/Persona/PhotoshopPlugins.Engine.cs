@@ -1,6 +1,5 @@
 // Stands in for the native engine: the half of PhotoshopPlugins that reads the engine's plug-in
-// registrations, kept beside the class so that it waits with it while it does not build. The
-// engine is not here: no plug-in is registered, so the lists are empty.
+// registrations. The engine is not here: no plug-in is registered, so the lists are empty.
 using System.Collections.Generic;
 
 namespace Velmelia.Interop.Persona.Data

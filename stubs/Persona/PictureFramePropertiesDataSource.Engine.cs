@@ -1,7 +1,6 @@
 // Stands in for the native engine: the half of the picture frame properties that has the engine
 // preview the chosen scaling and anchor on the selected picture frames, commit them, or drop the
-// preview, kept beside the class so that it waits with it while it does not build. The engine is
-// not here: no frame is selected, so nothing is previewed or changed.
+// preview. The engine is not here: no frame is selected, so nothing is previewed or changed.
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,8 +1,7 @@
 // Stands in for the native engine: the half of the place tool sources page that reads the files
 // waiting in the place tool into Sources (each model set up through ConfigureModel), and hands a
-// row the user expanded or a page the user chose back to the place tool, kept beside the class so
-// that it waits with it while it does not build. The engine is not here: no file waits to be
-// placed, so Sources stays as it is and a choice reaches no tool.
+// row the user expanded or a page the user chose back to the place tool. The engine is not here: no
+// file waits to be placed, so Sources stays as it is and a choice reaches no tool.
 using System;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,8 +1,7 @@
-// Stands in for the native engine: the half of the planes page that reads the document's
-// snapping grid, planes and edit-in-plane state from the engine into the page, and hands the
-// page's commands (edit in plane, set the snapping plane, modify the grid, enable planes) to the
-// engine, kept beside the class so that it waits with it while it does not build. The engine is
-// not here: no grid is read, so the page stays as it is, and a command changes nothing.
+// Stands in for the native engine: the half of the planes page that reads the document's snapping
+// grid, planes and edit-in-plane state from the engine into the page, and hands the page's commands
+// (edit in plane, set the snapping plane, modify the grid, enable planes) to the engine. The engine
+// is not here: no grid is read, so the page stays as it is, and a command changes nothing.
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,7 +1,6 @@
 // Stands in for the native engine: the half of the preflight status data source that reads the
-// current document's preflight results from the engine into Status and ToolTip, kept beside the
-// class so that it waits with it while it does not build. The engine is not here: no results
-// exist, so Status and ToolTip stay as they are.
+// current document's preflight results from the engine into Status and ToolTip. The engine is not
+// here: no results exist, so Status and ToolTip stay as they are.
 
 namespace Velmelia.Interop.Persona.Data
 {

@@ -1,6 +1,5 @@
 // Stands in for the native engine: the half of the preset entry that has the engine make a new
-// document from the preset options this entry holds, kept beside the class so that it waits with
-// it while it does not build. The engine is not here: no document is made.
+// document from the preset options this entry holds. The engine is not here: no document is made.
 
 namespace Velmelia.Interop.Persona.Data.Home
 {

@@ -1,5 +1,5 @@
 // Stands in for the native engine: the part of StrokeDataSource that makes and reads the engine's
-// line style, kept beside the class so that it waits with it while it does not build.
+// line style.
 using Kernel;
 using Raster;
 using System.Runtime.InteropServices;

@@ -1,11 +1,10 @@
-// Stands in for the native engine: the half of the table format data source that its cell
-// formats call: the document's paragraph styles a cell may take, the redraw of the format's
-// preview and thumbnails after a cell format changed, and the selection of a cell format's cells
-// in the preview; kept beside the class so that it waits with the cell formats while they do not
-// build. It also gives the cell formats of the format's preview table, row by row, and its
-// columns and rows, which the table format editor draws. The engine is not here: the document
-// lists no paragraph style, and there is no preview to redraw or select in, so the preview
-// table has no cell, column or row.
+// Stands in for the native engine: the half of the table format data source that its cell formats
+// call: the document's paragraph styles a cell may take, the redraw of the format's preview and
+// thumbnails after a cell format changed, and the selection of a cell format's cells in the
+// preview. It also gives the cell formats of the format's preview table, row by row, and its
+// columns and rows, which the table format editor draws. The engine is not here: the document lists
+// no paragraph style, and there is no preview to redraw or select in, so the preview table has no
+// cell, column or row.
 using System.Collections.Generic;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,7 +1,6 @@
 // Stands in for the native engine: the half of the text frame column data source that hands a
-// column width or gutter the user typed to the engine's text frame, kept beside the class so that
-// it waits with it while it does not build. The engine is not here: the value stays in the data
-// source and reaches no frame.
+// column width or gutter the user typed to the engine's text frame. The engine is not here: the
+// value stays in the data source and reaches no frame.
 using Velmelia.Interop.Persona.Units;
 
 namespace Velmelia.Interop.Persona.Data

@@ -1,7 +1,6 @@
 // Stands in for the native engine: the half of the column view model that hands a changed column
-// width or gutter to the engine's text frame controller when the user made the change, kept
-// beside the class so that it waits with it while it does not build. The engine is not here: the
-// value stays in the view model and reaches no frame.
+// width or gutter to the engine's text frame controller when the user made the change. The engine
+// is not here: the value stays in the view model and reaches no frame.
 
 namespace Velmelia.Interop.Persona.Data
 {

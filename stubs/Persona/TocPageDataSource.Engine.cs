@@ -1,7 +1,6 @@
-// Stands in for the native engine: the half of the table of contents page that reads the
-// document's text styles into the table of styles to include, and hands an edited entry back to
-// the engine's table of contents, kept beside the class so that it waits with it while it does
-// not build. The engine is not here: no style is read and an edit reaches no table.
+// Stands in for the native engine: the half of the table of contents page that reads the document's
+// text styles into the table of styles to include, and hands an edited entry back to the engine's
+// table of contents. The engine is not here: no style is read and an edit reaches no table.
 using System;
 
 namespace Velmelia.Interop.Persona.Data
