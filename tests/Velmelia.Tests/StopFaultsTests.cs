@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Pipes;
 using System.Threading.Tasks;
+using System.Xml;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
@@ -25,6 +26,15 @@ namespace Velmelia.Tests
             Assert.True(settings.AllowCodeGenerationFromStrings);
             // The folder list is enabled once scripting is.
             Assert.True(settings.CanEditRoots);
+            // After a restart the saved values reach the engine once the services exist.
+            StringWriter saved = new StringWriter();
+            using (XmlWriter writer = XmlWriter.Create(saved))
+                settings.Save(writer);
+            ScriptingSettings restarted = new ScriptingSettings();
+            restarted.Load(XmlReader.Create(new StringReader(saved.ToString())));
+            restarted.OnServicesInitialised();
+            Assert.True(restarted.ScriptingEnabled);
+            Assert.True(restarted.AllowCodeGenerationFromStrings);
         }
 
         private class Provider : IWorkspaceProviderService

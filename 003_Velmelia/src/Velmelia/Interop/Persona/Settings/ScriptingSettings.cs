@@ -158,6 +158,25 @@ namespace Velmelia.Interop.Persona.Settings
             }
         }
 
+        public override void PostLoad()
+        {
+            // Values read before initialisation stay in the fields until OnServicesInitialised
+            // calls this again; then they reach the engine.
+            if (!m_initialised)
+                return;
+
+            ScriptingEnabled = m_scriptingEnabled;
+            AllowCodeGenerationFromStrings = m_allowCodeGenerationFromStrings;
+            ApplyToController();
+            ApplyRootsToController();
+        }
+
+        public override void OnServicesInitialised()
+        {
+            m_initialised = true;
+            PostLoad();
+        }
+
         protected override void ReadNode(System.Xml.XmlReader reader)
         {
             const string scriptingEnabledNode = "ScriptingEnabled";
