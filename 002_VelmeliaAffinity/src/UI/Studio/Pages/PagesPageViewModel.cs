@@ -502,7 +502,7 @@ namespace Velmelia.Affinity.UI.Studio.Pages
 
             AddMasterCommand = new DelegateCommand(value =>
             {
-                AddMasterPagesDataSource addPages = Document!.GetAddMasterPagesDataSource();
+                using AddMasterPagesDataSource addPages = Document!.GetAddMasterPagesDataSource();
                 // -1 places the new master at the end; right-clicking an existing master inserts
                 // before that one.
                 addPages.PageBefore = MouseDownSpread != null && MouseDownSpread.IsMaster ? MouseDownSpread.SpreadIndex : -1;
@@ -515,7 +515,7 @@ namespace Velmelia.Affinity.UI.Studio.Pages
 
             AddMasterAtEndCommand = new DelegateCommand(value =>
             {
-                AddMasterPagesDataSource addPages = Document!.GetAddMasterPagesDataSource();
+                using AddMasterPagesDataSource addPages = Document!.GetAddMasterPagesDataSource();
                 addPages.PageBefore = -1;
                 if (GetService<IUserInterfaceService>().ShowAddMasterPagesDialog(addPages))
                 {
