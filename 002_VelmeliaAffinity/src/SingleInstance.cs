@@ -113,10 +113,10 @@ namespace Velmelia.Affinity
                 {
                     return;
                 }
-                catch (Exception e) when (e is IOException || e is InvalidDataException)
+                catch (Exception e) when (e is IOException || e is InvalidDataException || e is FormatException)
                 {
-                    // A sender that went away half way, or a malformed message: wait for the next
-                    // one.
+                    // A sender that went away half way, or a malformed message (a negative count,
+                    // or a string length that BinaryReader can't read): wait for the next one.
                 }
             }
         }
