@@ -1,6 +1,8 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
 using Velmelia.Interop.Persona.Colours;
 using Velmelia.Interop.Persona.UserInterface;
 
@@ -12,7 +14,9 @@ namespace Velmelia.Affinity.UI.Controls
     /// <summary>
     /// Base class of the sliders that edit a colour in one colour model's components. It holds the
     /// colour and profile being edited and an HSL copy of the colour that the sliders change; a new
-    /// colour or profile clears the copy so it is made again from the colour.
+    /// colour or profile clears the copy so it is made again from the colour. A drag of one of its
+    /// sliders is a slider edit: its start, each step and its end (or cancel) go to the host's
+    /// slider edit commands with the dragged thumb, whose DataContext is the edited colour.
     /// </summary>
     public class ColourSliders : UserControl, INotifyPropertyChanged
     {
@@ -27,11 +31,31 @@ namespace Velmelia.Affinity.UI.Controls
         public static readonly DependencyProperty ColourProfileProperty =
             DependencyProperty.Register("ColourProfile", typeof(ColourProfiles), typeof(ColourSliders), new PropertyMetadata(null, OnColourOrProfileChanged));
 
+        public static readonly DependencyProperty BeginSliderEditCommandProperty =
+            DependencyProperty.Register("BeginSliderEditCommand", typeof(ICommand), typeof(ColourSliders));
+
+        public static readonly DependencyProperty ContinueSliderEditCommandProperty =
+            DependencyProperty.Register("ContinueSliderEditCommand", typeof(ICommand), typeof(ColourSliders));
+
+        public static readonly DependencyProperty EndSliderEditCommandProperty =
+            DependencyProperty.Register("EndSliderEditCommand", typeof(ICommand), typeof(ColourSliders));
+
+        public static readonly DependencyProperty CancelSliderEditCommandProperty =
+            DependencyProperty.Register("CancelSliderEditCommand", typeof(ICommand), typeof(ColourSliders));
+
         private static void OnColourOrProfileChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((ColourSliders)d).Refresh(true);
         }
         #endregion
+
+        public ColourSliders()
+        {
+            // The slider has set its component before its thumb's drag events bubble up here.
+            AddHandler(Thumb.DragStartedEvent, new DragStartedEventHandler((s, e) => BeginSliderEditCommand?.Execute(e.OriginalSource)));
+            AddHandler(Thumb.DragDeltaEvent, new DragDeltaEventHandler((s, e) => ContinueSliderEditCommand?.Execute(e.OriginalSource)));
+            AddHandler(Thumb.DragCompletedEvent, new DragCompletedEventHandler((s, e) => (e.Canceled ? CancelSliderEditCommand : EndSliderEditCommand)?.Execute(e.OriginalSource)));
+        }
 
         #region Public accessors
         /// <summary>
@@ -51,6 +75,14 @@ namespace Velmelia.Affinity.UI.Controls
             get { return (ColourProfiles)GetValue(ColourProfileProperty); }
             set { SetValue(ColourProfileProperty, value); }
         }
+
+        /// <summary>
+        /// The host's slider edit commands.
+        /// </summary>
+        public ICommand BeginSliderEditCommand { get { return (ICommand)GetValue(BeginSliderEditCommandProperty); } set { SetValue(BeginSliderEditCommandProperty, value); } }
+        public ICommand ContinueSliderEditCommand { get { return (ICommand)GetValue(ContinueSliderEditCommandProperty); } set { SetValue(ContinueSliderEditCommandProperty, value); } }
+        public ICommand EndSliderEditCommand { get { return (ICommand)GetValue(EndSliderEditCommandProperty); } set { SetValue(EndSliderEditCommandProperty, value); } }
+        public ICommand CancelSliderEditCommand { get { return (ICommand)GetValue(CancelSliderEditCommandProperty); } set { SetValue(CancelSliderEditCommandProperty, value); } }
 
         /// <summary>
         /// An HSL copy of the colour, made on first use; null while there is no colour.
