@@ -53,5 +53,21 @@ namespace Velmelia.Tests
             Assert.Equal(0, options.GetProperty(PropertyIds.Matte).V);
             Assert.Equal(2, options.Properties.Count);
         }
+
+        [Fact]
+        public void TheSameOptionsHandedInAgainKeepTheirPropertiesWithTheNewValues()
+        {
+            ExportOptionsDataSource options = new ExportOptionsDataSource(new ServiceManager());
+            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object> { { PropertyIds.Lossless, true } }), false, null, null, null);
+            ExportProperty lossless = options.GetProperty(PropertyIds.Lossless);
+
+            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object> { { PropertyIds.Lossless, false } }), false, null, null, null);
+
+            Assert.Same(lossless, options.GetProperty(PropertyIds.Lossless));
+            Assert.Equal(false, lossless.V);
+            // Other options make the properties anew.
+            options.SetupFromExportOptions(new FileExportOptionsWrapper(new Dictionary<PropertyIds, object> { { PropertyIds.Quality, 3 } }), false, null, null, null);
+            Assert.Equal(new[] { PropertyIds.Quality }, System.Linq.Enumerable.Select(options.Properties, p => p.Id));
+        }
     }
 }

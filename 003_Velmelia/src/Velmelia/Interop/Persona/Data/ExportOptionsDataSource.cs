@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Linq;
 using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
@@ -80,6 +81,14 @@ namespace Velmelia.Interop.Persona.Data
             m_document = document;
             m_book = book;
             m_exportScope = exportScope;
+            if (options != null && options.Values.Count == m_properties.Count && options.Values.Keys.All(m_properties.ContainsKey))
+            {
+                // The same options again (the model hands each change made here back): their
+                // values are taken in place, so the inputs showing them stay.
+                foreach (KeyValuePair<PropertyIds, object> pair in options.Values)
+                    m_properties[pair.Key].V = pair.Value;
+                return;
+            }
             m_properties.Clear();
             m_shownProperties.Clear();
             if (options != null)
@@ -137,6 +146,14 @@ namespace Velmelia.Interop.Persona.Data
                 case PropertyIds.RasterisePolicy: return new RasterisePolicyTypeValuesProvider();
                 case PropertyIds.PaletteType: return new PaletteTypeValuesProvider();
                 case PropertyIds.AcadVersion: return new AcadVersionTypeValuesProvider();
+                case PropertyIds.AcadLayerBehaviour: return new AcadLayerBehaviourTypeValuesProvider();
+                case PropertyIds.AcadGradientStrokeBehaviour: return new AcadGradientStrokeBehaviourTypeValuesProvider();
+                case PropertyIds.AcadGradientFillBehaviour: return new AcadGradientFillBehaviourTypeValuesProvider();
+                case PropertyIds.AcadBitmapStrokeBehaviour: return new AcadBitmapStrokeBehaviourTypeValuesProvider();
+                case PropertyIds.AcadBitmapFillBehaviour: return new AcadBitmapFillBehaviourTypeValuesProvider();
+                case PropertyIds.AcadPressureBehaviour: return new AcadPressureBehaviourTypeValuesProvider();
+                case PropertyIds.AcadOverweightBehaviour: return new AcadOverweightBehaviourTypeValuesProvider();
+                case PropertyIds.AcadDashedBehaviour: return new AcadDashedBehaviourTypeValuesProvider();
                 case PropertyIds.CicpPrimaries: return new CicpPrimariesValuesProvider();
                 case PropertyIds.CicpTransfer: return new CicpTransferFunctionValuesProvider();
                 case PropertyIds.PdfCompatibility: return new PdfCompatibiltyValuesProvider();
@@ -145,6 +162,7 @@ namespace Velmelia.Interop.Persona.Data
                 case PropertyIds.ExrCompressionMethod: return new ExrCompressionMethodTypeValuesProvider();
                 case PropertyIds.TiffCompressionMethod: return new TiffCompressionMethodTypeValuesProvider();
                 case PropertyIds.EPubCoverPageType: return new EPubCoverPageTypeValuesProvider();
+                case PropertyIds.EPUBCoverPageSelection: return new EPUBCoverPageValuesProvider();
                 case PropertyIds.EPubPaginationSourceType: return new EPUBPaginationSourceTypeValuesProvider();
                 default: return null;
             }

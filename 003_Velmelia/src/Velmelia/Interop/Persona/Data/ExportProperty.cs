@@ -24,7 +24,7 @@ namespace Velmelia.Interop.Persona.Data {
 		}
  
 		public ExportProperty(PropertyIds id, Renderer.FileExportOptionsChanges2.Flags flags2, Velmelia.Interop.Persona.Services.IStringService ss, System.Type type, PropertySubType subType)
-			: base(ss != null ? ss.GetString(id.ToString()) : "", type, subType)
+			: base(ss != null ? ss.GetString("ExportOptionsPropertyLabel_" + id) : "", type, subType)
 		{
 			// The first flag set starts with all flags on, as the second does in the constructors above.
 			m_flags1 = -1;
