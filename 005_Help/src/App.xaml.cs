@@ -102,10 +102,6 @@ namespace Help
 				CultureName = e.Args[(int)CommandLineArgs.Culture];
 				SchemeId = e.Args[(int)CommandLineArgs.Scheme];
 
-				// An empty scheme argument falls back to the dark scheme.
-				if (string.IsNullOrEmpty(SchemeId))
-					SchemeId = DarkScheme.SchemeId;
-
 				if (!string.IsNullOrEmpty(CultureName))
 				{
 					try
@@ -148,9 +144,9 @@ namespace Help
 		{
 			EnsureMergedDictionaries();
 
-			// sets the active scheme based on the id passed in, the dark one when none was (a wrong
-			// count of arguments), so that the error message is drawn with it:
-			var SchemeColors = new SchemeColorsDeferredResourceDictionary(SchemeId ?? DarkScheme.SchemeId, new SchemeService());
+			// sets the active scheme based on the id passed in, the dark one when it is empty or none
+			// was (a wrong count of arguments), so that the error message is drawn with it:
+			var SchemeColors = new SchemeColorsDeferredResourceDictionary(string.IsNullOrEmpty(SchemeId) ? DarkScheme.SchemeId : SchemeId, new SchemeService());
 			Resources.MergedDictionaries[0] = SchemeColors;
 		}
 
