@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona.Data
 {
 	/// <summary>
-	/// Tree entry for the index panel. Setters raise PropertyChanged only when the value actually
-	/// changes.
+	/// Tree entry of the index, anchors and reading order pages. Setters raise PropertyChanged only
+	/// when the value actually changes.
 	/// </summary>
 	public class EntryModel : INotifyPropertyChanged, IDisposable
 	{
