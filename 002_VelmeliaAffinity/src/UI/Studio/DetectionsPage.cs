@@ -27,10 +27,11 @@ namespace Velmelia.Affinity.UI.Studio
 		{
 			InitializeComponent();
 
-			// Ensure we can data bind to items
+			m_detections = new();
+
+			// Ensure we can data bind to items (the bindings read Detections, so it exists first)
 			DataContext = this;
 
-			m_detections = new();
 			// The handler is attached only after the source exists, because the handler calls into
 			// it.
 			IsVisibleChanged += DetectionsPage_IsVisibleChanged;

@@ -31,9 +31,10 @@ namespace Velmelia.Affinity.UI.Studio
         {
             InitializeComponent();
 
-            DataContext = this;
-
             m_images = new GenerationsDataSource();
+
+            // The list binds GeneratedImages, so it exists before the page is the DataContext.
+            DataContext = this;
 
             DoubleClickCommand = new DelegateCommand(o => DoubleClickItem(o));
 
