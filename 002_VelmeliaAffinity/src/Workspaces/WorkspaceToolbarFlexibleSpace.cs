@@ -8,6 +8,13 @@ namespace Velmelia.Affinity.Workspaces
     {
         public WorkspaceToolbarFlexibleSpace(ToolbarControlType controlType) : base(controlType)
         {
+            // The label the toolbar editor sorts and filters by, and the search matches.
+            Text = controlType switch
+            {
+                ToolbarControlType.FlexibleSpace => Resources.StringTable.ToolbarButton_FlexibleSpace_Title,
+                ToolbarControlType.Space => Resources.StringTable.ToolbarButton_Space_Title,
+                _ => controlType.ToString()
+            };
         }
         /// <summary>
         /// Spacers start out flexible; callers switch this off to get a fixed-size gap.
