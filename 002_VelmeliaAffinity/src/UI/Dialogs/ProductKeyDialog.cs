@@ -21,6 +21,8 @@ namespace Velmelia.Affinity.UI.Dialogs
             ResizeMode = ResizeMode.NoResize;
 
             AppStoreRegistrationControl registration = new AppStoreRegistrationControl();
+            // The control's bindings name its own members.
+            registration.DataContext = registration;
             registration.RegistrationCompleted += (sender, e) => Close(true);
             registration.RemindMeLaterCommand = new DelegateCommand(x => Close(false));
             Button quitButton = new Button { Content = StringTable.ProductKeyDialogQuitButtonText, MinWidth = 75, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(0, 12, 0, 0) };
