@@ -20,6 +20,11 @@ namespace Velmelia.Affinity.Workspaces
         public override string AffinityId => WorkspaceIds.DrawPersona;
 
         /// <summary>
+        /// The workspace is offered only when CheckAvailable accepts the Designer product ID.
+        /// </summary>
+        public override bool IsAvailable => CheckAvailable(Velmelia.Interop.Persona.Application.ProductID.Designer);
+
+        /// <summary>
         /// The command type required to switch to this workspace
         /// </summary>
         public override Type CommandType => typeof(SwitchToVectorWorkspaceCommand);
