@@ -36,6 +36,15 @@ namespace Velmelia.Affinity.UI.Dialogs
             m_height = AddNumberRow(StringTable.NewDocumentDialogPageHeightLabel, dataSource.Height.Value);
             m_resolution = AddNumberRow(StringTable.NewDocumentDialogResolutionLabel, dataSource.Resolution.Value);
             m_portrait = AddCheckRow(StringTable.NewDocumentDialogPortraitLabel, dataSource.IsPortrait);
+            // As the data source's orientation does, the tick swaps the typed sides that disagree with
+            // it, so the sides given on accept carry it.
+            m_portrait.Click += (sender, e) =>
+            {
+                if (TryRead(m_width, out double width) && TryRead(m_height, out double height) && (width <= height) != (m_portrait.IsChecked == true))
+                {
+                    (m_width.Text, m_height.Text) = (m_height.Text, m_width.Text);
+                }
+            };
             m_includeMargins = AddCheckRow(StringTable.NewDocumentDialogIncludeMarginsLabel, dataSource.IncludeMargins);
             m_margins = new[]
             {
@@ -70,8 +79,6 @@ namespace Velmelia.Affinity.UI.Dialogs
                 }
                 UnitWrapper units = m_dataSource.UnitTypes[m_units.SelectedIndex];
                 m_dataSource.DocumentUnits = units;
-                // The orientation swaps the sides it disagrees with, so it goes before the typed sides.
-                m_dataSource.IsPortrait = m_portrait.IsChecked == true;
                 m_dataSource.Width = Read(m_width, units);
                 m_dataSource.Height = Read(m_height, units);
                 TryRead(m_resolution, out double resolution);
