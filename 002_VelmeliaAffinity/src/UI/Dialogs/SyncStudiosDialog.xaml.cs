@@ -32,15 +32,21 @@ namespace Velmelia.Affinity.UI.Dialogs
 
         private void SyncStudiosDialog_Loaded(object sender, RoutedEventArgs e)
         {
-            // Subscribed on Loaded and removed in OnClosing, so the data source can close the
-            // dialog only while it is shown.
+            // Subscribed on Loaded and removed once a close goes ahead, so the data source can close
+            // the dialog only while it is shown.
             DataSource.RequestClose += OnRequestClose;
         }
 
+        /// <summary>
+        /// A close that the base cancels (to ask the data source) keeps the handler for its answer.
+        /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            DataSource.RequestClose -= OnRequestClose;
             base.OnClosing(e);
+            if (!e.Cancel)
+            {
+                DataSource.RequestClose -= OnRequestClose;
+            }
         }
 
         #region Cancel Button
