@@ -56,7 +56,14 @@ namespace SetupUI {
 			Result = ResultType.Failed;
 		}
 
+		/// <summary>
+		/// Runs the installer when IsRequired says so; otherwise succeeds without it.
+		/// </summary>
 		public void Run() {
+			if(!IsRequired()) {
+				Result = ResultType.Succeeded;
+				return;
+			}
 			Log.WriteLine("DotNetInstall: running installer");
 			Process process = new Process();
 			process.StartInfo.FileName = "DotNet.exe";
