@@ -4,7 +4,7 @@
 // synchronise the chapters or their settings with it, migrate master pages, save or close the
 // chapters open as documents, set page number options, update page, list, note and all numbers,
 // insert or update endnotes, update cross references, merge or pad stray pages, preflight,
-// package the chapters, show a chapter's file, move the selected chapters to where
+// package the chapters, show a chapter's file, print the book, move the selected chapters to where
 // they are dropped and add dropped files as chapters there. The engine also tells whether
 // chapters are open and whether they hold endnotes or cross references to update. The engine is
 // not here: no book is open, so the list keeps what it holds, no chapter is open or holds notes or
@@ -153,6 +153,13 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         private void OnShowInExplorer(object parameter)
+        {
+        }
+
+        /// <summary>
+        /// The engine prints the current book's chapters with the settings of the model.
+        /// </summary>
+        private void PrintBook(Velmelia.Interop.Persona.Models.PrintDocumentDialogModel model)
         {
         }
     }

@@ -758,8 +758,8 @@ namespace Velmelia.Interop.Persona.Data
 
         /// <summary>
         /// The current book is exported, or printed, as the user accepts in the program's dialogs:
-        /// the export through the exporter's book export command, the print through the book print
-        /// command.
+        /// the export through the exporter's book export command, the print through the engine's
+        /// book print.
         /// </summary>
         private void OnExport(object parameter)
         {
@@ -772,24 +772,14 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
-        private unsafe void OnPrint(object parameter)
+        private void OnPrint(object parameter)
         {
             PrintDocumentDialogModel model = GetService<IUserInterfaceService>().ShowPrintDialog(CurrentBook);
             if (model == null)
                 return;
-            // The native command holds the model as a native class holds a managed object: by a
-            // handle, in its eight bytes.
-            GCHandle handle = GCHandle.Alloc(model);
-            try
+            using (model)
             {
-                System.IntPtr command = GCHandle.ToIntPtr(handle);
-                Module1.BeginPrintBook((PrintBookCommand*)&command);
-                Module1.EndPrintBook((PrintBookCommand*)&command);
-            }
-            finally
-            {
-                handle.Free();
-                model.Dispose();
+                PrintBook(model);
             }
         }
 
