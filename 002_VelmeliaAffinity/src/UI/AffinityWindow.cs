@@ -42,6 +42,8 @@ namespace Velmelia.Affinity.UI
         private readonly ContentControl m_contextBarSite = new ContentControl { Focusable = false };
         private readonly ContextBar m_contextBar = new ContextBar { ItemsSource = ContextBarManager.Instance.Items };
         private readonly ToolHost m_toolHost = new ToolHost();
+        private readonly ItemsControl m_subTools = new ItemsControl();
+        private WorkspaceToolPaneFlyout m_flyout;
         private readonly StudioHost m_studioHost = new StudioHost();
         private readonly Dictionary<IDocumentView, StudioDocumentPage> m_documentPages = new Dictionary<IDocumentView, StudioDocumentPage>();
         private IWorkspace m_workspace;
@@ -65,6 +67,12 @@ namespace Velmelia.Affinity.UI
             Content = root;
             m_toolbar.SetResourceReference(ItemsControl.ItemContainerStyleProperty, "WorkspaceToolbarItemStyle");
             Velmelia.Windows.DragDrop.DragDrop.SetDropHandler(m_toolbar, new ToolbarDropHandler());
+            // The sub-tool panel shows the buttons of the tool pane's group that holds the current
+            // tool; a pick shows it on the group's face, and the button's command chooses it.
+            m_subTools.SetResourceReference(ItemsControl.ItemTemplateProperty, "WorkspaceToolPaneItemTemplate");
+            m_subTools.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler((sender, e) => m_flyout?.Update((e.OriginalSource as FrameworkElement)?.DataContext as WorkspaceToolPaneButton)));
+            m_toolHost.SubToolPanel = m_subTools;
+            Application.Current.GetService<INotificationService>().CurrentViewToolChanged += (sender, e) => ShowSubTools();
 
             // A studio page gets the program's page of its identifier the first time it shows.
             IPageService pageService = Application.Current.GetService<IPageService>();
@@ -124,6 +132,8 @@ namespace Velmelia.Affinity.UI
                 AddMenuItems(m_menu.Items, ws.Menu);
                 m_toolHost.Tools = MakeTools(ws);
                 PageManager.Instance.WindowProfile = ws.WindowProfile;
+                // A workspace's switch button, among others, is checked while its workspace is current.
+                UpdateToolbarChecks(ws.Toolbar);
             }
             else
             {
@@ -187,6 +197,21 @@ namespace Velmelia.Affinity.UI
             m_toolbar.IsReadOnly = owner.IsCustomisingToolbar;
             m_toolbar.ItemsSource = (m_workspace as Workspace)?.Toolbar;
             Velmelia.Windows.DragDrop.DragDrop.SetIsDropTarget(m_toolbar, owner.IsCustomisingToolbar);
+        }
+
+        /// <summary>
+        /// The checkable commands of the toolbar's entries, and of the buttons of its groups, check again.
+        /// </summary>
+        private static void UpdateToolbarChecks(IEnumerable<WorkspaceToolbarItem> items)
+        {
+            foreach (WorkspaceToolbarItem item in items)
+            {
+                if (item.Command != null && item.Command.IsCheckable)
+                {
+                    item.Command.UpdateIsChecked();
+                }
+                UpdateToolbarChecks(item.Children);
+            }
         }
 
         /// <summary>
@@ -324,6 +349,17 @@ namespace Velmelia.Affinity.UI
                 }
             }
             Application.Current.GetService<IWindowService>().UpdatePageTitle(current);
+            ShowSubTools();
+        }
+
+        /// <summary>
+        /// The sub-tool panel holds the buttons of the tool pane's group that holds the current view's tool.
+        /// </summary>
+        private void ShowSubTools()
+        {
+            ToolType tool = Application.Current.GetService<IDocumentViewService>().CurrentView?.ToolType ?? ToolType.None;
+            m_flyout = (m_workspace as Workspace)?.ToolPane.Controls.OfType<WorkspaceToolPaneFlyout>().FirstOrDefault(flyout => flyout.Buttons.Any(button => button.ToolType == tool));
+            m_subTools.ItemsSource = m_flyout?.Buttons;
         }
 
         /// <summary>

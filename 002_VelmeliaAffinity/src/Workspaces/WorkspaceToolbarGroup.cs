@@ -39,6 +39,10 @@ namespace Velmelia.Affinity.Workspaces
         /// </summary>
         public ReadOnlyCollection<WorkspaceToolbarButton> Buttons => m_buttons;
 
+        public override bool HasChildren => m_buttons.Count > 0;
+
+        public override IEnumerable<WorkspaceToolbarItem> Children => m_buttons;
+
         /// <summary>
         /// A property for choosing whether or not the text label should be shown.
         /// </summary>
