@@ -122,8 +122,13 @@ namespace Velmelia.Affinity.UI.Controls
 			set => SetValue(HighlightedItemProperty, value);
 		}
 
+		/// <summary>
+		/// Each change of the highlighted item runs HighlightedItemCommand with the new item (null
+		/// when none is highlighted any more).
+		/// </summary>
 		public static readonly DependencyProperty HighlightedItemProperty =
-			DependencyProperty.Register("HighlightedItem", typeof(object), typeof(SearchCombo));
+			DependencyProperty.Register("HighlightedItem", typeof(object), typeof(SearchCombo),
+				new PropertyMetadata(null, (d, e) => CommandHelper.ExecuteCommand(((SearchCombo)d).HighlightedItemCommand, (SearchCombo)d, e.NewValue)));
 
 		/// <summary>
 		/// Gets or sets the selected item command.
@@ -404,7 +409,12 @@ namespace Velmelia.Affinity.UI.Controls
 				switch (e.Key)
 				{
 					case Key.Enter:
-						// Fire the select events
+						// Fire the select events: the highlighted item is selected, the typed text
+						// is the editing text.
+						if (HighlightedItem != null)
+							CommandHelper.ExecuteCommand(SelectedItemCommand, this, HighlightedItem);
+						else
+							SetCurrentValue(EditingTextProperty, EditableTextBox.Text);
 						Select?.Invoke(this, EditableTextBox.Text);
 
 						// Clear the editable text box so that the suggestions box hides
@@ -457,7 +467,8 @@ namespace Velmelia.Affinity.UI.Controls
 
 			string newText = (EditableTextBox.Text.Trim());
 
-			if (suggestionText != newText)
+			// Suggestions come from a repository; a combo over its own items keeps them.
+			if (Repository != null && suggestionText != newText)
 			{
 				suggestionText = newText;
 
@@ -518,6 +529,7 @@ namespace Velmelia.Affinity.UI.Controls
 			object item = ItemContainerGenerator.ItemFromContainer(comboBoxItem);
 			if (item != null)
 			{
+				CommandHelper.ExecuteCommand(SelectedItemCommand, this, item);
 				this.Select?.Invoke(this, item.ToString());
 			}
 
@@ -552,8 +564,10 @@ namespace Velmelia.Affinity.UI.Controls
 				Keyboard.ClearFocus();
 			}
 
-			// Items are cleared even when already closed, so stale suggestions never remain.
-			Items.Clear();
+			// Items are cleared even when already closed, so stale suggestions never remain (items
+			// the combo is given stay).
+			if (ItemsSource == null)
+				Items.Clear();
 		}
 		#endregion
 

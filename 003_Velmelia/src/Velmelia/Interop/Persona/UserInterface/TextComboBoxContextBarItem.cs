@@ -43,6 +43,15 @@ namespace Velmelia.Interop.Persona.UserInterface
         DelegateCommand m_highlightedItemCommand = null;
         #endregion
 
+        /// <summary>
+        /// The apply and highlighted item commands run the item's hooks.
+        /// </summary>
+        public TextComboBoxContextBarItem()
+        {
+            m_applyCommand = new DelegateCommand(OnApplyCommand);
+            m_highlightedItemCommand = new DelegateCommand(OnHighlightedItemCommand);
+        }
+
         #region Properties
 
         /// <summary>

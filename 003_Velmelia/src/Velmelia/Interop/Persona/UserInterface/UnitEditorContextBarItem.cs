@@ -26,11 +26,18 @@ namespace Velmelia.Interop.Persona.UserInterface
         {
         }
 
+        /// <summary>
+        /// A plain number (a dragged slider gives one) is in the unit the item holds, which it keeps.
+        /// </summary>
         public virtual UnitValue UnitValue
         {
             get { return m_unitValue; }
             set
             {
+                if (value != null && value.UnitType == UnitType.Number && m_unitValue != null)
+                {
+                    value = new UnitValue(value.Value, m_unitValue.UnitType);
+                }
                 m_unitValue = value;
                 OnUnitValueChanged();
                 OnPropertyChanged("UnitValue");
