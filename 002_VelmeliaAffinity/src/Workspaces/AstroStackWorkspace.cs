@@ -212,7 +212,7 @@ namespace Velmelia.Affinity.Workspaces
                 ToolTypes = new List<WorkspaceToolTypeShortcut>
                 {
                     new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.AstroStackHand, Key.H),
-                    new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.Zoom, Key.Z),
+                    new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.AstroStackZoom, Key.Z),
                     new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.AstroStackCrop, Key.C),
                     new WorkspaceToolTypeShortcut(Interop.Persona.ToolType.Brush, Key.B)
                 },

@@ -336,7 +336,7 @@ namespace Velmelia.Affinity.Workspaces
             shortcuts.ToolTypes = new List<WorkspaceToolTypeShortcut>
             {
                 new WorkspaceToolTypeShortcut(ToolType.LiquifyHand, Key.H),
-                new WorkspaceToolTypeShortcut(ToolType.Zoom, Key.Z),
+                new WorkspaceToolTypeShortcut(ToolType.LiquifyZoom, Key.Z),
                 new WorkspaceToolTypeShortcut(ToolType.Pen, Key.P),
                 new WorkspaceToolTypeShortcut(ToolType.AreaSelect, Key.L),
                 new WorkspaceToolTypeShortcut(ToolType.Text, Key.T),

@@ -555,7 +555,7 @@ namespace Velmelia.Affinity.Workspaces
                     new WorkspaceToolTypeShortcut(ToolType.Select, Key.V), 
                     new WorkspaceToolTypeShortcut(ToolType.Text, Key.A),
                     new WorkspaceToolTypeShortcut(ToolType.InfinityCurve, Key.C),
-                    new WorkspaceToolTypeShortcut(ToolType.CurvePen, Key.P), 
+                    new WorkspaceToolTypeShortcut(ToolType.Pen, Key.P), 
                     new WorkspaceToolTypeShortcut(ToolType.Node, Key.N),
                     new WorkspaceToolTypeShortcut(ToolType.AddPoint, Key.B),
                     new WorkspaceToolTypeShortcut(ToolType.RasterGradient, Key.G), 

@@ -253,9 +253,9 @@ namespace Velmelia.Affinity.Workspaces
             shortcuts.ToolTypes = new List<WorkspaceToolTypeShortcut>()
             {
                 new WorkspaceToolTypeShortcut(ToolType.RedEyeRemoval, Key.H),
-                new WorkspaceToolTypeShortcut(ToolType.Zoom, Key.Z),
-                new WorkspaceToolTypeShortcut(ToolType.RasterPaintBrush, Key.B),
-                new WorkspaceToolTypeShortcut(ToolType.RasterEraseBrush, Key.E),
+                new WorkspaceToolTypeShortcut(ToolType.ToneMapZoom, Key.Z),
+                new WorkspaceToolTypeShortcut(ToolType.ToneMapOverlayPaint, Key.B),
+                new WorkspaceToolTypeShortcut(ToolType.ToneMapOverlayErase, Key.E),
                 new WorkspaceToolTypeShortcut(ToolType.FillTool, Key.G),
                 new WorkspaceToolTypeShortcut(ToolType.SplitTool, Key.S),
             };

@@ -486,7 +486,6 @@ namespace Velmelia.Interop.Persona
 		FreehandNode,
 		RasterFormatPainter,
 		InfinityCurve,
-		CurvePen,
 		AddPoint,
 		ApplyColour,
 		RasterMove,
