@@ -175,6 +175,7 @@ namespace Velmelia.Interop.Persona.Data
 				if ((m_selectedLanguage == null) ? (value != null) : !m_selectedLanguage.Equals(value))
 				{
 					m_selectedLanguage = value;
+					OnSelectedLanguageChanged();
 					OnPropertyChanged("SelectedLanguage");
 				}
 			}
