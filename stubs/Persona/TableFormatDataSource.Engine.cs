@@ -1,10 +1,9 @@
 // Stands in for the native engine: the half of the table format data source that its cell formats
-// call: the document's paragraph styles a cell may take, the redraw of the format's preview and
-// thumbnails after a cell format changed, and the selection of a cell format's cells in the
-// preview. It also gives the cell formats of the format's preview table, row by row, and its
-// columns and rows, which the table format editor draws. The engine is not here: the document lists
-// no paragraph style, and there is no preview to redraw or select in, so the preview table has no
-// cell, column or row.
+// call: the document's paragraph styles a cell may take and the redraw of the format's preview and
+// thumbnails after a cell format changed. It also gives the cell formats of the format's preview
+// table, row by row, and its columns and rows, which the table format editor draws. The engine is
+// not here: the document lists no paragraph style, and there is no preview to redraw, so the
+// preview table has no cell, column or row.
 using System.Collections.Generic;
 
 namespace Velmelia.Interop.Persona.Data
@@ -32,10 +31,6 @@ namespace Velmelia.Interop.Persona.Data
         /// commit is true for a change made, false for a preview of one.
         /// </summary>
         public void CurrentFormatChanged(bool commit, bool updateAll)
-        {
-        }
-
-        public void SetSelectedCellFormat(CellFormatDataSource cellFormat)
         {
         }
     }

@@ -1078,13 +1078,19 @@ namespace Velmelia.Affinity.Services
         }
 
         /// <summary>
-        /// The table format's border rows and columns, picked in its cells; true when accepted.
+        /// The table format's border rows and columns, picked in its cells, over the format of the
+        /// cell selected (shown by its template in Core.xaml); true when accepted.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ShowTableFormatEditor(TableFormatDataSource format)
         {
             Velmelia.Affinity.UI.Controls.Table.TableCellSelector selector = new Velmelia.Affinity.UI.Controls.Table.TableCellSelector { TableFormat = format, Cells = format.Cells, TableWidth = format.TableWidth, TableHeight = format.TableHeight };
-            return ShowModal(new LabelledRowsDialog(StringResources.TableFormat_Title, selector));
+            ContentControl cellFormat = new ContentControl();
+            cellFormat.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding(nameof(format.SelectedCellFormat)) { Source = format });
+            StackPanel editor = new StackPanel();
+            editor.Children.Add(selector);
+            editor.Children.Add(cellFormat);
+            return ShowModal(new LabelledRowsDialog(StringResources.TableFormat_Title, editor));
         }
 
         public void ShowSetHyperlinkCommand(HyperlinkPropertiesDataSource source)
@@ -1227,10 +1233,7 @@ namespace Velmelia.Affinity.Services
         public PrintDocumentDialogModel ShowPrintDialog(BookEntry bookEntry)
         {
             PrintDocumentDialog dialog = new PrintDocumentDialog(bookEntry);
-            if (ShowModal(dialog))
-                return dialog.GetDocumentModel();
-            dialog.GetDocumentModel().Dispose();
-            return null;
+            return ShowModal(dialog) ? dialog.GetDocumentModel() : null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

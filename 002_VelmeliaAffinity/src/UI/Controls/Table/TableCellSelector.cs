@@ -78,7 +78,23 @@ namespace Velmelia.Affinity.UI.Controls.Table
             DependencyProperty.Register("Selection", typeof(Rect),
                                         typeof(TableCellSelector),
                                         new FrameworkPropertyMetadata(new Rect(),
-                                          FrameworkPropertyMetadataOptions.AffectsRender));
+                                          FrameworkPropertyMetadataOptions.AffectsRender, OnSelectionChanged));
+
+        /// <summary>
+        /// A selection makes the format of its first cell the table format's selected cell format.
+        /// A click on the table's right or bottom edge counts as one in the last column or row.
+        /// </summary>
+        private static void OnSelectionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            TableCellSelector selector = (TableCellSelector)d;
+            Rect selection = (Rect)e.NewValue;
+            if (!selection.IsEmpty)
+            {
+                int column = Math.Min((int)selection.Left, selector.TableWidth - 1);
+                int row = Math.Min((int)selection.Top, selector.TableHeight - 1);
+                selector.Cells[row * selector.TableWidth + column].RetriggerCommand.Execute(null);
+            }
+        }
 
         public int TableHeight
         {

@@ -9,7 +9,8 @@ using StringResources = Velmelia.Affinity.Resources.StringTable;
 namespace Velmelia.Affinity.UI.Dialogs.Preferences
 {
     /// <summary>
-    /// The preferences: the program's preferences pages, listed by name on the left, the chosen
+    /// The preferences: the program's preferences pages, listed by name on the left under the
+    /// search box, which highlights the pages whose words hold what is typed, and the chosen
     /// one on the right. Closing the dialog applies the changes of every page; when a page needs
     /// the program to restart for them, the user is told so.
     /// </summary>
@@ -30,8 +31,12 @@ namespace Velmelia.Affinity.UI.Dialogs.Preferences
             m_pageList = new ListBox { MinWidth = 180, Margin = new Thickness(8) };
             foreach (PreferencesPage page in m_pages)
             {
-                m_pageList.Items.Add(string.IsNullOrEmpty(page.PageName) ? page.GetType().Name : page.PageName);
+                ListBoxItem item = new ListBoxItem { Content = string.IsNullOrEmpty(page.PageName) ? page.GetType().Name : page.PageName, DataContext = page };
+                item.SetResourceReference(StyleProperty, "PreferencesPageListItemStyle");
+                m_pageList.Items.Add(item);
             }
+            PrefSearchText search = new PrefSearchText { Margin = new Thickness(8, 8, 8, 0) };
+            search.TextChanged += (sender, e) => m_pages.ForEach(page => page.IsHighlighted = search.Text.Length > 0 && page.ContainsStartingWith(search.Text));
             m_pageHost = new ContentControl { Margin = new Thickness(8) };
             m_pageList.SelectionChanged += (sender, e) => m_pageHost.Content = m_pageList.SelectedIndex >= 0 ? m_pages[m_pageList.SelectedIndex] : null;
 
@@ -43,7 +48,11 @@ namespace Velmelia.Affinity.UI.Dialogs.Preferences
             grid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             grid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
             grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-            grid.Children.Add(m_pageList);
+            DockPanel pageColumn = new DockPanel();
+            DockPanel.SetDock(search, Dock.Top);
+            pageColumn.Children.Add(search);
+            pageColumn.Children.Add(m_pageList);
+            grid.Children.Add(pageColumn);
             ScrollViewer pageScroller = new ScrollViewer { Content = m_pageHost, VerticalScrollBarVisibility = ScrollBarVisibility.Auto };
             Grid.SetColumn(pageScroller, 1);
             grid.Children.Add(pageScroller);

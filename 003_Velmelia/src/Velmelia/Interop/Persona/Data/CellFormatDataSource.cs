@@ -67,6 +67,18 @@ namespace Velmelia.Interop.Persona.Data
 
         protected Int32 m_initialAdvanceType;
 
+        /// <summary>
+        /// A cell format of the table format; retriggering it makes it the table format's selected
+        /// cell format.
+        /// </summary>
+        public CellFormatDataSource(Services.IServiceProvider serviceProvider, TableFormatDataSource parent)
+            : base(serviceProvider)
+        {
+            m_pFormat = new NativeCellFormat();
+            m_parent = parent;
+            m_retriggerCommand = new Commands.DelegateCommand(OnRetrigger);
+        }
+
         public virtual IFillDataSource Fill
         {
             get

@@ -40,6 +40,10 @@ namespace Velmelia.Interop.Persona.Data
 			if (prop.Type == typeof (UnitValue) && (prop.HasValues))
 				name = "IPropertyValuesProvider";
 
+			// An enum of any type without a list of values takes the one enum template.
+			if (prop.Type.IsEnum)
+				name = "Enum";
+
 			// If its a string, there are some other modifiers.
 			if (prop.Type == typeof(string))
 			{

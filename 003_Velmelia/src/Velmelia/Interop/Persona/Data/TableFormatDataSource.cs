@@ -9,6 +9,7 @@ namespace Velmelia.Interop.Persona.Data
         private int m_borderRight;
         private int m_borderTop;
         private int m_borderBottom;
+        private CellFormatDataSource m_selectedCellFormat;
 
         public TableFormatDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
             : base(serviceProvider)
@@ -76,6 +77,23 @@ namespace Velmelia.Interop.Persona.Data
                     m_borderBottom = value;
                     OnPropertyChanged("BorderBottom");
                 }
+            }
+        }
+
+        /// <summary>
+        /// The cell format picked in the format's preview, which the table format editor edits.
+        /// </summary>
+        public virtual CellFormatDataSource SelectedCellFormat
+        {
+            get { return m_selectedCellFormat; }
+        }
+
+        public void SetSelectedCellFormat(CellFormatDataSource cellFormat)
+        {
+            if (m_selectedCellFormat != cellFormat)
+            {
+                m_selectedCellFormat = cellFormat;
+                OnPropertyChanged("SelectedCellFormat");
             }
         }
     }
