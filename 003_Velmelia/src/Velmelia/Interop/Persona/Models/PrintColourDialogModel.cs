@@ -12,21 +12,6 @@ namespace Velmelia.Interop.Persona.Models
         protected string                                m_strDocumentProfile;
         protected System.Collections.Generic.List<string>     m_lstProfiles;
 
-        /// <summary>
-        /// The colour settings are those of the book printed, or of the document.
-        /// </summary>
-        public override void Initialise(Persona.Data.BookEntry book)
-        {
-            m_book = book;
-            m_document = null;
-        }
-
-        public override void Initialise(Document document)
-        {
-            m_document = document;
-            m_book = null;
-        }
-
         public PrintDocumentModel BaseModel
         {
             get

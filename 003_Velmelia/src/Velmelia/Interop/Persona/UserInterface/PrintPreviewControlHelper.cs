@@ -53,11 +53,6 @@ namespace Velmelia.Interop.Persona.UserInterface
             m_pDocument = document;
         }
 
-        public void SetBook(BookEntry book)
-        {
-            m_pBook = book;
-        }
-
         public void SetPrintPages(PrintPagesWrapper pPages)
         {
             m_pPages = pPages;
