@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
+using Xunit;
+
+namespace Velmelia.Tests
+{
+    public class PreferencesAndTableFormatTests
+    {
+        [Fact]
+        public void CrossReferencesCommandsAreAvailableAsTheEngineAllows()
+        {
+            CrossReferencesPreferencesDataSource dataSource = new CrossReferencesPreferencesDataSource(new ServiceManager());
+
+            // Without a document or saved defaults nothing can be updated, saved or reverted; a
+            // factory reset always can.
+            Assert.False(dataSource.UpdateAllCommand.CanExecute(null));
+            Assert.False(dataSource.SaveAsDefaultCommand.CanExecute(null));
+            Assert.False(dataSource.RevertToDefaultCommand.CanExecute(null));
+            Assert.True(dataSource.FactoryResetCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void ACellFormatRetriggeredBecomesTheTableFormatsSelectedCellFormat()
+        {
+            ServiceManager services = new ServiceManager();
+            TableFormatDataSource format = new TableFormatDataSource(services);
+            CellFormatDataSource first = new CellFormatDataSource(services, format);
+            CellFormatDataSource second = new CellFormatDataSource(services, format);
+            List<string> changes = new List<string>();
+            format.PropertyChanged += (sender, e) => changes.Add(e.PropertyName);
+
+            first.RetriggerCommand.Execute(null);
+            second.RetriggerCommand.Execute(null);
+            second.RetriggerCommand.Execute(null);
+
+            Assert.Same(second, format.SelectedCellFormat);
+            // Selecting the selected cell format again tells nothing.
+            Assert.Equal(new[] { "SelectedCellFormat", "SelectedCellFormat" }, changes);
+        }
+    }
+}
