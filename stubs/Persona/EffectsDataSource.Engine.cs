@@ -1,6 +1,7 @@
 // Stands in for the native engine: the layer effect of a kind (and index, for the kinds a layer
 // may carry more than once) that a selection's layers carry, and the edit of an effect's setting
-// applied to them. A stand-in selection holds no node, so it carries no effect and takes no edit.
+// or of its switch applied to them. A stand-in selection holds no node, so it carries no effect and
+// takes no edit.
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -16,6 +17,14 @@ namespace Velmelia.Interop.Persona.Data
         /// and applies it to the selection's layers (as a preview while the setting says so).
         /// </summary>
         private static void ApplyEdit(DocumentSelection selection, EffectsDataSourceItemBase item, EffectsDataSourceItemParam param)
+        {
+        }
+
+        /// <summary>
+        /// The engine adds the item's effect to the selection's layers, or takes it off them, as
+        /// the item's IsEnabled says.
+        /// </summary>
+        protected virtual void ApplyEnabled(DocumentSelection selection, EffectsDataSourceItemBase item)
         {
         }
 

@@ -14,6 +14,7 @@ namespace Velmelia.Interop.Persona.Data
     public partial class EffectsDataSource : DataSource
     {
         private readonly DocumentSelection m_selection;
+        private bool m_updating;
 
         /// <summary>
         /// The effects of a selection (null: the current document's selection), each item titled
@@ -65,6 +66,14 @@ namespace Velmelia.Interop.Persona.Data
             {
                 item.EndEditCommand = new DelegateCommand(param => ApplyEdit(Selection, item, (EffectsDataSourceItemParam)param));
                 item.ClearPreviewsCommand = new DelegateCommand(param => ClearPreviews(Selection, item));
+                item.PropertyChanged += (sender, e) =>
+                {
+                    // The user's switch, not the state read back from the effect, goes to the engine.
+                    if (e.PropertyName == nameof(EffectsDataSourceItemBase.IsEnabled) && !m_updating)
+                    {
+                        ApplyEnabled(Selection, item);
+                    }
+                };
             }
             return items;
         }
@@ -76,6 +85,7 @@ namespace Velmelia.Interop.Persona.Data
         public unsafe void Update()
         {
             DocumentSelection selection = Selection;
+            m_updating = true;
             foreach (EffectsDataSourceItemBase item in Items)
             {
                 EffectHandle* effect = selection != null ? GetEffect(selection, item.GetEffectType(), item.Index) : null;
@@ -85,6 +95,7 @@ namespace Velmelia.Interop.Persona.Data
                     param.UpdateWithEffect(effect);
                 }
             }
+            m_updating = false;
         }
 
         /// <summary>

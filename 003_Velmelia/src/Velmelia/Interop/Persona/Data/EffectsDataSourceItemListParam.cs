@@ -39,6 +39,7 @@ public abstract class EffectsDataSourceItemListParam : EffectsDataSourceItemPara
                 m_selectedIndex = value;
                 m_modified = true;
                 OnPropertyChanged("SelectedIndex");
+                m_parent.EndEdit(this);
             }
         }
     }
