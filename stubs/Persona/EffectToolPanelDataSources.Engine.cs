@@ -1,6 +1,7 @@
 // Stands in for the native engine: the half of the effect tool panels' data sources (and of the
-// select sampled colour tool's) that hands each changed setting to the engine, which reads it from
-// the data source and redraws the preview on the document. The engine is not here, so a hook has
+// select sampled colour tool's) that hands each changed setting (or, for the new shadows and
+// highlights, each change of its models) to the engine, which reads it from the data source and
+// redraws the preview on the document. The engine is not here, so a hook has
 // nothing to hand on; the value it stands for already stays in its property.
 
 namespace Velmelia.Interop.Persona.Data
@@ -428,6 +429,14 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         protected void OnTemperatureChanged()
+        {
+        }
+    }
+
+    public partial class NewShadowsHighlightsToolPanelDataSource
+    {
+        // The engine reads the settings of the selected version's model.
+        protected override void OnUpdate()
         {
         }
     }

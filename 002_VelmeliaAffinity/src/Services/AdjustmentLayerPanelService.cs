@@ -54,7 +54,7 @@ namespace Velmelia.Affinity.Services
             {
                 Content = Activator.CreateInstance(controlType),
                 DataContext = dataSource,
-                Title = name,
+                Title = dataSource.Title,
                 WindowStyle = WindowStyle.ToolWindow,
                 ResizeMode = ResizeMode.NoResize,
                 SizeToContent = SizeToContent.WidthAndHeight,

@@ -40,6 +40,8 @@ namespace Velmelia.Affinity.Services
                     m_panel = null;
                     m_panelView = null;
                 }
+                // A closed panel's data source follows the views no longer.
+                dataSource.Dispose();
             };
             m_panel = panel;
             m_panelView = view;
