@@ -5,6 +5,12 @@ namespace Velmelia.Interop.Persona.Data;
 
 public class PresetItem
 {
+    public string Name { get; }
+
+    /// <summary>
+    /// The category the preset is listed in; PresetCategory.Empty when it belongs to none.
+    /// </summary>
+    public PresetCategory Category { get; }
 }
 
 public class PresetCategory
@@ -14,4 +20,6 @@ public class PresetCategory
     /// one instance, and hands it to the data source as no category (null).
     /// </summary>
     public static readonly PresetCategory Empty = new PresetCategory();
+
+    public string Name { get; }
 }

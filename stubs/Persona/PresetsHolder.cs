@@ -1,8 +1,11 @@
 // Stands in for the native engine: the engine's holder of a family of presets (the presets that
 // one tool or panel offers), which the presets manager is opened on. The engine is not here; a
-// holder carries nothing of its own.
+// holder carries nothing of its own, so the manager lists no preset.
 
 namespace Velmelia.Interop.Persona.Data;
+
+using System;
+using System.Collections.Generic;
 
 public class PresetsHolder
 {
@@ -18,5 +21,13 @@ public partial class PresetsManagerDataSource
     public void Init(PresetsHolder holder)
     {
         m_holder = holder;
+    }
+
+    /// <summary>
+    /// The presets of the connected holder, each in its category.
+    /// </summary>
+    public IEnumerable<PresetItem> Presets
+    {
+        get { return Array.Empty<PresetItem>(); }
     }
 }
