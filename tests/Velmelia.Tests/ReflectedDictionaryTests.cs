@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.ComponentModel;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Xunit;
@@ -6,14 +8,24 @@ namespace Velmelia.Tests
 {
     public class ReflectedDictionaryTests
     {
-        private class Item : ReflectedItemBase
+        // The program's items derive from ReflectedItemBase, which loads WPF (its label text
+        // wrapping and trimming); the dictionaries hold any IReflectedItem.
+        private class Item : IReflectedItem
         {
             public bool Disposed;
 
-            protected override void Dispose(bool disposing)
+            public event PropertyChangedEventHandler PropertyChanged { add { } remove { } }
+            public string Name { get; set; }
+            public uint Uid { get; set; }
+            public uint LayoutId { get; set; }
+            public object Tag { get; set; }
+            public List<int> AssociatedIds { get; set; }
+            public bool IsLabel => false;
+            public IReflectedItem ParentItem { get; set; }
+
+            public void Dispose()
             {
                 Disposed = true;
-                base.Dispose(disposing);
             }
         }
 

@@ -1,59 +1,51 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
+using System.Collections.Generic;
+using Kernel;
+using Affinity;
 using System.Runtime.InteropServices;
-
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Windows;
 namespace Velmelia.Interop.Persona
 {
-    /// <summary>
-    /// The common base of the reflected items that hold no native handle of their own: the fields
-    /// every IReflectedItem carries, the change notification and the hooks that the items override.
-    /// Every setter stores the new value and raises PropertyChanged only when it differs.
-    /// </summary>
-    public abstract class ReflectedItemBase : IReflectedItem
+    public abstract partial class ReflectedItemBase : IReflectedItem
     {
-        private string m_name;
         private string m_description;
         private uint m_uid;
         private uint m_layoutId;
-        private object m_tag;
         private List<int> m_associatedIds;
-        private bool m_enabled = true;
-
+        private bool m_showName;
+        private bool m_canEditName;
+        private bool m_enabled;
+        private bool m_hidden;
+        private System.Windows.TextWrapping m_labelTextWrapping;
+        private System.Windows.TextTrimming m_labelTextTrimming;
+        private string m_automationId;
+        private protected readonly NativeReflectedHandle m_reflected;
+        private protected string m_name;
+        private protected object m_tag;
+        private protected readonly WeakReference<IReflectedItem> m_parent;
+        private PropertyChangedEventHandler m_propertyChanged;
         /// <summary>
-        /// Weak, so a child never keeps its parent alive; ParentItem gives null once the parent
-        /// is collected.
+        /// The handle starts empty; the item starts enabled and without a parent.
         /// </summary>
-        private readonly WeakReference<IReflectedItem> m_parent = new WeakReference<IReflectedItem>(null);
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual string Name
+        protected ReflectedItemBase()
         {
-            get
-            {
-                return m_name;
-            }
-            set
-            {
-                SetName(value, true);
-            }
+            m_reflected = new NativeReflectedHandle();
+            m_parent = new WeakReference<IReflectedItem>(null);
+            m_enabled = true;
         }
-
         /// <summary>
-        /// The same text means no hook and no event; OnNameChanged runs after the field is stored
-        /// and before PropertyChanged.
+        /// Drops this item's reference to the native object. GC.KeepAlive keeps the item reachable
+        /// until the call has returned.
         /// </summary>
-        public void SetName(string value, [MarshalAs(UnmanagedType.U1)] bool user)
+        private unsafe void ReleaseReflected()
         {
-            if (m_name != value)
-            {
-                m_name = value;
-                OnNameChanged(user);
-                OnPropertyChanged("Name");
-            }
+            void* none = null;
+            m_reflected.op_Assign(none);
+            GC.KeepAlive(this);
         }
-
         public virtual string Description
         {
             get
@@ -62,14 +54,15 @@ namespace Velmelia.Interop.Persona
             }
             set
             {
+                // Every setter here notifies only when the value differs, so assigning the current
+                // value is silent. Strings compare by contents.
                 if (m_description != value)
                 {
                     m_description = value;
-                    OnPropertyChanged("Description");
+                    this.OnPropertyChanged("Description");
                 }
             }
         }
-
         public virtual uint Uid
         {
             get
@@ -81,11 +74,10 @@ namespace Velmelia.Interop.Persona
                 if (m_uid != value)
                 {
                     m_uid = value;
-                    OnPropertyChanged("Uid");
+                    this.OnPropertyChanged("Uid");
                 }
             }
         }
-
         public virtual uint LayoutId
         {
             get
@@ -97,32 +89,10 @@ namespace Velmelia.Interop.Persona
                 if (m_layoutId != value)
                 {
                     m_layoutId = value;
-                    OnPropertyChanged("LayoutId");
+                    this.OnPropertyChanged("LayoutId");
                 }
             }
         }
-
-        /// <summary>
-        /// Inequality is by reference, so a boxed value equal to the current one still counts as
-        /// a change. OnTagChanged runs before PropertyChanged.
-        /// </summary>
-        public virtual object Tag
-        {
-            get
-            {
-                return m_tag;
-            }
-            set
-            {
-                if (m_tag != value)
-                {
-                    m_tag = value;
-                    OnTagChanged();
-                    OnPropertyChanged("Tag");
-                }
-            }
-        }
-
         public virtual List<int> AssociatedIds
         {
             get
@@ -131,15 +101,50 @@ namespace Velmelia.Interop.Persona
             }
             set
             {
+                // This is a reference comparison. A different list with equal contents still
+                // notifies, but adding to or removing from the current list never does.
                 if (m_associatedIds != value)
                 {
                     m_associatedIds = value;
-                    OnPropertyChanged("AssociatedIds");
+                    this.OnPropertyChanged("AssociatedIds");
                 }
             }
         }
-
-
+        public virtual bool ShowName
+        {
+            // The U1 attributes make these flags cross to native callers as a single byte.
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return m_showName;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_showName != value)
+                {
+                    m_showName = value;
+                    this.OnPropertyChanged("ShowName");
+                }
+            }
+        }
+        public virtual bool CanEditName
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return m_canEditName;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_canEditName != value)
+                {
+                    m_canEditName = value;
+                    this.OnPropertyChanged("CanEditName");
+                }
+            }
+        }
         public virtual bool IsEnabled
         {
             [return: MarshalAs(UnmanagedType.U1)]
@@ -153,15 +158,94 @@ namespace Velmelia.Interop.Persona
                 if (m_enabled != value)
                 {
                     m_enabled = value;
-                    OnPropertyChanged("IsEnabled");
+                    this.OnPropertyChanged("IsEnabled");
                 }
             }
         }
-
-
-
+        public virtual bool IsHidden
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return m_hidden;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_hidden != value)
+                {
+                    m_hidden = value;
+                    this.OnPropertyChanged("IsHidden");
+                }
+            }
+        }
+        public virtual TextWrapping LabelTextWrapping
+        {
+            get
+            {
+                return m_labelTextWrapping;
+            }
+            set
+            {
+                if (m_labelTextWrapping != value)
+                {
+                    m_labelTextWrapping = value;
+                    this.OnPropertyChanged("LabelTextWrapping");
+                }
+            }
+        }
+        public virtual TextTrimming LabelTextTrimming
+        {
+            get
+            {
+                return m_labelTextTrimming;
+            }
+            set
+            {
+                if (m_labelTextTrimming != value)
+                {
+                    m_labelTextTrimming = value;
+                    this.OnPropertyChanged("LabelTextTrimming");
+                }
+            }
+        }
+        public virtual object Tag
+        {
+            get
+            {
+                return m_tag;
+            }
+            set
+            {
+                // Object comparison is by reference, so a freshly boxed value equal to the old one
+                // still counts as a change.
+                if (m_tag != value)
+                {
+                    m_tag = value;
+                    // The subclass hook runs before listeners are told, so they see its side
+                    // effects.
+                    this.OnTagChanged();
+                    this.OnPropertyChanged("Tag");
+                }
+            }
+        }
+        public virtual string AutomationId
+        {
+            get
+            {
+                return m_automationId;
+            }
+            set
+            {
+                if (m_automationId != value)
+                {
+                    m_automationId = value;
+                    this.OnPropertyChanged("AutomationId");
+                }
+            }
+        }
         /// <summary>
-        /// False here; an item that stands for a label overrides it.
+        /// Always false in this base; only an override reports a label.
         /// </summary>
         public virtual bool IsLabel
         {
@@ -171,58 +255,112 @@ namespace Velmelia.Interop.Persona
                 return false;
             }
         }
-
+        public virtual string Name
+        {
+            get
+            {
+                return m_name;
+            }
+            set
+            {
+                // Edits through the property count as user edits. Call SetName directly to pass
+                // false.
+                this.SetName(value, true);
+            }
+        }
+        public void SetName(string value, [MarshalAs(UnmanagedType.U1)] bool user)
+        {
+            if (m_name != value)
+            {
+                m_name = value;
+                // OnNameChanged receives the user flag before listeners hear of the new name.
+                this.OnNameChanged(user);
+                this.OnPropertyChanged("Name");
+            }
+        }
+        /// <summary>
+        /// The parent is held weakly so a child never keeps it alive. Returns null once the parent
+        /// has been collected or was never set.
+        /// </summary>
         public virtual IReflectedItem ParentItem
         {
             get
             {
-                IReflectedItem target;
-                return m_parent.TryGetTarget(out target) ? target : null;
+                IReflectedItem parentItem = null;
+                if (m_parent.TryGetTarget(out parentItem))
+                {
+                    GC.KeepAlive(this);
+                    return parentItem;
+                }
+                else
+                {
+                    return null;
+                }
             }
             set
             {
                 m_parent.SetTarget(value);
+                GC.KeepAlive(this);
             }
         }
-
-        /// <summary>
-        /// Empty hook, called from SetName after a real change.
-        /// </summary>
-        protected virtual void OnNameChanged([MarshalAs(UnmanagedType.U1)] bool user)
-        {
-        }
-
-        /// <summary>
-        /// Empty hook, called from the Tag setter after a real change.
-        /// </summary>
         protected virtual void OnTagChanged()
         {
         }
-
-        /// <summary>
-        /// Handlers run on the calling thread.
-        /// </summary>
-        protected virtual void OnPropertyChanged(string propertyName)
+        public virtual event PropertyChangedEventHandler PropertyChanged
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-
-        /// <summary>
-        /// Only the explicit path drops the listeners and the parent link.
-        /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (disposing)
+            // Synchronized locks on the instance, so concurrent add and remove cannot lose a
+            // handler.
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
             {
-                PropertyChanged = null;
-                m_parent.SetTarget(null);
+                m_propertyChanged = (PropertyChangedEventHandler)Delegate.Combine(m_propertyChanged, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                m_propertyChanged = (PropertyChangedEventHandler)Delegate.Remove(m_propertyChanged, value);
+                GC.KeepAlive(this);
             }
         }
-
+        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        {
+            // Copied to a local so a handler removed on another thread between the check and the
+            // call cannot leave a null to invoke.
+            PropertyChangedEventHandler _handler = m_propertyChanged;
+            if (_handler != null)
+            {
+                // Handlers run synchronously on the thread that changed the property.
+                _handler(value0, value1);
+            }
+        }
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            this.raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // Only explicit disposal releases the native reference; the finalizer path does
+            // nothing here.
+            if (disposing)
+            {
+                // The finally disposes the handle even if releasing the reference throws.
+                try
+                {
+                    this.ReleaseReflected();
+                }
+                finally
+                {
+                    ((IDisposable)m_reflected).Dispose();
+                }
+            }
+        }
         public void Dispose()
         {
-            Dispose(true);
+            this.Dispose(true);
             GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
         }
     }
 
@@ -232,9 +370,6 @@ namespace Velmelia.Interop.Persona
     /// </summary>
     public abstract class ReflectedValueItemBase : ReflectedItemBase
     {
-        /// <summary>
-        /// Empty hook, called after a real change of the value, or after any user set.
-        /// </summary>
         protected virtual void OnValueChanged([MarshalAs(UnmanagedType.U1)] bool user)
         {
         }
@@ -256,14 +391,10 @@ namespace Velmelia.Interop.Persona
     }
 
     /// <summary>
-    /// An item that offers a list of entries with one current entry; the current entry's setter
-    /// calls OnCurrentItemChanged with whether the user chose it.
+    /// An item that offers a list of entries with one current entry, told to OnCurrentItemChanged.
     /// </summary>
     public abstract class ListReflectedItemBase : ReflectedItemBase
     {
-        /// <summary>
-        /// Empty hook, called after a real change of the current entry, or after any user choice.
-        /// </summary>
         protected virtual void OnCurrentItemChanged([MarshalAs(UnmanagedType.U1)] bool user)
         {
         }
@@ -281,9 +412,6 @@ namespace Velmelia.Interop.Persona
     /// </summary>
     public abstract class ReflectedItemViewModel : ReflectedItemViewModelBase
     {
-        /// <summary>
-        /// Empty hook, called after a real change of the value.
-        /// </summary>
         protected virtual void OnValueChanged([MarshalAs(UnmanagedType.U1)] bool user)
         {
         }
@@ -294,9 +422,6 @@ namespace Velmelia.Interop.Persona
     /// </summary>
     public abstract class ReflectedListViewModelBase : ReflectedItemViewModelBase
     {
-        /// <summary>
-        /// Empty hook, called after a real change of the current entry, or after any user choice.
-        /// </summary>
         protected virtual void OnCurrentItemChanged([MarshalAs(UnmanagedType.U1)] bool user)
         {
         }

@@ -54,18 +54,7 @@ namespace Velmelia.Interop.Persona
         }
     }
 
-    public abstract partial class ReflectedItemBase6
-    {
-        /// <summary>
-        /// Empty hook, called from SetName after a real change, before PropertyChanged; an item
-        /// that acts on a new name overrides it.
-        /// </summary>
-        protected virtual void OnNameChanged([MarshalAs(UnmanagedType.U1)] bool user)
-        {
-        }
-    }
-
-    public abstract partial class ReflectedItemBase7
+    public abstract partial class ReflectedItemBase
     {
         /// <summary>
         /// Empty hook, called from SetName after a real change, before PropertyChanged; an item

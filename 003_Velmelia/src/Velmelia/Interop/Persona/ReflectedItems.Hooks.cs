@@ -41,15 +41,4 @@ namespace Velmelia.Interop.Persona
         {
         }
     }
-
-    public abstract partial class ReflectedItemBaseSecondary
-    {
-        /// <summary>
-        /// Empty hook, called from SetName after a real change, before PropertyChanged; an item
-        /// that acts on a new name overrides it.
-        /// </summary>
-        protected virtual void OnNameChanged([MarshalAs(UnmanagedType.U1)] bool user)
-        {
-        }
-    }
 }

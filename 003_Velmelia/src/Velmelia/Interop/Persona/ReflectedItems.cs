@@ -50,7 +50,7 @@ namespace Velmelia.Interop.Persona
         }
     }
 
-    public partial class ReflectedUnitRangeItem : ReflectedItemBase6
+    public partial class ReflectedUnitRangeItem : ReflectedItemBase
     {
         private UnitType m_unitType;
         private double m_unitPrecision;

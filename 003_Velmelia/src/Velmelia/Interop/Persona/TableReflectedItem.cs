@@ -57,7 +57,7 @@ namespace Velmelia.Interop.Persona
             }
         }
 
-        protected void ConfigureRowModel(TableRowReflectedItem model)
+        protected void ConfigureRowModel(LayoutTableRowReflectedItem model)
         {
             // Every row passed in here must later go through DetachModel, otherwise the row's
             // event keeps a reference to this table.
@@ -69,7 +69,7 @@ namespace Velmelia.Interop.Persona
             GC.KeepAlive(this);
         }
 
-        protected void DetachModel(TableRowReflectedItem model)
+        protected void DetachModel(LayoutTableRowReflectedItem model)
         {
             model.SelectionUserChanged -= OnSelectionUserChanged;
 
@@ -93,7 +93,7 @@ namespace Velmelia.Interop.Persona
         }
 
         #region Reflected Properties
-        public virtual ObservableCollection<TableRowReflectedItem> Rows
+        public virtual ObservableCollection<LayoutTableRowReflectedItem> Rows
         {
             get
             {
@@ -213,7 +213,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// The row content.
         /// </summary>
-        private ObservableCollection<TableRowReflectedItem> m_rows;
+        private ObservableCollection<LayoutTableRowReflectedItem> m_rows;
 
         private bool m_isHeaderVisible;
         private bool m_isSelectionEnabled;
