@@ -1,30 +1,15 @@
-using Velmelia.Affinity.UI;
 using Velmelia.Affinity.UI.Dialogs.PersonaEditor;
-using Velmelia.Interop.Persona;
-using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Affinity.Commands
 {
     /// <summary>
-    /// Opens the workspace editor on its tools page; the main window's tool panel takes the dragged
-    /// items while the editor is open, and the workspace is saved when the editor closes.
+    /// Opens the workspace editor on its tools page.
     /// </summary>
-    public class CustomiseToolsCommand : Command
+    public class CustomiseToolsCommand : CustomiseWorkspaceCommand
     {
-        /// <summary>
-        /// The editor works on the main window, so it needs an AffinityWindow.
-        /// </summary>
-        public override bool CanExecute(object parameter)
+        public CustomiseToolsCommand()
+            : base(typeof(CustomiseToolsPage))
         {
-            return Application.Current.MainWindow is AffinityWindow;
-        }
-
-        public override void Execute(object parameter)
-        {
-            // Shown modeless, so that the main window's tool panel stays open to the drags.
-            PersonaEditor editor = new PersonaEditor(typeof(CustomiseToolsPage));
-            editor.Owner = Application.Current.MainWindow;
-            editor.Show();
         }
     }
 }

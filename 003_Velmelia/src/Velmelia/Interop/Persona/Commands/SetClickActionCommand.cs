@@ -1,41 +1,13 @@
-using System;
-
 namespace Velmelia.Interop.Persona.Commands
 {
     /// <summary>
     /// Sets what a click of the current selection tool selects; checked while the tool does so.
     /// </summary>
-    public abstract class SetClickActionCommand : Command
+    public abstract class SetClickActionCommand : ToolModeCommand
     {
-        private readonly Tool.SelectionClickAction m_action;
-
         protected SetClickActionCommand(Tool.SelectionClickAction action)
+            : base((int)action, tool => (int)tool.ClickAction, (tool, value) => tool.ClickAction = (Tool.SelectionClickAction)value)
         {
-            m_action = action;
-        }
-
-        public override bool IsCheckable => true;
-
-        public override bool CanExecute(object parameter)
-        {
-            return Tool.Current != null;
-        }
-
-        public override void Execute(object parameter)
-        {
-            Tool tool = Tool.Current;
-            if (tool != null)
-            {
-                tool.ClickAction = m_action;
-                UpdateIsChecked();
-            }
-            GC.KeepAlive(this);
-        }
-
-        protected override bool? ValidateIsChecked()
-        {
-            Tool tool = Tool.Current;
-            return tool != null && tool.ClickAction == m_action;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Windows.Threading;
 using Velmelia.Interop.Persona.CommonPropertyCollections;
 
@@ -12,30 +11,10 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public abstract class AdjustmentLayerPanelDataSource : ToolPanelDataSource
     {
-        private bool m_isPreview;
         private bool m_commandQueued;
 
         protected AdjustmentLayerPanelDataSource()
         {
-        }
-
-        /// <summary>
-        /// True while the user is still changing a setting, so that what is sent is only shown,
-        /// not yet committed.
-        /// </summary>
-        public virtual bool IsPreview
-        {
-            [return: MarshalAs(UnmanagedType.U1)]
-            get { return m_isPreview; }
-            [param: MarshalAs(UnmanagedType.U1)]
-            set
-            {
-                if (m_isPreview != value)
-                {
-                    m_isPreview = value;
-                    OnPropertyChanged("IsPreview");
-                }
-            }
         }
 
         /// <summary>

@@ -9,29 +9,8 @@ namespace Velmelia.Interop.Persona.Data
     /// </summary>
     public abstract partial class MaskLayerPanelDataSource : ToolPanelDataSource
     {
-        private bool m_isPreview;
-
         protected MaskLayerPanelDataSource()
         {
-        }
-
-        /// <summary>
-        /// True while the user is still changing a setting, so that what is sent is only shown,
-        /// not yet committed.
-        /// </summary>
-        public virtual bool IsPreview
-        {
-            [return: MarshalAs(UnmanagedType.U1)]
-            get { return m_isPreview; }
-            [param: MarshalAs(UnmanagedType.U1)]
-            set
-            {
-                if (m_isPreview != value)
-                {
-                    m_isPreview = value;
-                    OnPropertyChanged("IsPreview");
-                }
-            }
         }
 
         /// <summary>

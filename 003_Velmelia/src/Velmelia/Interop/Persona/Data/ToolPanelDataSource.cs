@@ -10,6 +10,7 @@ namespace Velmelia.Interop.Persona.Data
     {
         private IDocumentView m_documentView;
         protected string m_title;
+        private bool m_isPreview;
 
         protected ToolPanelDataSource()
         {
@@ -49,6 +50,25 @@ namespace Velmelia.Interop.Persona.Data
                 {
                     m_title = value;
                     OnPropertyChanged("Title");
+                }
+            }
+        }
+
+        /// <summary>
+        /// True while the user is still changing a setting, so that what is sent to the engine is
+        /// only shown, not yet committed.
+        /// </summary>
+        public virtual bool IsPreview
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get { return m_isPreview; }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_isPreview != value)
+                {
+                    m_isPreview = value;
+                    OnPropertyChanged("IsPreview");
                 }
             }
         }
