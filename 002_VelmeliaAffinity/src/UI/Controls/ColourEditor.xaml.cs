@@ -77,7 +77,7 @@ namespace Velmelia.Affinity.UI.Controls
             DependencyProperty.Register("CancelEditAlphaCommand", typeof(System.Windows.Input.ICommand), typeof(ColourEditor));
         
         /// <summary>
-        /// Two-way by default, with Sliders as the starting model.
+        /// Two-way by default, with Srgb as the starting model.
         /// </summary>
         public static DependencyProperty ActiveTypeModelProperty =
             DependencyProperty.Register(

@@ -2,8 +2,8 @@
 namespace Velmelia.Interop.Persona.Data
 {
     /// <summary>
-    /// Behind the snapping manager: the snapping options of the current document, and its presets
-    /// menu, which the manager opens with this as its Tag.
+    /// Behind the snapping manager's presets menu, which the manager opens with this as its Tag
+    /// and which the engine fills when it opens.
     /// </summary>
     public partial class SnappingManagerDataSource : DataSource
     {

@@ -1,14 +1,11 @@
 namespace Velmelia.Interop.Persona.UserInterface
 {
     /// <summary>
-    /// A context bar check box. Given a <see cref="RegistrySetting"/>, it starts from the setting's
-    /// value and reports each change to it.
+    /// A context bar check box.
     /// </summary>
     public class CheckboxContextBarItem : ContextBarItem
     {
-        private readonly RegistrySetting m_setting;
         private string m_text;
-        private string m_iconName;
         private bool m_isChecked;
 
         public CheckboxContextBarItem()
@@ -18,14 +15,6 @@ namespace Velmelia.Interop.Persona.UserInterface
         public CheckboxContextBarItem(string text)
         {
             m_text = text;
-        }
-
-        public CheckboxContextBarItem(RegistrySetting setting, string iconName, string tooltipText)
-        {
-            m_setting = setting;
-            m_iconName = iconName;
-            if (setting != null)
-                m_isChecked = setting.StartupValue;
         }
 
         public virtual string Text
@@ -41,8 +30,6 @@ namespace Velmelia.Interop.Persona.UserInterface
             }
         }
 
-        public virtual string IconName => m_iconName;
-
         public virtual bool IsChecked
         {
             get { return m_isChecked; }
@@ -50,11 +37,9 @@ namespace Velmelia.Interop.Persona.UserInterface
             {
                 if (m_isChecked != value)
                 {
-                    bool oldValue = m_isChecked;
                     m_isChecked = value;
                     OnIsCheckedChanged();
                     OnPropertyChanged("IsChecked");
-                    m_setting?.OnValueChanged(oldValue, value);
                 }
             }
         }
