@@ -18,6 +18,11 @@ public partial class SpiralStyleContextBarItem : ComboBoxContextBarItem
 		OnPropertyChanged("Items");
 	}
 
+	private void AddItem(global::Geometry.ShapeSpiral.Style style)
+	{
+		m_items.Add(new Item(GetStyleName(style), style));
+	}
+
 	protected override void OnPreviewItemChanged()
 	{
 		SetStyle(m_previewItem, preview: true);

@@ -1,9 +1,9 @@
 // Stands in for the native engine: the half of the context bar items that reads the current
 // tool's settings from the engine and hands the user's choice back to it (fill context and
-// content type, spiral style, corner radius, dodge range, hatch colours, artboard height, text
-// kerning, leading, tracking, baseline, language, script, font size, panorama apply). The engine is
-// not here: a choice goes nowhere, and a read gives back what the item holds (its selected
-// item's value, its colour), never a value of the engine's own.
+// content type, spiral style and its names, corner radius, dodge range, hatch colours, artboard
+// height, text kerning, leading, tracking, baseline, language, script, font size, panorama
+// apply). The engine is not here: a choice goes nowhere, and a read gives back what the item
+// holds (its selected item's value, its colour), never a value of the engine's own.
 using System.Runtime.InteropServices;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Colours;
@@ -25,11 +25,11 @@ internal partial class FillContextComboBox
 public partial class SpiralStyleContextBarItem
 {
     /// <summary>
-    /// The engine names each style in the user's language; the stand-in names it by the style.
+    /// The engine names each style in the user's language; with no engine there is no name.
     /// </summary>
-    private void AddItem(Geometry.ShapeSpiral.Style style)
+    private string GetStyleName(Geometry.ShapeSpiral.Style style)
     {
-        m_items.Add(new Item(style.ToString(), style));
+        return null;
     }
 
     private void SetStyle(Item item, [MarshalAs(UnmanagedType.U1)] bool preview)
