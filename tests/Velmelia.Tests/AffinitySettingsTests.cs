@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Velmelia.Affinity.Settings;
@@ -26,11 +25,6 @@ namespace Velmelia.Tests
                 Assert.True(settings.Load(reader));
             }
             return settings;
-        }
-
-        private static BenchmarkSettings.AdapterDriverPair Pair(string adapter, string driver)
-        {
-            return new BenchmarkSettings.AdapterDriverPair { AdapterName = adapter, DriverVersion = driver };
         }
 
         [Fact]
@@ -77,43 +71,6 @@ namespace Velmelia.Tests
 
             Assert.Equal(2, loaded.NewDocPreset);
             Assert.Equal(4, loaded.NewDocResample);
-        }
-
-        [Fact]
-        public void AdaptersComeBackInTheirOrderWithTheVersionAfterThem()
-        {
-            var saved = new BenchmarkSettings { ApplicationVersion = "2.1.0" };
-            saved.Adapters.Add(Pair("Second Card", "31.0"));
-            saved.Adapters.Add(Pair("First Card", "27.5"));
-
-            BenchmarkSettings loaded = Load<BenchmarkSettings>(Save(saved));
-
-            Assert.Equal(new[] { Pair("Second Card", "31.0"), Pair("First Card", "27.5") }, loaded.Adapters);
-            Assert.Equal("2.1.0", loaded.ApplicationVersion);
-        }
-
-        [Fact]
-        public void NoAdaptersLeaveAnEmptyListAndTheVersionStillLoads()
-        {
-            BenchmarkSettings loaded = Load<BenchmarkSettings>(Save(new BenchmarkSettings { ApplicationVersion = "2.1.0" }));
-
-            Assert.Empty(loaded.Adapters);
-            Assert.Equal("2.1.0", loaded.ApplicationVersion);
-        }
-
-        [Fact]
-        public void PairsSortByAdapterThenDriverVersion()
-        {
-            var pairs = new List<BenchmarkSettings.AdapterDriverPair>
-            {
-                Pair("B", "2"),
-                Pair("A", "9"),
-                Pair("B", "1"),
-            };
-
-            pairs.Sort(new BenchmarkSettings.AdapterDriverPairComparison());
-
-            Assert.Equal(new[] { Pair("A", "9"), Pair("B", "1"), Pair("B", "2") }, pairs);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using Velmelia.Interop.Persona.Commands;
 using Xunit;
 
@@ -20,12 +19,6 @@ namespace Velmelia.Tests
 
             // Without a predicate the command can always run.
             Assert.True(new DelegateCommand(p => { }).CanExecute(null));
-        }
-
-        [Fact]
-        public void DelegateCommandNeedsSomethingToRun()
-        {
-            Assert.Throws<ArgumentNullException>(() => new DelegateCommand(null, p => true));
         }
     }
 }

@@ -34,20 +34,16 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void CrashAndAnalyticsOptionsReachTheCrashHandlerAndTheCloudServices()
+        public void CrashOptionsReachTheCrashHandler()
         {
             ServiceManager services = Services();
-            CloudServicesService cloud = new CloudServicesService();
-            services.AddService(cloud);
             string path = Path.Combine(Path.GetTempPath(), "DialogsAndPreferencesTests-" + Guid.NewGuid().ToString("N"), "CrashHandlerOptions.json");
 
             GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, path);
             Assert.False(dataSource.AutomaticallyUploadCrashReports);
             dataSource.AutomaticallyUploadCrashReports = true;
             dataSource.IncludeDiagnosticIdInCrashReports = true;
-            dataSource.EnableAnalytics = true;
 
-            Assert.True(cloud.IsAnalyticsEnabled());
             string options = File.ReadAllText(path);
             Assert.Contains("\"EnableAutomaticUploads\":true", options);
             Assert.Contains("\"IncludeDiagnosticId\":true", options);

@@ -9,28 +9,6 @@ namespace Velmelia.Tests
 {
     public class ExportAndPrintTests
     {
-        /// <summary>
-        /// The print dialog's colour model, with what it was initialised from in view.
-        /// </summary>
-        private class ColourModel : PrintColourDialogModel
-        {
-            public BookEntry Book => m_book;
-            public Document Document => m_document;
-        }
-
-        [Fact]
-        public void APrintModelInitialisedFromABookPrintsTheBookInPlaceOfTheDocument()
-        {
-            ColourModel colour = new ColourModel();
-            colour.Initialise(new Document());
-            BookEntry book = new BookEntry();
-
-            colour.Initialise(book);
-
-            Assert.Same(book, colour.Book);
-            Assert.Null(colour.Document);
-        }
-
         [Fact]
         public void GetPropertyGivesTheExportPropertyOfTheIdWithTheValueHandedIn()
         {

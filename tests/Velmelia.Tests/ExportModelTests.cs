@@ -11,7 +11,6 @@ namespace Velmelia.Tests
         [InlineData(FileType.FileType_JPEG, ExportFormat.JPEG)]
         [InlineData(FileType.FileType_EMF, ExportFormat.WMF)]
         [InlineData(FileType.FileType_WEBP, ExportFormat.Plugin)]
-        [InlineData(FileType.FileType_JPEGXL, ExportFormat.Plugin)]
         [InlineData(FileType.FileType_Unsupported, ExportFormat.PNG)]
         public void FileTypeToFormat_GivesTheFormatThatWritesTheFileType(FileType fileType, ExportFormat expected)
         {

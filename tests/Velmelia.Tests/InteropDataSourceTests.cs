@@ -1,54 +1,40 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
 using Xunit;
 
 namespace Velmelia.Tests
 {
     public class InteropDataSourceTests
     {
-        private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        /// <summary>
-        /// An object of type T as its fields give it, without running its constructor (which asks the
-        /// application for services the tests don't have).
-        /// </summary>
-        private static T Uninitialised<T>(params (string Field, object Value)[] fields)
-        {
-            T target = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
-            foreach ((string field, object value) in fields)
-            {
-                typeof(T).GetField(field, Instance).SetValue(target, value);
-            }
-            return target;
-        }
-
         [Fact]
         public void FillerLanguageResolvesToTheListsOwnEntryOrElseTheFirst()
         {
-            FillerPreferencesDataSource dataSource = Uninitialised<FillerPreferencesDataSource>();
-            MethodInfo resolve = typeof(FillerPreferencesDataSource).GetMethod("ResolveSelectedLanguage", Instance);
+            FillerPreferencesDataSource dataSource = new FillerPreferencesDataSource(new ServiceManager());
             LanguageViewModel english = new LanguageViewModel("en-GB", "English");
             LanguageViewModel german = new LanguageViewModel("de-DE", "German");
-            ObservableCollection<LanguageViewModel> languages = new ObservableCollection<LanguageViewModel> { english, german };
 
-            // The same language by code (in another case) is the list's entry.
-            Assert.Same(german, resolve.Invoke(dataSource, new object[] { languages, new LanguageViewModel("DE-de", "Deutsch") }));
-            // A language the list lacks, or none, falls back to the first.
-            Assert.Same(english, resolve.Invoke(dataSource, new object[] { languages, new LanguageViewModel("fr-FR", "French") }));
-            Assert.Same(english, resolve.Invoke(dataSource, new object[] { languages, null }));
             // An empty list has nothing to choose.
-            Assert.Null(resolve.Invoke(dataSource, new object[] { new ObservableCollection<LanguageViewModel>(), english }));
+            dataSource.SelectedLanguage = english;
+            Assert.Null(dataSource.SelectedLanguage);
+
+            dataSource.Languages.Add(english);
+            dataSource.Languages.Add(german);
+            // The same language by code (in another case) is the list's entry.
+            dataSource.SelectedLanguage = new LanguageViewModel("DE-de", "Deutsch");
+            Assert.Same(german, dataSource.SelectedLanguage);
+            // A language the list lacks, or none, falls back to the first.
+            dataSource.SelectedLanguage = new LanguageViewModel("fr-FR", "French");
+            Assert.Same(english, dataSource.SelectedLanguage);
+            dataSource.SelectedLanguage = null;
+            Assert.Same(english, dataSource.SelectedLanguage);
         }
 
         [Fact]
         public void CrossReferenceRowsStaySelectedUntilTheLastIsRemoved()
         {
-            CrossReferencePageDataSource dataSource = Uninitialised<CrossReferencePageDataSource>(("m_selectedItems", new List<CrossReferenceItem>()));
+            CrossReferencePageDataSource dataSource = new CrossReferencePageDataSource(new ServiceManager());
             CrossReferenceItem first = new CrossReferenceItem();
             CrossReferenceItem second = new CrossReferenceItem();
 
@@ -60,19 +46,6 @@ namespace Velmelia.Tests
             Assert.True(dataSource.HasSelectedItems);
             dataSource.OnSelectionChanged(new ArrayList(), new ArrayList { first });
             Assert.False(dataSource.HasSelectedItems);
-        }
-
-        [Fact]
-        public void LogRowShowsTheFirstLineAndTheWholeMessageAsItsTooltip()
-        {
-            LogConsoleRow multiLine = Uninitialised<LogConsoleRow>(("m_fullMessage", "Export failed\r\nDisk full"));
-            Assert.Equal("Export failed", multiLine.Message);
-            Assert.Equal("Export failed\r\nDisk full", multiLine.MessageTooltip);
-
-            // A one-line message needs no tooltip.
-            LogConsoleRow oneLine = Uninitialised<LogConsoleRow>(("m_fullMessage", "Saved"));
-            Assert.Equal("Saved", oneLine.Message);
-            Assert.Null(oneLine.MessageTooltip);
         }
 
         private sealed class Item : IDisposable

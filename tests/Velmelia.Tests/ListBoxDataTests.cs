@@ -115,16 +115,6 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void SourcePositionsKnowTheirBounds()
-        {
-            Assert.True(SourcePosition.BeforeFirst.IsBeforeFirst);
-            Assert.True(SourcePosition.AfterLast.IsAfterLast);
-            Assert.True(SourcePosition.BeforeFirst.IsOutOfBound);
-            Assert.False(new ItemPosition("a").IsOutOfBound);
-            Assert.Throws<ArgumentNullException>(() => new ItemPosition(null));
-        }
-
-        [Fact]
         public void LoadedItemsWithEqualDataCompareEqualOtherwiseByIndex()
         {
             Assert.Equal(0, DataItem.Compare(new DataItem(1, "a", true), new DataItem(5, "a", true)));

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using Velmelia.Affinity.UI.Studio.Pages;
 using Velmelia.Interop.Persona.Data;
+using Velmelia.Interop.Persona.Services;
 using Xunit;
 
 namespace Velmelia.Tests
@@ -15,13 +14,25 @@ namespace Velmelia.Tests
             return new SpreadThumbnailViewModel { SpreadIndex = spreadIndex, IsMaster = isMaster, PageIndexes = pageIndexes };
         }
 
+        /// <summary>
+        /// The apply master dialog's data source, made as the pages page makes it. Its commit applies
+        /// the placements that Drop gives for each of the engine's spreads (the stand-in has none).
+        /// </summary>
+        private class ApplyMaster : ApplyMasterDataSource
+        {
+            public ApplyMaster() : base(new ServiceManager())
+            {
+            }
+
+            public List<MasterPlacement> Drop(SpreadThumbnailViewModel master, SpreadThumbnailViewModel target, HitZone zone)
+            {
+                return GetPagesForMasterDrop(master, target, zone).ToList();
+            }
+        }
+
         private static List<PagesPageDataSource.MasterPlacement> Drop(SpreadThumbnailViewModel master, SpreadThumbnailViewModel target, HitZone zone)
         {
-            // The data source is made without its constructor, which asks the application for
-            // services the tests don't have.
-            object dataSource = RuntimeHelpers.GetUninitializedObject(typeof(ApplyMasterDataSource));
-            MethodInfo drop = typeof(PagesViewModelBase).GetMethod("GetPagesForMasterDrop", BindingFlags.Instance | BindingFlags.NonPublic);
-            return ((IEnumerable<PagesPageDataSource.MasterPlacement>)drop.Invoke(dataSource, new object[] { master, target, zone })).ToList();
+            return new ApplyMaster().Drop(master, target, zone);
         }
 
         [Fact]

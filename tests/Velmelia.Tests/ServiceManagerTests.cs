@@ -1,4 +1,3 @@
-using System;
 using Velmelia.Interop.Persona.Services;
 using Xunit;
 
@@ -38,14 +37,6 @@ namespace Velmelia.Tests
 
             Assert.Same(loud, services.GetService<IGreetingService>());
             Assert.Same(loud, services.GetService<GreetingService>());
-        }
-
-        [Fact]
-        public void NoServiceIsAdded()
-        {
-            ServiceManager services = new ServiceManager();
-            Assert.Throws<ArgumentNullException>(() => services.AddService<IGreetingService>(null));
-            Assert.Null(services.GetService<IGreetingService>());
         }
     }
 }

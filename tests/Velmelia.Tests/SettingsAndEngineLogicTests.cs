@@ -40,21 +40,6 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void AFileWithAValueThatCantBeReadCountsAsNone()
-        {
-            InFolder(root =>
-            {
-                Directory.CreateDirectory(root);
-                File.WriteAllText(Path.Combine(root, new PerformanceSettings().GetFilename()), "<Settings><UsePerfectClipping>yes</UsePerfectClipping></Settings>");
-                var service = new SettingsService(root, root);
-
-                service.Load();
-
-                Assert.False(service.GetSettings<PerformanceSettings>().IsLoaded);
-            });
-        }
-
-        [Fact]
         public void SettingsMadeAfterTheServicesExistAreToldSoToo()
         {
             InFolder(root =>

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Velmelia.Affinity.Services;
 using Velmelia.Affinity.Settings;
+using PerformanceSettings = Velmelia.Interop.Persona.Settings.PerformanceSettings;
 using Xunit;
 
 namespace Velmelia.Tests
@@ -25,7 +26,7 @@ namespace Velmelia.Tests
                 second.Load();
                 DocumentSettings saved = second.GetSettings<DocumentSettings>();
                 ExportSettings damaged = second.GetSettings<ExportSettings>();
-                BenchmarkSettings neverSaved = second.GetSettings<BenchmarkSettings>();
+                PerformanceSettings neverSaved = second.GetSettings<PerformanceSettings>();
 
                 Assert.True(saved.IsLoaded);
                 Assert.Equal(3, saved.DefaultDocumentSize);

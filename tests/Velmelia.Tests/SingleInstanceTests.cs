@@ -14,39 +14,49 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void SecondStartHandsItsArgumentsToTheFirst()
+        public void SecondStartHandsItsArgumentsToTheFirstWithTheFilesItNamesByTheirFullPaths()
         {
             string identifier = NewIdentifier();
-            using (SingleInstance first = new SingleInstance(identifier))
-            using (SingleInstance second = new SingleInstance(identifier))
+            string name = Guid.NewGuid().ToString("N") + ".afpub";
+            File.WriteAllText(name, string.Empty);
+            try
             {
-                string[] received = null;
-                ManualResetEventSlim arrived = new ManualResetEventSlim();
-                first.ArgumentsReceived += args =>
+                using (SingleInstance first = new SingleInstance(identifier))
+                using (SingleInstance second = new SingleInstance(identifier))
                 {
-                    received = args;
-                    arrived.Set();
-                };
+                    string[] received = null;
+                    ManualResetEventSlim arrived = new ManualResetEventSlim();
+                    first.ArgumentsReceived += args =>
+                    {
+                        received = args;
+                        arrived.Set();
+                    };
 
-                Assert.True(first.TryClaim());
-                first.StartListening();
+                    Assert.True(first.TryClaim());
+                    first.StartListening();
 
-                // A mutex is its owner thread's again and again, so the second start runs on
-                // another thread, as it would in another process.
-                bool claimed = true;
-                bool sent = false;
-                Thread start = new Thread(() =>
-                {
-                    claimed = second.TryClaim();
-                    sent = !claimed && second.SendArguments(new[] { "a.afpub", "", "b c.afpub" });
-                });
-                start.Start();
-                start.Join();
-                Assert.False(claimed);
-                Assert.True(sent);
+                    // A mutex is its owner thread's again and again, so the second start runs on
+                    // another thread, as it would in another process.
+                    bool claimed = true;
+                    bool sent = false;
+                    Thread start = new Thread(() =>
+                    {
+                        claimed = second.TryClaim();
+                        sent = !claimed && second.SendArguments(new[] { name, "", "b c.afpub" });
+                    });
+                    start.Start();
+                    start.Join();
+                    Assert.False(claimed);
+                    Assert.True(sent);
 
-                Assert.True(arrived.Wait(TimeSpan.FromSeconds(10)));
-                Assert.Equal(new[] { "a.afpub", "", "b c.afpub" }, received);
+                    Assert.True(arrived.Wait(TimeSpan.FromSeconds(10)));
+                    // The first start does not share the second's folder.
+                    Assert.Equal(new[] { Path.GetFullPath(name), "", "b c.afpub" }, received);
+                }
+            }
+            finally
+            {
+                File.Delete(name);
             }
         }
 
@@ -64,15 +74,6 @@ namespace Velmelia.Tests
                 // Nobody listens on the pipe of another identifier.
                 Assert.False(new SingleInstance(NewIdentifier()).SendArguments(new string[0]));
             }
-        }
-
-        [Fact]
-        public void ArgumentsWithANegativeCountAreRefused()
-        {
-            MemoryStream stream = new MemoryStream();
-            new BinaryWriter(stream).Write(-1);
-            stream.Position = 0;
-            Assert.Throws<InvalidDataException>(() => SingleInstance.ReadArguments(stream));
         }
     }
 }

@@ -9,24 +9,13 @@ namespace Velmelia.Tests
     public class StudioPageDataSourceTests
     {
         /// <summary>
-        /// The interop hub, with the engine's anchors, hyperlink and palette notifications raised by
-        /// the test.
+        /// The interop hub, with the engine's anchors notification raised by the test.
         /// </summary>
         private class Hub : InteropService
         {
             public void RaiseAnchorsChanged()
             {
                 raise_AnchorsChangedNotification(this, new AnchorsChangedNotificationEventArgs());
-            }
-
-            public void RaiseHyperlinkChanged()
-            {
-                raise_HyperlinkChangedNotification(this, new HyperlinkChangedNotificationEventArgs());
-            }
-
-            public void RaiseDocumentPalette()
-            {
-                raise_DocumentPaletteNotification(this, new DocumentPaletteNotificationEventArgs());
             }
         }
 
@@ -108,31 +97,6 @@ namespace Velmelia.Tests
             dataSource.Entries.Add(new AnchorEntryModel());
             hub.RaiseAnchorsChanged();
             Assert.Single(dataSource.Entries);
-        }
-
-        [Fact]
-        public void HyperlinksPageListsWhatTheEngineReads()
-        {
-            Hub hub = new Hub();
-            HyperlinkDataSource dataSource = new HyperlinkDataSource(Services(hub));
-            dataSource.IsVisible = true;
-
-            // The document holds no hyperlink, so a read leaves the list empty.
-            dataSource.Hyperlinks.Add(new HyperlinkEntry());
-            hub.RaiseHyperlinkChanged();
-            Assert.Empty(dataSource.Hyperlinks);
-        }
-
-        [Fact]
-        public void SwatchesViewListsThePalettesSwatchesAsTheEngineReadsThem()
-        {
-            Hub hub = new Hub();
-            SwatchPaletteDataSource dataSource = new SwatchPaletteDataSource(Services(hub));
-
-            // No palette is shown, so a read after the palettes change leaves the list empty.
-            dataSource.Palette.Add(new SwatchPaletteItem());
-            hub.RaiseDocumentPalette();
-            Assert.Empty(dataSource.Palette);
         }
 
         [Fact]

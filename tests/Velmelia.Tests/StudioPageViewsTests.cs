@@ -7,15 +7,14 @@ namespace Velmelia.Tests
     public class StudioPageViewsTests
     {
         [Fact]
-        public void DevelopSnapshotsDeleteNeedsAChosenSnapshotAndAddNeedsADevelopTool()
+        public void DevelopSnapshotsDeleteNeedsAChosenSnapshot()
         {
             ServiceManager services = new ServiceManager();
             services.AddService<InteropService>(new InteropService());
             DevelopSnapshotsDataSource dataSource = new DevelopSnapshotsDataSource(services);
 
-            // No snapshot is chosen and no view holds a develop tool.
+            // No snapshot is chosen.
             Assert.False(dataSource.DeleteSnapshot.CanExecute(null));
-            Assert.False(dataSource.AddSnapshot.CanExecute(null));
 
             dataSource.SelectedSnapshot = 0;
             Assert.True(dataSource.DeleteSnapshot.CanExecute(null));

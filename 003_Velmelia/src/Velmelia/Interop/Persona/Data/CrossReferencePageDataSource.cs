@@ -174,6 +174,7 @@ namespace Velmelia.Interop.Persona.Data
         private readonly List<CrossReferenceItem> m_selectedItems = new List<CrossReferenceItem>();
 
         public CrossReferencePageDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider)
+            : base(serviceProvider)
         {
         }
 
