@@ -132,21 +132,13 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
 
         internal void BeginEdit(AnchorEntryModel model)
         {
-            // Only rows present in Items can enter edit mode; an anchor that has no row is
-            // ignored.
-            var container = GetContainerForModel(model);
-
-            // Trigger edit mode for given container if found
-            if (container != null)
-            {
-                container.EditMode = true;
-            }
+            Items.BeginEdit(model);
         }
 
         #region Tree management
 
-        private ObservableCollection<AnchorEntryTreeNodeViewModel> items = new ObservableCollection<AnchorEntryTreeNodeViewModel>();
-        public ObservableCollection<AnchorEntryTreeNodeViewModel> Items
+        private Index.EntryRows<AnchorEntryTreeNodeViewModel> items = new Index.EntryRows<AnchorEntryTreeNodeViewModel>();
+        public Index.EntryRows<AnchorEntryTreeNodeViewModel> Items
         {
             get { return items; }
             set
@@ -178,23 +170,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// <param name="targetContainer">The currently hovered container.</param>
         internal void PreviewDrop(AnchorEntryTreeNodeViewModel targetContainer)
         {
-            //Early-out if we're already focused on this one
-            if (highlighted == targetContainer)
-            {
-                return;
-            }
-
-            // Clearing first keeps at most one row highlighted and turns off the page highlight.
-            ClearPreviewDrop();
-
-            // A null container leaves nothing highlighted.
-            if (targetContainer == null)
-            {
-                return;
-            }
-
-            targetContainer.IsHighlighted = true;
-            highlighted = targetContainer;
+            Items.PreviewDrop(targetContainer);
         }
 
         /// <summary>
@@ -206,7 +182,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
             // cleared.
             ClearPreviewDrop();
 
-            IsHighlighted = true;
+            Items.IsHighlighted = true;
         }
 
         /// <summary>
@@ -214,12 +190,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         internal void ClearPreviewDrop()
         {
-            if (highlighted != null)
-            {
-                highlighted.IsHighlighted = false;
-                highlighted = null;
-            }
-            IsHighlighted = false;
+            Items.ClearPreviewDrop();
         }
 
         /// <summary>
@@ -259,8 +230,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         internal AnchorEntryTreeNodeViewModel GetContainerForModel(AnchorEntryModel target)
         {
-            // Linear search; returns null when the anchor has no row.
-            return Items.FirstOrDefault(i => i.Source == target);
+            return Items.GetContainerForModel(target);
         }
 
         #endregion
@@ -273,9 +243,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
             OnSelectedAnchorsChanged();
         }
 
-        private AnchorEntryTreeNodeViewModel highlighted;
         private bool isEnabled;
-        private bool isHighlighted;
 
         public bool IsEnabled
         {
@@ -286,19 +254,6 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
                 {
                     isEnabled = value;
                     OnPropertyChanged(nameof(IsEnabled));
-                }
-            }
-        }
-
-        public bool IsHighlighted
-        {
-            get { return isHighlighted; }
-            set
-            {
-                if (isHighlighted != value)
-                {
-                    isHighlighted = value;
-                    OnPropertyChanged(nameof(IsHighlighted));
                 }
             }
         }

@@ -74,6 +74,8 @@ namespace Velmelia.Affinity.UI.Studio.Index
 
         private void InteropService_IndexTopicsChangedNotification(object sender, IndexTopicsChangedNotificationEventArgs e)
         {
+            Refresh();
+
             // Update commands
             InsertIndexMarkCommand.UpdateState();
             InsertIndexCommand.UpdateState();
@@ -288,14 +290,10 @@ namespace Velmelia.Affinity.UI.Studio.Index
 
         internal void BeginEdit(EntryModel model)
         {
-            // The model must have a visible row; GetContainerForModel returns null for entries
-            // that are not in Items.
-            var container = GetContainerForModel(model);
-
-            container.EditMode = true;
+            Items.BeginEdit(model);
         }
 
-        public ObservableCollection<IndexEntryTreeNodeViewModel> Items
+        public EntryRows<IndexEntryTreeNodeViewModel> Items
         {
             get => items;
             set
@@ -334,33 +332,14 @@ namespace Velmelia.Affinity.UI.Studio.Index
                 }
             }
 
-            // At most one row is highlighted at a time. Returning here keeps the current highlight
-            // when the pointer stays over the same target.
-            if (highlighted == targetContainer)
-            {
-                return;
-            }
-
-            ClearPreviewDrop();
-
-            // A null target, such as an entry with no visible row, only clears the highlight.
-            if (targetContainer == null)
-            {
-                return;
-            }
-
-            targetContainer.IsHighlighted = true;
-
-            highlighted = targetContainer;
+            // At most one row is highlighted at a time; a null target, such as an entry with no
+            // visible row, only clears the highlight.
+            Items.PreviewDrop(targetContainer);
         }
 
         internal void ClearPreviewDrop()
         {
-            if (highlighted != null)
-            {
-                highlighted.IsHighlighted = false;
-                highlighted = null;
-            }
+            Items.ClearPreviewDrop();
         }
 
         internal void PreviewDrop(EntryModel target)
@@ -398,7 +377,7 @@ namespace Velmelia.Affinity.UI.Studio.Index
 
         internal IndexEntryTreeNodeViewModel GetContainerForModel(EntryModel target)
         {
-            return Items.FirstOrDefault(i => i.Source == target);
+            return Items.GetContainerForModel(target);
         }
 
         internal void SelectionChanged()
@@ -519,11 +498,10 @@ namespace Velmelia.Affinity.UI.Studio.Index
             ShowingIndexMarks = view.RenderControl.ShowIndexMarks;
         }
 
-        IndexEntryTreeNodeViewModel highlighted;
         bool isEnabled;
         bool findMode;
         bool showingIndexMarks;
-        private ObservableCollection<IndexEntryTreeNodeViewModel> items = new ObservableCollection<IndexEntryTreeNodeViewModel>();
+        private EntryRows<IndexEntryTreeNodeViewModel> items = new EntryRows<IndexEntryTreeNodeViewModel>();
         private ObservableCollection<MenuItemViewModel> contextMenuItems = new ObservableCollection<MenuItemViewModel>();
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Controls;
 using Velmelia.Interop.Persona.Data;
@@ -60,30 +59,12 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
 
         internal void BeginEdit(ReadingOrderEntryModel model)
         {
-            // Only rows present in Items can enter edit mode; an entry that has no row is ignored.
-            var container = GetContainerForModel(model);
-
-            if (container != null)
-            {
-                container.EditMode = true;
-            }
+            Items.BeginEdit(model);
         }
 
         #region Tree management
 
-        private ObservableCollection<Index.IndexEntryTreeNodeViewModel> items = new ObservableCollection<Index.IndexEntryTreeNodeViewModel>();
-        public ObservableCollection<Index.IndexEntryTreeNodeViewModel> Items
-        {
-            get { return items; }
-            set
-            {
-                if (items != value)
-                {
-                    items = value;
-                    OnPropertyChanged("Items");
-                }
-            }
-        }
+        public Index.EntryRows<Index.IndexEntryTreeNodeViewModel> Items { get; } = new Index.EntryRows<Index.IndexEntryTreeNodeViewModel>();
 
         /// <summary>
         /// The root itself gets no row; its children sit at level 0.
@@ -102,21 +83,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
         /// </summary>
         internal void PreviewDrop(Index.IndexEntryTreeNodeViewModel targetContainer)
         {
-            if (highlighted == targetContainer)
-            {
-                return;
-            }
-
-            // Clearing first keeps at most one row highlighted and turns off the page highlight.
-            ClearPreviewDrop();
-
-            if (targetContainer == null)
-            {
-                return;
-            }
-
-            targetContainer.IsHighlighted = true;
-            highlighted = targetContainer;
+            Items.PreviewDrop(targetContainer);
         }
 
         /// <summary>
@@ -136,7 +103,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
             ClearPreviewDrop();
 
             dropAtTop = atTop;
-            IsHighlighted = true;
+            Items.IsHighlighted = true;
         }
 
         /// <summary>
@@ -144,12 +111,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
         /// </summary>
         internal void ClearPreviewDrop()
         {
-            if (highlighted != null)
-            {
-                highlighted.IsHighlighted = false;
-                highlighted = null;
-            }
-            IsHighlighted = false;
+            Items.ClearPreviewDrop();
         }
 
         /// <summary>
@@ -187,7 +149,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
         /// </summary>
         internal Index.IndexEntryTreeNodeViewModel GetContainerForModel(ReadingOrderEntryModel target)
         {
-            return Items.FirstOrDefault(i => i.Source == target);
+            return Items.GetContainerForModel(target);
         }
 
         #endregion
@@ -200,21 +162,6 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
             OnSelectedReadingModelsChanged();
         }
 
-        private Index.IndexEntryTreeNodeViewModel highlighted;
         private bool dropAtTop;
-        private bool isHighlighted;
-
-        public bool IsHighlighted
-        {
-            get { return isHighlighted; }
-            set
-            {
-                if (isHighlighted != value)
-                {
-                    isHighlighted = value;
-                    OnPropertyChanged("IsHighlighted");
-                }
-            }
-        }
     }
 }

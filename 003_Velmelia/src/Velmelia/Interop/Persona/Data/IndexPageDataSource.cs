@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
     /// <summary>
     /// Data source of the index page: the topics of the document's index as a tree under an
     /// invisible root, with the index marks under their topics when ShowMarks is on. The tree is
-    /// read from the document while the page is visible: when it is shown, when the document
-    /// changes and when the document's topics change.
+    /// read from the document while the page is visible: when it is shown and when the document
+    /// changes (and, through the page's view model, when the document's topics change).
     /// </summary>
     public partial class IndexPageDataSource : DataSourceWithReflection
     {
@@ -17,8 +16,6 @@ namespace Velmelia.Interop.Persona.Data
         /// its children are always shown.
         /// </summary>
         protected EntryModel m_root;
-
-        bool m_isVisible;
 
         bool m_showMarks;
 
@@ -29,30 +26,6 @@ namespace Velmelia.Interop.Persona.Data
             m_root.Children = new List<EntryModel>();
             m_root.VisibleChildren = new List<EntryModel>();
             m_root.IsExpanded = true;
-        }
-
-        /// <summary>
-        /// Is the page visible
-        /// </summary>
-        public virtual bool IsVisible
-        {
-            [return: MarshalAs(UnmanagedType.U1)]
-            get
-            {
-                return m_isVisible;
-            }
-
-            [param: MarshalAs(UnmanagedType.U1)]
-            set
-            {
-                if (m_isVisible != value)
-                {
-                    m_isVisible = value;
-                    // The hook runs before the notification, so listeners see the state it sets up.
-                    OnIsVisibleChanged();
-                    OnPropertyChanged("IsVisible");
-                }
-            }
         }
 
         /// <summary>
@@ -79,23 +52,14 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Follows the document's topics while the page is visible, and reads them when it is
-        /// shown.
+        /// Reads the topics when the page is shown; while it is shown, the view model reads them
+        /// again when they change.
         /// </summary>
-        protected virtual void OnIsVisibleChanged()
+        protected override void OnIsVisibleChanged()
         {
-            InteropService interopService = GetService<InteropService>();
             if (IsVisible)
             {
-                if (interopService != null)
-                {
-                    interopService.IndexTopicsChangedNotification += OnIndexTopicsChanged;
-                }
                 Refresh();
-            }
-            else if (interopService != null)
-            {
-                interopService.IndexTopicsChangedNotification -= OnIndexTopicsChanged;
             }
         }
 
@@ -108,15 +72,10 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
-        private void OnIndexTopicsChanged(object sender, IndexTopicsChangedNotificationEventArgs e)
-        {
-            Refresh();
-        }
-
         /// <summary>
         /// Reads the tree again from the document (an empty tree without a document) and shows it.
         /// </summary>
-        private void Refresh()
+        protected void Refresh()
         {
             foreach (EntryModel child in m_root.Children)
             {
