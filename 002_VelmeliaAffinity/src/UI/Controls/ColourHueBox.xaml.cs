@@ -400,11 +400,13 @@ namespace Velmelia.Affinity.UI.Controls
         public ColourHueBox()
         {
             InitializeComponent();
+            // The slider has handled its own command by the time it reaches here.
+            AddHandler(CommandManager.ExecutedEvent, new ExecutedRoutedEventHandler(HueSlider_Executed), true);
         }
 
         /// <summary>
         /// Dragging the hue slider is a slider edit: its start, each step (after the slider has set
-        /// Hue) and its end hand the edited colour to the host.
+        /// Hue) and its end (or its cancel) hand the edited colour to the host.
         /// </summary>
         private void HueSlider_DragStarted(object sender, DragStartedEventArgs e)
         {
@@ -418,7 +420,20 @@ namespace Velmelia.Affinity.UI.Controls
 
         private void HueSlider_DragCompleted(object sender, DragCompletedEventArgs e)
         {
-            InternalEndSliderEditCommand.Execute(null);
+            (e.Canceled ? InternalCancelSliderEditCommand : InternalEndSliderEditCommand).Execute(null);
+        }
+
+        /// <summary>
+        /// A click on the hue slider's track or an arrow key (after the slider has set Hue) is a
+        /// slider edit begun and ended at once.
+        /// </summary>
+        private void HueSlider_Executed(object sender, ExecutedRoutedEventArgs e)
+        {
+            if (ColourSliders.IsSliderStep(e))
+            {
+                InternalBeginSliderEditCommand.Execute(null);
+                InternalEndSliderEditCommand.Execute(null);
+            }
         }
 
         private void Refresh()

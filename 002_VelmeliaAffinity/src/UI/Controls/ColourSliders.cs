@@ -16,7 +16,8 @@ namespace Velmelia.Affinity.UI.Controls
     /// colour and profile being edited and an HSL copy of the colour that the sliders change; a new
     /// colour or profile clears the copy so it is made again from the colour. A drag of one of its
     /// sliders is a slider edit: its start, each step and its end (or cancel) go to the host's
-    /// slider edit commands with the dragged thumb, whose DataContext is the edited colour.
+    /// slider edit commands with the dragged thumb, whose DataContext is the edited colour; a
+    /// click on a track or an arrow key is an edit begun and ended at once.
     /// </summary>
     public class ColourSliders : UserControl, INotifyPropertyChanged
     {
@@ -55,6 +56,25 @@ namespace Velmelia.Affinity.UI.Controls
             AddHandler(Thumb.DragStartedEvent, new DragStartedEventHandler((s, e) => BeginSliderEditCommand?.Execute(e.OriginalSource)));
             AddHandler(Thumb.DragDeltaEvent, new DragDeltaEventHandler((s, e) => ContinueSliderEditCommand?.Execute(e.OriginalSource)));
             AddHandler(Thumb.DragCompletedEvent, new DragCompletedEventHandler((s, e) => (e.Canceled ? CancelSliderEditCommand : EndSliderEditCommand)?.Execute(e.OriginalSource)));
+            // A click on a slider's track or an arrow key steps it through the slider's commands,
+            // which have set its component by now: an edit begun and ended at once.
+            AddHandler(CommandManager.ExecutedEvent, new ExecutedRoutedEventHandler((s, e) =>
+            {
+                if (IsSliderStep(e))
+                {
+                    BeginSliderEditCommand?.Execute(e.OriginalSource);
+                    EndSliderEditCommand?.Execute(e.OriginalSource);
+                }
+            }), true);
+        }
+
+        /// <summary>
+        /// Whether a command that reached the control is one of a slider's steps (a track click or
+        /// an arrow key), which change the slider's value outside a drag.
+        /// </summary>
+        internal static bool IsSliderStep(ExecutedRoutedEventArgs e)
+        {
+            return e.Command is RoutedCommand command && command.OwnerType == typeof(Slider);
         }
 
         #region Public accessors
