@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Velmelia.Tests
 {
-    public class StudioPageDataSourceTests
+    public partial class StudioPageDataSourceTests
     {
         /// <summary>
         /// The interop hub, with the engine's anchors, hyperlink and palette notifications raised by

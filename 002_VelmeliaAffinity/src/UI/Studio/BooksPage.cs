@@ -425,6 +425,8 @@ namespace Velmelia.Affinity.UI.Studio
             // DataContext, so the data source is set here.
             menu.DataContext = DataSource;
             menu.IsOpen = true;
+            // The chapters' menu is open, so the studio does not open the book's menu as well.
+            e.Handled = true;
         }
     }
 }

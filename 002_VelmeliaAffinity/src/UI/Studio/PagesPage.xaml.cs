@@ -10,9 +10,10 @@ namespace Velmelia.Affinity.UI.Studio
 {
 	/// <summary>
 	/// Content of the pages studio page, over a <see cref="Pages.PagesPageViewModel"/>: its masters
-	/// and spreads, the pages selected in them, and its actions, as buttons and as the lists' menus.
+	/// and spreads, the pages selected in them, and its actions, as buttons, as the lists' menus and
+	/// as the page's own menu.
 	/// </summary>
-	public partial class PagesPage : Border
+	public partial class PagesPage : Border, Velmelia.Windows.UI.Studio.Controls.IStudioContextMenu
 	{
 		public static uint UID
 		{
@@ -28,6 +29,11 @@ namespace Velmelia.Affinity.UI.Studio
 
 			// The view model follows the document only while the page is shown.
 			IsVisibleChanged += PagesPage_IsVisibleChanged;
+		}
+
+		public ContextMenu GetContextMenu()
+		{
+			return (ContextMenu)Resources["ContextMenu"];
 		}
 
 		private PagesPageViewModel ViewModel

@@ -5,9 +5,10 @@ using System.Windows.Controls;
 namespace Velmelia.Affinity.UI.Studio
 {
 	/// <summary>
-	/// Content of the table format studio page, over a TableFormatPageDataSource.
+	/// Content of the table format studio page, over a TableFormatPageDataSource; its menu makes,
+	/// saves and imports formats.
 	/// </summary>
-	public partial class TableFormatPage : Border
+	public partial class TableFormatPage : Border, Velmelia.Windows.UI.Studio.Controls.IStudioContextMenu
 	{
 		public TableFormatPage()
 		{
@@ -24,6 +25,11 @@ namespace Velmelia.Affinity.UI.Studio
 		private void Page_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
 			DataSource.SetVisible(IsVisible);
+		}
+
+		public ContextMenu GetContextMenu()
+		{
+			return (ContextMenu)Resources["ContextMenu"];
 		}
 
 		private TableFormatPageDataSource DataSource

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
+using Velmelia.Affinity.Commands;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
@@ -101,6 +102,11 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         public ICommand SetAnchorNameCommand { get; set; }
 
         /// <summary>
+        /// Shows or hides the anchors in the current view.
+        /// </summary>
+        public ICommand ShowAnchorsCommand { get; set; }
+
+        /// <summary>
         /// Prepares delegate commands.
         /// </summary>
         private void PrepareCommands()
@@ -109,6 +115,8 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
             // Label when the command runs.
             SetAnchorNameCommand =
                 new DelegateCommand<AnchorEntryModel>(anchor => RenameAnchor(anchor, anchor.Label));
+
+            ShowAnchorsCommand = new ShowAnchorsCommand();
         }
 
         /// <summary>

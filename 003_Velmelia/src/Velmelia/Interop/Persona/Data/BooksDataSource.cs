@@ -50,6 +50,7 @@ namespace Velmelia.Interop.Persona.Data
         private DelegateCommand m_updateEndnotesCommand;
         private DelegateCommand m_updateEndnotesBeforeOutputCommand;
         private DelegateCommand m_updateCrossReferencesCommand;
+        private DelegateCommand m_updateCrossReferencesBeforeOutputCommand;
         private DelegateCommand m_preflightChaptersCommand;
         private DelegateCommand m_packageChaptersCommand;
         private DelegateCommand m_exportCommand;
@@ -121,6 +122,7 @@ namespace Velmelia.Interop.Persona.Data
         m_updateEndnotesBeforeOutputCommand = new DelegateCommand( OnUpdateEndnotesBeforeOutput );
 
         m_updateCrossReferencesCommand = new DelegateCommand( OnUpdateCrossReferences, CanUpdateCrossReferences);
+        m_updateCrossReferencesBeforeOutputCommand = new DelegateCommand( OnUpdateCrossReferencesBeforeOutput );
 
         // These depend on the native collection's book count, not on m_books, so they can be
         // enabled while the Books list is empty.
@@ -681,6 +683,14 @@ namespace Velmelia.Interop.Persona.Data
             get
             {
                 return m_updateCrossReferencesCommand;
+            }
+        }
+
+        public virtual DelegateCommand UpdateCrossReferencesBeforeOutputCommand
+        {
+            get
+            {
+                return m_updateCrossReferencesBeforeOutputCommand;
             }
         }
 

@@ -1,4 +1,5 @@
 using System.Windows;
+using System.Windows.Data;
 using System.Windows.Input;
 
 namespace Velmelia.Windows.UI.Controls
@@ -7,12 +8,19 @@ namespace Velmelia.Windows.UI.Controls
     /// A text that is edited in place (a name in a list, renamed by a slow second click): it
     /// reads as a label until IsEditing is set, then takes the keyboard with its text selected.
     /// Return or leaving it keeps the edit, Escape puts the text back; either ends the editing.
+    /// An edit kept that changed the bound text runs Command (the rename) with CommandParameter.
     /// </summary>
     public class InlineTextEditor : TextBox
     {
         public static readonly DependencyProperty IsEditingProperty =
             DependencyProperty.Register(nameof(IsEditing), typeof(bool), typeof(InlineTextEditor),
                 new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnIsEditingChanged));
+
+        public static readonly DependencyProperty CommandProperty =
+            DependencyProperty.Register(nameof(Command), typeof(ICommand), typeof(InlineTextEditor));
+
+        public static readonly DependencyProperty CommandParameterProperty =
+            DependencyProperty.Register(nameof(CommandParameter), typeof(object), typeof(InlineTextEditor));
 
         private string m_textBeforeEdit;
 
@@ -31,6 +39,18 @@ namespace Velmelia.Windows.UI.Controls
         {
             get { return (bool)GetValue(IsEditingProperty); }
             set { SetValue(IsEditingProperty, value); }
+        }
+
+        public ICommand Command
+        {
+            get { return (ICommand)GetValue(CommandProperty); }
+            set { SetValue(CommandProperty, value); }
+        }
+
+        public object CommandParameter
+        {
+            get { return GetValue(CommandParameterProperty); }
+            set { SetValue(CommandParameterProperty, value); }
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -72,7 +92,17 @@ namespace Velmelia.Windows.UI.Controls
             }
             else
             {
-                editor.GetBindingExpression(TextProperty)?.UpdateSource();
+                // The edit is kept where the text is bound; a text bound to nothing there (an entry
+                // without a name) keeps nothing and renames nothing.
+                BindingExpression text = editor.GetBindingExpression(TextProperty);
+                if (text != null && text.IsDirty)
+                {
+                    text.UpdateSource();
+                    if (text.Status == BindingStatus.Active && editor.Text != editor.m_textBeforeEdit)
+                    {
+                        editor.Command?.Execute(editor.CommandParameter);
+                    }
+                }
             }
         }
     }

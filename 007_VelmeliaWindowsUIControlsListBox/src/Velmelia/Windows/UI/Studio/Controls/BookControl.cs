@@ -57,6 +57,7 @@ namespace Velmelia.Windows.UI.Studio.Controls
                 // selected one (ShowInFront on the page brings the tab forward).
                 item.SetBinding(VisibilityProperty, new Binding("IsVisible") { Source = child, Converter = new BooleanToVisibilityConverter() });
                 item.SetBinding(TabItem.IsSelectedProperty, new Binding("IsSelected") { Source = child, Mode = BindingMode.TwoWay });
+                item.MouseRightButtonUp += (sender, e) => StudioControlFactory.OpenPageMenu(item, child as StudioPage, e);
                 Items.Add(item);
                 if (child.IsSelected && child.IsVisible)
                 {

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System.Windows.Input;
 
 namespace Velmelia.Windows.UI.Studio.Controls
 {
@@ -25,6 +26,7 @@ namespace Velmelia.Windows.UI.Studio.Controls
             {
                 StudioPage page = ob as StudioPage;
                 control = new ContentControl { Content = page != null ? page.Content : null, Focusable = false };
+                control.MouseRightButtonUp += (sender, e) => OpenPageMenu((FrameworkElement)sender, page, e);
             }
             if (ob.MinimumWidth > 0)
             {
@@ -41,6 +43,35 @@ namespace Velmelia.Windows.UI.Studio.Controls
                 Converter = new BooleanToVisibilityConverter()
             });
             return control;
+        }
+
+        /// <summary>
+        /// A right click on a page (its tab or its content) opens the menu that the page's content
+        /// offers (IStudioContextMenu), placed at the clicked element, over the content's data
+        /// context; unless the click was handled or lands on an element with a menu of its own.
+        /// </summary>
+        internal static void OpenPageMenu(FrameworkElement target, StudioPage page, MouseButtonEventArgs e)
+        {
+            FrameworkElement content = page != null ? page.Content as FrameworkElement : null;
+            if (e.Handled || !(content is IStudioContextMenu offer))
+            {
+                return;
+            }
+            for (DependencyObject element = e.OriginalSource as DependencyObject; element != null && element != target; element = element.GetVisualOrLogicalParent())
+            {
+                if (ContextMenuService.GetContextMenu(element) != null)
+                {
+                    return;
+                }
+            }
+            ContextMenu menu = offer.GetContextMenu();
+            if (menu != null && menu.HasItems)
+            {
+                menu.PlacementTarget = target;
+                menu.DataContext = content.DataContext;
+                menu.IsOpen = true;
+                e.Handled = true;
+            }
         }
 
         /// <summary>
