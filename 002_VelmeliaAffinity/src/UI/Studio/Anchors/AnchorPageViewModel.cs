@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
+using Velmelia.Affinity.Commands;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
@@ -101,6 +102,11 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         public ICommand SetAnchorNameCommand { get; set; }
 
         /// <summary>
+        /// Shows or hides the anchors in the current view.
+        /// </summary>
+        public ICommand ShowAnchorsCommand { get; set; }
+
+        /// <summary>
         /// Prepares delegate commands.
         /// </summary>
         private void PrepareCommands()
@@ -109,6 +115,8 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
             // Label when the command runs.
             SetAnchorNameCommand =
                 new DelegateCommand<AnchorEntryModel>(anchor => RenameAnchor(anchor, anchor.Label));
+
+            ShowAnchorsCommand = new ShowAnchorsCommand();
         }
 
         /// <summary>
@@ -132,21 +140,13 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
 
         internal void BeginEdit(AnchorEntryModel model)
         {
-            // Only rows present in Items can enter edit mode; an anchor that has no row is
-            // ignored.
-            var container = GetContainerForModel(model);
-
-            // Trigger edit mode for given container if found
-            if (container != null)
-            {
-                container.EditMode = true;
-            }
+            Items.BeginEdit(model);
         }
 
         #region Tree management
 
-        private ObservableCollection<AnchorEntryTreeNodeViewModel> items = new ObservableCollection<AnchorEntryTreeNodeViewModel>();
-        public ObservableCollection<AnchorEntryTreeNodeViewModel> Items
+        private Index.EntryRows<AnchorEntryTreeNodeViewModel> items = new Index.EntryRows<AnchorEntryTreeNodeViewModel>();
+        public Index.EntryRows<AnchorEntryTreeNodeViewModel> Items
         {
             get { return items; }
             set
@@ -178,23 +178,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// <param name="targetContainer">The currently hovered container.</param>
         internal void PreviewDrop(AnchorEntryTreeNodeViewModel targetContainer)
         {
-            //Early-out if we're already focused on this one
-            if (highlighted == targetContainer)
-            {
-                return;
-            }
-
-            // Clearing first keeps at most one row highlighted and turns off the page highlight.
-            ClearPreviewDrop();
-
-            // A null container leaves nothing highlighted.
-            if (targetContainer == null)
-            {
-                return;
-            }
-
-            targetContainer.IsHighlighted = true;
-            highlighted = targetContainer;
+            Items.PreviewDrop(targetContainer);
         }
 
         /// <summary>
@@ -206,7 +190,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
             // cleared.
             ClearPreviewDrop();
 
-            IsHighlighted = true;
+            Items.IsHighlighted = true;
         }
 
         /// <summary>
@@ -214,12 +198,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         internal void ClearPreviewDrop()
         {
-            if (highlighted != null)
-            {
-                highlighted.IsHighlighted = false;
-                highlighted = null;
-            }
-            IsHighlighted = false;
+            Items.ClearPreviewDrop();
         }
 
         /// <summary>
@@ -259,8 +238,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         internal AnchorEntryTreeNodeViewModel GetContainerForModel(AnchorEntryModel target)
         {
-            // Linear search; returns null when the anchor has no row.
-            return Items.FirstOrDefault(i => i.Source == target);
+            return Items.GetContainerForModel(target);
         }
 
         #endregion
@@ -273,9 +251,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
             OnSelectedAnchorsChanged();
         }
 
-        private AnchorEntryTreeNodeViewModel highlighted;
         private bool isEnabled;
-        private bool isHighlighted;
 
         public bool IsEnabled
         {
@@ -286,19 +262,6 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
                 {
                     isEnabled = value;
                     OnPropertyChanged(nameof(IsEnabled));
-                }
-            }
-        }
-
-        public bool IsHighlighted
-        {
-            get { return isHighlighted; }
-            set
-            {
-                if (isHighlighted != value)
-                {
-                    isHighlighted = value;
-                    OnPropertyChanged(nameof(IsHighlighted));
                 }
             }
         }
