@@ -37,10 +37,10 @@ namespace Velmelia.Affinity.UI.Dialogs
             m_resolution = AddNumberRow(StringTable.NewDocumentDialogResolutionLabel, dataSource.Resolution.Value);
             m_portrait = AddCheckRow(StringTable.NewDocumentDialogPortraitLabel, dataSource.IsPortrait);
             // As the data source's orientation does, the tick swaps the typed sides that disagree with
-            // it, so the sides given on accept carry it.
+            // it (or that are not numbers yet), so the sides given on accept carry it.
             m_portrait.Click += (sender, e) =>
             {
-                if (TryRead(m_width, out double width) && TryRead(m_height, out double height) && (width <= height) != (m_portrait.IsChecked == true))
+                if (!TryRead(m_width, out double width) || !TryRead(m_height, out double height) || (width <= height) != (m_portrait.IsChecked == true))
                 {
                     (m_width.Text, m_height.Text) = (m_height.Text, m_width.Text);
                 }
