@@ -82,18 +82,13 @@ namespace Velmelia.Affinity.UI.Controls.Table
 
         /// <summary>
         /// A selection makes the format of its first cell the table format's selected cell format.
-        /// A click on the table's right or bottom edge counts as one in the last column or row.
         /// </summary>
         private static void OnSelectionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             TableCellSelector selector = (TableCellSelector)d;
             Rect selection = (Rect)e.NewValue;
             if (!selection.IsEmpty)
-            {
-                int column = Math.Min((int)selection.Left, selector.TableWidth - 1);
-                int row = Math.Min((int)selection.Top, selector.TableHeight - 1);
-                selector.Cells[row * selector.TableWidth + column].RetriggerCommand.Execute(null);
-            }
+                selector.Cells[(int)selection.Top * selector.TableWidth + (int)selection.Left].RetriggerCommand.Execute(null);
         }
 
         public int TableHeight
@@ -199,10 +194,10 @@ namespace Velmelia.Affinity.UI.Controls.Table
             // empty rect and clear the selection.
             if (TableRect.Contains(p))
             {
-                // Pixel to cell: with the table at Left=100, x=185 gives floor(85/40)=2. The point
-                // is inside TableRect here, so no clamp is needed.
-                double x = Math.Floor((p.X - TableRect.Left) / cellWidth);
-                double y = Math.Floor((p.Y - TableRect.Top) / cellHeight);
+                // Pixel to cell: with the table at Left=100, x=185 gives floor(85/40)=2. TableRect
+                // holds its right and bottom edges too; a point on them is clamped to the last cell.
+                double x = Math.Min(TableWidth - 1, Math.Floor((p.X - TableRect.Left) / cellWidth));
+                double y = Math.Min(TableHeight - 1, Math.Floor((p.Y - TableRect.Top) / cellHeight));
 
                 InDrag = true;
                 SelStart = new Point(x, y);
