@@ -68,8 +68,8 @@ namespace Velmelia.Interop.Persona.Data
         protected Int32 m_initialAdvanceType;
 
         /// <summary>
-        /// A cell format of the table format; retriggering it makes it the table format's selected
-        /// cell format.
+        /// A cell format of the table format, as the engine half makes one for each of its Cells;
+        /// retriggering it makes it the table format's selected cell format.
         /// </summary>
         public CellFormatDataSource(Services.IServiceProvider serviceProvider, TableFormatDataSource parent)
             : base(serviceProvider)
