@@ -1,4 +1,5 @@
 using Velmelia.Interop.Persona.Colours;
+using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Data;
 
@@ -31,6 +32,12 @@ public class EffectsDataSourceItemColourParam : EffectsDataSourceItemParam
             }
         }
     }
+
+    /// <summary>
+    /// Ends the edit of the colour, which the colour editor changes in place and then reports
+    /// through this command.
+    /// </summary>
+    public DelegateCommand EndEditCommand => new DelegateCommand(parameter => m_parent.EndEdit(this));
 
     public override object Clone()
     {
