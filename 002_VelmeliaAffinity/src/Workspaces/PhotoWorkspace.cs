@@ -1613,7 +1613,7 @@ namespace Velmelia.Affinity.Workspaces
                 new WorkspaceToolTypeShortcut(ToolType.RasterMatteBrush, Key.U),
                 new WorkspaceToolTypeShortcut(ToolType.Node, Key.T),
                 new WorkspaceToolTypeShortcut(ToolType.FreehandNode, Key.T),
-                new WorkspaceToolTypeShortcut(ToolType.RasterFormatPainter, Key.Z),
+                new WorkspaceToolTypeShortcut(ToolType.FormatDropper, Key.Z),
             };
 
             // Tool key shortcuts come from the shared CreateToolKeysShortcuts helper. They are set

@@ -484,7 +484,6 @@ namespace Velmelia.Interop.Persona
 		MultiTool,
 		RasterMatteBrush,
 		FreehandNode,
-		RasterFormatPainter,
 		InfinityCurve,
 		AddPoint,
 		ApplyColour,
