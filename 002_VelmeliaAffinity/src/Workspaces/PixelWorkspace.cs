@@ -17,7 +17,7 @@ namespace Velmelia.Affinity.Workspaces
     /// <summary>
     /// Pixel-editing workspace. Every member returns a constant or builds a new collection on each
     /// call, and the class declares no fields, so any two instances report the same values.
-    /// ToolType.Move is both DefaultTool and the tool bound to V in GetDefaultShortcuts.
+    /// ToolType.Select is both DefaultTool and the tool bound to V in GetDefaultShortcuts.
     /// </summary>
     public class PixelWorkspace : Workspace
     {
@@ -34,7 +34,7 @@ namespace Velmelia.Affinity.Workspaces
         /// <summary>
         /// The default tool for this workspace
         /// </summary>
-        public override ToolType DefaultTool => ToolType.Move;
+        public override ToolType DefaultTool => ToolType.Select;
 
         /// <summary>
         /// Whether the samplers are turned on
@@ -986,7 +986,7 @@ namespace Velmelia.Affinity.Workspaces
                 },
                 ToolTypes = new List<WorkspaceToolTypeShortcut>
                 {
-                    new WorkspaceToolTypeShortcut(ToolType.Move, Key.V),
+                    new WorkspaceToolTypeShortcut(ToolType.Select, Key.V),
                     new WorkspaceToolTypeShortcut(ToolType.RectangularMarquee, Key.M),
                     new WorkspaceToolTypeShortcut(ToolType.EllipticalMarquee, Key.M),
                     new WorkspaceToolTypeShortcut(ToolType.RowMarquee, Key.M),
