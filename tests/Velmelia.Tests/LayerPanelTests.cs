@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
 using Velmelia.Interop.Persona.Commands;
@@ -80,8 +79,8 @@ namespace Velmelia.Tests
         [Fact]
         public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
         {
-            // For a selection (that of the stand-in, whose layers carry no effect).
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), (DocumentSelection)RuntimeHelpers.GetUninitializedObject(typeof(DocumentSelection)), false, EffectTitles());
+            // For the current document's selection (there is none, so no layer carries an effect).
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
 
             Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
                 typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
