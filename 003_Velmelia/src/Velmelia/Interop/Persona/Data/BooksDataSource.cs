@@ -787,10 +787,7 @@ namespace Velmelia.Interop.Persona.Data
             PrintDocumentDialogModel model = GetService<IUserInterfaceService>().ShowPrintDialog(CurrentBook);
             if (model == null)
                 return;
-            using (model)
-            {
-                PrintBook(model);
-            }
+            PrintBook(model);
         }
 
         public virtual DelegateCommand ExportCommand

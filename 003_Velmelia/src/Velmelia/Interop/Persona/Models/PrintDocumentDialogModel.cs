@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using Velmelia.Interop.Persona.Data;
 
@@ -8,7 +7,7 @@ namespace Velmelia.Interop.Persona.Models
     /// The model of the print dialog: what is printed, a document or a whole book, and its colour
     /// model, which the dialog shows.
     /// </summary>
-    public class PrintDocumentDialogModel : IDisposable
+    public class PrintDocumentDialogModel
     {
         private readonly Document m_document;
         private readonly BookEntry m_book;
@@ -27,14 +26,6 @@ namespace Velmelia.Interop.Persona.Models
         public PrintColourDialogModel Colour
         {
             get { return m_colour; }
-        }
-
-        /// <summary>
-        /// The book print disposes the model once the print is handed on; the model holds nothing
-        /// of the engine's to free.
-        /// </summary>
-        public void Dispose()
-        {
         }
     }
 }
