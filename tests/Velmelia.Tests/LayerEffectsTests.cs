@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Velmelia.Interop.Persona;
@@ -6,17 +5,11 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Xunit;
-using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
 namespace Velmelia.Tests
 {
     public class LayerEffectsTests
     {
-        private static Dictionary<EffectType, string> EffectTitles()
-        {
-            return Enum.GetValues<EffectType>().ToDictionary(type => type, type => type.ToString());
-        }
-
         /// <summary>
         /// The layer effects of the current selection, keeping the switches handed to the engine.
         /// </summary>
@@ -24,7 +17,7 @@ namespace Velmelia.Tests
         {
             public readonly List<(EffectsDataSourceItemBase Item, bool IsEnabled)> Applied = new List<(EffectsDataSourceItemBase, bool)>();
 
-            public SwitchedEffects() : base(new ServiceManager(), null, false, EffectTitles())
+            public SwitchedEffects() : base(new ServiceManager(), null, false, LayerPanelTests.EffectTitles())
             {
             }
 
@@ -52,7 +45,7 @@ namespace Velmelia.Tests
         [Fact]
         public void AListChoiceEndsItsEdit()
         {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, LayerPanelTests.EffectTitles());
             EffectsDataSourceItemBase stroke = dataSource.Items.OfType<EffectsDataSourceItemStroke>().Single();
             List<object> edits = new List<object>();
             stroke.EndEditCommand = new DelegateCommand(param => edits.Add(param));

@@ -71,7 +71,7 @@ namespace Velmelia.Tests
         /// <summary>
         /// Each layer effect titled after its own name.
         /// </summary>
-        private static Dictionary<EffectType, string> EffectTitles()
+        internal static Dictionary<EffectType, string> EffectTitles()
         {
             return Enum.GetValues<EffectType>().ToDictionary(type => type, type => type.ToString());
         }
