@@ -993,7 +993,6 @@ namespace Velmelia.Affinity.Workspaces
                     new WorkspaceToolTypeShortcut(ToolType.ColumnMarquee, Key.M),
                     new WorkspaceToolTypeShortcut(ToolType.FreeHandSelection, Key.L),
                     new WorkspaceToolTypeShortcut(ToolType.RasterSelectionBrush, Key.W),
-                    new WorkspaceToolTypeShortcut(ToolType.RasterFloodSelect, Key.W),
                     new WorkspaceToolTypeShortcut(ToolType.RasterFloodSelect, Key.Y),
                     new WorkspaceToolTypeShortcut(ToolType.RasterMove, Key.B),
                     new WorkspaceToolTypeShortcut(ToolType.RasterEraseBrush, Key.E),

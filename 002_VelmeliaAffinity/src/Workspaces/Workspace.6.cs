@@ -41,11 +41,11 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
-        /// The description shown with the name.
+        /// The description shown with the name; empty when the workspace was given none.
         /// </summary>
         public virtual string Description
         {
-            get { return m_description; }
+            get { return m_description ?? ""; }
             set { m_description = value; }
         }
 

@@ -79,7 +79,7 @@ namespace Velmelia.Affinity.Workspaces
         }
 
         /// <summary>
-        /// The shown text: the one given, else the command's menu text.
+        /// The shown text: the one given, else the command's menu text, else empty (a group).
         /// </summary>
         public string Text
         {
@@ -89,7 +89,7 @@ namespace Velmelia.Affinity.Workspaces
                 {
                     return Command.MenuText;
                 }
-                return m_text;
+                return m_text ?? "";
             }
             set
             {
