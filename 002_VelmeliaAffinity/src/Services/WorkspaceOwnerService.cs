@@ -84,12 +84,13 @@ namespace Velmelia.Affinity.Services
 
         /// <summary>
         /// Makes the workspace current and puts it up in the main window, unless it is current
-        /// already or a handler of CurrentWorkspaceChanging, the current workspace's OnClosing or
-        /// the new one's OnOpening cancels the switch.
+        /// already, is not available (as SwitchToDefaultWorkspace passes over it), or a handler of
+        /// CurrentWorkspaceChanging, the current workspace's OnClosing or the new one's OnOpening
+        /// cancels the switch.
         /// </summary>
         public void SetCurrentWorkspace(IWorkspace value)
         {
-            if (ReferenceEquals(value, m_currentWorkspace))
+            if (ReferenceEquals(value, m_currentWorkspace) || (value is Workspace workspace && !workspace.IsAvailable))
             {
                 return;
             }
