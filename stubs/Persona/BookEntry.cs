@@ -36,6 +36,15 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
+        /// The engine's name of the book (its file's, or from its position when untitled); the
+        /// stand-in has no book to name.
+        /// </summary>
+        public string Name
+        {
+            get { return string.Empty; }
+        }
+
+        /// <summary>
         /// Keeps the book's position, from which the engine names an untitled book.
         /// </summary>
         public void UpdateName(int index)

@@ -16,9 +16,8 @@ public partial class PrintDocumentDialog : AffinityDialog
     public PrintDocumentDialog(Document document)
     {
         InitializeComponent();
-        // The model receives this dialog as well as the document, so it is built after the XAML
-        // controls exist.
-        DataContext = new PrintDocumentDialogModel(document, this);
+        Title = string.Format(Velmelia.Affinity.Resources.StringTable.PrintDocumentDialog_Title, System.IO.Path.GetFileName(document.Path));
+        DataContext = new PrintDocumentDialogModel();
     }
 
     /// <summary>
@@ -27,7 +26,8 @@ public partial class PrintDocumentDialog : AffinityDialog
     public PrintDocumentDialog(BookEntry book)
     {
         InitializeComponent();
-        DataContext = new PrintDocumentDialogModel(book, this);
+        Title = string.Format(Velmelia.Affinity.Resources.StringTable.PrintDocumentDialog_Title, book.Name);
+        DataContext = new PrintDocumentDialogModel();
     }
 
     /// <summary>
