@@ -1,4 +1,5 @@
 using Velmelia.Interop.Persona;
+using Velmelia.Windows.Data;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -141,6 +142,16 @@ namespace Velmelia.Affinity.UI.Controls
         public RasterBlendModeControl()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A mode the user chose in the list (not one set through SelectedBlendMode) runs the
+        /// selection command, then the finish command.
+        /// </summary>
+        private void OnSelectedBlendModeChosen(object sender, DataTransferEventArgs e)
+        {
+            CommandHelper.ExecuteCommand(SelectedItemCommand, this, CommandParameter);
+            CommandHelper.ExecuteCommand(FinishEditingCommand, this, CommandParameter);
         }
 
         private void RebuildCollection()

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using System.Runtime.InteropServices;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Services;
@@ -75,17 +74,6 @@ namespace Velmelia.Interop.Persona.Data
                         ApplyEnabled(Selection, item);
                     }
                 };
-                foreach (EffectsDataSourceItemBlendModesParam blendModes in item.Params.OfType<EffectsDataSourceItemBlendModesParam>())
-                {
-                    // A blend mode chosen by the user, not the one read back from the effect, ends its edit.
-                    blendModes.PropertyChanged += (sender, e) =>
-                    {
-                        if (e.PropertyName == nameof(EffectsDataSourceItemBlendModesParam.CurrentBlendMode) && !m_updating)
-                        {
-                            item.EndEdit(blendModes);
-                        }
-                    };
-                }
             }
             return items;
         }

@@ -1,5 +1,4 @@
 using Velmelia.Interop.Persona.Colours;
-using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Data;
 
@@ -32,12 +31,6 @@ public class EffectsDataSourceItemColourParam : EffectsDataSourceItemParam
             }
         }
     }
-
-    /// <summary>
-    /// Ends the edit of the colour, which the colour editor changes in place and then reports
-    /// through this command.
-    /// </summary>
-    public DelegateCommand EndEditCommand => new DelegateCommand(parameter => m_parent.EndEdit(this));
 
     public override object Clone()
     {

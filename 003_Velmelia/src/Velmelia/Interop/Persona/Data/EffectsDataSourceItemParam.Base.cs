@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Velmelia.Interop.Persona.Commands;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -34,6 +35,12 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Ends the edit of the setting, for an editor that changes it in place (the colour editor)
+        /// or reports the user's choice through a command (the blend mode control).
+        /// </summary>
+        public DelegateCommand EndEditCommand => new DelegateCommand(parameter => m_parent.EndEdit(this));
 
         /// <summary>
         /// Takes the value of another setting of the same kind.
