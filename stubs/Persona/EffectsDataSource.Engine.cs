@@ -1,7 +1,8 @@
 // Stands in for the native engine: the layer effect of a kind (and index, for the kinds a layer
 // may carry more than once) that a selection's layers carry, and the edit of an effect's setting
 // or of its switch applied to them. A stand-in selection holds no node, so it carries no effect and
-// takes no edit.
+// takes no edit. The engine also names the bevel types, the choices of a bevel's type setting;
+// the stand-in names none.
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -32,6 +33,16 @@ namespace Velmelia.Interop.Persona.Data
         /// The engine drops the previews of the item's effect on the selection's layers.
         /// </summary>
         private static void ClearPreviews(DocumentSelection selection, EffectsDataSourceItemBase item)
+        {
+        }
+    }
+
+    public partial class EffectsDataSourceItemBevelTypeParam
+    {
+        /// <summary>
+        /// The engine fills the list with the names of its bevel types, in the order of their values.
+        /// </summary>
+        protected override void Populate()
         {
         }
     }

@@ -5,6 +5,7 @@ using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Xunit;
+using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
 namespace Velmelia.Tests
 {
@@ -17,7 +18,7 @@ namespace Velmelia.Tests
         {
             public readonly List<(EffectsDataSourceItemBase Item, bool IsEnabled)> Applied = new List<(EffectsDataSourceItemBase, bool)>();
 
-            public SwitchedEffects() : base(new ServiceManager(), null, false, LayerPanelTests.EffectTitles())
+            public SwitchedEffects() : base(new ServiceManager(), null, false, LayerPanelTests.Names<EffectType>(), LayerPanelTests.Names<LineAlign>())
             {
             }
 
@@ -45,14 +46,17 @@ namespace Velmelia.Tests
         [Fact]
         public void AListChoiceEndsItsEdit()
         {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, LayerPanelTests.EffectTitles());
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, LayerPanelTests.Names<EffectType>(), LayerPanelTests.Names<LineAlign>());
             EffectsDataSourceItemBase stroke = dataSource.Items.OfType<EffectsDataSourceItemStroke>().Single();
             List<object> edits = new List<object>();
             stroke.EndEditCommand = new DelegateCommand(param => edits.Add(param));
 
+            // The choices are the alignments, named as the data source was given them, in the
+            // order of their values, so the chosen index is the alignment.
             EffectsDataSourceItemListParam alignment = stroke.Params.OfType<EffectsDataSourceItemListParam>().Single();
-            alignment.SelectedIndex = 1;
-            alignment.SelectedIndex = 1;
+            Assert.Equal(new[] { "Centre", "Inside", "Outside" }, alignment.Items);
+            alignment.SelectedIndex = (int)LineAlign.Outside;
+            alignment.SelectedIndex = (int)LineAlign.Outside;
             Assert.Equal(new object[] { alignment }, edits);
         }
     }

@@ -69,18 +69,19 @@ namespace Velmelia.Tests
         }
 
         /// <summary>
-        /// Each layer effect titled after its own name.
+        /// Each value (a layer effect, a stroke alignment) named after itself, as the effects
+        /// data source takes their titles.
         /// </summary>
-        internal static Dictionary<EffectType, string> EffectTitles()
+        internal static Dictionary<T, string> Names<T>() where T : struct, Enum
         {
-            return Enum.GetValues<EffectType>().ToDictionary(type => type, type => type.ToString());
+            return Enum.GetValues<T>().ToDictionary(value => value, value => value.ToString());
         }
 
         [Fact]
         public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
         {
             // For the current document's selection (there is none, so no layer carries an effect).
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
 
             Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
                 typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
@@ -95,7 +96,7 @@ namespace Velmelia.Tests
         [Fact]
         public void ALayerEffectEditReachesItsEndEditCommand()
         {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
             EffectsDataSourceItemBase blur = dataSource.Items[0];
             // The data source gives each item the command that hands its edits to the engine.
             Assert.NotNull(blur.EndEditCommand);

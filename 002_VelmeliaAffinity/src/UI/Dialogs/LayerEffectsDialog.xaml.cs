@@ -29,11 +29,21 @@ namespace Velmelia.Affinity.UI.Dialogs
             { EffectType.PhongBevel, StringTable.Effect_3D },
         };
 
+        /// <summary>
+        /// The names of the stroke alignments, here and on the effects page.
+        /// </summary>
+        internal static readonly IReadOnlyDictionary<LineAlign, string> StrokeAlignments = new Dictionary<LineAlign, string>
+        {
+            { LineAlign.Centre, StringTable.StrokeEditor_LineAlignCentreToolTip },
+            { LineAlign.Inside, StringTable.StrokeEditor_LineAlignInsideToolTip },
+            { LineAlign.Outside, StringTable.StrokeEditor_LineAlignOutsideToolTip },
+        };
+
         public LayerEffectsDialog(DocumentSelection selection)
         {
             Selection = selection;
             InitializeComponent();
-            EffectsDataSource dataSource = new EffectsDataSource(Application.Current, selection, false, EffectTitles);
+            EffectsDataSource dataSource = new EffectsDataSource(Application.Current, selection, false, EffectTitles, StrokeAlignments);
             EffectsList.ItemsSource = dataSource.Items;
             // The data source follows the current view until it is disposed.
             Closed += (sender, e) => dataSource.Dispose();

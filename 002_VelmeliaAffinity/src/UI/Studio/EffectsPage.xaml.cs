@@ -14,7 +14,7 @@ namespace Velmelia.Affinity.UI.Studio
 		public EffectsPage()
 		{
 			InitializeComponent();
-			DataContext = new EffectsDataSource(Application.Current, null, true, LayerEffectsDialog.EffectTitles);
+			DataContext = new EffectsDataSource(Application.Current, null, true, LayerEffectsDialog.EffectTitles, LayerEffectsDialog.StrokeAlignments);
 		}
 	}
 }

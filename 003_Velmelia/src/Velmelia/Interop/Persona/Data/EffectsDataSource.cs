@@ -18,12 +18,14 @@ namespace Velmelia.Interop.Persona.Data
 
         /// <summary>
         /// The effects of a selection (null: the current document's selection), each item titled
-        /// as titles names its effect; a compact item (the effects page's) shows fewer settings.
+        /// as titles names its effect, a stroke's alignments as strokeAlignments names them; a compact
+        /// item (the effects page's) shows fewer settings.
         /// </summary>
-        public EffectsDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider, DocumentSelection selection, bool compact, IReadOnlyDictionary<EffectType, string> titles)
+        public EffectsDataSource(Velmelia.Interop.Persona.Services.IServiceProvider serviceProvider, DocumentSelection selection, bool compact, IReadOnlyDictionary<EffectType, string> titles, IReadOnlyDictionary<LineAlign, string> strokeAlignments)
             : base(serviceProvider)
         {
             m_selection = selection;
+            StrokeAlignments = strokeAlignments;
             Items = CreateItems(compact, titles);
             Update();
             InteropService interopService = GetService<InteropService>();
@@ -39,6 +41,11 @@ namespace Velmelia.Interop.Persona.Data
         /// The effect items, in the order of their effect types.
         /// </summary>
         public ObservableCollection<EffectsDataSourceItemBase> Items { get; private set; }
+
+        /// <summary>
+        /// The names of the stroke alignments, the choices of a stroke's alignment setting.
+        /// </summary>
+        internal IReadOnlyDictionary<LineAlign, string> StrokeAlignments { get; }
 
         /// <summary>
         /// The selection whose effects are shown and edited.

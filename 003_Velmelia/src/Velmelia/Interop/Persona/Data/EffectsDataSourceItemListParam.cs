@@ -45,11 +45,9 @@ public abstract class EffectsDataSourceItemListParam : EffectsDataSourceItemPara
     }
 
     /// <summary>
-    /// Fills the choices; the base list has none of its own.
+    /// Fills the choices.
     /// </summary>
-    protected virtual void Populate()
-    {
-    }
+    protected abstract void Populate();
 
     public override void SetFrom(EffectsDataSourceItemParam rhs)
     {
