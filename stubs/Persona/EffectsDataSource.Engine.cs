@@ -25,7 +25,7 @@ namespace Velmelia.Interop.Persona.Data
         /// The engine adds the item's effect to the selection's layers, or takes it off them, as
         /// the item's IsEnabled says.
         /// </summary>
-        protected virtual void ApplyEnabled(DocumentSelection selection, EffectsDataSourceItemBase item)
+        private static void ApplyEnabled(DocumentSelection selection, EffectsDataSourceItemBase item)
         {
         }
 

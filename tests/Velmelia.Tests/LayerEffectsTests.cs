@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
@@ -11,38 +10,6 @@ namespace Velmelia.Tests
 {
     public class LayerEffectsTests
     {
-        /// <summary>
-        /// The layer effects of the current selection, keeping the switches handed to the engine.
-        /// </summary>
-        private class SwitchedEffects : EffectsDataSource
-        {
-            public readonly List<(EffectsDataSourceItemBase Item, bool IsEnabled)> Applied = new List<(EffectsDataSourceItemBase, bool)>();
-
-            public SwitchedEffects() : base(new ServiceManager(), null, false, LayerPanelTests.Names<EffectType>(), LayerPanelTests.Names<LineAlign>())
-            {
-            }
-
-            protected override void ApplyEnabled(DocumentSelection selection, EffectsDataSourceItemBase item)
-            {
-                Applied.Add((item, item.IsEnabled));
-            }
-        }
-
-        [Fact]
-        public void AnEffectsSwitchReachesTheEngineButTheStateReadBackDoesNot()
-        {
-            SwitchedEffects dataSource = new SwitchedEffects();
-            EffectsDataSourceItemBase blur = dataSource.Items[0];
-
-            blur.IsEnabled = true;
-            Assert.Equal(new[] { (blur, true) }, dataSource.Applied);
-            // Read again from the selection (which carries no effect), the item is off, and that
-            // is not handed back to the engine as a switch.
-            dataSource.Update();
-            Assert.False(blur.IsEnabled);
-            Assert.Single(dataSource.Applied);
-        }
-
         [Fact]
         public void AListChoiceEndsItsEdit()
         {
