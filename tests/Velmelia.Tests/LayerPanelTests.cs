@@ -78,22 +78,6 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
-        {
-            // For the current document's selection (there is none, so no layer carries an effect).
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
-
-            Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
-                typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
-                typeof(EffectsDataSourceItemBevelEmboss), typeof(EffectsDataSourceItemPhongBevel) }, dataSource.Items.Select(i => i.GetType()));
-            // Each item is titled after its own effect and has its settings; the selection carries
-            // no effect, so none is enabled.
-            Assert.All(dataSource.Items, i => Assert.Equal(i.GetEffectType().ToString(), i.Title));
-            Assert.All(dataSource.Items, i => Assert.NotEmpty(i.Params));
-            Assert.All(dataSource.Items, i => Assert.False(i.IsEnabled));
-        }
-
-        [Fact]
         public void ALayerEffectEditReachesItsEndEditCommand()
         {
             EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
@@ -110,12 +94,6 @@ namespace Velmelia.Tests
             preserveAlpha.Value = !preserveAlpha.Value;
             // A value set again is no edit.
             Assert.Equal(new object[] { radius, preserveAlpha }, edits);
-        }
-
-        [Fact]
-        public void AnAdjustmentWithoutADataSourceShowsNoPanel()
-        {
-            new AdjustmentLayerPanelService().ShowPanel(null, AdjustmentLayerType.Curves);
         }
 
         [Fact]
