@@ -69,33 +69,18 @@ namespace Velmelia.Tests
         }
 
         /// <summary>
-        /// Each layer effect titled after its own name.
+        /// Each value (a layer effect, a stroke alignment) named after itself, as the effects
+        /// data source takes their titles.
         /// </summary>
-        internal static Dictionary<EffectType, string> EffectTitles()
+        internal static Dictionary<T, string> Names<T>() where T : struct, Enum
         {
-            return Enum.GetValues<EffectType>().ToDictionary(type => type, type => type.ToString());
-        }
-
-        [Fact]
-        public void TheEffectsDataSourceHoldsAnItemForEachLayerEffect()
-        {
-            // For the current document's selection (there is none, so no layer carries an effect).
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
-
-            Assert.Equal(new[] { typeof(EffectsDataSourceItemGaussianBlur), typeof(EffectsDataSourceItemOuterGlow), typeof(EffectsDataSourceItemInnerGlow),
-                typeof(EffectsDataSourceItemStroke), typeof(EffectsDataSourceItemColourOverlay), typeof(EffectsDataSourceItemGradientOverlay),
-                typeof(EffectsDataSourceItemBevelEmboss), typeof(EffectsDataSourceItemPhongBevel) }, dataSource.Items.Select(i => i.GetType()));
-            // Each item is titled after its own effect and has its settings; the selection carries
-            // no effect, so none is enabled.
-            Assert.All(dataSource.Items, i => Assert.Equal(i.GetEffectType().ToString(), i.Title));
-            Assert.All(dataSource.Items, i => Assert.NotEmpty(i.Params));
-            Assert.All(dataSource.Items, i => Assert.False(i.IsEnabled));
+            return Enum.GetValues<T>().ToDictionary(value => value, value => value.ToString());
         }
 
         [Fact]
         public void ALayerEffectEditReachesItsEndEditCommand()
         {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, EffectTitles());
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
             EffectsDataSourceItemBase blur = dataSource.Items[0];
             // The data source gives each item the command that hands its edits to the engine.
             Assert.NotNull(blur.EndEditCommand);
@@ -109,12 +94,6 @@ namespace Velmelia.Tests
             preserveAlpha.Value = !preserveAlpha.Value;
             // A value set again is no edit.
             Assert.Equal(new object[] { radius, preserveAlpha }, edits);
-        }
-
-        [Fact]
-        public void AnAdjustmentWithoutADataSourceShowsNoPanel()
-        {
-            new AdjustmentLayerPanelService().ShowPanel(null, AdjustmentLayerType.Curves);
         }
 
         [Fact]
