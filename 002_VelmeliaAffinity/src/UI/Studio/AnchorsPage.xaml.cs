@@ -449,6 +449,15 @@ namespace Velmelia.Affinity.UI.Studio
             this.ViewModel.SelectionChanged();
         }
 
+        /// <summary>
+        /// The show anchors tick follows the current view's, asked again each time the menu opens,
+        /// as the main menu asks before it shows an item.
+        /// </summary>
+        private void ContextMenu_Opened(object sender, RoutedEventArgs e)
+        {
+            ((Interop.Persona.Commands.Command)ViewModel.ShowAnchorsCommand).UpdateIsChecked();
+        }
+
         public ContextMenu GetContextMenu()
         {
             ContextMenu contextMenu = this.ContextMenu;

@@ -9,6 +9,7 @@ namespace Velmelia.Windows.UI.Controls
     /// reads as a label until IsEditing is set, then takes the keyboard with its text selected.
     /// Return or leaving it keeps the edit, Escape puts the text back; either ends the editing.
     /// An edit kept that changed the bound text runs Command (the rename) with CommandParameter.
+    /// Only while editing has it a menu of its own; else a right click opens its list's or page's.
     /// </summary>
     public class InlineTextEditor : TextBox
     {
@@ -33,6 +34,7 @@ namespace Velmelia.Windows.UI.Controls
         {
             IsReadOnly = true;
             Focusable = false;
+            ContextMenu = null;
         }
 
         public bool IsEditing
@@ -89,9 +91,11 @@ namespace Velmelia.Windows.UI.Controls
                 editor.Focus();
                 Keyboard.Focus(editor);
                 editor.SelectAll();
+                editor.ClearValue(ContextMenuProperty);
             }
             else
             {
+                editor.ContextMenu = null;
                 // The edit is kept where the text is bound; a text bound to nothing there (an entry
                 // without a name) keeps nothing and renames nothing.
                 BindingExpression text = editor.GetBindingExpression(TextProperty);
