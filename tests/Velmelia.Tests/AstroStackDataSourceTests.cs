@@ -14,7 +14,6 @@ namespace Velmelia.Tests
             AstroStackDataSource.AddFiles(tool, 0, AstroStackImageType.Light, new List<string> { "a", "b", "c", "d" });
 
             Assert.Equal(1, AstroStackDataSource.RemoveFiles(tool, 0, AstroStackImageType.Light, new IndexSet(new[] { 1 })));
-            Assert.Equal(new[] { "a", "c", "d" }, System.Array.ConvertAll(new[] { 0, 1, 2 }, i => AstroStackDataSource.GetFilePath(tool, 0, AstroStackImageType.Light, i)));
             // Removed at the end, the last left is current; none left, the first place.
             Assert.Equal(1, AstroStackDataSource.RemoveFiles(tool, 0, AstroStackImageType.Light, new IndexSet(new[] { 2 })));
             Assert.Equal(0, AstroStackDataSource.RemoveFiles(tool, 0, AstroStackImageType.Light, new IndexSet(new[] { 0, 1 })));

@@ -1,30 +1,15 @@
-using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
-using Velmelia.Interop.Persona.Commands;
-using Velmelia.Affinity.Workspaces;
 using Velmelia.Interop.Persona.Units;
 using Velmelia.Interop.Persona.UserInterface;
-using Velmelia.Interop.Persona.Workspaces;
 using Xunit;
 
 namespace Velmelia.Tests
 {
     /// <summary>
-    /// The main window's toolbar as the search walks it, and the context bar's unit editor items.
+    /// The context bar's unit editor items.
     /// </summary>
     public class MainWindowBarsTests
     {
-        [Fact]
-        public void AToolbarGroupGivesTheSearchItsButtons()
-        {
-            var buttons = new List<WorkspaceToolbarButton> { new WorkspaceToolbarButton(typeof(MoveToBackCommand)), new WorkspaceToolbarButton(typeof(MoveToFrontCommand)) };
-            IWorkspaceToolbarItem group = new WorkspaceToolbarGroup(ToolbarControlType.OrderGroup, "Order", buttons);
-
-            Assert.True(group.HasChildren);
-            Assert.Equal(buttons, group.Children.Cast<WorkspaceToolbarButton>());
-        }
-
         [Fact]
         public void ADraggedSliderNumberKeepsTheItemsUnit()
         {

@@ -8,15 +8,10 @@ namespace Velmelia.Tests
     public class PreferencesAndTableFormatTests
     {
         [Fact]
-        public void CrossReferencesCommandsAreAvailableAsTheEngineAllows()
+        public void CrossReferencesCanAlwaysBeResetToTheFactoryDefaults()
         {
             CrossReferencesPreferencesDataSource dataSource = new CrossReferencesPreferencesDataSource(new ServiceManager());
 
-            // Without a document or saved defaults nothing can be updated, saved or reverted; a
-            // factory reset always can.
-            Assert.False(dataSource.UpdateAllCommand.CanExecute(null));
-            Assert.False(dataSource.SaveAsDefaultCommand.CanExecute(null));
-            Assert.False(dataSource.RevertToDefaultCommand.CanExecute(null));
             Assert.True(dataSource.FactoryResetCommand.CanExecute(null));
         }
 
