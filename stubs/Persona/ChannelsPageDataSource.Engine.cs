@@ -87,7 +87,10 @@ namespace Velmelia.Interop.Persona.Data
         private void Deselect()
         {
         }
+    }
 
+    public partial class ChannelsDataSourceItem
+    {
         private void Invert()
         {
         }

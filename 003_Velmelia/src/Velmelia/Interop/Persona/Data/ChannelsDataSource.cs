@@ -205,6 +205,29 @@ namespace Velmelia.Interop.Persona.Data
 
 		#endregion
 
+		#region Context menu
+
+		protected override void BuildContextMenu(ContextMenu contextMenu)
+		{
+			Style contextMenuItemStyle = Application.Current.FindResource("ContextMenuItemStyle") as Style;
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageClear"),
+			                       this.ClearCommand, contextMenuItemStyle);
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageFill"),
+			                       this.FillCommand, contextMenuItemStyle);
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageCreateGreyscaleLayer"),
+			                       this.CreateGreyCommand, contextMenuItemStyle);
+
+			this.CreateMenuSeparator(contextMenu);
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageCreateSpareChannel"),
+			                       this.SaveAsSpareCommand, contextMenuItemStyle);
+		}
+
+		#endregion
+
 		#region Command handlers
 
 		private void OnSaveAsSpare(object parameter)
@@ -240,8 +263,6 @@ namespace Velmelia.Interop.Persona.Data
 		private readonly DelegateCommand m_saveAsSpareCommand;
 		private readonly DelegateCommand m_selectAllCommand;
 		private readonly DelegateCommand m_deselectCommand;
-		private readonly DelegateCommand m_invertCommand;
-		private readonly DelegateCommand m_quickMaskCommand;
 
 		public ChannelsDataSourceRasterSelectionItem(ChannelsPageDataSource parent, int index)
 			:
@@ -250,18 +271,6 @@ namespace Velmelia.Interop.Persona.Data
 			m_saveAsSpareCommand = new DelegateCommand(OnSaveAsSpare);
 			m_selectAllCommand = new DelegateCommand(OnSelectAll);
 			m_deselectCommand = new DelegateCommand(OnDeselect);
-			m_invertCommand = new DelegateCommand(OnInvert);
-			m_quickMaskCommand = new DelegateCommand(OnQuickMask);
-		}
-
-		public virtual DelegateCommand InvertCommand
-		{
-			get { return m_invertCommand; }
-		}
-
-		public virtual DelegateCommand QuickMaskCommand
-		{
-			get { return m_quickMaskCommand; }
 		}
 
 		/// <summary>
@@ -339,16 +348,6 @@ namespace Velmelia.Interop.Persona.Data
 			this.Deselect();
 		}
 
-		private void OnInvert(object parameter)
-		{
-			this.Invert();
-		}
-
-		private void OnQuickMask(object parameter)
-		{
-			this.ToggleQuickMask();
-		}
-
 		#endregion
 	}
 
@@ -389,6 +388,28 @@ namespace Velmelia.Interop.Persona.Data
 		public virtual DelegateCommand DuplicateCommand
 		{
 			get { return m_duplicateCommand; }
+		}
+
+		#endregion
+
+		#region Context menu
+
+		protected override void BuildContextMenu(ContextMenu contextMenu)
+		{
+			base.BuildContextMenu(contextMenu);
+
+			Style contextMenuItemStyle = Application.Current.FindResource("ContextMenuItemStyle") as Style;
+
+			this.CreateMenuSeparator(contextMenu);
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageRename"),
+			                       this.RenameCommand, contextMenuItemStyle);
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageDelete"),
+			                       this.DeleteCommand, contextMenuItemStyle);
+
+			this.CreateMenuCommand(contextMenu, Parent.GetString("ChannelsPageDuplicate"),
+			                       this.DuplicateCommand, contextMenuItemStyle);
 		}
 
 		#endregion

@@ -2,13 +2,16 @@ namespace Velmelia.Interop.Persona.Data
 {
     using System;
     using System.Runtime.InteropServices;
+    using Velmelia.Interop.Persona.Commands;
 
     /// <summary>
     /// This is the base class for channel rows that hold text, visible, editable and alpha state.
     /// Protected setters load this state without raising change events.
     /// </summary>
-    public abstract class ChannelsDataSourceItem : ChannelsDataSourceItemBase
+    public abstract partial class ChannelsDataSourceItem : ChannelsDataSourceItemBase
     {
+        private readonly DelegateCommand m_invertCommand;
+        private readonly DelegateCommand m_quickMaskCommand;
         private string m_text;
         private bool m_visible;
         private bool m_editable;
@@ -17,7 +20,18 @@ namespace Velmelia.Interop.Persona.Data
         public ChannelsDataSourceItem(ChannelsPageDataSource parent, int index)
             : base(parent, index)
         {
-            return;
+            m_invertCommand = new DelegateCommand(parameter => this.Invert());
+            m_quickMaskCommand = new DelegateCommand(parameter => this.ToggleQuickMask());
+        }
+
+        public virtual DelegateCommand InvertCommand
+        {
+            get { return m_invertCommand; }
+        }
+
+        public virtual DelegateCommand QuickMaskCommand
+        {
+            get { return m_quickMaskCommand; }
         }
 
         public virtual string Text
