@@ -226,6 +226,27 @@ namespace Velmelia.Interop.Persona
             }
 
             /// <summary>
+            /// Adding an article needs a current tool, so the buttons are asked again.
+            /// </summary>
+            protected override void OnToolChanged()
+            {
+                base.OnToolChanged();
+                UpdateButtons();
+            }
+
+            /// <summary>
+            /// While the page is shown, the new document's reading order replaces the old one.
+            /// </summary>
+            protected override void OnDocumentChanged()
+            {
+                base.OnDocumentChanged();
+                if (IsVisible)
+                {
+                    Refresh();
+                }
+            }
+
+            /// <summary>
             /// Reads the document's reading order into the tree again and shows it.
             /// </summary>
             void Refresh()
