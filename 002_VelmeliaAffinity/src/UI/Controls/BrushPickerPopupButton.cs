@@ -508,7 +508,7 @@ namespace Velmelia.Affinity.UI.Controls
 			double multiplier = shift ? 0.1 : ctrl ? 10 : 1;
 
 			// Factor in the precision to calculate the requested change step size.
-			double precisionAmount = Math.Pow(10, UnitHelper.GetUnitTypePrecision(uv.UnitType));
+			double precisionAmount = Math.Pow(10, Units.UnitCombo.GetPrecision(uv.UnitType));
 			
 			bool incSuccess = UnitHelper.IncrementValue(uv, smallChange, max, null, new UnitConstants(), new UnitValueConverter(), UnitType.Pixel, ((multiplier / precision) * 1), precisionAmount, up, ref newUv);
 

@@ -851,15 +851,25 @@ namespace Velmelia.Affinity.UI.Units
             }
             else if (inputValue != null)
             {
-                switch (inputValue.UnitType)
-                {
-                    case UnitType.Centimeter:
-                    case UnitType.Inch:
-                    case UnitType.Point:
-                        return 3;
-                    case UnitType.Percentage:
-                        return 4;
-                }
+                return GetPrecision(inputValue.UnitType);
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// The digits a value of <paramref name="unitType"/> is shown with, when no Precision is set.
+        /// </summary>
+        public static uint GetPrecision(UnitType unitType)
+        {
+            switch (unitType)
+            {
+                case UnitType.Centimeter:
+                case UnitType.Inch:
+                case UnitType.Point:
+                    return 3;
+                case UnitType.Percentage:
+                    return 4;
             }
 
             return 0;

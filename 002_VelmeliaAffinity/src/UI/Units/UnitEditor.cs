@@ -173,7 +173,7 @@ namespace Velmelia.Affinity.UI.Units
             {
                 return string.Empty;
             }
-            int precision = Precision ?? UnitHelper.GetUnitTypePrecision(value.UnitType);
+            int precision = Precision ?? (int)UnitCombo.GetPrecision(value.UnitType);
             return new UnitValue(Math.Round(value.Value, Math.Max(0, Math.Min(15, precision))), value.UnitType).ToString();
         }
 

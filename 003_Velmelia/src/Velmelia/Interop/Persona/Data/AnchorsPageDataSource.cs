@@ -10,15 +10,13 @@ namespace Velmelia.Interop.Persona.Data
     /// document whenever the page is shown, the document, its anchors or the grouping change, and
     /// only while the page is visible.
     /// </summary>
-    public partial class AnchorsPageDataSource : DataSourceWithTool
+    public partial class AnchorsPageDataSource : DataSourceWithReflection
     {
         /// <summary>
         /// The invisible root whose children are the top-level entries. It is always expanded, so
         /// its children are always shown.
         /// </summary>
         protected AnchorEntryModel m_root;
-
-        bool m_isVisible;
 
         bool m_isShowHierarchical;
 
@@ -27,30 +25,6 @@ namespace Velmelia.Interop.Persona.Data
         {
             m_root = new AnchorEntryModel();
             m_root.IsExpanded = true;
-        }
-
-        /// <summary>
-        /// Is the panel visible
-        /// </summary>
-        public virtual bool IsVisible
-        {
-            [return: MarshalAs(UnmanagedType.U1)]
-            get
-            {
-                return m_isVisible;
-            }
-
-            [param: MarshalAs(UnmanagedType.U1)]
-            set
-            {
-                if (m_isVisible != value)
-                {
-                    m_isVisible = value;
-                    // The hook runs before the notification, so listeners see the state it sets up.
-                    OnIsVisibleChanged();
-                    OnPropertyChanged("IsVisible");
-                }
-            }
         }
 
         /// <summary>
@@ -80,7 +54,7 @@ namespace Velmelia.Interop.Persona.Data
         /// Follows the document's anchors while the page is visible, and reads them again when it
         /// is shown, as it did not follow the document while hidden.
         /// </summary>
-        protected virtual void OnIsVisibleChanged()
+        protected override void OnIsVisibleChanged()
         {
             InteropService interopService = GetService<InteropService>();
             if (IsVisible)

@@ -69,6 +69,16 @@ namespace Velmelia.Interop.Persona.Data
             return Application.Current;
         }
 
+        /// <summary>
+        /// The tool of the current view, or null when there is no view.
+        /// </summary>
+        protected Tool GetCurrentTool()
+        {
+            IDocumentViewService documentViewService = GetService<IDocumentViewService>();
+            IDocumentView currentView = documentViewService != null ? documentViewService.CurrentView : null;
+            return currentView != null ? currentView.Tool : null;
+        }
+
         protected virtual void OnPropertyChanged(string propertyName)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

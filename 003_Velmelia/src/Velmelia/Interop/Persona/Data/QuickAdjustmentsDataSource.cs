@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Velmelia.Interop.Persona.Services;
 
 namespace Velmelia.Interop.Persona.Data
 {
@@ -29,16 +28,6 @@ namespace Velmelia.Interop.Persona.Data
         public bool CanReset(object parameter)
         {
             return CanUseAdjustments(GetCurrentTool());
-        }
-
-        /// <summary>
-        /// The tool of the current view, or null when there is no view.
-        /// </summary>
-        Tool GetCurrentTool()
-        {
-            IDocumentViewService documentViewService = GetService<IDocumentViewService>();
-            IDocumentView currentView = documentViewService != null ? documentViewService.CurrentView : null;
-            return currentView != null ? currentView.Tool : null;
         }
     }
 }

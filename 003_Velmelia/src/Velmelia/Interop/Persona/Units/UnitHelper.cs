@@ -65,25 +65,6 @@ namespace Velmelia.Interop.Persona.Units
         }
 
         /// <summary>
-        /// The number of decimal places a value in <paramref name="unitType"/> is shown with:
-        /// centimetres, inches and points 3, percent 4, any other unit 0.
-        /// </summary>
-        public static int GetUnitTypePrecision(UnitType unitType)
-        {
-            switch (unitType)
-            {
-                case UnitType.Centimeter:
-                case UnitType.Inch:
-                case UnitType.Point:
-                    return 3;
-                case UnitType.Percentage:
-                    return 4;
-                default:
-                    return 0;
-            }
-        }
-
-        /// <summary>
         /// Steps <paramref name="value"/> up or down by <paramref name="step"/>, in the value's own
         /// unit and never by less than <paramref name="smallChange"/>; the new value is rounded to
         /// 1/<paramref name="precisionAmount"/> and kept within <paramref name="min"/> and
