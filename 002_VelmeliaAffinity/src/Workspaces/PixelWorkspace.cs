@@ -848,8 +848,8 @@ namespace Velmelia.Affinity.Workspaces
             // main-row one. Shift with OemPlus or keypad Add steps to the next blend mode, and
             // Ctrl with OemPlus or keypad Add zooms in. The digit keys are split by modifier: Ctrl
             // with 0, 1 to 4, 8 and 9 picks zoom levels, while Ctrl+Shift with 1 to 9 applies the
-            // studio presets. In ToolTypes several tools share one key: M for the four marquees, W
-            // for the selection brush and magic wand, and O for the pen and quick shape.
+            // studio presets. In ToolTypes several tools share one key: M for the four marquees and
+            // O for the pen and quick shape.
             return new WorkspaceShortcuts
             {
                 GlobalCommands = new List<WorkspaceCommandShortcut>
