@@ -146,12 +146,11 @@ namespace Velmelia.Affinity.UI.Controls
 
         /// <summary>
         /// A mode the user chose in the list (not one set through SelectedBlendMode) runs the
-        /// selection command, then the finish command.
+        /// selection command.
         /// </summary>
         private void OnSelectedBlendModeChosen(object sender, DataTransferEventArgs e)
         {
             CommandHelper.ExecuteCommand(SelectedItemCommand, this, CommandParameter);
-            CommandHelper.ExecuteCommand(FinishEditingCommand, this, CommandParameter);
         }
 
         private void RebuildCollection()
