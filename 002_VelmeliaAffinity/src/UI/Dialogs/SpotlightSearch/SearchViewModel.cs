@@ -396,6 +396,10 @@ namespace Velmelia.Affinity.UI.Dialogs.SpotlightSearch
 					continue;
 				}
 
+				// A group built when the menu opens has no text and no command of its own.
+				if (string.IsNullOrEmpty(text))
+					continue;
+
 				// Either the query matches the menu text, or all its terms are found in the breadcrumb and menu text.
 				var location = QueryMatchLocation(text, query);
 				var inheritedMatch = false;
