@@ -75,6 +75,13 @@ namespace Velmelia.Interop.Persona.Data
             }
         }
 
+        /// <summary>
+        /// Ends an edit of the colour: the colour editor edits a copy of CustomColour and hands the
+        /// edited copy here, which becomes the colour.
+        /// </summary>
+        public virtual Commands.DelegateCommand EndEditCustomColourCommand
+            => new Commands.DelegateCommand(parameter => CustomColour = parameter as Velmelia.Interop.Persona.Colours.Colour);
+
         public virtual int Mode
         {
             get

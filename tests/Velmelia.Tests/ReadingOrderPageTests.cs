@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Velmelia.Tests
 {
-    public class ChannelsAndReadingOrderTests
+    public class ReadingOrderPageTests
     {
         private class ReadingOrderPage : ReadingOrderPageDataSource
         {
