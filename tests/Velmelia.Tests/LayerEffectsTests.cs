@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Velmelia.Interop.Persona.Colours;
 using Velmelia.Interop.Persona.Commands;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
@@ -25,6 +26,20 @@ namespace Velmelia.Tests
             alignment.SelectedIndex = (int)LineAlign.Outside;
             alignment.SelectedIndex = (int)LineAlign.Outside;
             Assert.Equal(new object[] { alignment }, edits);
+        }
+
+        [Fact]
+        public void AColourEditEndsWithTheEditedCopy()
+        {
+            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, LayerPanelTests.Names<EffectType>(), LayerPanelTests.Names<LineAlign>());
+            EffectsDataSourceItemBase overlay = dataSource.Items.OfType<EffectsDataSourceItemColourOverlay>().Single();
+            List<object> edits = new List<object>();
+            overlay.EndEditCommand = new DelegateCommand(param => edits.Add(((EffectsDataSourceItemColourParam)param).Value));
+
+            // The colour editor edits a copy and hands it to the setting's end edit.
+            ColourLAB edited = new ColourLAB();
+            overlay.Params.OfType<EffectsDataSourceItemColourParam>().Single().EndEditCommand.Execute(edited);
+            Assert.Equal(new object[] { edited }, edits);
         }
     }
 }

@@ -32,6 +32,12 @@ public class EffectsDataSourceItemColourParam : EffectsDataSourceItemParam
         }
     }
 
+    protected override void TakeEdit(object edited)
+    {
+        if (edited is Colour colour)
+            Value = colour;
+    }
+
     public override object Clone()
     {
         return new EffectsDataSourceItemColourParam(this);

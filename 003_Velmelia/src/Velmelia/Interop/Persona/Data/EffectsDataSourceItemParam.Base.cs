@@ -37,10 +37,17 @@ namespace Velmelia.Interop.Persona.Data
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Ends the edit of the setting, for an editor that changes it in place (the colour editor)
-        /// or reports the user's choice through a command (the blend mode control).
+        /// Ends the edit of the setting, for an editor that hands its edited copy on (the colour
+        /// editor) or reports the user's choice through a command (the blend mode control).
         /// </summary>
-        public DelegateCommand EndEditCommand => new DelegateCommand(parameter => m_parent.EndEdit(this));
+        public DelegateCommand EndEditCommand => new DelegateCommand(parameter => { TakeEdit(parameter); m_parent.EndEdit(this); });
+
+        /// <summary>
+        /// Takes the edited copy an editor hands to EndEditCommand as the value.
+        /// </summary>
+        protected virtual void TakeEdit(object edited)
+        {
+        }
 
         /// <summary>
         /// Takes the value of another setting of the same kind.
