@@ -165,7 +165,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         private void SyncTreeNodes()
         {
-            Index.IndexEntryTreeNodeViewModel.Sync(Items, m_root);
+            Items.Sync(m_root);
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace Velmelia.Affinity.UI.Studio.Index
     /// the row being renamed and the drop they preview: at most one row highlighted at a time, or
     /// the whole page (IsHighlighted).
     /// </summary>
-    class EntryRows<TRow> : ObservableCollection<TRow> where TRow : IndexEntryTreeNodeViewModel
+    class EntryRows<TRow> : ObservableCollection<TRow> where TRow : IndexEntryTreeNodeViewModel, new()
     {
         private TRow highlighted;
         private bool isHighlighted;
@@ -89,6 +89,57 @@ namespace Velmelia.Affinity.UI.Studio.Index
         {
             // Linear search; returns null when the entry has no row.
             return this.FirstOrDefault(i => i.Source == target);
+        }
+
+        /// <summary>
+        /// Rebuilds the rows from the entries under the tree's invisible root, reusing existing rows
+        /// by position so the bound list is edited in place rather than replaced. Rows left over
+        /// past the last visible entry are trimmed from the end.
+        /// </summary>
+        public void Sync(EntryModel root)
+        {
+            int index = 0;
+
+            AddRows(ref index, 0, root);
+
+            while (Count > index)
+            {
+                RemoveAt(Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// Walks the visible children depth-first, so each entry's row is followed by the rows of
+        /// its own visible descendants. For example, a root with children A (child A1) and B gives
+        /// rows A at level 0, A1 at level 1 and B at level 0, and index ends at 3.
+        /// </summary>
+        private void AddRows(ref int index, int level, EntryModel node)
+        {
+            foreach (var child in node.VisibleChildren)
+            {
+                TRow vm;
+
+                if (index < Count)
+                {
+                    vm = this[index];
+                }
+                else
+                {
+                    vm = new TRow();
+                    Add(vm);
+                }
+
+                // A reused row may have held a different entry, so every field is reassigned and
+                // any in-progress edit is cancelled.
+                vm.Source = child;
+                vm.HasChildren = child.ShowExpander;
+                vm.Level = level;
+                vm.EditMode = false;
+
+                index += 1;
+
+                AddRows(ref index, level + 1, child);
+            }
         }
     }
 }

@@ -308,7 +308,7 @@ namespace Velmelia.Affinity.UI.Studio.Index
 
         private void SyncTreeNodes()
         {
-            IndexEntryTreeNodeViewModel.Sync(Items, m_root);
+            Items.Sync(m_root);
         }
 
         internal void PreviewDrop(IndexEntryTreeNodeViewModel targetContainer)

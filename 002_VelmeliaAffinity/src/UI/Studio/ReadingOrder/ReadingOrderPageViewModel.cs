@@ -71,7 +71,7 @@ namespace Velmelia.Affinity.UI.Studio.ReadingOrder
         /// </summary>
         private void SyncTreeNodes()
         {
-            Index.IndexEntryTreeNodeViewModel.Sync(Items, m_root);
+            Items.Sync(m_root);
         }
 
         #endregion
