@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -165,7 +164,7 @@ namespace Velmelia.Affinity.UI.Studio.Anchors
         /// </summary>
         private void SyncTreeNodes()
         {
-            Index.IndexEntryTreeNodeViewModel.Sync(Items, m_root);
+            Items.Sync(m_root);
         }
 
         #endregion
