@@ -107,18 +107,10 @@ namespace Velmelia.Affinity.Workspaces
             {
                 return binding;
             }
-            ToolType tool = NextTool(tools.Select(each => each.ToolType).ToList(), currentTool);
+            // Round to the first after the last; the first when the current tool is none of them.
+            WorkspaceToolTypeShortcut next = tools[(tools.FindIndex(each => each.ToolType == currentTool) + 1) % tools.Count];
             Command setTool = Velmelia.Interop.Persona.Application.Current.GetService<ICommandService>().RegisterCommand(typeof(SetToolCommand));
-            return new WorkspaceShortcutBinding(setTool, tool, tools.First(each => each.ToolType == tool).ToShortcut());
-        }
-
-        /// <summary>
-        /// The tool a key shared by the given tools chooses: the one after the current tool, round
-        /// to the first; the first when the current tool is none of them.
-        /// </summary>
-        public static ToolType NextTool(List<ToolType> tools, ToolType currentTool)
-        {
-            return tools[(tools.IndexOf(currentTool) + 1) % tools.Count];
+            return new WorkspaceShortcutBinding(setTool, next.ToolType, next.ToShortcut());
         }
     }
 
