@@ -10,7 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Interop;
-using System.Windows.Media;
 using Velmelia.Affinity.UI.Controls;
 using Velmelia.Affinity.Settings;
 using Velmelia.Affinity.UI.Dialogs.PersonaEditor;
