@@ -1085,7 +1085,7 @@ namespace Velmelia.Affinity.Services
         public bool ShowTableFormatEditor(TableFormatDataSource format)
         {
             Velmelia.Affinity.UI.Controls.Table.TableCellSelector selector = new Velmelia.Affinity.UI.Controls.Table.TableCellSelector { TableFormat = format, Cells = format.Cells, TableWidth = format.TableWidth, TableHeight = format.TableHeight,
-                Width = 40 * format.TableWidth + 40, Height = 20 * format.TableHeight + 40, BorderThickness = new Thickness(1), Background = Brushes.Transparent };
+                HorizontalAlignment = HorizontalAlignment.Center, BorderThickness = new Thickness(1), Background = Brushes.Transparent };
             selector.SetResourceReference(Border.BorderBrushProperty, Velmelia.Affinity.Resources.Schemes.SchemeManager.Brush_ControlBorder);
             ContentControl cellFormat = new ContentControl();
             cellFormat.SetBinding(ContentControl.ContentProperty, new System.Windows.Data.Binding(nameof(format.SelectedCellFormat)) { Source = format });

@@ -529,11 +529,9 @@ namespace Velmelia.Affinity.UI.Controls.Table
         {
             if (TableFormat == null) return base.MeasureOverride(constraint);
 
-            // A fixed 400x200 size whatever the constraint. Tables larger than 10x10 cells spill
-            // past it.
-            Rect renderRect = new Rect(0, 0, 400, 200);
-
-            return renderRect.Size;
+            // The cells, whatever the constraint, with 20 on each side for the border markers and
+            // their buttons, which reach past the table.
+            return new Size(cellWidth * TableWidth + 40, cellHeight * TableHeight + 40);
         }
 
     }
