@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Velmelia.Interop.Persona.Colours;
@@ -11,11 +12,45 @@ namespace Velmelia.Tests
 {
     public class LayerEffectsTests
     {
+        /// <summary>
+        /// Each value (a layer effect, a stroke alignment) named after itself, as the effects
+        /// data source takes their titles.
+        /// </summary>
+        private static Dictionary<T, string> Names<T>() where T : struct, Enum
+        {
+            return Enum.GetValues<T>().ToDictionary(value => value, value => value.ToString());
+        }
+
+        /// <summary>
+        /// The effects data source for the current document's selection (null).
+        /// </summary>
+        private static EffectsDataSource NewEffects()
+        {
+            return new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
+        }
+
+        [Fact]
+        public void ALayerEffectEditReachesItsEndEditCommand()
+        {
+            EffectsDataSourceItemBase blur = NewEffects().Items[0];
+            // The data source gives each item the command that hands its edits to the engine.
+            Assert.NotNull(blur.EndEditCommand);
+            List<object> edits = new List<object>();
+            blur.EndEditCommand = new DelegateCommand(param => edits.Add(param));
+
+            EffectsDataSourceItemDoubleParam radius = blur.Params.OfType<EffectsDataSourceItemDoubleParam>().First();
+            EffectsDataSourceItemBoolParam preserveAlpha = blur.Params.OfType<EffectsDataSourceItemBoolParam>().First();
+            radius.Value = 4;
+            radius.Value = 4;
+            preserveAlpha.Value = !preserveAlpha.Value;
+            // A value set again is no edit.
+            Assert.Equal(new object[] { radius, preserveAlpha }, edits);
+        }
+
         [Fact]
         public void AListChoiceEndsItsEdit()
         {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, LayerPanelTests.Names<EffectType>(), LayerPanelTests.Names<LineAlign>());
-            EffectsDataSourceItemBase stroke = dataSource.Items.OfType<EffectsDataSourceItemStroke>().Single();
+            EffectsDataSourceItemBase stroke = NewEffects().Items.OfType<EffectsDataSourceItemStroke>().Single();
             List<object> edits = new List<object>();
             stroke.EndEditCommand = new DelegateCommand(param => edits.Add(param));
 
@@ -31,8 +66,7 @@ namespace Velmelia.Tests
         [Fact]
         public void AColourEditEndsWithTheEditedCopy()
         {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, LayerPanelTests.Names<EffectType>(), LayerPanelTests.Names<LineAlign>());
-            EffectsDataSourceItemBase overlay = dataSource.Items.OfType<EffectsDataSourceItemColourOverlay>().Single();
+            EffectsDataSourceItemBase overlay = NewEffects().Items.OfType<EffectsDataSourceItemColourOverlay>().Single();
             List<object> edits = new List<object>();
             overlay.EndEditCommand = new DelegateCommand(param => edits.Add(((EffectsDataSourceItemColourParam)param).Value));
 

@@ -1,17 +1,14 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
-using Velmelia.Interop.Persona.Commands;
 using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Xunit;
-using EffectType = Velmelia.Interop.Persona.FilterEffectsChangedNotification.EffectType;
 
 namespace Velmelia.Tests
 {
@@ -66,34 +63,6 @@ namespace Velmelia.Tests
                 .Select(n => n.Replace("paneldatasource", "control"))
                 .Where(n => !controls.Contains(n)).ToArray();
             Assert.Empty(missing);
-        }
-
-        /// <summary>
-        /// Each value (a layer effect, a stroke alignment) named after itself, as the effects
-        /// data source takes their titles.
-        /// </summary>
-        internal static Dictionary<T, string> Names<T>() where T : struct, Enum
-        {
-            return Enum.GetValues<T>().ToDictionary(value => value, value => value.ToString());
-        }
-
-        [Fact]
-        public void ALayerEffectEditReachesItsEndEditCommand()
-        {
-            EffectsDataSource dataSource = new EffectsDataSource(new ServiceManager(), null, false, Names<EffectType>(), Names<LineAlign>());
-            EffectsDataSourceItemBase blur = dataSource.Items[0];
-            // The data source gives each item the command that hands its edits to the engine.
-            Assert.NotNull(blur.EndEditCommand);
-            List<object> edits = new List<object>();
-            blur.EndEditCommand = new DelegateCommand(param => edits.Add(param));
-
-            EffectsDataSourceItemDoubleParam radius = blur.Params.OfType<EffectsDataSourceItemDoubleParam>().First();
-            EffectsDataSourceItemBoolParam preserveAlpha = blur.Params.OfType<EffectsDataSourceItemBoolParam>().First();
-            radius.Value = 4;
-            radius.Value = 4;
-            preserveAlpha.Value = !preserveAlpha.Value;
-            // A value set again is no edit.
-            Assert.Equal(new object[] { radius, preserveAlpha }, edits);
         }
 
         [Fact]
