@@ -11,14 +11,22 @@ namespace Velmelia.Tests
 {
     public class DialogDataSourcesTests
     {
+        /// <summary>
+        /// Services holding the settings service, its settings kept in a folder of their own.
+        /// </summary>
+        internal static ServiceManager Services()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "DialogDataSourcesTests-" + Guid.NewGuid().ToString("N"));
+            ServiceManager services = new ServiceManager();
+            services.AddService<ISettingsService>(new SettingsService(root, root));
+            return services;
+        }
+
         [Fact]
         public void ANewDocumentOpensOnTheLastSettingsAndKeepsWhatIsCommitted()
         {
-            string root = Path.Combine(Path.GetTempPath(), "DialogDataSourcesTests-" + Guid.NewGuid().ToString("N"));
-            SettingsService settings = new SettingsService(root, root);
-            ServiceManager services = new ServiceManager();
-            services.AddService<ISettingsService>(settings);
-            IDocumentSettings saved = settings.GetSettings<IDocumentSettings>();
+            ServiceManager services = Services();
+            IDocumentSettings saved = services.GetService<ISettingsService>().GetSettings<IDocumentSettings>();
             saved.NewDocUnitType = (int)UnitType.Inch;
             saved.NewDocWidth = 8.5;
             saved.NewDocHeight = 11;
@@ -42,6 +50,40 @@ namespace Velmelia.Tests
             Assert.Equal(25.4, saved.NewDocMarginLeft.Value, 6);
             Assert.Equal(300, saved.NewDocDPI);
             Assert.True(saved.NewDocTransparent);
+        }
+
+        [Fact]
+        public void OnlyAChangedLanguageNeedsARestart()
+        {
+            ServiceManager services = Services();
+            services.GetService<ISettingsService>().GetSettings<GeneralSettings>().Language = "en-GB";
+            GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json"));
+
+            dataSource.EnableHaptics = true;
+            Assert.False(dataSource.RequiresRestart());
+            dataSource.Language = "fr-FR";
+            Assert.True(dataSource.RequiresRestart());
+            dataSource.Language = "en-GB";
+            Assert.False(dataSource.RequiresRestart());
+        }
+
+        [Fact]
+        public void CrashOptionsReachTheCrashHandler()
+        {
+            ServiceManager services = Services();
+            string path = Path.Combine(Path.GetTempPath(), "DialogDataSourcesTests-" + Guid.NewGuid().ToString("N"), "CrashHandlerOptions.json");
+
+            GeneralPreferencesDataSource dataSource = new GeneralPreferencesDataSource(services, path);
+            Assert.False(dataSource.AutomaticallyUploadCrashReports);
+            dataSource.AutomaticallyUploadCrashReports = true;
+            dataSource.IncludeDiagnosticIdInCrashReports = true;
+
+            string options = File.ReadAllText(path);
+            Assert.Contains("\"EnableAutomaticUploads\":true", options);
+            Assert.Contains("\"IncludeDiagnosticId\":true", options);
+            GeneralPreferencesDataSource reopened = new GeneralPreferencesDataSource(services, path);
+            Assert.True(reopened.AutomaticallyUploadCrashReports);
+            Assert.True(reopened.IncludeDiagnosticIdInCrashReports);
         }
     }
 }

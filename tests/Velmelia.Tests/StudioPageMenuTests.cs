@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using Velmelia.Affinity.Services;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
@@ -16,9 +13,7 @@ namespace Velmelia.Tests
         [Fact]
         public void TheBooksMenuTurnsUpdatingCrossReferencesBeforeOutputOnAndOff()
         {
-            string root = Path.Combine(Path.GetTempPath(), "StudioPageMenuTests-" + Guid.NewGuid().ToString("N"));
-            ServiceManager services = Services(new InteropService());
-            services.AddService<ISettingsService>(new SettingsService(root, root));
+            ServiceManager services = DialogDataSourcesTests.Services();
             ApplicationSettings settings = services.GetService<ISettingsService>().GetSettings<ApplicationSettings>();
             bool before = settings.BookUpdateCrossReferencesBeforeOutput;
             BooksDataSource books = new BooksDataSource(services);
