@@ -4,14 +4,12 @@ using Xunit;
 
 namespace Velmelia.Tests
 {
-    public class StudioPageViewsTests
+    public partial class StudioPageDataSourceTests
     {
         [Fact]
         public void DevelopSnapshotsDeleteNeedsAChosenSnapshot()
         {
-            ServiceManager services = new ServiceManager();
-            services.AddService<InteropService>(new InteropService());
-            DevelopSnapshotsDataSource dataSource = new DevelopSnapshotsDataSource(services);
+            DevelopSnapshotsDataSource dataSource = new DevelopSnapshotsDataSource(Services(new InteropService()));
 
             // No snapshot is chosen.
             Assert.False(dataSource.DeleteSnapshot.CanExecute(null));
