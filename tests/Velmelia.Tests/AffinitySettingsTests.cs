@@ -7,7 +7,7 @@ namespace Velmelia.Tests
 {
     public class AffinitySettingsTests
     {
-        private static string Save(Velmelia.Interop.Persona.Settings.Settings settings)
+        internal static string Save(Velmelia.Interop.Persona.Settings.Settings settings)
         {
             var text = new StringWriter();
             using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
@@ -17,7 +17,7 @@ namespace Velmelia.Tests
             return text.ToString();
         }
 
-        private static T Load<T>(string xml) where T : Velmelia.Interop.Persona.Settings.Settings, new()
+        internal static T Load<T>(string xml) where T : Velmelia.Interop.Persona.Settings.Settings, new()
         {
             var settings = new T();
             using (XmlReader reader = XmlReader.Create(new StringReader(xml), new XmlReaderSettings { IgnoreWhitespace = true }))

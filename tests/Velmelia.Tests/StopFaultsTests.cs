@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Pipes;
 using System.Threading.Tasks;
-using System.Xml;
 using Velmelia.Affinity;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
@@ -27,11 +26,7 @@ namespace Velmelia.Tests
             // The folder list is enabled once scripting is.
             Assert.True(settings.CanEditRoots);
             // After a restart the saved values reach the engine once the services exist.
-            StringWriter saved = new StringWriter();
-            using (XmlWriter writer = XmlWriter.Create(saved))
-                settings.Save(writer);
-            ScriptingSettings restarted = new ScriptingSettings();
-            restarted.Load(XmlReader.Create(new StringReader(saved.ToString())));
+            ScriptingSettings restarted = AffinitySettingsTests.Load<ScriptingSettings>(AffinitySettingsTests.Save(settings));
             restarted.OnServicesInitialised();
             Assert.True(restarted.ScriptingEnabled);
             Assert.True(restarted.AllowCodeGenerationFromStrings);
