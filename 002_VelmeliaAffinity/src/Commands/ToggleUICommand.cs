@@ -68,9 +68,9 @@ namespace Velmelia.Affinity.Commands
                 // part.
                 SetStatus(lastStatus);
 
-                // An all-false snapshot replaces the restored one until the next hide records a
+                // The restored snapshot is cleared until the next hide records a
                 // new state.
-                lastStatus = new UIStatus();
+                lastStatus = null;
             }
         }
 
