@@ -219,6 +219,10 @@ namespace Velmelia.Affinity.Services
 			// A, then switch to document B before our RenderControl has
 			// loaded
 			var tempToolPanel = delayedLoadToolPanel;
+			if (tempToolPanel == null)
+			{
+				return;
+			}
 			// The panel is positioned against its own view, which may no longer be the active one.
 			var view = tempToolPanel.DocumentView;
 			
