@@ -277,13 +277,19 @@ namespace Velmelia.Affinity
 			var collection = FetchInstances("Win32_Processor");
 			if (collection == null)
 				return;
-			foreach (var item in collection)
+			try
 			{
-				var properties = item.Properties;
-				var cpuName = GetValue<string>(properties, "Name");
-				if (string.IsNullOrEmpty(cpuName))
-					cpuName = GetValue<string>(properties, "Caption");
-				Cpus.Add(new CPU { Name = cpuName });
+				foreach (var item in collection)
+				{
+					var properties = item.Properties;
+					var cpuName = GetValue<string>(properties, "Name");
+					if (string.IsNullOrEmpty(cpuName))
+						cpuName = GetValue<string>(properties, "Caption");
+					Cpus.Add(new CPU { Name = cpuName });
+				}
+			}
+			catch (Exception)
+			{
 			}
 		}
 
