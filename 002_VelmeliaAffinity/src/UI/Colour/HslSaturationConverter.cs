@@ -26,6 +26,10 @@ namespace Velmelia.Affinity.UI.Colour
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
+            if (values[0] == DependencyProperty.UnsetValue)
+            {
+                return null;
+            }
             double l = System.Convert.ToDouble(values[0]);
             // Set Normalise when the hue arrives in degrees, e.g. 90 becomes 0.25.
             if (Normalise)
