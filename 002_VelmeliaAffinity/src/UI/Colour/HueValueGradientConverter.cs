@@ -17,8 +17,8 @@ namespace Velmelia.Affinity.UI.Colour
 
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // A direct cast, so a non-profile value throws rather than yielding null.
-            ColourProfiles profile = (ColourProfiles)values[0];
+            // A safe cast, so a non-profile value yields null rather than throwing.
+            ColourProfiles profile = values[0] as ColourProfiles;
             if (profile != null && values[1] != DependencyProperty.UnsetValue)
             {
                 double hue = System.Convert.ToDouble(values[1]);
