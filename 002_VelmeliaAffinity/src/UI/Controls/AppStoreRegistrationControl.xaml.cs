@@ -1025,7 +1025,8 @@ namespace Velmelia.Affinity.UI.Controls
             // Every navigation passes through the hook check. Ordinary page loads return false and
             // continue unchanged.
             Uri uriToNavigate = new Uri(e.Uri);
-            HandleAccountCreationHook(uriToNavigate);
+            if (HandleAccountCreationHook(uriToNavigate))
+                e.Cancel = true;
         }
 
         private bool HandleAccountCreationHook(Uri theUrl)
