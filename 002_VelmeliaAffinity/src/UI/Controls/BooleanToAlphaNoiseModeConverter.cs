@@ -17,7 +17,7 @@ namespace Velmelia.Affinity.UI.Controls
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
 			// Null or a value that is not an AlphaNoiseMode yields false.
-			return (value is AlphaNoiseMode v && v.HasFlag(AlphaNoiseMode.Alpha));
+			return (value is AlphaNoiseMode v && v.HasFlag(AlphaNoiseMode.Noise));
 		}
 	}
 }
