@@ -107,11 +107,14 @@ namespace Velmelia.Affinity.UI.Controls
 				double offset = horizontal ? offsetX : offsetY;
 
 				// One increment per 8 px, truncated toward zero: 20 px gives 2 and 7 px gives 0.
-				// Because ptStart is reset on each move, moves under 8 px between events are
-				// dropped.
+				// ptStart only moves once at least one increment is reached, so slow moves
+				// accumulate across events.
 				int increments = (int)(offset / (pixelsPerSwatch * 2));
-				Step(increments);
-				ptStart = ptCurrent;
+				if (increments != 0)
+				{
+					Step(increments);
+					ptStart = ptCurrent;
+				}
 				e.Handled = true;
 			}
 			else if (pointerDown)
