@@ -164,6 +164,7 @@ namespace Velmelia.Affinity.UI.Controls
 			set
 			{
 				BrushGalleryManager.SelectedGallery = value;
+				m_brushGallery = value;
 			}
 		}
 
