@@ -92,9 +92,9 @@ namespace Velmelia.Affinity.UI.Controls
             // Shared by Colour, ColourProfile and ColourSpace.
             ColourHueBox that = (ColourHueBox)d;
             Colour newValue = e.NewValue as Colour;
-            // Only a new non-null Colour drops the cached HSL copy. A profile or space change, or
-            // clearing Colour, keeps the cache and only re-raises notifications.
-            if (newValue != null)
+            // A new non-null Colour, or a profile or space change, drops the cached HSL copy.
+            // Clearing Colour keeps the cache and only re-raises notifications.
+            if (newValue != null || e.Property != ColourProperty)
                 that._colourHSL = null;
 
             that.Refresh();
@@ -119,7 +119,7 @@ namespace Velmelia.Affinity.UI.Controls
         {
             get
             {
-                if (_colourHSL == null)
+                if (_colourHSL == null && Colour != null)
                 {
                     if (Colour is ColourHSL)
                         _colourHSL = Colour.Clone() as ColourHSL;
