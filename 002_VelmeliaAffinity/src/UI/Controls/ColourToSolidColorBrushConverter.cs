@@ -17,8 +17,8 @@ namespace Velmelia.Affinity.UI.Controls
 		/// </summary>
 		public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			Colour colour = (Colour)values[0];
-			ColourProfiles profiles = (ColourProfiles)values[1];
+			Colour colour = values[0] is Colour ? (Colour)values[0] : default(Colour);
+			ColourProfiles profiles = values[1] is ColourProfiles ? (ColourProfiles)values[1] : default(ColourProfiles);
 
 			if (colour != null)
 				return new SolidColorBrush(colour.GetWPFColour(profiles));
