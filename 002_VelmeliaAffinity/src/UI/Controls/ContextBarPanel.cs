@@ -85,10 +85,10 @@ namespace Velmelia.Affinity.UI.Controls
 			ContextBarWrapper lastLabel = null;
 			foreach (UIElement el in children)
 			{
-				el.Measure(constraint);
 				// Reset to visible each pass, since a wider constraint may bring back items
 				// collapsed by an earlier measure.
 				el.Visibility = Visibility.Visible;
+				el.Measure(constraint);
 
 				bool isLabel = (el as FrameworkElement).DataContext is LabelContextBarItem;
 
@@ -159,9 +159,9 @@ namespace Velmelia.Affinity.UI.Controls
 			this.ContextBar.SetCurrentValue(ContextBar.HasOverflowItemsProperty, overflowList.Count > 0);
 			this.ContextBar.OverflowItems = overflowList;
 
-			// The full constraint width is requested, so an infinite width constraint gives an
-			// invalid desired size.
-			return new Size(constraint.Width, stackHeight);
+			// The full constraint width is requested; with an infinite width constraint the
+			// stacked width is requested instead.
+			return new Size(double.IsInfinity(constraint.Width) ? stackWidth : constraint.Width, stackHeight);
 		}
 
 		#endregion
