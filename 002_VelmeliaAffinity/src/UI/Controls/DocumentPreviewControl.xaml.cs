@@ -67,7 +67,7 @@ namespace Velmelia.Affinity.UI.Controls
             {
                 // Clearing the helper when the window closes makes a render that is still running
                 // return early instead of drawing for a closed window.
-                Window.GetWindow(this).Closing += delegate ( object sender, CancelEventArgs e ) { OnClosing(); };
+                Window.GetWindow(this).Closed += delegate ( object sender, System.EventArgs e ) { OnClosing(); };
             };
         }
 
@@ -125,7 +125,7 @@ namespace Velmelia.Affinity.UI.Controls
             var worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(Render);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Invalidate);
-            worker.RunWorkerAsync();
+            worker.RunWorkerAsync(RenderSize);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Velmelia.Affinity.UI.Controls
         {
             try
             {
-                Rect targetRect = new Rect(new Point(0, 0), RenderSize);
+                Rect targetRect = new Rect(new Point(0, 0), (Size)e.Argument);
 
                 // A control that has not been laid out yet has zero size and produces no bitmap,
                 // so nothing is rendered until a size change arrives.
