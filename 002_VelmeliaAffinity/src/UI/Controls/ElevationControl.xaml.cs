@@ -290,9 +290,8 @@ namespace Velmelia.Affinity.UI.Controls
                 // empty the nearest snap stays at 0.
                 double nearestSnapPixelDistSq = deltaPixels * deltaPixels;
                 double nearestSnapAngleDegrees = 0.0;
-                // Snaps must be set before a drag without Alt; the property defaults to null and
-                // is enumerated here without a check.
-                foreach (double snapAngleDegrees in Snaps)
+                // The Snaps property defaults to null, which is treated here as an empty list.
+                foreach (double snapAngleDegrees in Snaps ?? new DoubleCollection())
                 {
                     double snapPixels = centreLineY + snapAngleDegrees * halfHeight / 90.0;
                     double snapDeltaPixels = pixels - snapPixels;
