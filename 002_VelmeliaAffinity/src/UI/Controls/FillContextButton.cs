@@ -299,7 +299,7 @@ namespace Velmelia.Affinity.UI.Controls
 				// Work out the size of the icon image
 				double imageAspectRatio = imageSource.Height / imageSource.Width;
 				double height = ActualHeight - extraSpaceNeeded;
-				double width = height * imageAspectRatio;
+				double width = height / imageAspectRatio;
 
 				// Draw the image at the center top of the button
 				drawingContext.DrawImage(imageSource, new Rect(centre.X - width / 2, 0, width, height));
