@@ -250,7 +250,7 @@ namespace Velmelia.Affinity.UI.Controls
 							}
 						}
 					}
-					else if (IsDescendentOfPopup(this))
+					else if (Mouse.Captured == null || IsDescendentOfPopup(Mouse.Captured as DependencyObject))
 					{
 						// Capture moved within the popup. The popup retakes it when nothing else
 						// holds it.
