@@ -66,10 +66,11 @@ namespace Velmelia.Affinity.UI.Controls
 		/// </summary>
 		private PlacementMode GetOffset(ref Point point)
 		{
-			if (Parent != null)
+			if (Parent is Popup)
 			{
 				// Get popup's primary axis alignment
-				PopupPrimaryAxis popupAxisAlignment = (Parent as FrameworkPopup).PrimaryAxisAlignment;
+				FrameworkPopup frameworkPopup = Parent as FrameworkPopup;
+				PopupPrimaryAxis? popupAxisAlignment = frameworkPopup != null ? frameworkPopup.PrimaryAxisAlignment : (PopupPrimaryAxis?)null;
 				PlacementMode mode = (Parent as Popup).Placement;
 
 				// Get popup button's location
