@@ -11,7 +11,7 @@ namespace Velmelia.Affinity.UI.Controls
    public class GlyphTokenItem : ContentControl
    {
        public static readonly DependencyProperty TokenIdProperty =
-           DependencyProperty.Register(nameof(TokenId), typeof(Guid), typeof(GlyphTokenItem), new UIPropertyMetadata(null));
+           DependencyProperty.Register(nameof(TokenId), typeof(Guid), typeof(GlyphTokenItem), new UIPropertyMetadata(Guid.Empty));
 
        public static readonly DependencyProperty TokenKeyProperty =
            DependencyProperty.Register(nameof(TokenKey), typeof(string), typeof(GlyphTokenItem), new UIPropertyMetadata(null));
