@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -17,7 +18,7 @@ namespace Velmelia.Affinity.UI.Controls
 		{
 			// Content area inside the padding, taken from the measure constraint; an infinite
 			// constraint gives an infinite rect.
-			_imageRect = new Rect(Padding.Left, Padding.Top, constraint.Width - Padding.Left - Padding.Right, constraint.Height - Padding.Bottom - Padding.Top);
+			_imageRect = new Rect(Padding.Left, Padding.Top, Math.Max(0, constraint.Width - Padding.Left - Padding.Right), Math.Max(0, constraint.Height - Padding.Bottom - Padding.Top));
 			return base.MeasureOverride(constraint);
 		}
 
