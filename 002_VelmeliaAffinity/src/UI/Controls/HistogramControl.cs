@@ -11,13 +11,30 @@ namespace Velmelia.Affinity.UI.Controls
     /// </summary>
     public class HistogramControl : RasterBitmapCell
     {
+        private readonly InteropService interopService;
+
         public HistogramControl()
         {
-            InteropService interopService = Application.Current.GetService<InteropService>();
-            // Handlers are added to an application-wide service and never removed, so the service
-            // keeps every control alive for as long as it lives.
+            interopService = Application.Current.GetService<InteropService>();
+            // Handlers are added to an application-wide service while the control is loaded and
+            // removed when it unloads, so the service does not keep closed controls alive.
+            Loaded += HistogramControl_Loaded;
+            Unloaded += HistogramControl_Unloaded;
+        }
+
+        private void HistogramControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            interopService.DocumentHistogramChangedNotification -= InteropService_DocumentHistogramChangedNotification;
+            interopService.DocumentBehindHistogramChangedNotification -= InteropService_DocumentBehindHistogramChangedNotification;
             interopService.DocumentHistogramChangedNotification += InteropService_DocumentHistogramChangedNotification;
             interopService.DocumentBehindHistogramChangedNotification += InteropService_DocumentBehindHistogramChangedNotification;
+            UpdateSource();
+        }
+
+        private void HistogramControl_Unloaded(object sender, RoutedEventArgs e)
+        {
+            interopService.DocumentHistogramChangedNotification -= InteropService_DocumentHistogramChangedNotification;
+            interopService.DocumentBehindHistogramChangedNotification -= InteropService_DocumentBehindHistogramChangedNotification;
         }
 
         public float BlackLevel
