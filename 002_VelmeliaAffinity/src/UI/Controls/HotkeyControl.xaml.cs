@@ -199,6 +199,11 @@ namespace Velmelia.Affinity.UI.Controls
             
             // The error marker only has meaning while keys are being entered.
             PART_Error.Visibility = Visibility.Collapsed;
+
+            // Key-ups are not seen once focus has gone, so held-key state is forgotten here.
+            modifierKeys = ModifierKeys.None;
+            extended = false;
+            lastKey = Key.None;
         }
 
 
