@@ -14,15 +14,17 @@ namespace Velmelia.Affinity.UI.Controls
         {
             // MenuItem command is not refreshed when menu is opened, as it should be (WPF design flaw).
             // Force refresh:
-            foreach (MenuItem item in Items)
+            foreach (object entry in Items)
             {
                 // Only DelegateCommand items are refreshed. Other command types keep their last
                 // CanExecute state until they raise it themselves.
-                if (item.Command is DelegateCommand cmd)
+                if (entry is MenuItem item && item.Command is DelegateCommand cmd)
                 {
                     cmd.RaiseCanExecuteChanged();
                 }
             }
+
+            base.OnOpened(e);
         }
     }
 }
