@@ -49,9 +49,9 @@ namespace Velmelia.Affinity.UI.Controls
             
             this.Loaded += (sender, e) =>
             {
-                // Hooks the Closing event of the host window so the helper is dropped once that
-                // window closes.
-                Window.GetWindow(this).Closing += (sender1, e1) => OnClosing();
+                // Hooks the Closed event of the host window so the helper is dropped once that
+                // window has closed.
+                Window.GetWindow(this).Closed += (sender1, e1) => OnClosing();
             };
             
         }
