@@ -561,7 +561,8 @@ namespace Velmelia.Affinity.UI.Controls
 				this.HighlightedItem = null;
 				EditableTextBox.Clear();
 				suggestionText = "";
-				Keyboard.ClearFocus();
+				if (this.IsKeyboardFocusWithin)
+					Keyboard.ClearFocus();
 			}
 
 			// Items are cleared even when already closed, so stale suggestions never remain (items
