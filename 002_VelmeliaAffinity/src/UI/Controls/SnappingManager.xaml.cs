@@ -57,12 +57,14 @@ namespace Velmelia.Affinity.UI.Controls
                 contextMenu.IsOpen = true;
                 contextMenu.PlacementTarget = ShowContextMenu;
 
-                // StaysOpen is reset once the menu is open, so the surrounding popup again closes
+                // StaysOpen is reset once the menu closes, so the surrounding popup again closes
                 // when the user clicks outside it.
                 if (Parent is FrameworkPopupContent frameworkPopupContentAfter &&
                     frameworkPopupContentAfter.Parent is Popup popupAfter)
                 {
-                    popupAfter.StaysOpen = false;
+                    RoutedEventHandler onClosed = null;
+                    onClosed = (s, args) => { contextMenu.Closed -= onClosed; popupAfter.StaysOpen = false; };
+                    contextMenu.Closed += onClosed;
                 }
             }
             // This runs on every click, even when the button has no context menu.
