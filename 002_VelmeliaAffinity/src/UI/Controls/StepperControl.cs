@@ -198,9 +198,8 @@ namespace Velmelia.Affinity.UI.Controls
             // afterwards has no effect until the template is applied again.
             if (TargetElement != null)
             {
-                // Only a Units.UnitEditor instance is accepted directly; any other object, even
-                // one implementing IStepperClient, leaves the client unresolved.
-                if (TargetElement is Units.UnitEditor)
+                // Any object implementing IStepperClient is accepted directly.
+                if (TargetElement is IStepperClient)
                 {
                     stepperClient = TargetElement as IStepperClient;
                 }
