@@ -214,6 +214,12 @@ namespace Velmelia.Affinity.UI.Controls.Table
         {
           base.OnMouseLeftButtonUp(e);
           InDrag = false;
+          Point p = e.GetPosition(this);
+          if (HighlightButton >= 0 &&
+              !(HighlightButton < 4 ? BorderIncRects[HighlightButton] : BorderDecRects[HighlightButton - 4]).Contains(p))
+          {
+            HighlightButton = -1;
+          }
           // Applies the button under the pointer on release. It changes the boundary by one cell;
           // the render step hides buttons that would go past a limit.
           switch ( HighlightButton )
