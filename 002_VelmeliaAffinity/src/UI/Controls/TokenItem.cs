@@ -22,7 +22,7 @@ namespace Velmelia.Affinity.UI.Controls
         }
 
         public static readonly DependencyProperty TokenIdProperty =
-            DependencyProperty.Register("TokenId", typeof(Guid), typeof(TokenItem), new UIPropertyMetadata(null));
+            DependencyProperty.Register("TokenId", typeof(Guid), typeof(TokenItem), new UIPropertyMetadata(Guid.Empty));
         public Guid TokenId
         {
             get { return (Guid)GetValue(TokenIdProperty); }
