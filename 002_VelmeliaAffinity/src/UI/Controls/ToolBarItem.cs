@@ -339,7 +339,7 @@ namespace Velmelia.Affinity.UI.Controls
                 // Alt combinations arrive as Key.System, so the real key is read from SystemKey.
                 if (((Keyboard.Modifiers & ModifierKeys.Alt) == ModifierKeys.Alt && (e.SystemKey == Key.Down || e.SystemKey == Key.Up)) || e.Key == Key.F4)
                 {
-                    IsOpen = true;
+                    OpenPopup(Button);
                     e.Handled = true;
                 }
             }
