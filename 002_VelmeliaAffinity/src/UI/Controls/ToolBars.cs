@@ -103,7 +103,7 @@ namespace Velmelia.Affinity.UI.Controls
                 // without a generated container are skipped.
                 foreach (object obj in Items)
                 {
-                    ToolBarItem currentItem = (ToolBarItem)ItemContainerGenerator.ContainerFromItem(obj);
+                    ToolBarItem currentItem = ItemContainerGenerator.ContainerFromItem(obj) as ToolBarItem;
                     if (currentItem != null && currentItem.Button != null)
                     {
                         if (currentItem.Button.IsChecked.GetValueOrDefault())
