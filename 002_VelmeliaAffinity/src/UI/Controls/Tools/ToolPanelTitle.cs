@@ -31,7 +31,8 @@ namespace Velmelia.Affinity.UI.Controls.Tools
         /// </summary>
         public static readonly DependencyProperty TextProperty =
             TextBlock.TextProperty.AddOwner(
-                typeof(ToolPanelTitle));
+                typeof(ToolPanelTitle),
+                new FrameworkPropertyMetadata(string.Empty, FrameworkPropertyMetadataOptions.AffectsRender));
 
         #endregion // Static Properties
 
@@ -213,7 +214,7 @@ namespace Velmelia.Affinity.UI.Controls.Tools
             double pixelsPerDip = VisualTreeHelper.GetDpi(this).PixelsPerDip;
 
             return new FormattedText(
-                Text,
+                Text ?? string.Empty,
                 System.Globalization.CultureInfo.CurrentUICulture,
                 FlowDirection.LeftToRight,
                 typeface,
