@@ -34,7 +34,18 @@ namespace Velmelia.Affinity.UI.Controls
         static VerticalTickBar()
         {
             SnapsProperty = DependencyProperty.Register("Snaps", typeof(DoubleCollection), typeof(VerticalTickBar),
-                new FrameworkPropertyMetadata(null));
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsRender, OnSnapsChanged));
+        }
+
+        private static void OnSnapsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((VerticalTickBar)d).m_geomCache = null;
+        }
+
+        protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo)
+        {
+            m_geomCache = null;
+            base.OnRenderSizeChanged(sizeInfo);
         }
 
         /// <summary>
@@ -43,8 +54,7 @@ namespace Velmelia.Affinity.UI.Controls
         /// <param name="dc">The dc.</param>
         protected override void OnRender(DrawingContext dc)
         {
-            // The geometry is built once and cached. Later changes to size or to Snaps are not
-            // shown, because the cache is never cleared.
+            // The geometry is cached and rebuilt when the size or Snaps changes.
             StreamGeometry geometry = GetTickGeometry();
 
             // The ticks are strokes in open figures, so the Pen draws them; Fill gives the colour,
@@ -114,10 +124,9 @@ namespace Velmelia.Affinity.UI.Controls
                     // Snap lines stick out 1 px past each side. Positive angles go below the
                     // centre here, which is the opposite of ElevationControl, where +90 is at the
                     // top.
-                    foreach (var angle in Snaps)
+                    foreach (var angle in Snaps ?? new DoubleCollection())
                     {
-                        // Snaps must not be null when the geometry is first built, or this
-                        // enumeration throws.
+                        // A null Snaps draws no snap lines.
                         double y = centreLineY + halfHeight * angle / 90.0;
                         ctx.BeginFigure(new Point(rect.Left - 1.0, y), false, true);
                         ctx.LineTo(new Point(right + 1.0, y), true, true);
