@@ -58,7 +58,7 @@ namespace Velmelia.Affinity.UI.Controls
             {
                 SetVerticalOffset(scrollOffset);
             }
-            else if (scrollOffset > VerticalOffset + (((int)(_viewport.Height / CalculatedChildSize.Height)) * CalculatedChildSize.Height))
+            else if (scrollOffset >= VerticalOffset + (((int)(_viewport.Height / CalculatedChildSize.Height)) * CalculatedChildSize.Height))
             {
                 // A row starting below the last whole row that fits is aligned to the bottom edge.
                 // For example, with viewport 350, height 100 and offset 0, the threshold is 300; a
