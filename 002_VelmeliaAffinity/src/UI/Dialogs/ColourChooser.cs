@@ -416,6 +416,8 @@ namespace Velmelia.Affinity.UI.Dialogs
                 // the stored channels by m_i and builds a new RGB view at that intensity. Refresh
                 // then keeps that instance and re-derives m_iR, m_iG, m_iB and m_i from it.
                 m_iR = value;
+                m_iG *= m_i;
+                m_iB *= m_i;
                 UpdateFromScrollers();
                 Refresh(true, _colourRGB);
             }
@@ -430,6 +432,8 @@ namespace Velmelia.Affinity.UI.Dialogs
             set
             {
                 m_iG = value;
+                m_iR *= m_i;
+                m_iB *= m_i;
                 UpdateFromScrollers();
                 Refresh(true, _colourRGB);
             }
@@ -444,6 +448,8 @@ namespace Velmelia.Affinity.UI.Dialogs
             set
             {
                 m_iB = value;
+                m_iR *= m_i;
+                m_iG *= m_i;
                 UpdateFromScrollers();
                 Refresh(true, _colourRGB);
             }
