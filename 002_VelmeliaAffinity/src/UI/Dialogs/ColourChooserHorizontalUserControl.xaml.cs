@@ -79,7 +79,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             { 
                 // A zero pane width would divide by zero, so a fixed size is returned before
                 // Constant is added.
-                return 80; 
+                return 80.0; 
             }
 
             // The ratio is kept at 16 or more, then Constant is added. With width 400, pane 50 and
