@@ -187,6 +187,8 @@ namespace Velmelia.Affinity.UI.Dialogs
             catch (InvalidOperationException)
             {
             }
+            if (tree == null)
+                return;
             // From here the request is consumed, whether or not a matching bundle and pack are
             // found below.
             DialogDataSource.PackToHighlightForUninstallation = null;
