@@ -30,7 +30,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             for (var index = 0; index < ReflectedItems.Items.Count; index++)
             {
                 var element = (FrameworkElement)ReflectedItems.ItemContainerGenerator.ContainerFromIndex(index);
-                if (element.DataContext as PasswordStringReflectedItem != null)
+                if (element != null && element.DataContext as PasswordStringReflectedItem != null)
                 {
                     var passwordBox = element.FindVisualDescendentOfType<PasswordBox>();
                     Keyboard.Focus(passwordBox);
