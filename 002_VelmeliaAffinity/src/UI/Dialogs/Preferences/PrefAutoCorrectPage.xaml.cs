@@ -134,7 +134,14 @@ namespace Velmelia.Affinity.UI.Dialogs.Preferences
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string filename = openFileDialog.FileName;
-                ImportPagePlusXmlFile(filename);
+                try
+                {
+                    ImportPagePlusXmlFile(filename);
+                }
+                catch (System.Xml.XmlException)
+                {
+                    // A file that is not well-formed XML imports nothing.
+                }
             }
         }
 
@@ -158,6 +165,10 @@ namespace Velmelia.Affinity.UI.Dialogs.Preferences
             foreach (System.Xml.XPath.XPathNavigator replacementPair in nav.Select("/VelmeliaXML/TextReplacementMap/_item"))
             {
                 System.Xml.XPath.XPathNavigator symbolPair = replacementPair.SelectSingleNode("_second");
+                if (symbolPair == null)
+                {
+                    break;
+                }
                 string originalText = symbolPair.GetAttribute("SymbolName", String.Empty);
                 string replacementText = symbolPair.GetAttribute("StringText", String.Empty);
 
