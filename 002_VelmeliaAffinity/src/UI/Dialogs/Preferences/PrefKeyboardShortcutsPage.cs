@@ -16,7 +16,7 @@ namespace Velmelia.Affinity.UI.Dialogs.Preferences
     /// </summary>
     public class KeyboardShortcutListItem : DependencyObject, IComparable
     {
-        public static DependencyProperty ShortcutProperty = DependencyProperty.Register("ShortcutItem", typeof(Shortcut), typeof(KeyboardShortcutListItem));
+        public static DependencyProperty ShortcutProperty = DependencyProperty.Register("Shortcut", typeof(Shortcut), typeof(KeyboardShortcutListItem));
         public static DependencyProperty ClearShortcutCommandProperty = DependencyProperty.Register("ClearShortcutCommand", typeof(ICommand), typeof(KeyboardShortcutListItem));
         public static DependencyProperty ShortcutChangedCommandProperty = DependencyProperty.Register("ShortcutChangedCommand", typeof(ICommand), typeof(KeyboardShortcutListItem));
         public static DependencyProperty DuplicateProperty = DependencyProperty.Register("Duplicate", typeof(bool), typeof(KeyboardShortcutListItem));
