@@ -80,9 +80,8 @@ namespace Velmelia.Affinity.UI.Dialogs.SpotlightSearch
 
 		public bool IsEnabled
 		{
-			// Asks the command with a null parameter, while CanExecute and Execute pass the stored
-			// parameter, so the two can disagree.
-			get => m_action != null && m_action.CanExecute(null);
+			// Asks the command with the stored parameter, as CanExecute and Execute do.
+			get => m_action != null && m_action.CanExecute(m_param);
 		}
 
 		public SearchResult(SearchType searchType, List<Inline> text, List<Inline> description, ICommand command, object param, string shortcut, string image, int location, bool submenuChild)
