@@ -174,6 +174,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             // Asks Windows to restart the app after the update shuts it down. Null means no
             // command-line arguments, and flag 0 excludes no restart case.
             RegisterApplicationRestart(null, 0);
+            m_timeoutTimer.Start();
 
             m_operation.Progress = new AsyncOperationProgressHandler<DeploymentResult, DeploymentProgress>((s, progress) =>
             {
@@ -183,6 +184,11 @@ namespace Velmelia.Affinity.UI.Dialogs
                 {
                     Logger.WriteLine($"Update progress: {progress.percentage} ({progress.state})");
                     Logger.Flush();
+                    if (m_timeoutTimer.IsEnabled)
+                    {
+                        m_timeoutTimer.Stop();
+                        m_timeoutTimer.Start();
+                    }
                     if (progress.state == DeploymentProgressState.Queued)
                     {
                         // Repeated Queued reports do not reset the text or bar.
@@ -219,6 +225,16 @@ namespace Velmelia.Affinity.UI.Dialogs
                 {
                     Logger.WriteLine($"Update completed\n    Status: {status}");
                     Logger.Flush();
+                    m_timeoutTimer.Stop();
+                    if (status != AsyncStatus.Completed)
+                    {
+                        // A cancel comes from the timeout, which has already shown its error.
+                        if (status != AsyncStatus.Canceled)
+                        {
+                            ShowError(StringTable.UpdateDialog_UnknownError);
+                        }
+                        return;
+                    }
 
                     // Must be set before Close, otherwise OnClosing would still see InProgress and
                     // veto it.
