@@ -76,6 +76,10 @@ namespace Velmelia.Affinity.UI.DragDrop
             
             _childRect.Width = childElement.RenderSize.Width;
             _childRect.Height = childElement.RenderSize.Height;
+            var brush = new VisualBrush();
+            BindingOperations.SetBinding(brush, VisualBrush.VisualProperty, new Binding { Source = childElement });
+            _childRect.Fill = brush;
+            AddVisualChild(_childRect);
         }
 
         #endregion
@@ -139,7 +143,7 @@ namespace Velmelia.Affinity.UI.DragDrop
             // Base transform first, then the offset, so the offsets shift the adorner after its
             // usual placement.
             result.Children.Add(base.GetDesiredTransform(transform));
-            result.Children.Add(new TranslateTransform(_leftOffset, _topOffset));
+            result.Children.Add(new TranslateTransform(_position.X + _leftOffset, _position.Y + _topOffset));
             
             return result;
         }
