@@ -101,6 +101,8 @@ namespace Velmelia.Affinity.UI.Effects
                 {
                     if (m_dataSource.Document != null && m_dataSource.Document.Tool != null)
                         m_dataSource.Document.Tool.MouseUpInPanel(Win32Dpi.LogicalToDeviceUnits(m_zoomPanControl, curContentMousePoint), 0, 1);
+
+                    m_mouseDownInPanel = false;
                 }
 
                 // The release is reported as handled even when nothing was forwarded.
