@@ -289,7 +289,10 @@ namespace Velmelia.Affinity.UI.Pinning
             if (visualToSite.TryGetValue(visual, out site))
             {
                 visualToSite.Remove(visual);
-                hwndToSite.Remove(site.Handle);
+                if (hwndToSite.TryGetValue(site.Handle, out DockSite mapped) && mapped == site)
+                {
+                    hwndToSite.Remove(site.Handle);
+                }
                 if (visual is DocumentViewHostControl)
                 {
                     (visual as DocumentViewHostControl).SizeChanged -= FE_SizeChanged;
@@ -327,7 +330,15 @@ namespace Velmelia.Affinity.UI.Pinning
                 }
                 else
                 {
-                    pinnableWindow.PinningTarget = DockDirection.None;
+                    PinningDockTarget dockTarget = target.VisualHit.FindAncestorOrSelf<PinningDockTarget>();
+                    if (IsValidFillPreviewOperation(dockTarget))
+                    {
+                        pinnableWindow.UpdatePinningTarget(dockTarget, DockDirection.Fill);
+                    }
+                    else
+                    {
+                        pinnableWindow.PinningTarget = DockDirection.None;
+                    }
                 }
             }
             else
