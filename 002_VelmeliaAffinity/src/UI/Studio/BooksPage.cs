@@ -160,6 +160,7 @@ namespace Velmelia.Affinity.UI.Studio
                 previewMouseDownSelectedItem = previewMouseDownItem;
                 // Mod+click with an already selected item keeps the rest of the selection on mouse up
                 isModClick = Keyboard.IsKeyDown(Key.LeftShift) || Keyboard.IsKeyDown(Key.RightShift)
+                    || Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl)
                     || Keyboard.IsKeyDown(Key.LeftAlt) || Keyboard.IsKeyDown(Key.RightAlt);
 
                 // Marking the press handled stops the ListBox from reducing the selection to this
@@ -190,7 +191,11 @@ namespace Velmelia.Affinity.UI.Studio
                 }
 
                 // Select the one that was clicked on and prevent it from being lost when mouse up was somewhere unselected that isn't a drag
-                listView.SelectedItem = previewMouseDownSelectedItem;
+                // A mod click leaves it selected as it is, as setting SelectedItem would deselect the rest
+                if (!isModClick || previewMouseDownSelectedItem == null)
+                {
+                    listView.SelectedItem = previewMouseDownSelectedItem;
+                }
             }
 
             previewMouseDownSelectedItem = null;
