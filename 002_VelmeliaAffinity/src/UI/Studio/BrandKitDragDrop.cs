@@ -62,7 +62,7 @@ namespace Velmelia.Affinity.UI.Studio
 
       private static void DragSource_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
       {
-         InitDrag(e.OriginalSource as DependencyObject, e);
+         InitDrag(sender as DependencyObject, e);
       }
 
       private static void DragSource_PreviewMouseMove(object sender, MouseEventArgs e)
