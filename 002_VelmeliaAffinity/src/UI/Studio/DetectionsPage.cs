@@ -44,6 +44,7 @@ namespace Velmelia.Affinity.UI.Studio
 		{
 			if (m_detections is not null)
 			{
+				IsVisibleChanged -= DetectionsPage_IsVisibleChanged;
 				m_detections.Dispose();
 				// Clearing the field makes a second Dispose call skip the release.
 				m_detections = null;
