@@ -354,6 +354,7 @@ namespace Velmelia.Affinity.UI.Studio
             // dropped and HasDocument re-read.
             IsBusy = false;
             OnPropertyChanged("HasDocument");
+            GenerateCommand.RaiseCanExecuteChanged();
         }
 
         /// <summary>
