@@ -48,6 +48,7 @@ namespace Velmelia.Affinity.UI.Studio
         {
             if (m_images != null)
             {
+                IsVisibleChanged -= GenerationsPage_IsVisibleChanged;
                 m_images.Dispose();
                 m_images = null;
             }
