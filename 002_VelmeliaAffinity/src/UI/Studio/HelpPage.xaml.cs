@@ -27,6 +27,11 @@ namespace Velmelia.Affinity.UI.Studio
 
       private void WebView_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
       {
+         if (!e.IsSuccess)
+         {
+            return;
+         }
+
          // Runs here because CoreWebView2 settings exist only after initialization, and before
          // Source is set so the first request carries the new user agent.
          FixUpUserAgent();
