@@ -69,7 +69,7 @@ namespace Velmelia.Affinity.UI.Studio.Index
 
         private void ToggleButton_Click(object sender, RoutedEventArgs e)
         {
-            if (IsPopupOpen)
+            if (IsPopupOpen && ItemsSource != null && textBox != null)
             {
                 // The toggle has already flipped IsPopupOpen by the time Click runs, so this
                 // filters only when the popup is opening.
