@@ -661,6 +661,7 @@ namespace Velmelia.Affinity.UI.Studio.Pages
                     // reports ListStyle.
                     bool wasNoSet = rowHeight == CellSize.None;
                     bool changedToSmall = value == CellSize.Small;
+                    bool changedFromSmall = rowHeight == CellSize.Small;
                     rowHeight = value;
 
                     ApplicationSettings.PagesPageCellSize = (int)value;
@@ -669,8 +670,8 @@ namespace Velmelia.Affinity.UI.Studio.Pages
 
                     CalculateChildSize();
 
-                    // If we're changing to small (on first assignment / after load), changing to stack mode shows all the controls
-                    if (wasNoSet || changedToSmall)
+                    // If we're changing to or from small (or on first assignment / after load), changing to stack mode shows all the controls
+                    if (wasNoSet || changedToSmall || changedFromSmall)
                     {
                         OnPropertyChanged("ListStyle");
                     }
