@@ -407,7 +407,7 @@ namespace Velmelia.Affinity.UI.Studio
 
         public float HueDegrees
         {
-            get { return (m_fHue != -0.0f) ? m_fHue * 360.0f : 0.0f; }
+            get { return (m_fHue != -0.0f) ? m_fHue : 0.0f; }
             set
             {
                 m_fHue = value;                
