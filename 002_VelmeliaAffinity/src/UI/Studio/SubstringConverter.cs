@@ -21,6 +21,9 @@ namespace Velmelia.Affinity.UI.Studio
          if (text.Length <= Length)
             return text;
 
+         if (text.Length < StartIndex + Length)
+            return text.Substring(Math.Min(StartIndex, text.Length));
+
          // StartIndex plus Length must not exceed the text length, or Substring throws.
          return text.Substring(StartIndex, Length) + "…";
       }
