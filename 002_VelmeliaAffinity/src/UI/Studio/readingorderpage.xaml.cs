@@ -187,7 +187,7 @@ namespace Velmelia.Affinity.UI.Studio
             interval = 0;
             if (p.Y <= hitSensitivity)
             {
-                if (Environment.TickCount - AutoScrollTimeElapsed > AutoScrollInterval)
+                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
                 {
                     AutoScrollTimeElapsed = Environment.TickCount;
                     // 10 px per step at one step per 100 ms gives about 100 px per second.
@@ -197,7 +197,7 @@ namespace Velmelia.Affinity.UI.Studio
             }
             else if (p.Y >= TreeView.ActualHeight - hitSensitivity)
             {
-                if (Environment.TickCount - AutoScrollTimeElapsed > AutoScrollInterval)
+                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
                 {
                     AutoScrollTimeElapsed = Environment.TickCount;
                     interval = 10;
