@@ -211,8 +211,8 @@ namespace Velmelia.Affinity.UI.Units
 
         /// <summary>
         /// Only converts when a value is already stored. With no OutputUnitType the target is the
-        /// incoming value's own unit type. The test compares the stored value's unit type with that
-        /// target, not the incoming one's.
+        /// incoming value's own unit type. The test compares the incoming value's unit type with that
+        /// target.
         /// </summary>
         private static object CoerceUnitValue(DependencyObject target, object value)
         {
@@ -220,7 +220,7 @@ namespace Velmelia.Affinity.UI.Units
             if (unitCombo != null && value is UnitValue && unitCombo.UnitValue != null)
             {
                 UnitType outputUnitType = unitCombo.OutputUnitType.HasValue ? unitCombo.OutputUnitType.Value : (value as UnitValue).UnitType;
-                if (unitCombo.UnitValue.UnitType != outputUnitType)
+                if ((value as UnitValue).UnitType != outputUnitType)
                 {
                     UnitValue outputUnitValue = UnitHelper.Convert(value as UnitValue, outputUnitType, unitCombo.UnitValueConverter);
                     return outputUnitValue;
@@ -423,7 +423,7 @@ namespace Velmelia.Affinity.UI.Units
             Mouse.Capture(this, CaptureMode.SubTree);
 
             // Highlight the currently selected item
-            string currentValue = TextOverride ?? UnitValue.ToString();
+            string currentValue = TextOverride ?? (UnitValue != null ? UnitValue.ToString() : string.Empty);
 
             // Find index that matches our string
             int matchingIndex = -1;
@@ -638,7 +638,8 @@ namespace Velmelia.Affinity.UI.Units
                         selectedIndex--;
                     }
 
-                    HighlightAndDisplay(Items[selectedIndex]);
+                    if (selectedIndex >= 0)
+                        HighlightAndDisplay(Items[selectedIndex]);
 
                     e.Handled = true;
                 }
@@ -666,7 +667,8 @@ namespace Velmelia.Affinity.UI.Units
                         selectedIndex++;
                     }
 
-                    HighlightAndDisplay(Items[selectedIndex]);
+                    if (selectedIndex < Items.Count)
+                        HighlightAndDisplay(Items[selectedIndex]);
 
                     e.Handled = true;
                 }
