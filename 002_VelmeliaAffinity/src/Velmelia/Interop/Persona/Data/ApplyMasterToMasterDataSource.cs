@@ -166,7 +166,8 @@ namespace Velmelia.Interop.Persona.Data
             // The page count is the smaller of the target's and the source's, e.g. a 2-page target
             // with a 1-page source gives 1.
             var targetPages = MasterSpreads[TargetMasterIndex].PageIndexes.Count();
-            if (SelectedMasterIndex >= 0)
+            var sourceMasterIndex = SelectedMasterIndex >= 0 ? MasterSpreads[SelectedMasterIndex].SpreadIndex : SelectedMasterIndex;
+            if (sourceMasterIndex >= 0)
             {
                 targetPages = Math.Min(MasterSpreads[SelectedMasterIndex].PageIndexes.Count(), targetPages);
             }
@@ -181,7 +182,7 @@ namespace Velmelia.Interop.Persona.Data
                     pageCount = targetPages
                 },
                 1);
-            ApplyMaster(SelectedMasterIndex, placements, Replace, Migrate);
+            ApplyMaster(sourceMasterIndex, placements, Replace, Migrate);
         }
     }
 }
