@@ -268,6 +268,7 @@ namespace Velmelia.Affinity.Workspaces
                         AstroStack.Workspace_ExitErrorMessage,
                         MessageChoice.ChoiceThree,
                         MessageIcon.Warning,
+                        MessageChoice.None,
                         new[] { StringTable.Dialog_ApplyButton, StringTable.Dialog_CloseButton });
 
                     // ChoiceOne is the Apply button, the first label in the array. Applying leaves
@@ -277,10 +278,10 @@ namespace Velmelia.Affinity.Workspaces
                         // Apply the current process results then close the workspace
                         Interop.Persona.UserInterface.AstroStackToolContextBarItems.Apply();
                     }
-                    else
+                    else if (action != MessageChoice.SecondChoice)
                     {
-                        // Every other answer keeps the workspace open with the stacking work left
-                        // as it is.
+                        // Any answer other than Close, also None when the prompt is closed without
+                        // a button, keeps the workspace open with the stacking work left as it is.
                         e.Cancel = true;
                     }
                 }
