@@ -69,9 +69,9 @@ namespace Velmelia.Affinity.Workspaces
                     // still holds its history states.
                     LiquifyToolContextBarItems.Apply();
                 }
-                else //Cancel
+                else if (result != MessageChoice.No) //Cancel
                 {
-                    // Every answer other than Yes sets Cancel, so the workspace stays open.
+                    // Every answer other than Yes or No sets Cancel, so the workspace stays open.
                     e.Cancel = true;
                 }
             }
