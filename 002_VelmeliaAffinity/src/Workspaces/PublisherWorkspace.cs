@@ -752,6 +752,7 @@ namespace Velmelia.Affinity.Workspaces
                 WorkspaceToolPaneItemId.ShapeFlyout, 
                 WorkspaceToolPaneItemId.Fill, 
                 WorkspaceToolPaneItemId.Transparency, 
+                WorkspaceToolPaneItemId.ColourPicker,
                 WorkspaceToolPaneItemId.PlaceImage, 
                 WorkspaceToolPaneItemId.Pencil, 
                 WorkspaceToolPaneItemId.Pen, 
