@@ -98,6 +98,7 @@ namespace Velmelia.Affinity.Workspaces
         {
             var clone = new WorkspaceToolPaneFlyout(this.Id, this.Description, this.Buttons);
             clone.SetEqualTo(this);
+            clone.m_selectedId = this.m_selectedId;
             return clone;
         }
 
