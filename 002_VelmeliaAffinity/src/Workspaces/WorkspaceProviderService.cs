@@ -160,7 +160,7 @@ namespace Velmelia.Affinity.Workspaces
 
         public override void Raise_WorkspacesChanged()
         {
-            WorkspacesChanged.Invoke(this, EventArgs.Empty);
+            WorkspacesChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }
