@@ -35,11 +35,19 @@ namespace Velmelia.Affinity.Workspaces
 		/// </summary>
 		public bool SaveShortcuts(string Path, string FileName)
 		{
-			// These fields are never reset, so every later load or save on this instance also uses
-			// this path and name.
+			// These fields are reset afterwards, so later loads and saves on this instance use
+			// the default path and name.
 			OverridePath = Path;
 			OverrideName = FileName;
-			return SaveShortcuts();
+			try
+			{
+				return SaveShortcuts();
+			}
+			finally
+			{
+				OverridePath = null;
+				OverrideName = null;
+			}
 		}
 
 		/// <summary>
@@ -49,7 +57,15 @@ namespace Velmelia.Affinity.Workspaces
 		{
 			OverridePath = Path;
 			OverrideName = FileName;
-			return LoadShortcuts();
+			try
+			{
+				return LoadShortcuts();
+			}
+			finally
+			{
+				OverridePath = null;
+				OverrideName = null;
+			}
 		}
 
 		/// <summary>
@@ -95,8 +111,8 @@ namespace Velmelia.Affinity.Workspaces
 			// Only the folder moves; m_workspace is left as is, so later paths still come from its
 			// AffinityId. Any exception, such as an existing target or a missing source, gives
 			// false.
-			string oldpath = string.IsNullOrEmpty(OverridePath) ? GetOutputDirectory() : OverridePath;
-			string newpath = string.IsNullOrEmpty(OverridePath) ? GetOutputDirectory(newName) : OverridePath;
+			string oldpath = GetOutputDirectory();
+			string newpath = GetOutputDirectory(newName);
 			try
 			{
 				Directory.Move(oldpath, newpath);
