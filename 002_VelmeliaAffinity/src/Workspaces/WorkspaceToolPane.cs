@@ -102,8 +102,8 @@ namespace Velmelia.Affinity.Workspaces
                 {
                     if (m_ids != null)
                     {
-                        // The new collection is not subscribed here; OnIdsChanged subscribes only
-                        // to a collection it creates itself.
+                        // The new collection is not subscribed here; OnIdsChanged subscribes
+                        // whichever collection ends up in m_ids.
                         m_ids.CollectionChanged -= OnIdsCollectionChanged;
                     }
 
@@ -190,6 +190,11 @@ namespace Velmelia.Affinity.Workspaces
                     m_ids = new ObservableCollection<WorkspaceToolPaneItemId>(availableIds);
                     m_ids.CollectionChanged += OnIdsCollectionChanged;
                 }
+                else
+                {
+                    m_ids.CollectionChanged -= OnIdsCollectionChanged;
+                    m_ids.CollectionChanged += OnIdsCollectionChanged;
+                }
             }
 
             // Cleared so the Controls getter rebuilds the controls from the updated ids the next
@@ -207,15 +212,31 @@ namespace Velmelia.Affinity.Workspaces
         {
             if (e.Action == NotifyCollectionChangedAction.Add)
             {
-                // The new item is cast to a control; when it is only an id, the cast gives null
-                // and a null entry is inserted. Only single-item adds are mirrored, and m_controls
-                // must already be built.
-                m_controls.Insert(e.NewStartingIndex, e.NewItems[0] as WorkspaceToolPaneControl);
+                // Controls are created for the new ids; if m_controls is not built yet, the
+                // Controls getter will build them from m_ids later.
+                if (m_controls != null)
+                {
+                    ObservableCollection<WorkspaceToolPaneControl> added = new ObservableCollection<WorkspaceToolPaneControl>(
+                        WorkspaceToolPaneControlFactory.Create(e.NewItems.Cast<WorkspaceToolPaneItemId>().ToList(), m_workspace));
+                    m_workspace.SetToolPaneItemToolTips(added);
+                    for (int i = 0; i < added.Count; i++)
+                    {
+                        m_controls.Insert(e.NewStartingIndex + i, added[i]);
+                    }
+                }
             }
             else if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 // Index-based removal assumes m_controls is in the same order as m_ids.
-                m_controls.RemoveAt(e.OldStartingIndex);
+                if (m_controls != null)
+                {
+                    m_controls.RemoveAt(e.OldStartingIndex);
+                }
+            }
+            else
+            {
+                m_controls = null;
+                OnPropertyChanged("Controls");
             }
         }
 
