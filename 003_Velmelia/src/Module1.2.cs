@@ -908,7 +908,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe App.Native.Group3.Tx.Block8I* AssignLogCallback(App.Native.Group3.Tx.Block8I* self, App.Native.Group3.Tx.Block8I* source)
     {
+        var previous = *(long*)self;
         AllocScriptLog((Block8A*)self, (Block8A*)(source));
+        if (previous != 0)
+        {
+            ((GCHandle)new IntPtr(previous)).Free();
+        }
         return self;
     }
 
@@ -917,7 +922,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe App.Native.Group3.Tv.Block8G* AssignScriptEndedCallback(App.Native.Group3.Tv.Block8G* self, App.Native.Group3.Tv.Block8G* source)
     {
+        var previous = *(long*)self;
         AllocScriptDocument((Block8C*)self, (Block8C*)(source));
+        if (previous != 0)
+        {
+            ((GCHandle)new IntPtr(previous)).Free();
+        }
         return self;
     }
 
@@ -926,7 +936,12 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe App.Native.Group3.Ty.Block8J* AssignOwnerCallback(App.Native.Group3.Ty.Block8J* self, App.Native.Group3.Ty.Block8J* source)
     {
+        var previous = *(long*)self;
         AllocScriptDocument((Block8C*)self, (Block8C*)(source));
+        if (previous != 0)
+        {
+            ((GCHandle)new IntPtr(previous)).Free();
+        }
         return self;
     }
 
