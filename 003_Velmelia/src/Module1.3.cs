@@ -679,19 +679,33 @@ internal unsafe partial class Module1
     /// </summary>
     internal static global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4A* AssignRecord4A(global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4A* instance, global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4A* other)
     {
+        var _Old = *((long*)(instance));
          ConstructPlateSolvingDataSourceRoot(((global::PlateSolvingDataSourceRoot*)(instance)), ((global::PlateSolvingDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
+    }
+    
+    private static void FreePreviousHandle(long value)
+    {
+        if (value != 0)
+        {
+            ((System.Runtime.InteropServices.GCHandle)(new System.IntPtr(value))).Free();
+        }
     }
     
     internal static global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4B* AssignRecord4B(global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4B* instance, global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4B* other)
     {
+        var _Old = *((long*)(instance));
          ConstructPlateSolvingDataSourceRoot(((global::PlateSolvingDataSourceRoot*)(instance)), ((global::PlateSolvingDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
     internal static global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4C* AssignRecord4C(global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4C* instance, global::Velmelia.Interop.Persona.Data.Handles.Group4.Record4C* other)
     {
+        var _Old = *((long*)(instance));
          ConstructPlateSolvingDataSourceRoot(((global::PlateSolvingDataSourceRoot*)(instance)), ((global::PlateSolvingDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
@@ -932,31 +946,41 @@ internal unsafe partial class Module1
     /// </summary>
     internal static global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordFour* AssignNativeRecordFour(global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordFour* instance, global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordFour* other)
     {
+        var _Old = *((long*)(instance));
          ConstructExportDataSourceRoot(((global::ExportDialogDataSourceRoot*)(instance)), ((global::ExportDialogDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
     internal static global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordFive* AssignNativeRecordFive(global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordFive* instance, global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordFive* other)
     {
+        var _Old = *((long*)(instance));
          ConstructExportDataSourceRoot(((global::ExportDialogDataSourceRoot*)(instance)), ((global::ExportDialogDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
     internal static global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordOne* AssignNativeRecordOne(global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordOne* instance, global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordOne* other)
     {
+        var _Old = *((long*)(instance));
          ConstructExportDataSourceRoot(((global::ExportDialogDataSourceRoot*)(instance)), ((global::ExportDialogDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
     internal static global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordTwo* AssignNativeRecordTwo(global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordTwo* instance, global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordTwo* other)
     {
+        var _Old = *((long*)(instance));
          ConstructExportDataSourceRoot(((global::ExportDialogDataSourceRoot*)(instance)), ((global::ExportDialogDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
     internal static global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordThree* AssignNativeRecordThree(global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordThree* instance, global::Velmelia.Interop.Persona.Export.NativeLayouts.NativeRecordThree* other)
     {
+        var _Old = *((long*)(instance));
          ConstructExportDataSourceRoot(((global::ExportDialogDataSourceRoot*)(instance)), ((global::ExportDialogDataSourceRoot*)(other)));
+        FreePreviousHandle(_Old);
          return instance;
     }
     
