@@ -88,9 +88,9 @@ namespace Velmelia.Interop.Persona.Commands
 
 		public override unsafe bool CanExecute(object parameter)
 		{
-			// Enablement follows the checked state of the native command, so an unchecked command
-			// reports that it cannot execute.
-			return m_binding.Command->IsChecked();
+			// Enablement follows whether the native command is allowed, independent of its
+			// checked state.
+			return m_binding.Command->IsAllowed();
 		}
 
 		public override bool IsCheckable
