@@ -9,13 +9,13 @@ namespace Velmelia.Interop.Persona.Commands
     /// This command is registered with the plugin subsystem by MenuItemManager thanks to the attribute below.
     /// </summary>
     /// <seealso cref="Command" />
-    [ExtensibilityEntryPoint(MenuPath = "Commands/MenuGroup_Main/Group_File/Group_Defaults", MenuOrder = 3, MenuText = "Velmelia.Interop.Persona.Commands.SaveDefaults")]
+    [ExtensibilityEntryPoint(MenuPath = "Commands/MenuGroup_Main/Group_File/Group_Defaults", MenuOrder = 3, MenuText = "Velmelia.Interop.Persona.Commands.RevertDefaults")]
     public class RevertDefaultsCommand : Command
     {
         public override bool CanExecute(object parameter)
         {
-            // This command shares its menu text with SaveDefaultsCommand, so it is told apart only
-            // by its MenuOrder slot; it is enabled only while a document is open.
+            // This command has its own menu text, next to SaveDefaultsCommand in its MenuOrder
+            // slot; it is enabled only while a document is open.
             return GetCurrentDocument() != null;
         }
     }
