@@ -290,11 +290,11 @@ namespace Velmelia.Interop.Persona.Commands
             DocumentRenderWindow* window = renderControl != null ? renderControl.GetWindow() : null;
             if (window != null)
             {
-                // The result is the inverse of GetPixelSelection.
-                return !window->GetPixelSelection();
+                // The result is the state reported by GetPixelSelection.
+                return window->GetPixelSelection();
             }
-            // With no window the item shows as checked.
-            return true;
+            // With no window the item shows as unchecked.
+            return false;
         }
     }
     #endregion
