@@ -13,7 +13,7 @@ namespace Velmelia.Interop.Persona.Commands
         /// creates a new instance of the WireframeViewModeCommand class.
         /// </summary>
         public WireframeViewModeCommand()
-            : base(RenderPreviewMode.Filled)
+            : base(RenderPreviewMode.Outline)
         { }
         /// <inheritdoc />
         public override string IconName
