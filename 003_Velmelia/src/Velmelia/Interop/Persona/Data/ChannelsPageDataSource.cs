@@ -164,12 +164,11 @@ namespace Velmelia.Interop.Persona.Data
                 }
                 else
                 {
-                    // This branch subtracts the section's own end rather than the previous
-                    // separator end, so the index passed to the item is negative here.
+                    // This branch subtracts the previous separator end, as the other sections do.
                     int iRasterSelectionIndex = this.m_iRasterSelectionIndex;
                     if (index < iRasterSelectionIndex)
                     {
-                        index = index - iRasterSelectionIndex;
+                        index = index - this.m_iSelectionSepIndex;
                         item = new ChannelsDataSourceRasterSelectionItem(this, index);
                     }
                     else
