@@ -18,6 +18,7 @@ public class EffectsDataSourceItemBlendModesParam : EffectsDataSourceItemParam
 
     public EffectsDataSourceItemBlendModesParam(EffectsDataSourceItemBlendModesParam source) : base(source)
     {
+        m_currentBlendMode = source.m_currentBlendMode;
     }
 
     public override object Clone()
