@@ -25,6 +25,8 @@ public class EffectsDataSourceItemGradientFillParam : EffectsDataSourceItemParam
     {
         m_fill  = source.m_fill;
         m_dAngle = source.m_dAngle;
+        m_gradientType = source.m_gradientType;
+        m_fillModified = source.m_fillModified;
         m_dScaleX = source.m_dScaleX;
         m_dScaleY = source.m_dScaleY;
         m_dOffsetX = source.m_dOffsetX;
@@ -159,9 +161,19 @@ public class EffectsDataSourceItemGradientFillParam : EffectsDataSourceItemParam
 
         m_fill   = fillParam.m_fill;
         m_dAngle = fillParam.m_dAngle;
+        m_gradientType = fillParam.m_gradientType;
+        m_dScaleX = fillParam.m_dScaleX;
+        m_dScaleY = fillParam.m_dScaleY;
+        m_dOffsetX = fillParam.m_dOffsetX;
+        m_dOffsetY = fillParam.m_dOffsetY;
 
         OnPropertyChanged(nameof(Value));
         OnPropertyChanged(nameof(Angle));
+        OnPropertyChanged(nameof(GradientType));
+        OnPropertyChanged(nameof(ScaleX));
+        OnPropertyChanged(nameof(ScaleY));
+        OnPropertyChanged(nameof(OffsetX));
+        OnPropertyChanged(nameof(OffsetY));
     }
 
     internal override unsafe void UpdateWithEffect(EffectHandle* effect)
