@@ -12,6 +12,8 @@ public abstract class EffectsDataSourceItemUnitValuePairParam : EffectsDataSourc
 
     public EffectsDataSourceItemUnitValuePairParam(EffectsDataSourceItemUnitValuePairParam source) : base(source)
     {
+        m_currentValue1 = source.m_currentValue1;
+        m_currentValue2 = source.m_currentValue2;
     }
 
     public Units.UnitValue Value1
