@@ -53,8 +53,8 @@ namespace Velmelia.Interop.Persona.Data
         #endregion
         /// <summary>
         /// Rebuilds Channels from the colour format, m_channelMask and the native inputChannels.
-        /// Only IsEnabled is announced afterwards, so a binding to Channels sees the new collection
-        /// only if it reads the property again.
+        /// Channels and IsEnabled are announced afterwards, so a binding to Channels sees the new
+        /// collection.
         /// </summary>
         internal unsafe void Init()
         {
@@ -161,8 +161,9 @@ namespace Velmelia.Interop.Persona.Data
                         }
                 }
             }
-            // Raised even when the handle is null, so listeners re-read IsEnabled after every
-            // Init.
+            // Raised even when the handle is null, so listeners re-read Channels and IsEnabled
+            // after every Init.
+            OnPropertyChanged(nameof(Channels));
             OnPropertyChanged(nameof(IsEnabled));
         }
 
