@@ -2070,7 +2070,7 @@ namespace Velmelia.Interop.Persona.Data
 				//
 				// Internal member variables
 				//
-				private List<MetadataTreeItem> m_children;
+				private List<MetadataTreeItem> m_children = new List<MetadataTreeItem>();
 				private string m_keyText;
 				private string m_valueText;
 			}
