@@ -59,11 +59,11 @@ namespace Velmelia.Interop.Persona.Data
             {
                 m_gradientFill = value;
 
-                // Assigning the property notifies bindings and queues a layer update, but it does
-                // not re-evaluate the commands. Their enabled state changes only when
-                // SelectedIndex is set.
+                // Assigning the property notifies bindings, queues a layer update and
+                // re-evaluates the commands against the new fill.
                 OnPropertyChanged("GradientFill");
                 OnGradientFillChanged();
+                RaiseCanExecute();
             }
         }
 
