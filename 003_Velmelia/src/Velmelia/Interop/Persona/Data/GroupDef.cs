@@ -50,6 +50,15 @@ namespace Velmelia.Interop.Persona.Data
             return true;
         }
 
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = this.m_name != null ? this.m_name.GetHashCode() : 0;
+                return hash * 31 + this.m_category;
+            }
+        }
+
         public override string ToString()
         {
             return this.m_name;
