@@ -327,6 +327,15 @@ namespace Velmelia.Interop.Persona.Data.Home
                     // one.
                     m_client.CancelAsync();
                     m_client = null;
+                    m_downloadInProgress = false;
+                    OnPropertyChanged("IsDownloadInProgress");
+                }
+                catch (UriFormatException)
+                {
+                    m_client.CancelAsync();
+                    m_client = null;
+                    m_downloadInProgress = false;
+                    OnPropertyChanged("IsDownloadInProgress");
                 }
                 // Reported even when the transfer was rejected above.
                 var CloudService = Application.Current.GetService<CloudServicesService>();
@@ -365,13 +374,15 @@ namespace Velmelia.Interop.Persona.Data.Home
 
         private void BeginPreviewDownloadAsync()
         {
-            // Unlike the sample itself, the preview is written straight to its final path.
+            // Like the sample itself, the preview is saved to a temp file and moved to its final
+            // path on completion.
             WebClient wc = Application.Current.MakeWebClient(false);
             try
             {
                 wc.Proxy = WebRequest.DefaultWebProxy;
                 wc.DownloadFileCompleted += Client_DownloadPreviewFileCompleted;
-                wc.DownloadFileAsync(new Uri(PreviewLocation), LocalPreviewFilePath);
+                m_tempPreviewFileName = System.IO.Path.GetTempFileName();
+                wc.DownloadFileAsync(new Uri(PreviewLocation), m_tempPreviewFileName, m_tempPreviewFileName);
             }
             catch (ArgumentException)
             {
@@ -383,12 +394,25 @@ namespace Velmelia.Interop.Persona.Data.Home
 
         private void Client_DownloadPreviewFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            string temp = (string)e.UserState;
             // On error or cancellation m_preview stays null, so the next Preview read goes through
             // the same checks again.
             if ((e.Error == null) && !e.Cancelled)
             {
+                if (File.Exists(LocalPreviewFilePath))
+                {
+                    File.Delete(temp);
+                }
+                else
+                {
+                    File.Move(temp, LocalPreviewFilePath);
+                }
                 m_preview = LoadPreview();
                 OnPropertyChanged("Preview");
+            }
+            else if (File.Exists(temp))
+            {
+                File.Delete(temp);
             }
         }
 
