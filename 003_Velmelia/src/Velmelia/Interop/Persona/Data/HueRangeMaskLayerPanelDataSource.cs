@@ -328,9 +328,10 @@ namespace Velmelia.Interop.Persona.Data
             // A cancel with no open edit does nothing beyond turning preview off.
             if (m_savedInRampSpline != null)
             {
-                // Restores a copy straight into the field, so no InRampSpline change notice is
-                // raised and the view keeps its current curve until refreshed.
+                // Restores a copy into the field and raises the InRampSpline change notice so the
+                // view shows the restored curve.
                 m_inRampSpline = new SplineSet(m_savedInRampSpline);
+                OnPropertyChanged("InRampSpline");
                 SendCommand();
             }
 
@@ -357,6 +358,7 @@ namespace Velmelia.Interop.Persona.Data
             if (m_savedOutRampSpline != null)
             {
                 m_outRampSpline = new SplineSet(m_savedOutRampSpline);
+                OnPropertyChanged("OutRampSpline");
                 SendCommand();
             }
 
