@@ -58,8 +58,8 @@ public class IndexSet
 		int rangeLength = 0;
 		
 		// Sorting first lets a single pass build runs: each value either extends the current run
-		// by one or starts a new one. A repeated value matches neither test, so it starts a new
-		// run of length one, e.g. {2,2} gives two runs at 2.
+		// by one or starts a new one. A repeated value is already in the current run and is
+		// skipped, e.g. {2,2} gives one run at 2.
 		foreach (int index in values.OrderBy(SelectInt))
 		{
 			if (!lastValueIsInitialized)
@@ -71,6 +71,10 @@ public class IndexSet
 			else if (index == rangeLength + startValue)
 			{
 				rangeLength++;
+			}
+			else if (index < rangeLength + startValue)
+			{
+				continue;
 			}
 			else
 			{
@@ -190,7 +194,7 @@ public class IndexSet
 		    }
 		    // The query is contained when it ends within one stored range that starts at or before
 		    // it.
-		    if (range.Max <= m_ranges[position].Max)
+		    if (m_ranges[position].Location <= range.Location && range.Max <= m_ranges[position].Max)
 		    {
 			    return true;
 		    }
@@ -475,9 +479,9 @@ public class IndexSet
 		{
 			var last = m_ranges[m_ranges.Count - 1];
 			// The kept last range is cut so maxValue is its final index, e.g. [5,20) clamped to 10
-			// becomes [5,11). When Max equals maxValue the length grows by one, so maxValue itself
-			// becomes a member.
-			if (last.Max >= maxValue)
+			// becomes [5,11). A range whose Max is at or below maxValue already ends in range and
+			// is left as is.
+			if (last.Max > maxValue)
 			{
 				last.Length = maxValue - last.Location + 1;
 				m_ranges[m_ranges.Count - 1] = last;
