@@ -253,9 +253,9 @@ namespace Velmelia.Interop.Persona.Data
             // Without a restore copy, cancel only leaves preview and sends nothing.
             if (this.m_savedSpline != null)
             {
-                // A copy is made so later edits to the live curve cannot change the saved one. The
-                // backing field is set directly, so no Spline change notification is raised.
-                this.m_spline = new SplineSet(this.m_savedSpline); 
+                // A copy is made so later edits to the live curve cannot change the saved one. It is
+                // assigned through the Spline property, so the Spline change notification is raised.
+                this.Spline = new SplineSet(this.m_savedSpline);
                 this.SendCommand();
             }
             
