@@ -26,8 +26,8 @@ namespace Velmelia.Interop.Persona.Data
             try
             {
                 m_unlinkCommand = new DelegateCommand(OnUnlink);
-                m_cyclePreviousCommand = new DelegateCommand(OnCycleNext);
-                m_cycleNextCommand = new DelegateCommand(OnCyclePrevious);
+                m_cyclePreviousCommand = new DelegateCommand(OnCyclePrevious);
+                m_cycleNextCommand = new DelegateCommand(OnCycleNext);
             }
             catch
             {
