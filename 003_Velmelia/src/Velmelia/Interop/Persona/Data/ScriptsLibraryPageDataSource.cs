@@ -225,11 +225,12 @@ namespace Velmelia.Interop.Persona.Data
             }
             private void OnApply(object parameter)
             {
+                // A placeholder has no data source, so applying it does nothing.
+                if (null == m_dataSource)
+                    return;
                 // if the ALT key is down, we will attempt to open the script in the editor
                 if (Keyboard.IsKeyDown(Key.LeftAlt))
                 {
-                    // m_dataSource is not null-checked here, unlike in OpenInEditor, so applying a
-                    // placeholder script throws.
                     if(m_dataSource.EditScriptCommand.CanExecute(this))
                         m_dataSource.EditScriptCommand.Execute(this);
                 }
@@ -904,12 +905,10 @@ namespace Velmelia.Interop.Persona.Data
             {
                 Category sourceCategory = sourceItem.ParentCategory;
                 Category targetCategoryToUse = targetCategory;
-                // When no target category is given and the target script shares the source
-                // script's category, the move stays inside that category. When they differ and no
-                // category is given, targetCategoryToUse stays null and the next line dereferences
-                // it.
-                if (null == targetCategoryToUse && sourceCategory == targetItem.ParentCategory)
-                    targetCategoryToUse = sourceCategory;
+                // When no target category is given, the target script's category is used, so a
+                // move onto a script in the same category stays inside that category.
+                if (null == targetCategoryToUse)
+                    targetCategoryToUse = targetItem.ParentCategory;
                 // Update runs only when the move reports success, so a refused move leaves the
                 // lists as they were.
                 if (ContentBaseTarget.MoveScript(sourceCategory.Index, sourceItem.Index, targetCategoryToUse.Index, targetItem.Index,  after))
