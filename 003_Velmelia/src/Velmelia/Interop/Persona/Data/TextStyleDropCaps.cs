@@ -413,9 +413,8 @@ namespace Velmelia.Interop.Persona.Data
         /// </summary>
         public virtual void OnDropCapCharactersAutoChanged()
         {
-            // Auto has no Edit field of its own and marks the DropCapCharacters field instead.
-            // Changing it therefore also touches the character count edit.
-            Edit(Story.DropCapFields.DropCapCharacters);
+            // Auto records its edit on its own DropCapCharactersAuto field.
+            Edit(Story.DropCapFields.DropCapCharactersAuto);
             UpdatePreviews();
         }
 
