@@ -30,7 +30,7 @@ namespace Velmelia.Interop.Persona.Data
             get
             {
                 // Builds the items on every call, but the menu is created only once. Its
-                // ItemsSource is bound to whatever m_items held at that moment.
+                // ItemsSource is pointed at the current m_items on every call.
                 CreateContextMenu();
 
                 if (m_contextMenu == null)
@@ -39,6 +39,10 @@ namespace Velmelia.Interop.Persona.Data
                     {
                         ItemsSource = m_items,
                     };
+                }
+                else if (!ReferenceEquals(m_contextMenu.ItemsSource, m_items))
+                {
+                    m_contextMenu.ItemsSource = m_items;
                 }
 
                 // Keeps this command reachable until the menu has been returned.
@@ -81,6 +85,8 @@ namespace Velmelia.Interop.Persona.Data
             if (IsOpen)
             {
                 CreateContextMenu();
+                if (m_contextMenu != null)
+                    m_contextMenu.ItemsSource = m_items;
                 foreach(var item in m_items)
                 {
                     item.Command.UpdateIsChecked();
