@@ -313,7 +313,7 @@ namespace Velmelia.Interop.Persona.Data
 
         protected virtual IEnumerator GetEnumeratorOld()
         {
-            return (IEnumerator)itemCache.GetEnumerator();
+            return (IEnumerator)itemCache.Values.GetEnumerator();
         }
         IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
@@ -339,12 +339,12 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// This member is inherited but does not apply to this
-        /// implementation of a collection. It always returns zero.
+        /// Return the index of a given value, searching the local cache.
+        /// Returns -1 when the value is not a cached item.
         /// </summary>
         Int32 IList.IndexOf(object value)
         {
-            return 0;
+            return value is T ? IndexOf((T)value) : -1;
         }
 
         /// <summary>
