@@ -84,8 +84,11 @@ namespace Velmelia.Interop.Persona
             // The current record is destroyed and freed before the new copy is made.
             if (m_native != null)
             {
+                if (ptr == m_native)
+                    return;
                 Module1.DestroyNativeRecord((Kernel.NativeRecordBase*) m_native);
                 Module1.delete((void*) m_native, 8ul);
+                m_native = null;
             }
 
             // Allocation can return null, in which case m_native ends up null.
