@@ -64,9 +64,9 @@ namespace Velmelia.Interop.Persona.Settings
         public bool CanEditScriptingEnabled => SPScriptingSettings_get_CanEditScriptingEnabled();
 
         /// <summary>
-        /// Default permissions are editable exactly when scripting is enabled.
+        /// Default permissions are editable only when scripting is enabled and native code allows editing them.
         /// </summary>
-        public bool CanEditDefaultPermissions => SPScriptingSettings_get_ScriptingEnabled();
+        public bool CanEditDefaultPermissions => SPScriptingSettings_get_ScriptingEnabled() && SPScriptingSettings_get_CanEditDefaultPermissions();
 
         public bool DefaultAllowFileSystem
         {
