@@ -33,8 +33,7 @@ namespace Velmelia.Interop.Persona.UserInterface
         }
 
         /// <summary>
-        /// Frees the native block, but the pointer is left as it was, so this must run at most once
-        /// and nothing may use m_pUnmanaged afterwards.
+        /// Frees the native block and clears the pointer, so later calls find m_pUnmanaged null.
         /// </summary>
         private unsafe void DestroyUnmanaged()
         {
@@ -42,6 +41,7 @@ namespace Velmelia.Interop.Persona.UserInterface
             if (pUnmanaged != null)
             {
                 Marshal.FreeHGlobal((IntPtr)pUnmanaged);
+                m_pUnmanaged = null;
             }
 
             // Keeps this object reachable until the native free has finished.
