@@ -137,8 +137,8 @@ namespace oz
 				if (m_ds.SelectedCategory.IsLinked)
 				{
 					string[] buttons = {
-						strings.GetString("Dialog_DeleteCategoryDialogChoice_CurrentAppOnly"),
 						strings.GetString("Dialog_DeleteCategoryDialogChoice_AllApps"),
+						strings.GetString("Dialog_DeleteCategoryDialogChoice_CurrentAppOnly"),
 						strings.GetString("Dialog_CancelButton")
 					};
 					string description = string.Format(strings.GetString("Adjustments_DeleteCategory_Description"),
@@ -175,9 +175,8 @@ namespace oz
 		{
 			get
 			{
-				// This getter dereferences SelectedCategory without a null check, so it must only
-				// be read while a category is selected.
-				if (m_ds.SelectedCategory.IsSyncControlled)
+				// With no category selected this getter returns the delete label.
+				if (m_ds.SelectedCategory != null && m_ds.SelectedCategory.IsSyncControlled)
 					return Velmelia.Interop.Persona.Application.Current.GetString("AdjustmentContextMenu_UninstallPack");
 				else
 					return Velmelia.Interop.Persona.Application.Current.GetString("AdjustmentContextMenu_DeleteCategory");
