@@ -41,7 +41,7 @@ namespace SetupUI {
 		public static bool IsRequired() {
 			Log.WriteLine("DotNetInstall: checking installed version");
 			RegistryKey subKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full");
-			if(subKey == null || subKey.GetValueKind("Release") != RegistryValueKind.DWord) {
+			if(subKey == null || subKey.GetValue("Release") == null || subKey.GetValueKind("Release") != RegistryValueKind.DWord) {
 				Log.WriteLine("	Not installed");
 				return true;
 			}
