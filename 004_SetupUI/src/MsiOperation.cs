@@ -285,6 +285,8 @@ namespace SetupUI {
 			} else {
 				if(CurrentState == State.Prepare) {
 					CurrentState = State.Execute;
+				} else if(CurrentState == State.Execute && m_executeStageIndex < m_executeStages - 1) {
+					m_executeStageIndex++;
 				}
 			}
 			// The total is floored at 1, so Update never divides by zero.
