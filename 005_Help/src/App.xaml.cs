@@ -97,7 +97,15 @@ namespace Help
 				ResourcesPath = e.Args[(int)CommandLineArgs.ResourcesPath];
 				SettingsPath = e.Args[(int)CommandLineArgs.SettingsPath];
 
-				m_icon = System.Drawing.Icon.ExtractAssociatedIcon(e.Args[(int)CommandLineArgs.Icon]);
+				try
+				{
+					m_icon = System.Drawing.Icon.ExtractAssociatedIcon(e.Args[(int)CommandLineArgs.Icon]);
+				}
+				catch (Exception)
+				{
+					// No icon could be extracted; the embedded icon is used instead.
+					m_icon = null;
+				}
 
 				CultureName = e.Args[(int)CommandLineArgs.Culture];
 				SchemeId = e.Args[(int)CommandLineArgs.Scheme];
