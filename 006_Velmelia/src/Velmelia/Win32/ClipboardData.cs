@@ -58,7 +58,11 @@ namespace Velmelia.Win32
         {
             Unlock();
             if (m_owned)
+            {
                 GlobalFree(m_handle);
+                m_owned = false;
+                m_handle = null;
+            }
             GC.KeepAlive(this);
         }
 
