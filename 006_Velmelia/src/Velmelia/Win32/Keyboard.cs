@@ -37,10 +37,9 @@ namespace Velmelia.Win32
                 return (shift ? ModifierKeys.Shift : ModifierKeys.None) |
                        (control ? ModifierKeys.Control : ModifierKeys.None);
 
-            // If no tried combination produces the character, all modifiers are reported as
-            // consumed.
-            char1 = GetCharactersFromVirtualKey(virtualKey, shift, alt, false);
-            return str == char1 ? control ? ModifierKeys.Control : ModifierKeys.None : ModifierKeys.None;
+            // If no tried combination produces the character, all modifiers but Control are reported
+            // as consumed.
+            return control ? ModifierKeys.Control : ModifierKeys.None;
         }
 
         /// <summary>
