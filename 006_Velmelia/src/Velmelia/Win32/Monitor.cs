@@ -162,7 +162,7 @@ namespace Velmelia.Win32
             if (index >= 0)
             {
                 string str2 = str.Remove(0, index + 1);
-                index = str.IndexOf('\\');
+                index = str2.IndexOf('\\');
                 str2 = str2.Remove(index, str2.Length - index);
                 System.GC.KeepAlive(this);
                 return str2;
