@@ -68,13 +68,13 @@ namespace Velmelia.Tests
         }
 
         [Fact]
-        public void ShrinkingByRatioUsesTheExcessOverTheOldSize()
+        public void ShrinkingByRatioUsesTheExcessOverTheNewSize()
         {
             CacheEnumerator cache = CacheOf(0, 1, 2, 3, 4, 5, 6, 7, 8, 9);
             cache.SetCacheSize(4);
             cache.SetCacheSize(2, 0.5);
-            // 10 cached over an old size of 4: up to (10 - 4) * 0.5 = 3 may go from the start.
-            Assert.Equal(3, IndexAt(cache, 1));
+            // 10 cached over a new size of 2: up to (10 - 2) * 0.5 = 4 may go from the start.
+            Assert.Equal(4, IndexAt(cache, 1));
             Assert.Throws<ArgumentOutOfRangeException>(() => cache.SetCacheSize(1, 1.5));
         }
 

@@ -49,9 +49,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox.Data
                 throw new ArgumentOutOfRangeException("topTrimRatio",
                 "topTrimRation must be greater than or equal to zero and less than or equal to one.");
             }
-            // Uses the cache size in effect before this call. With 30 cached, an old size of 20
+            // Uses the size passed to this call. With 30 cached, a new size of 20
             // and a ratio of 0.45, up to (int)(10 * 0.45) = 4 items may go from the start.
-            int max = (int)((Math.Max(0, _cachedItems.Count - CacheSize)) * topLimitTrimRatio);
+            int max = (int)((Math.Max(0, _cachedItems.Count - size)) * topLimitTrimRatio);
             SetCacheSize(size, max);
         }
 
