@@ -575,8 +575,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
 
                 //maybe the current item is out of viewport currently
                 ListBoxItem focusedItem = _panel.FocusManager.FindFocusedContainer();
-                // DataItem is not checked for null here.
-                if (focusedItem != null && focusedItem.DataItem.Equals(dataPath))
+                // A recycled focused container may hold no DataItem.
+                if (focusedItem != null && focusedItem.DataItem != null && focusedItem.DataItem.Equals(dataPath))
                 {
                     return focusedItem;
                 }
@@ -629,8 +629,11 @@ namespace Velmelia.Windows.UI.Controls.ListBox
 
                     if (this._itemDescriptorList == null)
                     {
-                        // Leaving here still disposes the deferral, but containers are not
-                        // recycled, so stale containers stay mapped when the list is empty.
+                        // Leaving here still disposes the deferral. With no descriptors, every
+                        // mapped container is recycled first; the list then stays null.
+                        this._itemDescriptorList = new ItemDescriptorList();
+                        this.RecycleContainersBeforeUpdatingViewportContent();
+                        this._itemDescriptorList = null;
                         return;
                     }
 
@@ -773,6 +776,7 @@ namespace Velmelia.Windows.UI.Controls.ListBox
                     enumerator.SetCacheSize(4 * layoutOffset + 1);
                 }
 
+                this._panel.Positioner.CorrectViewportSize(this._panel._itemsInViewport, ref viewport);
                 this._panel._viewport = viewport;
 
                 return itemDescriptorList;
@@ -2262,6 +2266,10 @@ namespace Velmelia.Windows.UI.Controls.ListBox
             // Needs a parent list box with a data source enumerator, and GetAverageContainerSize
             // overridden. The base version throws.
             var root = panelBase.ParentListBox.DataSourceEnumerator;
+            if (root == null)
+            {
+                return false;
+            }
             double root_count = root.ItemCount;
             long root_index = root.Index;
             bool refresh = false;
