@@ -302,15 +302,21 @@ namespace Velmelia.Affinity
 			var collection = FetchInstances("Win32_DiskDrive");
 			if (collection == null)
 				return;
-			foreach (var item in collection)
+			try
 			{
-				var properties = item.Properties;
-				DiskDrives.Add(new DiskDrive
+				foreach (var item in collection)
 				{
-					Manufacturer = GetValue<string>(properties, "Manufacturer"),
-					Model = GetValue<string>(properties, "Model"),
-					Size = GetValue<ulong>(properties, "Size").GetValueOrDefault()
-				});
+					var properties = item.Properties;
+					DiskDrives.Add(new DiskDrive
+					{
+						Manufacturer = GetValue<string>(properties, "Manufacturer"),
+						Model = GetValue<string>(properties, "Model"),
+						Size = GetValue<ulong>(properties, "Size").GetValueOrDefault()
+					});
+				}
+			}
+			catch (Exception)
+			{
 			}
 		}
 
@@ -354,17 +360,23 @@ namespace Velmelia.Affinity
 			var collection = FetchInstances("Win32_VideoController");
 			if (collection == null)
 				return;
-			foreach (var item in collection)
+			try
 			{
-				var properties = item.Properties;
-				var videoName = GetValue<string>(properties, "Name");
-				if (string.IsNullOrEmpty(videoName))
-					videoName = GetValue<string>(properties, "Caption");
-				VideoControllers.Add(new VideoController
+				foreach (var item in collection)
 				{
-					Name = videoName,
-					DriverVersion = GetValue<string>(properties, "DriverVersion")
-				});
+					var properties = item.Properties;
+					var videoName = GetValue<string>(properties, "Name");
+					if (string.IsNullOrEmpty(videoName))
+						videoName = GetValue<string>(properties, "Caption");
+					VideoControllers.Add(new VideoController
+					{
+						Name = videoName,
+						DriverVersion = GetValue<string>(properties, "DriverVersion")
+					});
+				}
+			}
+			catch (Exception)
+			{
 			}
 		}
 
