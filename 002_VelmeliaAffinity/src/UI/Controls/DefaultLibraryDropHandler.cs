@@ -57,11 +57,15 @@ namespace Velmelia.Affinity.UI.Controls
         }
 
         /// <summary>
-        /// Every drag-over is accepted as a move and drawn with LibraryDropTargetAdorner. The
-        /// dragged item is not checked here.
+        /// Every drag-over from this program is accepted as a move and drawn with
+        /// LibraryDropTargetAdorner. The dragged item is not checked here.
         /// </summary>
         public override void DragOver(IDropInfo dropInfo)
         {
+            if (dropInfo.DragInfo == null)
+            {
+                return;
+            }
             dropInfo.DropTargetAdorner = typeof(LibraryDropTargetAdorner);
             dropInfo.DragInfo.Effects = DragDropEffects.Move;
             dropInfo.Effects = DragDropEffects.Move;
