@@ -70,11 +70,15 @@ namespace Velmelia.Affinity.UI.Controls
         }
 
         /// <summary>
-        /// Accepts every drag as a move and always draws the scripts adorner, whatever is being
-        /// dragged.
+        /// Accepts every drag from this program as a move and always draws the scripts adorner,
+        /// whatever is being dragged.
         /// </summary>
         public override void DragOver(IDropInfo dropInfo)
         {
+            if (dropInfo.DragInfo == null)
+            {
+                return;
+            }
             dropInfo.DropTargetAdorner = typeof(ScriptsDropTargetAdorner);
             dropInfo.DragInfo.Effects = DragDropEffects.Move;
             dropInfo.Effects = DragDropEffects.Move;
