@@ -207,14 +207,15 @@ namespace  Velmelia.Interop.Persona.Data
 
         internal void Commit()
         {
-            // Each spread adds the placements for its own selected pages; a negative index passes
-            // null for the "None" master.
+            // Each spread adds the placements for its own selected pages; the "None" entry (spread
+            // index -1) or a negative index passes null for the master.
+            var sourceMasterIndex = SelectedMasterIndex >= 0 ? MasterSpreads[SelectedMasterIndex].SpreadIndex : SelectedMasterIndex;
             IEnumerable<PagesPageDataSource.MasterPlacement> placements = Spreads.SelectMany(
                 s => GetPagesForMasterDrop(
-                    SelectedMasterIndex < 0 ? null : MasterSpreads[SelectedMasterIndex],
+                    sourceMasterIndex < 0 ? null : MasterSpreads[SelectedMasterIndex],
                     s,
                     s.Selected));
-            ApplyMaster(SelectedMasterIndex, placements, Replace, Migrate);
+            ApplyMaster(sourceMasterIndex, placements, Replace, Migrate);
         }
     }
 }
