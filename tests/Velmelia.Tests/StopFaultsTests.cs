@@ -64,6 +64,13 @@ namespace Velmelia.Tests
         }
 
         [Fact]
+        public void WorkspacesChangedIsToldWithNoHandlerSubscribed()
+        {
+            // Nothing in the program handles the change, so telling it must not throw.
+            new Velmelia.Affinity.Workspaces.WorkspaceProviderService(new List<Velmelia.Affinity.Workspaces.Workspace>()).Raise_WorkspacesChanged();
+        }
+
+        [Fact]
         public void ListenerTakesArgumentsAfterAMalformedMessage()
         {
             string identifier = "StopFaultsTests." + Guid.NewGuid().ToString("N");
