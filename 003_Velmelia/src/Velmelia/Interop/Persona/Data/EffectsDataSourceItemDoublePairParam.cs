@@ -15,6 +15,8 @@ public abstract class EffectsDataSourceItemDoublePairParam : EffectsDataSourceIt
 
     public EffectsDataSourceItemDoublePairParam(EffectsDataSourceItemDoublePairParam source) : base(source)
     {
+        m_currentValue1 = source.m_currentValue1;
+        m_currentValue2 = source.m_currentValue2;
     }
 
     /// <summary>
