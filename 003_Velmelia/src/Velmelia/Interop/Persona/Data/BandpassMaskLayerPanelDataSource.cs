@@ -221,9 +221,8 @@ namespace Velmelia.Interop.Persona.Data
             if (m_savedSpline != null)
             {
                 // A copy of the snapshot is restored, so later edits to the curve cannot change
-                // the saved state; the field is set directly, so no change notice is raised for
-                // Spline.
-                m_spline = new SplineSet(m_savedSpline);
+                // the saved state; it is set through Spline, so the change notice is raised.
+                Spline = new SplineSet(m_savedSpline);
                 SendCommand();
             }
 
