@@ -48,6 +48,23 @@ namespace Velmelia.Tests
             Assert.False(dataSource.HasSelectedItems);
         }
 
+        [Fact]
+        public void AnIndexSetHoldsOnlyTheIndexesItWasGiven()
+        {
+            IndexSet set = new IndexSet(new[] { 0, 1, 5, 6, 7, 8, 9 });
+            // 3 and 4 are missing, though the range holding 5 and 6 covers the query's end.
+            Assert.False(set.ContainsIndexesInRange(new IndexSetRange(3, 4)));
+            Assert.True(set.ContainsIndexesInRange(new IndexSetRange(5, 2)));
+
+            // A repeated index counts once.
+            Assert.Equal(1, new IndexSet(new[] { 2, 2 }).Count);
+
+            // Clamping at the index just past the last one adds nothing.
+            set.Clamp(10);
+            Assert.Equal(7, set.Count);
+            Assert.False(set.Contains(10));
+        }
+
         private sealed class Item : IDisposable
         {
             public bool IsDisposed;
