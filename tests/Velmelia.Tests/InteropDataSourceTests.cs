@@ -65,6 +65,16 @@ namespace Velmelia.Tests
             Assert.False(set.Contains(10));
         }
 
+        [Fact]
+        public void AnExifDetailNodeTakesChildren()
+        {
+            ExifPageDataSource.DetailExifData.MetadataTreeItem node = new ExifPageDataSource.DetailExifData.MetadataTreeItem();
+            Assert.False(node.HasChildren);
+
+            node.AddChild(new ExifPageDataSource.DetailExifData.MetadataTreeItem());
+            Assert.True(node.HasChildren);
+        }
+
         private sealed class Item : IDisposable
         {
             public bool IsDisposed;
