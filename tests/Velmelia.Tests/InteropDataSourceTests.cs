@@ -111,5 +111,20 @@ namespace Velmelia.Tests
             Assert.True(second.IsDisposed);
             Assert.Equal(0, items.CacheCount());
         }
+
+        [Fact]
+        public void EnumeratingThroughTheNonGenericInterfaceYieldsTheCachedItems()
+        {
+            Items items = new Items();
+            Item first = items[0];
+            Item third = items[2];
+
+            ArrayList enumerated = new ArrayList();
+            foreach (object item in (IEnumerable)items)
+            {
+                enumerated.Add(item);
+            }
+            Assert.Equal(new object[] { first, third }, enumerated.ToArray());
+        }
     }
 }
