@@ -246,7 +246,7 @@ namespace Velmelia.Affinity.UI.Studio
             {
                 // The interval stays 0 when less than AutoScrollInterval has passed. The caller
                 // then scrolls by nothing but still learns the band location.
-                if (Environment.TickCount - AutoScrollTimeElapsed > AutoScrollInterval)
+                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
                 {
                     AutoScrollTimeElapsed = Environment.TickCount;
                     interval = 10;
@@ -255,7 +255,7 @@ namespace Velmelia.Affinity.UI.Studio
             }
             else if (position.Y >= listView.ActualHeight - scrollThreshold)
             {
-                if (Environment.TickCount - AutoScrollTimeElapsed > AutoScrollInterval)
+                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
                 {
                     AutoScrollTimeElapsed = Environment.TickCount;
                     interval = 10;
