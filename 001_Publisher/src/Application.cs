@@ -313,7 +313,7 @@ namespace Publisher
         
         /// <summary>
         /// Export is checked again on every read and depends on a studio link to Photo, while
-        /// import depends on the DWG licence (Application.2.cs).
+        /// import depends on the DWG licence (Application.DwgImportAndUrls.cs).
         /// </summary>
         public override bool AllowDwgExport => GetService<InteropService>().StudioLinkAvailable(ProductID.AffinityPhoto);
 

@@ -1,4 +1,4 @@
-// Stands in for the native engine: the reference counting behind the handles of Module1.cs.
+// Stands in for the native engine: the reference counting behind the handles of PropertyHandles.cs.
 
 namespace Velmelia.Interop.Persona
 {
