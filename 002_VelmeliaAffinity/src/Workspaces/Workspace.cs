@@ -1,558 +1,1045 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Input;
+using System.Windows.Media;
+using Velmelia.Affinity.Commands;
+using Velmelia.Interop.Persona;
+using Velmelia.Interop.Persona.Commands;
+using Velmelia.Interop.Persona.Services;
+using Velmelia.Interop.Persona.Workspaces;
+using Velmelia.Windows.UI.Studio;
+
 namespace Velmelia.Affinity.Workspaces
 {
-    using System;
-    using System.Collections;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Windows;
-    using System.Windows.Controls;
-    using System.Xml.Serialization;
-
-    using Commands;
-
-    using Velmelia;
-    using Velmelia.Interop.Persona.Commands;
-    using Velmelia.Windows.UI.Studio;
-    using Velmelia.Windows.UI.Studio.Controls;
-    
-    using Resources;
-
-    // Mode
-
-    public class WorkspaceDetectedObjectsMenuItems : WorkspaceDynamicMenuItems
+    public partial class Workspace : IWorkspace
     {
-        public override bool IsMenu { get { return true; } }
+        private WorkspaceShortcuts m_shortcuts;
+        private Dictionary<Type, List<WorkspaceCommandShortcut>> m_commandShortcutMap;
+        private readonly List<WindowProfile> m_presetWindowProfiles = new List<WindowProfile>();
+
+        #region Identity
+
+        private string m_name;
+        private string m_description;
+        private string m_iconName;
+        private RasterImageSource m_icon;
+        private Velmelia.Interop.Persona.Colours.Colour m_primaryColour;
+        private bool m_useMonoIcon;
+        private bool m_drawColourContextAsLine;
 
         /// <summary>
-        /// Every item in this menu comes from Expand, which rebuilds the list each time it is
-        /// called.
+        /// The name the workspace is known by; a studio the user made has the name the user gave
+        /// it.
         /// </summary>
-        public override bool IsAllDynamic { get { return true; } }
-
-        public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
+        public virtual string Name
         {
-            // Called as required to determine what to display in the dynamic menu item area
-            // Basically, here we go out and enumerate whatever we need to do so
-            List<WorkspaceMenuItem> toReturn = new List<WorkspaceMenuItem>();
-
-            // Each tuple becomes one menu item: Item1 is the label and Item2 is passed along with
-            // the command type.
-            foreach (Tuple<string, int> tuple in SelectDetectedClassCommand.GetDetectedClasses())
-            {
-                toReturn.Add(new WorkspaceMenuItem(tuple.Item1, typeof(SelectDetectedClassCommand), tuple.Item2));
-            }
-
-            // If we haven't got any detected classes to show, give the user a hint as to what's going on
-            if (toReturn.Count == 0)
-            {
-                // The hint is tied to DummyCommand, so selecting it invokes no detection command.
-                toReturn.Add(new WorkspaceMenuItem(StringTable.Workspace_MenuItem_Detected_None, typeof(DummyCommand)));
-            }
-
-            return toReturn;
-        }
-    }
-
-    public class WorkspaceDetectedRegionsMenuItems : WorkspaceDynamicMenuItems
-    {
-        public override bool IsMenu { get { return true; } }
-
-        public override bool IsAllDynamic { get { return true; } }
-
-        public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
-        {
-            // Called as required to determine what to display in the dynamic menu item area
-            // Basically, here we go out and enumerate whatever we need to do so
-            List<WorkspaceMenuItem> toReturn = new List<WorkspaceMenuItem>();
-
-            // Same pattern as the detected-objects menu, using the detected regions instead.
-            foreach (Tuple<string, int> tuple in SelectDetectedRegionCommand.GetDetectedRegions())
-            {
-                toReturn.Add(new WorkspaceMenuItem(tuple.Item1, typeof(SelectDetectedRegionCommand), tuple.Item2));
-            }
-
-            // If we haven't got any detected regions to show, give the user a hint as to what's going on
-            if (toReturn.Count == 0)
-            {
-                // Same "none" hint as the objects menu, shown when no regions are detected.
-                toReturn.Add(new WorkspaceMenuItem(StringTable.Workspace_MenuItem_Detected_None, typeof(DummyCommand)));
-            }
-
-            return toReturn;
-        }
-    }
-
-    // UI
-
-    public abstract class WndProfObject
-    {
-        /// <summary>
-        /// Builds a new StudioObject from the saved values. Callers treat null as "skip this
-        /// entry".
-        /// </summary>
-        public abstract StudioObject Get(Workspace workspace);
-
-        [XmlAttribute]
-        public double FloatingWidthValue { get; set; }
-
-        [XmlAttribute]
-        public SplitterUnitType FloatingWidthType { get; set; }
-
-        [XmlAttribute]
-        public double FloatingHeightValue { get; set; }
-
-        [XmlAttribute]
-        public SplitterUnitType FloatingHeightType { get; set; }
-
-        [XmlAttribute]
-        public double FloatingLeft { get; set; }
-
-        [XmlAttribute]
-        public double FloatingTop { get; set; }
-
-        [XmlAttribute]
-        public double DockedWidthValue { get; set; }
-
-        [XmlAttribute]
-        public SplitterUnitType DockedWidthType { get; set; }
-
-        [XmlAttribute]
-        public double DockedHeightValue { get; set; }
-
-        [XmlAttribute]
-        public SplitterUnitType DockedHeightType { get; set; }
-
-        [XmlAttribute]
-        public bool IsSelected { get; set; }
-
-        [XmlAttribute]
-        public bool IsVisible { get; set; }
-
-        [XmlAttribute]
-        public bool IsCollapsed { get; set; }
-
-        [XmlAttribute]
-        public int Display { get; set; }
-
-        /// <summary>
-        /// A derived class may only reach the protected overload through its own type, so
-        /// WndProfBook uses this public wrapper to apply a WndProfPage's settings.
-        /// </summary>
-        public void PutToStudioObject(WndProfObject profObj, StudioObject ob)
-        {
-            profObj.PutToStudioObject(ob);
-        }
-
-        protected void PutToStudioObject(StudioObject ob)
-        {
-            // Floating sizes are applied per axis, and only when the stored type is sizable and
-            // the value is above zero. Otherwise the object keeps its current floating size, so a
-            // stored width of 0 never collapses a floating panel.
-            SplitterLengths size = ob.FloatingSize;
-            if (FloatingWidthType != SplitterUnitType.NotSizable && FloatingWidthValue > 0)
-            {
-                size.Width = new SplitterLength(FloatingWidthValue, FloatingWidthType);
-            }
-            if (FloatingHeightType != SplitterUnitType.NotSizable && FloatingHeightValue > 0)
-            {
-                size.Height = new SplitterLength(FloatingHeightValue, FloatingHeightType);
-            }
-            ob.FloatingSize = size;
-
-            // Docked sizes, unlike floating ones, are applied for any value, including 0, as long
-            // as the type is sizable.
-            if (DockedWidthType != SplitterUnitType.NotSizable)
-            {
-                ob.DockedWidth = new SplitterLength(DockedWidthValue, DockedWidthType);
-            }
-
-            if (DockedHeightType != SplitterUnitType.NotSizable)
-            {
-                ob.DockedHeight = new SplitterLength(DockedHeightValue, DockedHeightType);
-            }
-            
-            ob.FloatingLeft = this.FloatingLeft;
-            ob.FloatingTop = this.FloatingTop;
-
-            ob.IsSelected = this.IsSelected;
-            ob.IsVisible = this.IsVisible;
-            ob.IsCollapsed = this.IsCollapsed;
-            ob.Display = this.Display;
+            get { return m_name ?? GetType().Name; }
+            set { m_name = value; }
         }
 
         /// <summary>
-        /// Copies sizes, position and flags from a live object. Types are stored with values so
-        /// restore can tell unsizable axes apart.
+        /// The description shown with the name; empty when the workspace was given none.
         /// </summary>
-        protected void GetFromStudioObject(StudioObject ob)
+        public virtual string Description
         {
-            FloatingWidthValue = ob.FloatingSize.Width.Value;
-            FloatingHeightValue = ob.FloatingSize.Height.Value;
-            FloatingWidthType = ob.FloatingSize.Width.SplitterUnitType;
-            FloatingHeightType = ob.FloatingSize.Height.SplitterUnitType;
-            FloatingLeft = ob.FloatingLeft;
-            FloatingTop = ob.FloatingTop;
-
-            DockedWidthType = ob.DockedWidth.SplitterUnitType;
-            DockedWidthValue = ob.DockedWidth.Value;
-            DockedHeightType = ob.DockedHeight.SplitterUnitType;
-            DockedHeightValue = ob.DockedHeight.Value;
-
-            IsSelected = ob.IsSelected;
-            IsVisible = ob.IsVisible;
-            IsCollapsed = ob.IsCollapsed;
-            Display = ob.Display;
+            get { return m_description ?? ""; }
+            set { m_description = value; }
         }
 
         /// <summary>
-        /// NaN never compares equal to itself, so two NaN values count as equal here. Without this,
-        /// any layout holding a NaN would never equal its own copy.
+        /// The name of the workspace's icon among the program's icons; null when the icon is an
+        /// image of the user's (Icon).
         /// </summary>
-        private bool IsEqual(double x, double y)
+        public virtual string IconName
         {
-            if (Double.IsNaN(x) && Double.IsNaN(y))
-            {
-                return true;
-            }
-            return x == y;
+            get { return m_iconName; }
+            set { m_iconName = value; }
+        }
+
+        public virtual RasterImageSource Icon
+        {
+            get { return m_icon; }
+            set { m_icon = value; }
         }
 
         /// <summary>
-        /// Fields are compared one by one, with doubles going through the NaN-aware overload above.
-        /// IsCollapsed is not among them, so two layouts that differ only in collapse state compare
-        /// equal.
+        /// The colour the workspace is shown in: the one it was given (the workspace editor gives
+        /// a studio its colour), null until then. A workspace of the program may answer a colour
+        /// of its own when useStudioSpecificColour is set; the plain workspace has none.
         /// </summary>
-        public virtual bool IsEqual(WndProfObject ob)
+        public virtual Velmelia.Interop.Persona.Colours.Colour GetPrimaryColour(bool useStudioSpecificColour)
         {
-            if (!IsEqual(FloatingWidthValue, ob.FloatingWidthValue))
+            return m_primaryColour;
+        }
+
+        /// <summary>
+        /// The colour the workspace is shown in on a dark scheme; a workspace that was given one
+        /// colour is shown in it on either scheme.
+        /// </summary>
+        public virtual Velmelia.Interop.Persona.Colours.Colour GetSecondaryColour(bool useStudioSpecificColour)
+        {
+            return GetPrimaryColour(useStudioSpecificColour);
+        }
+
+        public void SetPrimaryColour(Velmelia.Interop.Persona.Colours.Colour colour)
+        {
+            m_primaryColour = colour;
+        }
+
+        /// <summary>
+        /// True when the icon is shown without the workspace's colour.
+        /// </summary>
+        public virtual bool UseMonoIcon
+        {
+            get { return m_useMonoIcon; }
+            set { m_useMonoIcon = value; }
+        }
+
+        /// <summary>
+        /// True when the workspace is switched on, so that it is offered among the studios.
+        /// </summary>
+        public bool IsOn { get; set; }
+
+        /// <summary>
+        /// The name shown to the user; the workspaces give theirs from the string table.
+        /// </summary>
+        public virtual string LocalName
+        {
+            get { return Name; }
+        }
+
+        /// <summary>
+        /// The identifier (a GUID) the workspace is saved and shared under. A new workspace gets
+        /// a new one; the workspaces of the program give their fixed ids.
+        /// </summary>
+        public virtual string AffinityId
+        {
+            get { return m_affinityId; }
+            set { m_affinityId = value; }
+        }
+        private string m_affinityId = Guid.NewGuid().ToString();
+
+        /// <summary>
+        /// True for the workspaces whose layout and shortcuts are kept from one run to the next.
+        /// </summary>
+        public virtual bool IsPersistent
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// A workspace that is not kept may still save its layout under its own version number.
+        /// </summary>
+        public virtual int Version
+        {
+            get { return 0; }
+        }
+
+        #endregion
+
+        #region Queries
+
+        // Each query takes the answer the application gives when the workspace has none of its
+        // own; the workspaces override the ones they decide.
+
+        public virtual bool AllowsArtboards(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool CanCreatePathText(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool CanCreateTextColumns(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowsGridPlanes(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool ExposeHistorySnapshots(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool PrefersPixelSelections(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool ShouldGenerateHistograms(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowTextRuler(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowTextFramePanel(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowTableText(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool AllowViewRotation(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool SupportsLiveMasks(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool SupportsLiveFilters(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        /// <summary>
+        /// Whether drawing is kept to the canvas; the application's answer unless the workspace
+        /// has its own.
+        /// </summary>
+        public virtual bool EnforceClipToCanvas(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        public virtual bool SupportsDeformGroups(bool bDefault)
+        {
+            return bDefault;
+        }
+
+        #endregion
+
+        #region Saving
+
+        /// <summary>
+        /// The layouts the user saved besides the current one, in their order.
+        /// </summary>
+        public List<WindowProfile> PresetWindowProfiles
+        {
+            get { return m_presetWindowProfiles; }
+        }
+
+        /// <summary>
+        /// Takes the setup of another workspace, as a new studio made from it starts: its layout
+        /// and saved layouts (copied through their saved form, so that no studio object is
+        /// shared) and its shortcuts. Name, description, icon and colour stay this workspace's
+        /// own; the tools are those of this workspace's own kind.
+        /// </summary>
+        public void AssignFrom(IWorkspace workspace)
+        {
+            Workspace source = workspace as Workspace;
+            if (source == null || source == this)
+            {
+                return;
+            }
+
+            WindowProfile = source.WindowProfile == null ? null : new WndProfWindowProfile(source.WindowProfile).Get(this);
+            m_presetWindowProfiles.Clear();
+            foreach (WindowProfile profile in source.PresetWindowProfiles)
+            {
+                m_presetWindowProfiles.Add(new WndProfWindowProfile(profile).Get(this));
+            }
+
+            WorkspaceShortcuts shortcuts = source.Shortcuts;
+            Shortcuts = new WorkspaceShortcuts
+            {
+                Commands = new List<WorkspaceCommandShortcut>(shortcuts.Commands),
+                GlobalCommands = new List<WorkspaceCommandShortcut>(shortcuts.GlobalCommands),
+                ToolTypes = new List<WorkspaceToolTypeShortcut>(shortcuts.ToolTypes),
+                ToolKeys = new List<WorkspaceToolKeyShortcut>(shortcuts.ToolKeys)
+            };
+        }
+
+        /// <summary>
+        /// Saves the workspace's shortcuts and layouts to its folder.
+        /// </summary>
+        public bool Save()
+        {
+            return new WorkspaceSerialiser(this).Save();
+        }
+
+        public bool SaveShortcuts(string path, string fileName)
+        {
+            return new WorkspaceSerialiser(this).SaveShortcuts(path, fileName);
+        }
+
+        public bool LoadShortcuts(string path, string fileName)
+        {
+            return new WorkspaceSerialiser(this).LoadShortcuts(path, fileName);
+        }
+
+        /// <summary>
+        /// The version of the workspace's shortcut set. A saved set of an older version gets the
+        /// defaults that it lacks when it is read.
+        /// </summary>
+        public virtual int GetShortcutsSchema()
+        {
+            return 0;
+        }
+
+        public virtual int GetToolbarsSchema()
+        {
+            return 0;
+        }
+
+        public virtual int GetToolsSchema()
+        {
+            return 0;
+        }
+
+        #endregion
+
+        #region Shortcuts
+
+        /// <summary>
+        /// The workspace's shortcuts: the defaults until the user's set is read or set.
+        /// </summary>
+        public WorkspaceShortcuts Shortcuts
+        {
+            get
+            {
+                if (m_shortcuts == null)
+                {
+                    m_shortcuts = GetDefaultShortcuts();
+                }
+                return m_shortcuts;
+            }
+            set
+            {
+                m_shortcuts = value;
+                InvalidateShortcutBindings();
+            }
+        }
+
+        /// <summary>
+        /// Forgets what was worked out from the shortcuts, so that it is worked out again from
+        /// the current set.
+        /// </summary>
+        public void InvalidateShortcutBindings()
+        {
+            m_commandShortcutMap = null;
+        }
+
+        /// <summary>
+        /// The shortcuts of every command, document and global, by command type, in the order of
+        /// the set.
+        /// </summary>
+        protected Dictionary<Type, List<WorkspaceCommandShortcut>> CommandShortcutMap
+        {
+            get
+            {
+                if (m_commandShortcutMap == null)
+                {
+                    Dictionary<Type, List<WorkspaceCommandShortcut>> map = new Dictionary<Type, List<WorkspaceCommandShortcut>>();
+                    foreach (WorkspaceCommandShortcut shortcut in Shortcuts.Commands)
+                    {
+                        AddToMap(map, shortcut);
+                    }
+                    foreach (WorkspaceCommandShortcut shortcut in Shortcuts.GlobalCommands)
+                    {
+                        AddToMap(map, shortcut);
+                    }
+                    m_commandShortcutMap = map;
+                }
+                return m_commandShortcutMap;
+            }
+        }
+
+        private static void AddToMap(Dictionary<Type, List<WorkspaceCommandShortcut>> map, WorkspaceCommandShortcut shortcut)
+        {
+            List<WorkspaceCommandShortcut> shortcuts;
+            if (!map.TryGetValue(shortcut.CommandType, out shortcuts))
+            {
+                shortcuts = new List<WorkspaceCommandShortcut>();
+                map.Add(shortcut.CommandType, shortcuts);
+            }
+            shortcuts.Add(shortcut);
+        }
+
+        /// <summary>
+        /// The key that switches to the workspace: the first shortcut of its switch command
+        /// (CommandType) in its shortcuts; null when it has none.
+        /// </summary>
+        public Shortcut Shortcut
+        {
+            get
+            {
+                List<WorkspaceCommandShortcut> shortcuts;
+                if (CommandType == null || !CommandShortcutMap.TryGetValue(CommandType, out shortcuts))
+                {
+                    return null;
+                }
+                return shortcuts[0].ToShortcut();
+            }
+        }
+
+        /// <summary>
+        /// Shows each entry's shortcut beside it, submenus included.
+        /// </summary>
+        public void SetGestureText(IEnumerable<WorkspaceMenuItem> items)
+        {
+            Dictionary<Type, List<WorkspaceCommandShortcut>> map = CommandShortcutMap;
+            foreach (WorkspaceMenuItem item in items)
+            {
+                item.SetGestureText(map);
+            }
+        }
+
+        #endregion
+
+        #region What the workspace offers
+
+        // A plain workspace (one made for an id that no workspace class knows) offers nothing of
+        // its own; the workspaces override what they offer.
+
+        /// <summary>
+        /// The command that switches to the workspace; none for a plain workspace.
+        /// </summary>
+        public virtual Type CommandType
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The tool chosen when the workspace opens.
+        /// </summary>
+        public virtual ToolType DefaultTool
+        {
+            get { return ToolType.None; }
+        }
+
+        /// <summary>
+        /// False when the workspace is not offered (its product is not licensed, for example).
+        /// </summary>
+        public virtual bool IsAvailable
+        {
+            get { return true; }
+        }
+
+        public virtual bool IsRasterView
+        {
+            get { return false; }
+        }
+
+        public virtual bool IsExportVisible
+        {
+            get { return false; }
+        }
+
+        public virtual bool HasMacroRestrictions
+        {
+            get { return false; }
+        }
+
+        public virtual bool RequiresSecondaryCache
+        {
+            get { return false; }
+        }
+
+        public virtual bool SupportsLayersAndMarquees
+        {
+            get { return false; }
+        }
+
+        public virtual bool SupportsPixelLayer
+        {
+            get { return false; }
+        }
+
+        public virtual bool AreSamplersVisible
+        {
+            get { return false; }
+        }
+
+        public virtual bool DrawColourContextAsLine
+        {
+            get { return m_drawColourContextAsLine; }
+            set { m_drawColourContextAsLine = value; }
+        }
+
+        public virtual bool AllowsRasterSelectionInLayersPage
+        {
+            get { return false; }
+        }
+
+        public virtual bool PrefersLinkageEditor
+        {
+            get { return false; }
+        }
+
+        public virtual bool CreateVectorBrushes
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// A new workspace of the same kind, with its defaults.
+        /// </summary>
+        public virtual IWorkspace Clone()
+        {
+            return new Workspace();
+        }
+
+        /// <summary>
+        /// The commands whose shortcuts work anywhere in the main window, not only in a document
+        /// view: those of the default global shortcuts.
+        /// </summary>
+        public virtual ReadOnlyCollection<Type> GetGlobalCommands()
+        {
+            return GetDefaultShortcuts().GlobalCommands.Select(shortcut => shortcut.CommandType).Distinct().ToList().AsReadOnly();
+        }
+
+        /// <summary>
+        /// The global shortcuts that belong to this workspace alone, added after the shared ones;
+        /// none for a plain workspace.
+        /// </summary>
+        protected virtual IEnumerable<WorkspaceCommandShortcut> GetDefaultWorkspaceShortcuts()
+        {
+            return new List<WorkspaceCommandShortcut>();
+        }
+
+        /// <summary>
+        /// The tool pane the workspace starts with.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolPaneItemId> GetDefaultTools()
+        {
+            return new List<WorkspaceToolPaneItemId>().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Every tool the user may put in the tool pane.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolPaneItemId> GetAvailableTools()
+        {
+            return GetDefaultTools();
+        }
+
+        private WorkspaceToolPane m_toolPane;
+
+        /// <summary>
+        /// The workspace's tool pane, its tools in their order; made when first asked for with the
+        /// tools saved in the workspace's folder, or the default tools when none are saved.
+        /// </summary>
+        public WorkspaceToolPane ToolPane
+        {
+            get
+            {
+                if (m_toolPane == null)
+                {
+                    m_toolPane = new WorkspaceToolPane(this);
+                    List<WorkspaceToolPaneItemId> saved = new WorkspaceSerialiser(this).LoadTools();
+                    if (saved != null)
+                    {
+                        m_toolPane.SetIds(saved);
+                    }
+                }
+                return m_toolPane;
+            }
+        }
+
+        /// <summary>
+        /// The tools of the tool pane, in their order (an entry whose tool is not built yet is
+        /// left out).
+        /// </summary>
+        public IEnumerable<IWorkspaceToolPaneItem> Tools
+        {
+            get { return ToolPane.Controls.Where(control => control != null).ToList(); }
+        }
+
+        /// <summary>
+        /// Every entry the user may put in the tool pane.
+        /// </summary>
+        public IEnumerable<IWorkspaceToolPaneItem> AvailableTools
+        {
+            get { return ToolPane.AvailableControls.Where(control => control != null).ToList(); }
+        }
+
+        /// <summary>
+        /// The groups (flyouts) among the available entries.
+        /// </summary>
+        public IEnumerable<IWorkspaceToolPaneItem> AvailableGroupedTools
+        {
+            get { return ToolPane.AvailableControls.Where(control => control != null && control.HasChildren).ToList(); }
+        }
+
+        /// <summary>
+        /// Puts the default tools back in the tool pane.
+        /// </summary>
+        public void ResetTools()
+        {
+            ToolPane.Reset();
+        }
+
+        /// <summary>
+        /// The kinds of tool the workspace offers: those of its available tools, flyouts
+        /// included.
+        /// </summary>
+        public virtual IEnumerable<ToolType> GetToolTypes()
+        {
+            HashSet<ToolType> toolTypes = new HashSet<ToolType>();
+            foreach (WorkspaceToolPaneControl control in WorkspaceToolPaneControlFactory.Create(GetAvailableTools(), this))
+            {
+                WorkspaceToolPaneFlyout flyout = control as WorkspaceToolPaneFlyout;
+                if (flyout != null)
+                {
+                    foreach (WorkspaceToolPaneButton button in flyout.Buttons)
+                    {
+                        toolTypes.Add(button.ToolType);
+                    }
+                }
+                else if (control != null && !(control is WorkspaceToolPaneSeparator))
+                {
+                    toolTypes.Add(control.ToolType);
+                }
+            }
+            return toolTypes;
+        }
+
+        /// <summary>
+        /// The top toolbar the workspace starts with; empty for a plain workspace.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolbarItem> GetDefaultToolbar()
+        {
+            return new List<WorkspaceToolbarItem>().AsReadOnly();
+        }
+
+        /// <summary>
+        /// Every entry the user may put in the top toolbar.
+        /// </summary>
+        public virtual ReadOnlyCollection<WorkspaceToolbarItem> GetAvailableToolbar()
+        {
+            return GetDefaultToolbar();
+        }
+
+        /// <summary>
+        /// The entries of the top toolbar as the toolbar customisation sees them.
+        /// </summary>
+        public IEnumerable<IWorkspaceToolbarItem> DefaultToolbar => GetDefaultToolbar();
+
+        public IEnumerable<IWorkspaceToolbarItem> AvailableToolbar => GetAvailableToolbar();
+
+        IEnumerable<IWorkspaceItem> IWorkspace.AvailableToolbar => GetAvailableToolbar();
+
+        private ObservableCollection<WorkspaceToolbarItem> m_toolbar;
+
+        /// <summary>
+        /// The entries of the top toolbar as the user arranged them (the toolbar customisation
+        /// drops entries in this list): first the toolbar saved in the workspace's folder, or the
+        /// default entries when none is saved.
+        /// </summary>
+        public ObservableCollection<WorkspaceToolbarItem> Toolbar
+        {
+            get
+            {
+                if (m_toolbar == null)
+                {
+                    m_toolbar = new ObservableCollection<WorkspaceToolbarItem>(SavedToolbar);
+                }
+                return m_toolbar;
+            }
+        }
+
+        /// <summary>
+        /// The toolbar saved in the workspace's folder, or the default entries when none is saved
+        /// (or it was saved under another toolbar schema).
+        /// </summary>
+        private IEnumerable<WorkspaceToolbarItem> SavedToolbar
+        {
+            get { return (IEnumerable<WorkspaceToolbarItem>)new WorkspaceSerialiser(this).LoadToolbar() ?? GetDefaultToolbar(); }
+        }
+
+        /// <summary>
+        /// The toolbar goes back to the workspace's default entries, which the main window shows
+        /// again.
+        /// </summary>
+        public void ResetToolbar()
+        {
+            SetToolbar(GetDefaultToolbar());
+        }
+
+        /// <summary>
+        /// Writes the toolbar to the workspace's folder.
+        /// </summary>
+        public void SaveToolbar()
+        {
+            new WorkspaceSerialiser(this).SaveToolbar();
+        }
+
+        /// <summary>
+        /// Reads the toolbar saved in the workspace's folder, which the main window shows.
+        /// </summary>
+        public void LoadToolbar()
+        {
+            SetToolbar(SavedToolbar);
+        }
+
+        /// <summary>
+        /// The toolbar takes the entries, which the main window's toolbar, showing this list,
+        /// shows.
+        /// </summary>
+        private void SetToolbar(IEnumerable<WorkspaceToolbarItem> items)
+        {
+            ObservableCollection<WorkspaceToolbarItem> toolbar = Toolbar;
+            toolbar.Clear();
+            foreach (WorkspaceToolbarItem item in items)
+            {
+                toolbar.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// The kind of brush the workspace's brush tools start with; none for a plain workspace.
+        /// </summary>
+        public virtual PreferredBrushType PreferredBrush
+        {
+            get { return default(PreferredBrushType); }
+        }
+
+        /// <summary>
+        /// Brings a tool pane saved under an older tool schema up to date; returns true when it
+        /// changed the tools. A plain workspace changes nothing.
+        /// </summary>
+        public virtual bool OnToolsSchemaChanged(List<WorkspaceToolPaneControl> ids, int fileVersion)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Adds the workspace's studio panel toggles to the Window menu.
+        /// </summary>
+        protected virtual void AddStudioPanels(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        /// <summary>
+        /// Adds the workspace's manager dialogs to the Window menu.
+        /// </summary>
+        protected virtual void AddWindowMenuManagers(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        /// <summary>
+        /// Adds the workspace's own entries to the Text menu.
+        /// </summary>
+        public virtual void AddTextMenuItems(List<WorkspaceMenuItem> items)
+        {
+        }
+
+        #endregion
+
+        #region Studio
+
+        private readonly WorkspacePageFactory m_pageFactory = new WorkspacePageFactory();
+
+        /// <summary>
+        /// Makes the workspace's studio pages.
+        /// </summary>
+        public WorkspacePageFactory PageFactory
+        {
+            get { return m_pageFactory; }
+        }
+
+        private WindowProfile m_defaultPages;
+
+        /// <summary>
+        /// The page of the identifier in the workspace's own layout (made once), whose titles a
+        /// page made again from a saved or copied layout takes; null when that layout has none.
+        /// </summary>
+        public StudioPage GetDefaultPage(uint uid)
+        {
+            m_defaultPages ??= GetDefaultWindowProfile();
+            return m_defaultPages.Find(x => x is StudioPage page && page.UId == uid) as StudioPage;
+        }
+
+        /// <summary>
+        /// The studio panels of the workspace's layout (its window profile), in layout order,
+        /// hidden ones included, each as the descriptor of its page; document pages are not
+        /// panels. None before the workspace has a layout.
+        /// </summary>
+        public IEnumerable<IPageDescriptor> AvailablePanels
+        {
+            get
+            {
+                List<IPageDescriptor> panels = new List<IPageDescriptor>();
+                if (WindowProfile != null)
+                {
+                    AddPanels(WindowProfile, panels);
+                }
+                return panels;
+            }
+        }
+
+        private static void AddPanels(StudioGroup group, List<IPageDescriptor> panels)
+        {
+            foreach (StudioObject child in group)
+            {
+                StudioGroup inner = child as StudioGroup;
+                StudioPage page = child as StudioPage;
+                if (inner != null)
+                {
+                    AddPanels(inner, panels);
+                }
+                else if (page != null && !(page is StudioDocumentPage))
+                {
+                    panels.Add(new IPageDescriptor(page.UId) { LongName = page.Title, ShortName = page.ShortTitle });
+                }
+            }
+        }
+
+        // The pages of the default layout, shelf by shelf and book by book, for the default
+        // window profile. A plain workspace has none, so its default layout is the document area
+        // alone.
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultLeftStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultRightStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultTopStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioShelf> GetDefaultBottomStudioPages()
+        {
+            return new List<IStudioShelf>();
+        }
+
+        protected virtual IEnumerable<IStudioBook> GetDefaultFloatingStudioPages()
+        {
+            return new List<IStudioBook>();
+        }
+
+        #endregion
+
+        #region Menu
+
+        private IList<WorkspaceMenuItem> m_menu;
+
+        /// <summary>
+        /// The workspace's menu bar: the default menus, with each command's shortcut beside it.
+        /// Built when first asked for and again after the shortcuts change.
+        /// </summary>
+        public IList<WorkspaceMenuItem> Menu
+        {
+            get
+            {
+                if (m_menu == null || m_commandShortcutMap == null)
+                {
+                    m_menu = GetDefaultMenu();
+                    SetGestureText(m_menu);
+                }
+                return m_menu;
+            }
+        }
+
+        #endregion
+
+        #region Opening and closing
+
+        /// <summary>
+        /// Called before the workspace becomes the current one; setting Cancel keeps the current
+        /// one.
+        /// </summary>
+        public virtual void OnOpening(CancelEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called once the workspace is the current one.
+        /// </summary>
+        public virtual void OnOpened(CancelEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called before another workspace replaces this one; setting Cancel keeps this one.
+        /// </summary>
+        public virtual void OnClosing(CancelEventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region What the workspaces of the products ask of the base
+
+        /// <summary>
+        /// True while the workspace is closed without asking the user (its OnClosing then keeps
+        /// nothing open for an answer).
+        /// </summary>
+        public bool SuppressClosingCheck { get; set; }
+
+        /// <summary>
+        /// True for the first of the main workspaces, the one the program starts in.
+        /// </summary>
+        protected bool IsDefaultWorkspace
+        {
+            get
+            {
+                IWorkspaceProviderService provider = Application.Current.GetService<IWorkspaceProviderService>();
+                return provider != null && provider.MainWorkspaces.FirstOrDefault() == this;
+            }
+        }
+
+        /// <summary>
+        /// True when the product of the given identifier is the one running, or is linked to it,
+        /// so that its workspace can be offered.
+        /// </summary>
+        protected bool CheckAvailable(Velmelia.Interop.Persona.Application.ProductID product)
+        {
+            Application application = Application.Current;
+            return application.GetProductID() == product || application.GetService<InteropService>().StudioLinkAvailable(product);
+        }
+
+        /// <summary>
+        /// Adds the control of the given tool at the end of the list when the list holds none;
+        /// true when it was added.
+        /// </summary>
+        protected bool AddTool(List<WorkspaceToolPaneControl> controls, WorkspaceToolPaneItemId id)
+        {
+            if (controls.Any(control => control != null && control.Id == id))
             {
                 return false;
             }
-            if (FloatingWidthType != ob.FloatingWidthType)
+            WorkspaceToolPaneControl added = WorkspaceToolPaneControlFactory.Create(id, this);
+            if (added == null)
             {
                 return false;
             }
-            if (!IsEqual(FloatingHeightValue, ob.FloatingHeightValue))
-            {
-                return false;
-            }
-            if (FloatingHeightType != ob.FloatingHeightType)
-            {
-                return false;
-            }
-            if (!IsEqual(FloatingLeft, ob.FloatingLeft))
-            {
-                return false;
-            }
-            if (!IsEqual(FloatingTop, ob.FloatingTop))
-            {
-                return false;
-            }
-            if (DockedWidthType != ob.DockedWidthType)
-            {
-                return false;
-            }
-            if (!IsEqual(DockedWidthValue, ob.DockedWidthValue))
-            {
-                return false;
-            }
-            if (DockedHeightType != ob.DockedHeightType)
-            {
-                return false;
-            }
-            if (!IsEqual(DockedHeightValue, ob.DockedHeightValue))
-            {
-                return false;
-            }
-            if (IsSelected != ob.IsSelected)
-            {
-                return false;
-            }
-            if (IsVisible != ob.IsVisible)
-            {
-                return false;
-            }
-            if (Display != ob.Display)
-            {
-                return false;
-            }
+            controls.Add(added);
             return true;
         }
-    }
-
-    /// <summary>
-    /// Saved form of a tabbed group of pages, serialised under the element name Book.
-    /// </summary>
-    [XmlType("Book")]
-    public class WndProfBook : WndProfObject
-    {
-        [XmlAttribute]
-        public bool IsSnapChildren { get; set; }
 
         /// <summary>
-        /// Public field so XmlSerializer writes it as child elements. Order is kept and is
-        /// significant for IsEqual.
+        /// Gives each tool's tooltip the key of its tool, when the shortcuts give it one.
         /// </summary>
-        public List<WndProfPage> Pages;
-
-        protected void GetFromStudioBook(StudioBook book)
+        public void SetToolPaneItemToolTips(IEnumerable<WorkspaceToolPaneControl> controls)
         {
-            this.GetFromStudioObject(book);
-            
-            this.IsSnapChildren = book.IsSnapChildren;
-
-            foreach (StudioPage page in book.Children)
+            List<WorkspaceToolTypeShortcut> toolKeys = Shortcuts.ToolTypes;
+            foreach (WorkspaceToolPaneControl control in controls)
             {
-                WndProfPage wndProfPage = new WndProfPage(page);
-                this.Pages.Add(wndProfPage);
-            }
-        }
-
-        protected void PutToStudioBook(StudioBook book, Workspace workspace)
-        {
-            this.PutToStudioObject(book);
-            book.IsSnapChildren = this.IsSnapChildren;
-
-            foreach (WndProfPage pg in this.Pages)
-            {
-                StudioObject addPage = pg.Get(workspace);
-                if (addPage != null)
-                {
-                    book.Add(addPage);
-                }
-            }
-
-            // We can only look up the control for a page once it has been placed into the workspace, so process this afterwards
-            foreach (var pg in this.Pages)
-            {
-                // Pages are matched by Id, not by position, since pages that failed to load leave
-                // gaps in the book's children.
-                StudioObject work = book.Find(x => { StudioPage pg2 = x as StudioPage; return pg2 != null && pg2.Id == pg.Id; });
-
-                if (work != null)
-                {
-                    this.PutToStudioObject(pg, work);
-                }
+                WorkspaceToolTypeShortcut shortcut = toolKeys?.FirstOrDefault(key => key.ToolType == control.ToolType);
+                control.ToolTip = shortcut == null ? null : control.Text + " (" + ShortcutManager.GetShortcutText(new Shortcut(shortcut.Key, (short)shortcut.Char, shortcut.ModifierKeys)) + ")";
             }
         }
 
         /// <summary>
-        /// Pages are compared by position, so the same pages in a different order are not equal. A
-        /// non-book argument returns false before the base fields are checked.
+        /// The keys of the tools' own functions; no function has one until the user gives it one.
         /// </summary>
-        public override bool IsEqual(WndProfObject ob)
+        protected List<WorkspaceToolKeyShortcut> CreateToolKeysShortcuts()
         {
-            WndProfBook book = ob as WndProfBook;
-            if (book == null)
-            {
-                return false;
-            }
-            if (!base.IsEqual(ob))
-            {
-                return false;
-            }
-            if (IsSnapChildren != book.IsSnapChildren)
-            {
-                return false;
-            }
-            if (Pages.Count != book.Pages.Count)
-            {
-                return false;
-            }
-            int i = 0;
-            foreach (WndProfPage page in Pages)
-            {
-                if (!page.IsEqual(book.Pages[i]))
-                {
-                    return false;
-                }
-                ++i;
-            }
-            return true;
-        }
-
-        public WndProfBook()
-        {
-            this.Pages = new List<WndProfPage>();
+            return new List<WorkspaceToolKeyShortcut>();
         }
 
         /// <summary>
-        /// Pages must be created before GetFromStudioBook, which appends to it.
+        /// The entry that opens the document in Publisher, in the products that can.
         /// </summary>
-        public WndProfBook(StudioBook book)
+        protected WorkspaceMenuItem CreateEditInPublisherCommand()
         {
-            this.Pages = new List<WndProfPage>();
-
-            this.GetFromStudioBook(book);
-        }
-
-        public override StudioObject Get(Workspace workspace)
-        {
-            StudioBook book = new StudioBook();
-            this.PutToStudioBook(book, workspace);
-            return book;
-        }
-    }
-
-    /// <summary>
-    /// Only the shared position and size fields are saved. No document contents are kept.
-    /// </summary>
-    [XmlType("DocumentGroup")]
-    public class WndProfDocContainer : WndProfObject
-    {
-        public override bool IsEqual(WndProfObject ob)
-        {
-            WndProfDocContainer doc = ob as WndProfDocContainer;
-            if (doc == null)
-            {
-                return false;
-            }
-            if (!base.IsEqual(ob))
-            {
-                return false;
-            }
-            return true;
-        }
-
-        public WndProfDocContainer()
-        {
-        }
-
-        public WndProfDocContainer(StudioDocumentGroupContainer doc)
-        {
-            this.GetFromStudioObject(doc);
-        }
-
-        public override StudioObject Get(Workspace workspace)
-        {
-            StudioDocumentGroupContainer doc = new StudioDocumentGroupContainer();
-            // A restored container always gets exactly one empty document group, whatever it held
-            // when saved.
-            doc.Add(new StudioDocumentGroup());
-            PutToStudioObject(doc);
-            return doc;
-        }
-    }
-
-    [XmlType("Shelf")]
-    public class WndProfShelf : WndProfObject
-    {
-        [XmlAttribute]
-        public Orientation Orientation { get; set; }
-
-        /// <summary>
-        /// Holds a mix of WndProfObject subclasses. The XmlType names on each class identify which
-        /// one an element is.
-        /// </summary>
-        public List<WndProfObject> Objects;
-
-        protected void GetFromShelf(StudioShelf shelf)
-        {
-            this.GetFromStudioObject(shelf);
-
-            this.Orientation = shelf.Orientation;
-
-            // Page is tested before Book, Shelf and document group. Any other child type is
-            // dropped without a trace, so it is neither saved nor restored.
-            foreach (StudioObject ob in shelf.Children)
-            {
-                StudioPage pg = ob as StudioPage;
-                StudioBook book = ob as StudioBook;
-                StudioShelf sh = ob as StudioShelf;
-                StudioDocumentGroupContainer doc = ob as StudioDocumentGroupContainer;
-
-                if (pg != null)
-                {
-                    this.Objects.Add(new WndProfPage(pg));
-                }
-                else if (book != null)
-                {
-                    this.Objects.Add(new WndProfBook(book));
-                }
-                else if (doc != null)
-                {
-                    this.Objects.Add(new WndProfDocContainer(doc));
-                }
-                else if (sh != null)
-                {
-                    this.Objects.Add(new WndProfShelf(sh));
-                }
-            }
-        }
-
-        protected void PutToShelf(StudioShelf shelf, Workspace workspace)
-        {
-            this.PutToStudioObject(shelf);
-            shelf.Orientation = this.Orientation;
-
-            foreach (WndProfObject ob in Objects)
-            {
-                StudioObject addObject = ob.Get(workspace);
-
-                // Certain deserialisation scenarios can result in the serialised data becoming invalid following a major version change
-                // In these scenarios we protect ourselves as best we can
-                if (addObject != null &&
-                    (!(addObject is StudioBook) || ((addObject as StudioBook).HasChildren)))
-                {
-                    shelf.Add(addObject);
-                }															 
-            }
-        }
-
-        public override bool IsEqual(WndProfObject ob)
-        {
-            WndProfShelf shelf = ob as WndProfShelf;
-            if (shelf == null)
-            {
-                return false;
-            }
-            if (!base.IsEqual(ob))
-            {
-                return false;
-            }
-            if (Orientation != shelf.Orientation)
-            {
-                return false;
-            }
-            if (Objects.Count != shelf.Objects.Count)
-            {
-                return false;
-            }
-            // Children are compared by position, and each child's own IsEqual checks its concrete
-            // type, so a book never equals a shelf.
-            int i = 0;
-            foreach (var item in Objects)
-            {
-                if (!item.IsEqual(shelf.Objects[i]))
-                {
-                    return false;
-                }
-                ++i;
-            }
-            return true;
-        }
-
-        public WndProfShelf()
-        {
-            this.Objects = new List<WndProfObject>();
+            return new OptionalMenuItem(typeof(EditInPublisherCommand), () => Application.Current.CanEditInPublisher);
         }
 
         /// <summary>
-        /// The list must exist before GetFromShelf runs, because that method appends to it. The
-        /// parameterless constructor also creates it, for the XML serializer.
+        /// The entry that opens the document in Photo, in the products that can.
         /// </summary>
-        public WndProfShelf(StudioShelf shelf)
+        protected WorkspaceMenuItem CreateEditInPhotoCommand()
         {
-            this.Objects = new List<WndProfObject>();
-
-            this.GetFromShelf(shelf);
+            return new OptionalMenuItem(typeof(EditInPhotoCommand), () => Application.Current.CanEditInPhoto);
         }
 
-        public override StudioObject Get(Workspace workspace)
+        /// <summary>
+        /// The entry that signs the user out and ends the program, while the user is signed in.
+        /// </summary>
+        protected WorkspaceMenuItem CreateSignOutAndExitCommand()
         {
-            StudioShelf shelf = new StudioShelf();
-            this.PutToShelf(shelf, workspace);
-            return shelf;
+            return new OptionalMenuItem(typeof(SignOutAndExitCommand), () => WebServicesInterface.HasSession());
         }
+
+        /// <summary>
+        /// The View menu entry that hides or shows all guides at once.
+        /// </summary>
+        protected WorkspaceMenuItem CreateToggleHideAllGuidesCommand()
+        {
+            return new WorkspaceMenuItem(typeof(ToggleHideAllGuidesCommand));
+        }
+
+        /// <summary>
+        /// The default key of ToggleHideAllGuidesCommand, Ctrl+Shift+W, as the other workspaces
+        /// give it.
+        /// </summary>
+        protected WorkspaceCommandShortcut CreateToggleHideAllGuidesShortcut()
+        {
+            return new WorkspaceCommandShortcut(typeof(ToggleHideAllGuidesCommand), Key.W, ModifierKeys.Control | ModifierKeys.Shift);
+        }
+
+        /// <summary>
+        /// The File menu entry that offers the document to a peer (another application, through
+        /// the P2P document offer). No part holds that offer's command or dialog, only its
+        /// strings, so the entry shows nothing and the dynamic separator after it stays hidden.
+        /// </summary>
+        protected WorkspaceMenuItem CreateSendDocumentToPeerCommand()
+        {
+            return new NoEntriesMenuItem();
+        }
+
+        /// <summary>
+        /// A group of entries that has none to show.
+        /// </summary>
+        private class NoEntriesMenuItem : WorkspaceDynamicMenuItems
+        {
+            public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
+            {
+                return Array.Empty<WorkspaceMenuItem>();
+            }
+        }
+
+        /// <summary>
+        /// A command entry shown only while its condition holds, asked each time the menu opens.
+        /// </summary>
+        private class OptionalMenuItem : WorkspaceDynamicMenuItems
+        {
+            private readonly WorkspaceMenuItem m_item;
+            private readonly Func<bool> m_isShown;
+
+            public OptionalMenuItem(Type commandType, Func<bool> isShown)
+            {
+                m_item = new WorkspaceMenuItem(commandType);
+                m_isShown = isShown;
+            }
+
+            public override IEnumerable<WorkspaceMenuItem> Expand(WorkspaceMenuItem previous)
+            {
+                return m_isShown() ? new[] { m_item } : Array.Empty<WorkspaceMenuItem>();
+            }
+
+            public override void SetGestureText(Dictionary<Type, List<WorkspaceCommandShortcut>> commandShortcutMap)
+            {
+                m_item.SetGestureText(commandShortcutMap);
+            }
+        }
+
+        #endregion
     }
 }

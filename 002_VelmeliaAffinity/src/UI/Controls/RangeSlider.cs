@@ -1,136 +1,106 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Media;
-using Velmelia.Windows.UI;
+using System.Windows.Input;
 
 namespace Velmelia.Affinity.UI.Controls
 {
 	/// <summary>
-	/// Track subclass that places its single thumb over the span reported by the parent RangeSlider
-	/// instead of at a position derived from Value.
+	/// Slider whose template places its thumb through RangeTrack and draws its ticks through
+	/// RangeTickBar: the thumb spans KnobBounds and the ticks are spread over the track. A double
+	/// click puts the value back to DoubleClickValue.
 	/// </summary>
-	public class RangeTrack : Track
+	public class RangeSlider : Slider
 	{
-		protected override Size ArrangeOverride(Size arrangeSize)
+		public static readonly DependencyProperty DoubleClickValueProperty =
+			DependencyProperty.Register(
+				"DoubleClickValue",
+				typeof(double),
+				typeof(RangeSlider),
+				new FrameworkPropertyMetadata(0d, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+		public static readonly DependencyProperty ThumbSizeProperty =
+			DependencyProperty.Register(
+				"ThumbSize",
+				typeof(Size),
+				typeof(RangeSlider),
+				new FrameworkPropertyMetadata(new Size(8, 16), FrameworkPropertyMetadataOptions.AffectsArrange));
+
+		public static readonly DependencyProperty ShowAutoTickMarksProperty =
+			DependencyProperty.Register(
+				"ShowAutoTickMarks",
+				typeof(bool),
+				typeof(RangeSlider),
+				new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
+
+		public static readonly DependencyProperty NumberOfTickMarksProperty =
+			DependencyProperty.Register(
+				"NumberOfTickMarks",
+				typeof(int),
+				typeof(RangeSlider),
+				new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.AffectsRender));
+
+		public double DoubleClickValue
 		{
-			RangeSlider rangeSlider = this.FindVisualAncestorOfType<RangeSlider>();
-
-			Point location = new Point();
-			Size size = arrangeSize;
-
-			// The thumb keeps the full track height; only its left edge and width come from the
-			// slider's knob bounds.
-			var knobBounds = rangeSlider.KnobBounds(arrangeSize);
-
-			location.X = knobBounds.Left;
-			size.Width = knobBounds.Width;
-
-			Thumb.Arrange(new Rect(location, size));
-
-			return arrangeSize;
+			get => (double)GetValue(DoubleClickValueProperty);
+			set => SetValue(DoubleClickValueProperty, value);
 		}
-	}
-
-
-	public class RangeTickBar : TickBar
-	{
-
-		#region Fields
-
-		private RangeSlider _slider;
-
-		#endregion
-
-
-		#region Methods
-
-		protected override Size ArrangeOverride(Size finalSize)
-		{
-			// Forces a redraw on every arrange so the ticks follow width changes.
-			InvalidateVisual();
-			return base.ArrangeOverride(finalSize);
-		}
-
-		protected override void OnRender(DrawingContext dc)
-		{
-			var thumbWidth = ParentSlider.ThumbSize.Width;
-
-			Rect tickBarRect = new Rect(0, 0, ActualWidth, ActualHeight);
-			Rect bounds = tickBarRect;
-			// Ticks are inset by half a thumb on each side so the first and last tick line up with
-			// the thumb centre at either end.
-			bounds.Inflate(-(thumbWidth / 2), 0);
-			
-			// Tick marks are 3 units long, hugging the top edge or the bottom edge depending on
-			// placement.
-			double start = Placement == TickBarPlacement.Top ? bounds.Top : bounds.Bottom - 3; 
-			double end = Placement == TickBarPlacement.Top ? bounds.Top + 3 : bounds.Bottom;
-
-			var pen = new Pen(Fill, 1.0);
-
-			if (ParentSlider.ShowAutoTickMarks)
-			{
-				int tickCount = ParentSlider.NumberOfTickMarks;
-
-				// A single tick goes in the centre; the general formula would divide by zero here.
-				if (tickCount == 1)
-				{
-					var position = bounds.Left + bounds.Width / 2;
-					dc.DrawLine(pen, new Point(position, start), new Point(position, end));
-				}
-				else
-				{
-					// Evenly spaced with both ends included, e.g. 5 ticks over width 100 gives
-					// increment 25 and ticks at Left+0, 25, 50, 75, 100.
-					double increment = bounds.Width / (tickCount - 1);
-					double position = bounds.Left;
-
-					for (int i = 0; i < tickCount; i++)
-					{
-						// Snapping to the nearest half unit keeps the 1-wide line crisp, e.g. 12.3
-						// becomes 12.5.
-						var halfNearestPixel = Math.Round(position * 2) / 2;
-						dc.DrawLine(pen, new Point(halfNearestPixel, start), new Point(halfNearestPixel, end));
-						position += increment;
-					}
-				}
-			}
-
-			if (Ticks != null)
-			{
-				foreach (var tick in Ticks)
-				{
-					// Custom ticks are mapped with the full ActualWidth, not the inset bounds used
-					// by the automatic ticks.
-					var halfNearestPixel = Math.Round(ParentSlider.ValueToLogical(tick, ActualWidth) * 2) / 2;
-					dc.DrawLine(pen, new Point(halfNearestPixel, start), new Point(halfNearestPixel, end));
-				}
-			}
-		}
-
-		#endregion
-
-
-		#region Properties
 
 		/// <summary>
-		/// Resolved lazily on first use and cached; stays null until the tick bar sits under a
-		/// RangeSlider.
+		/// The size of the thumb: its width is the thumb's span on the track.
 		/// </summary>
-		public RangeSlider ParentSlider
+		public Size ThumbSize
 		{
-			get
-			{
-				if (_slider == null)
-				{
-					_slider = this.FindVisualAncestorOfType<RangeSlider>();
-				}
-				return _slider;
-			}
+			get => (Size)GetValue(ThumbSizeProperty);
+			set => SetValue(ThumbSizeProperty, value);
 		}
 
-		#endregion
+		public bool ShowAutoTickMarks
+		{
+			get => (bool)GetValue(ShowAutoTickMarksProperty);
+			set => SetValue(ShowAutoTickMarksProperty, value);
+		}
+
+		public int NumberOfTickMarks
+		{
+			get => (int)GetValue(NumberOfTickMarksProperty);
+			set => SetValue(NumberOfTickMarksProperty, value);
+		}
+
+		/// <summary>
+		/// Where the value falls along a track of the given width: Minimum at 0, Maximum at the
+		/// width. An empty range gives 0.
+		/// </summary>
+		public double ValueToLogical(double value, double width)
+		{
+			double range = Maximum - Minimum;
+			if (range <= 0)
+				return 0;
+
+			double fraction = (Math.Max(Minimum, Math.Min(Maximum, value)) - Minimum) / range;
+			return fraction * width;
+		}
+
+		/// <summary>
+		/// The span of the thumb in a track of the given size: ThumbSize wide and the track's full
+		/// height, its left edge where the value falls on the track less the thumb's width, so the
+		/// thumb stays inside the track at both ends.
+		/// </summary>
+		public Rect KnobBounds(Size arrangeSize)
+		{
+			double thumbWidth = Math.Min(ThumbSize.Width, arrangeSize.Width);
+			double left = ValueToLogical(Value, arrangeSize.Width - thumbWidth);
+			return new Rect(left, 0, thumbWidth, arrangeSize.Height);
+		}
+
+		protected override void OnMouseDoubleClick(MouseButtonEventArgs e)
+		{
+			base.OnMouseDoubleClick(e);
+			if (e.ChangedButton == MouseButton.Left)
+			{
+				Value = DoubleClickValue;
+				e.Handled = true;
+			}
+		}
 	}
 }
