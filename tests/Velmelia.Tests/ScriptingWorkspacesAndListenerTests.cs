@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Velmelia.Tests
 {
-    public class StopFaultsTests
+    public class ScriptingWorkspacesAndListenerTests
     {
         [Fact]
         public void ScriptingSettingsKeepWhatTheScriptingPageSets()
@@ -73,7 +73,7 @@ namespace Velmelia.Tests
         [Fact]
         public void ListenerTakesArgumentsAfterAMalformedMessage()
         {
-            string identifier = "StopFaultsTests." + Guid.NewGuid().ToString("N");
+            string identifier = "ScriptingWorkspacesAndListenerTests." + Guid.NewGuid().ToString("N");
             using (SingleInstance first = new SingleInstance(identifier))
             {
                 Assert.True(first.TryClaim());
