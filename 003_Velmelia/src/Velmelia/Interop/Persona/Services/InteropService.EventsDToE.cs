@@ -169,23 +169,23 @@ namespace Velmelia.Interop.Persona.Services
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				// The field eius holds the transparency subscribers. Add and remove must always go
+				// The field documentTransparencyChangedHandler holds the transparency subscribers. Add and remove must always go
 				// through this accessor so that the lock covers every write to it.
-				this.eius = (DocumentTransparencyChangedNotificationHandler)Delegate.Combine(this.eius, value);
+				this.documentTransparencyChangedHandler = (DocumentTransparencyChangedNotificationHandler)Delegate.Combine(this.documentTransparencyChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.eius = (DocumentTransparencyChangedNotificationHandler)Delegate.Remove(this.eius, value);
+				this.documentTransparencyChangedHandler = (DocumentTransparencyChangedNotificationHandler)Delegate.Remove(this.documentTransparencyChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 		}
 		[SpecialName]
 		protected void raise_DocumentTransparencyChangedNotification(object value0, DocumentTransparencyChangedNotificationEventArgs value1)
 		{
-			// Reading eius into a local gives the same snapshot rule as the other raise methods.
-			DocumentTransparencyChangedNotificationHandler a = this.eius;
+			// Reading documentTransparencyChangedHandler into a local gives the same snapshot rule as the other raise methods.
+			DocumentTransparencyChangedNotificationHandler a = this.documentTransparencyChangedHandler;
 			if (a != null)
 			{
 				a(value0, value1);
@@ -401,24 +401,24 @@ namespace Velmelia.Interop.Persona.Services
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				// The field eiva holds the embedded-assets subscribers. It is written only inside
+				// The field embeddedAssetsChangedHandler holds the embedded-assets subscribers. It is written only inside
 				// the locked accessors.
-				this.eiva = (EmbeddedAssetsChangedNotificationHandler)Delegate.Combine(this.eiva, value);
+				this.embeddedAssetsChangedHandler = (EmbeddedAssetsChangedNotificationHandler)Delegate.Combine(this.embeddedAssetsChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.eiva = (EmbeddedAssetsChangedNotificationHandler)Delegate.Remove(this.eiva, value);
+				this.embeddedAssetsChangedHandler = (EmbeddedAssetsChangedNotificationHandler)Delegate.Remove(this.embeddedAssetsChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 		}
 		[SpecialName]
 		protected void raise_EmbeddedAssetsChangedNotification(object value0, EmbeddedAssetsChangedNotificationEventArgs value1)
 		{
-			// Reading eiva once into a local guards against a concurrent remove nulling it before
+			// Reading embeddedAssetsChangedHandler once into a local guards against a concurrent remove nulling it before
 			// the call.
-			EmbeddedAssetsChangedNotificationHandler a = this.eiva;
+			EmbeddedAssetsChangedNotificationHandler a = this.embeddedAssetsChangedHandler;
 			if (a != null)
 			{
 				a(value0, value1);
@@ -521,23 +521,23 @@ namespace Velmelia.Interop.Persona.Services
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				// The field eive holds the EPub cover-info subscribers, guarded by the instance
+				// The field epubCoverInfoChangedHandler holds the EPub cover-info subscribers, guarded by the instance
 				// lock.
-				this.eive = (EPubCoverInfoChangedNotificationHandler)Delegate.Combine(this.eive, value);
+				this.epubCoverInfoChangedHandler = (EPubCoverInfoChangedNotificationHandler)Delegate.Combine(this.epubCoverInfoChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.eive = (EPubCoverInfoChangedNotificationHandler)Delegate.Remove(this.eive, value);
+				this.epubCoverInfoChangedHandler = (EPubCoverInfoChangedNotificationHandler)Delegate.Remove(this.epubCoverInfoChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 		}
 		[SpecialName]
 		protected void raise_EPubCoverInfoChangedNotification(object value0, EPubCoverInfoChangedNotificationEventArgs value1)
 		{
-			// This is a snapshot of eive taken without the lock.
-			EPubCoverInfoChangedNotificationHandler a = this.eive;
+			// This is a snapshot of epubCoverInfoChangedHandler taken without the lock.
+			EPubCoverInfoChangedNotificationHandler a = this.epubCoverInfoChangedHandler;
 			if (a != null)
 			{
 				a(value0, value1);
@@ -637,23 +637,23 @@ namespace Velmelia.Interop.Persona.Services
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				// The field eivi holds the batch description builder subscribers and is written
+				// The field exportBatchDescriptionBuilderChangedHandler holds the batch description builder subscribers and is written
 				// only here and in remove.
-				this.eivi = (ExportBatchDescriptionBuilderChangedNotificationHandler)Delegate.Combine(this.eivi, value);
+				this.exportBatchDescriptionBuilderChangedHandler = (ExportBatchDescriptionBuilderChangedNotificationHandler)Delegate.Combine(this.exportBatchDescriptionBuilderChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.eivi = (ExportBatchDescriptionBuilderChangedNotificationHandler)Delegate.Remove(this.eivi, value);
+				this.exportBatchDescriptionBuilderChangedHandler = (ExportBatchDescriptionBuilderChangedNotificationHandler)Delegate.Remove(this.exportBatchDescriptionBuilderChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 		}
 		[SpecialName]
 		protected void raise_ExportBatchDescriptionBuilderChangedNotification(object value0, ExportBatchDescriptionBuilderChangedNotificationEventArgs value1)
 		{
-			// This is a snapshot of eivi for an unlocked raise.
-			ExportBatchDescriptionBuilderChangedNotificationHandler a = this.eivi;
+			// This is a snapshot of exportBatchDescriptionBuilderChangedHandler for an unlocked raise.
+			ExportBatchDescriptionBuilderChangedNotificationHandler a = this.exportBatchDescriptionBuilderChangedHandler;
 			if (a != null)
 			{
 				a(value0, value1);
@@ -812,22 +812,22 @@ namespace Velmelia.Interop.Persona.Services
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				// The field eivo holds the format-scale subscribers under the instance lock.
-				this.eivo = (ExportFormatScaleChangedNotificationHandler)Delegate.Combine(this.eivo, value);
+				// The field exportFormatScaleChangedHandler holds the format-scale subscribers under the instance lock.
+				this.exportFormatScaleChangedHandler = (ExportFormatScaleChangedNotificationHandler)Delegate.Combine(this.exportFormatScaleChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.eivo = (ExportFormatScaleChangedNotificationHandler)Delegate.Remove(this.eivo, value);
+				this.exportFormatScaleChangedHandler = (ExportFormatScaleChangedNotificationHandler)Delegate.Remove(this.exportFormatScaleChangedHandler, value);
 				GC.KeepAlive(this);
 			}
 		}
 		[SpecialName]
 		protected void raise_ExportFormatScaleChangedNotification(object value0, ExportFormatScaleChangedNotificationEventArgs value1)
 		{
-			// This is a snapshot of eivo taken without the lock.
-			ExportFormatScaleChangedNotificationHandler a = this.eivo;
+			// This is a snapshot of exportFormatScaleChangedHandler taken without the lock.
+			ExportFormatScaleChangedNotificationHandler a = this.exportFormatScaleChangedHandler;
 			if (a != null)
 			{
 				a(value0, value1);

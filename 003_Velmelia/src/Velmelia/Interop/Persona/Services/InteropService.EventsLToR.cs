@@ -93,10 +93,10 @@ public partial class InteropService
     }
     public event PlaceStateChangedNotificationHandler PlaceStateChangedNotification
     {
-        // This event is stored in the field eixt rather than a field named after the event. Its
-        // raise method must invoke eixt as well, or subscribers added here would never be called.
-        add { lock (this) { eixt += value; } }
-        remove { lock (this) { eixt -= value; } }
+        // This event is stored in the field placeStateChangedHandler. Its raise method must invoke
+        // placeStateChangedHandler as well, or subscribers added here would never be called.
+        add { lock (this) { placeStateChangedHandler += value; } }
+        remove { lock (this) { placeStateChangedHandler -= value; } }
     }
     public event NodesVisibilityChangedNotificationHandler NodesVisibilityChangedNotification
     {
@@ -165,10 +165,10 @@ public partial class InteropService
     }
     public event NewBookNotificationHandler NewBookNotification
     {
-        // This event is stored in the field eixe. The add, remove and raise paths for
-        // NewBookNotification must all use eixe for subscriptions to reach the raise.
-        add { lock (this) { eixe += value; } }
-        remove { lock (this) { eixe -= value; } }
+        // This event is stored in the field newBookHandler. The add, remove and raise paths for
+        // NewBookNotification must all use newBookHandler for subscriptions to reach the raise.
+        add { lock (this) { newBookHandler += value; } }
+        remove { lock (this) { newBookHandler -= value; } }
     }
     /// <summary>
     /// Subscribers run in the order they were added, on the thread that calls this method. An
@@ -243,11 +243,11 @@ public partial class InteropService
         placeToolPlacedHandler?.Invoke(value0, value1);
     }
     /// <summary>
-    /// This invokes eixt, the same field that the PlaceStateChangedNotification accessors update.
+    /// This invokes placeStateChangedHandler, the same field that the PlaceStateChangedNotification accessors update.
     /// </summary>
     protected void raise_PlaceStateChangedNotification(object value0, PlaceStateChangedNotificationEventArgs value1)
     {
-        eixt?.Invoke(value0, value1);
+        placeStateChangedHandler?.Invoke(value0, value1);
     }
     protected void raise_NodesVisibilityChangedNotification(object value0, NodesVisibilityChangedNotificationEventArgs value1)
     {
@@ -302,10 +302,10 @@ public partial class InteropService
         nodesAttributesChangedHandler?.Invoke(value0, value1);
     }
     /// <summary>
-    /// This invokes eixe, the same field that the NewBookNotification accessors update.
+    /// This invokes newBookHandler, the same field that the NewBookNotification accessors update.
     /// </summary>
     protected void raise_NewBookNotification(object value0, NewBookNotificationEventArgs value1)
     {
-        eixe?.Invoke(value0, value1);
+        newBookHandler?.Invoke(value0, value1);
     }
 }

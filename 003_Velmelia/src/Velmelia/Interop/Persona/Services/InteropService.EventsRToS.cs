@@ -767,9 +767,8 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         /// <summary>
-        /// The backing field for this event is named eiza rather than following the handler-field
-        /// naming used by the other events. Other code that touches the field directly must use
-        /// that name.
+        /// The backing field for this event is statusTextHandler. Other code that touches the field
+        /// directly must use that name.
         /// </summary>
         public event StatusTextNotificationHandler StatusTextNotification
         {
@@ -778,22 +777,22 @@ namespace Velmelia.Interop.Persona.Services
             {
                 // Same Synchronized combine as the other events. Duplicate subscriptions deliver
                 // the status text more than once.
-                eiza = (StatusTextNotificationHandler)Delegate.Combine(eiza, value);
+                statusTextHandler = (StatusTextNotificationHandler)Delegate.Combine(statusTextHandler, value);
                 GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                eiza = (StatusTextNotificationHandler)Delegate.Remove(eiza, value);
+                statusTextHandler = (StatusTextNotificationHandler)Delegate.Remove(statusTextHandler, value);
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_StatusTextNotification(object value0, StatusTextNotificationEventArgs value1)
         {
-            // The status text raise reads eiza once, so the same null-safety and snapshot rules as
+            // The status text raise reads statusTextHandler once, so the same null-safety and snapshot rules as
             // the other events apply.
-            StatusTextNotificationHandler handler = eiza;
+            StatusTextNotificationHandler handler = statusTextHandler;
             if (handler != null)
             {
                 handler(value0, value1);

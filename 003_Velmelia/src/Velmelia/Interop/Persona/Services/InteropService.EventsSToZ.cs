@@ -129,7 +129,7 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is eize. The accessors and raise_SymbolsChangedNotification must all
+        /// The backing field is symbolsChangedHandler. The accessors and raise_SymbolsChangedNotification must all
         /// keep using that same field, or raises will miss subscribers.
         /// </summary>
         public event SymbolsChangedNotificationHandler SymbolsChangedNotification
@@ -137,22 +137,22 @@ namespace Velmelia.Interop.Persona.Services
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                eize += value;
+                symbolsChangedHandler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                eize -= value;
+                symbolsChangedHandler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_SymbolsChangedNotification(object value0, SymbolsChangedNotificationEventArgs value1)
         {
-            // Reading eize into a local gives the same snapshot guarantee as the other raise
+            // Reading symbolsChangedHandler into a local gives the same snapshot guarantee as the other raise
             // methods.
-            SymbolsChangedNotificationHandler handler = this.eize;
+            SymbolsChangedNotificationHandler handler = this.symbolsChangedHandler;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -400,7 +400,7 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is eizo. Both accessors and raise_ToolParametersChangedNotification
+        /// The backing field is toolParametersChangedHandler. Both accessors and raise_ToolParametersChangedNotification
         /// must refer to it.
         /// </summary>
         public event ToolParametersChangedNotificationHandler ToolParametersChangedNotification
@@ -408,21 +408,21 @@ namespace Velmelia.Interop.Persona.Services
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                eizo += value;
+                toolParametersChangedHandler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                eizo -= value;
+                toolParametersChangedHandler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_ToolParametersChangedNotification(object value0, ToolParametersChangedNotificationEventArgs value1)
         {
-            // The snapshot is taken from eizo, consistent with the accessors above.
-            ToolParametersChangedNotificationHandler handler = this.eizo;
+            // The snapshot is taken from toolParametersChangedHandler, consistent with the accessors above.
+            ToolParametersChangedNotificationHandler handler = this.toolParametersChangedHandler;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -677,7 +677,7 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is eizy. It must match the field read in
+        /// The backing field is zoomViewAboutPointHandler. It must match the field read in
         /// raise_ZoomViewAboutPointNotification.
         /// </summary>
         public event ZoomViewAboutPointNotificationHandler ZoomViewAboutPointNotification
@@ -685,22 +685,22 @@ namespace Velmelia.Interop.Persona.Services
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                eizy += value;
+                zoomViewAboutPointHandler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                eizy -= value;
+                zoomViewAboutPointHandler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_ZoomViewAboutPointNotification(object value0, ZoomViewAboutPointNotificationEventArgs value1)
         {
-            // The snapshot of eizy protects the null check against a concurrent removal of the
+            // The snapshot of zoomViewAboutPointHandler protects the null check against a concurrent removal of the
             // last handler.
-            ZoomViewAboutPointNotificationHandler handler = this.eizy;
+            ZoomViewAboutPointNotificationHandler handler = this.zoomViewAboutPointHandler;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -708,28 +708,28 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is eizz.
+        /// The backing field is zoomViewTo100Handler.
         /// </summary>
         public event ZoomViewTo100NotificationHandler ZoomViewTo100Notification
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                eizz += value;
+                zoomViewTo100Handler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                eizz -= value;
+                zoomViewTo100Handler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_ZoomViewTo100Notification(object value0, ZoomViewTo100NotificationEventArgs value1)
         {
-            // A single read of eizz serves both the null check and the call.
-            ZoomViewTo100NotificationHandler handler = this.eizz;
+            // A single read of zoomViewTo100Handler serves both the null check and the call.
+            ZoomViewTo100NotificationHandler handler = this.zoomViewTo100Handler;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -766,28 +766,28 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is ejab.
+        /// The backing field is zoomViewToRectHandler.
         /// </summary>
         public event ZoomViewToRectNotificationHandler ZoomViewToRectNotification
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                ejab += value;
+                zoomViewToRectHandler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                ejab -= value;
+                zoomViewToRectHandler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_ZoomViewToRectNotification(object value0, ZoomViewToRectNotificationEventArgs value1)
         {
-            // The snapshot of ejab follows the same rules as the other raise methods.
-            ZoomViewToRectNotificationHandler handler = this.ejab;
+            // The snapshot of zoomViewToRectHandler follows the same rules as the other raise methods.
+            ZoomViewToRectNotificationHandler handler = this.zoomViewToRectHandler;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -795,7 +795,7 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is ejac. A field change and a change to the set of available fields
+        /// The backing field is fieldChangedHandler. A field change and a change to the set of available fields
         /// arrive on different events.
         /// </summary>
         public event FieldChangedNotificationHandler FieldChangedNotification
@@ -803,22 +803,22 @@ namespace Velmelia.Interop.Persona.Services
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                ejac += value;
+                fieldChangedHandler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                ejac -= value;
+                fieldChangedHandler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_FieldChangedNotification(object value0, FieldChangedNotificationEventArgs value1)
         {
-            // The snapshot of ejac means a handler removed during the raise can still be called
+            // The snapshot of fieldChangedHandler means a handler removed during the raise can still be called
             // once.
-            FieldChangedNotificationHandler handler = this.ejac;
+            FieldChangedNotificationHandler handler = this.fieldChangedHandler;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -826,7 +826,7 @@ namespace Velmelia.Interop.Persona.Services
         }
 
         /// <summary>
-        /// The backing field is ejad. It is separate from ejac, so FieldChangedNotification
+        /// The backing field is availableFieldsChangedHandler. It is separate from fieldChangedHandler, so FieldChangedNotification
         /// listeners are not called here.
         /// </summary>
         public event AvailableFieldsChangedNotificationHandler AvailableFieldsChangedNotification
@@ -834,21 +834,21 @@ namespace Velmelia.Interop.Persona.Services
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                ejad += value;
+                availableFieldsChangedHandler += value;
                 GC.KeepAlive(this);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                ejad -= value;
+                availableFieldsChangedHandler -= value;
                 GC.KeepAlive(this);
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
         protected void raise_AvailableFieldsChangedNotification(object value0, AvailableFieldsChangedNotificationEventArgs value1)
         {
-            // With no subscribers on ejad, the raise does nothing.
-            AvailableFieldsChangedNotificationHandler handler = this.ejad;
+            // With no subscribers on availableFieldsChangedHandler, the raise does nothing.
+            AvailableFieldsChangedNotificationHandler handler = this.availableFieldsChangedHandler;
             if (handler != null)
             {
                 handler(value0, value1);

@@ -50,16 +50,16 @@ namespace Velmelia.Interop.Persona.Services
 			// The backing field keeps its short name as it stands. Each add and remove pair must
 			// use the same field as its raise method, or subscribers would never be called.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejag += value; }
+			add { pageStructureChangedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejag -= value; }
+			remove { pageStructureChangedHandler -= value; }
 		}
 
 		protected void raise_PageStructureChangedNotification(object sender, PageStructureChangedNotificationEventArgs e)
 		{
 			// The raise reads the same field that PageStructureChangedNotification's accessors
 			// write.
-			PageStructureChangedNotificationHandler handler = ejag;
+			PageStructureChangedNotificationHandler handler = pageStructureChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -112,16 +112,16 @@ namespace Velmelia.Interop.Persona.Services
 		public event DocumentViewModelChangedNotificationHandler DocumentViewModelChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejak += value; }
+			add { documentViewModelChangedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejak -= value; }
+			remove { documentViewModelChangedHandler -= value; }
 		}
 
 		protected void raise_DocumentViewModelChangedNotification(object sender, DocumentViewModelChangedNotificationEventArgs e)
 		{
 			// The raise reads the same field that DocumentViewModelChangedNotification's accessors
 			// write.
-			DocumentViewModelChangedNotificationHandler handler = ejak;
+			DocumentViewModelChangedNotificationHandler handler = documentViewModelChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -129,14 +129,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event PreflightResultsUpdatedNotificationHandler PreflightResultsUpdatedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejal += value; }
+			add { preflightResultsUpdatedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejal -= value; }
+			remove { preflightResultsUpdatedHandler -= value; }
 		}
 
 		protected void raise_PreflightResultsUpdatedNotification(object sender, PreflightResultsUpdatedNotificationEventArgs e)
 		{
-			PreflightResultsUpdatedNotificationHandler handler = ejal;
+			PreflightResultsUpdatedNotificationHandler handler = preflightResultsUpdatedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -144,14 +144,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event PreflightProfileChangedNotificationHandler PreflightProfileChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejam += value; }
+			add { preflightProfileChangedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejam -= value; }
+			remove { preflightProfileChangedHandler -= value; }
 		}
 
 		protected void raise_PreflightProfileChangedNotification(object sender, PreflightProfileChangedNotificationEventArgs e)
 		{
-			PreflightProfileChangedNotificationHandler handler = ejam;
+			PreflightProfileChangedNotificationHandler handler = preflightProfileChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -159,14 +159,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event GlobalColourChangedNotificationHandler GlobalColourChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejan += value; }
+			add { globalColourChangedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejan -= value; }
+			remove { globalColourChangedHandler -= value; }
 		}
 
 		protected void raise_GlobalColourChangedNotification(object sender, GlobalColourChangedNotificationEventArgs e)
 		{
-			GlobalColourChangedNotificationHandler handler = ejan;
+			GlobalColourChangedNotificationHandler handler = globalColourChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -189,14 +189,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event UnpackageDocumentNotificationHandler UnpackageDocumentNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejap += value; }
+			add { unpackageDocumentHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejap -= value; }
+			remove { unpackageDocumentHandler -= value; }
 		}
 
 		protected void raise_UnpackageDocumentNotification(object sender, UnpackageDocumentNotificationEventArgs e)
 		{
-			UnpackageDocumentNotificationHandler handler = ejap;
+			UnpackageDocumentNotificationHandler handler = unpackageDocumentHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -223,14 +223,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event PropertyCollectionChangeNotificationHandler PropertyCollectionChangeNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejar += value; }
+			add { propertyCollectionChangeHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejar -= value; }
+			remove { propertyCollectionChangeHandler -= value; }
 		}
 
 		protected void raise_PropertyCollectionChangeNotification(object sender, PropertyCollectionChangeNotificationEventArgs e)
 		{
-			PropertyCollectionChangeNotificationHandler handler = ejar;
+			PropertyCollectionChangeNotificationHandler handler = propertyCollectionChangeHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -238,14 +238,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event LinkedServicesChangedNotificationHandler LinkedServicesChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejas += value; }
+			add { linkedServicesChangedHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejas -= value; }
+			remove { linkedServicesChangedHandler -= value; }
 		}
 
 		protected void raise_LinkedServicesChangedNotification(object sender, LinkedServicesChangedNotificationEventArgs e)
 		{
-			LinkedServicesChangedNotificationHandler handler = ejas;
+			LinkedServicesChangedNotificationHandler handler = linkedServicesChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -253,9 +253,9 @@ namespace Velmelia.Interop.Persona.Services
 		public event AnalyticsEventNotificationHandler AnalyticsEventNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejat += value; }
+			add { analyticsEventHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejat -= value; }
+			remove { analyticsEventHandler -= value; }
 		}
 
 		/// <summary>
@@ -264,7 +264,7 @@ namespace Velmelia.Interop.Persona.Services
 		/// </summary>
 		protected void raise_AnalyticsEventNotification(object sender, AnalyticsEventNotificationEventArgs e)
 		{
-			AnalyticsEventNotificationHandler handler = ejat;
+			AnalyticsEventNotificationHandler handler = analyticsEventHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -340,9 +340,9 @@ namespace Velmelia.Interop.Persona.Services
 		public event CloudSvcsPingCompleteHandler CloudSvcsPingComplete
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { ejay += value; }
+			add { cloudSvcsPingCompleteHandler += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { ejay -= value; }
+			remove { cloudSvcsPingCompleteHandler -= value; }
 		}
 
 		/// <summary>
@@ -350,7 +350,7 @@ namespace Velmelia.Interop.Persona.Services
 		/// </summary>
 		protected void raise_CloudSvcsPingComplete(object sender, CloudSvcsPingCompleteEventArgs e)
 		{
-			CloudSvcsPingCompleteHandler handler = ejay;
+			CloudSvcsPingCompleteHandler handler = cloudSvcsPingCompleteHandler;
 			if (handler != null)
 				handler(sender, e);
 		}

@@ -18,13 +18,13 @@ namespace Velmelia.Interop.Persona.Services
 			// list, and one of the new handlers would be lost. Any other code that locks on this
 			// instance waits for these accessors too.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eish = (AIOperationFailedNotificationHandler)Delegate.Combine(eish, value); }
+			add { aiOperationFailedHandler = (AIOperationFailedNotificationHandler)Delegate.Combine(aiOperationFailedHandler, value); }
 			// Delegate.Remove drops the last matching occurrence of the handler and returns null
 			// once the list is empty. Removing a handler that was never added leaves the list
 			// unchanged. Adding the same handler twice means it runs twice per raise, so it must
 			// be removed twice.
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eish = (AIOperationFailedNotificationHandler)Delegate.Remove(eish, value); }
+			remove { aiOperationFailedHandler = (AIOperationFailedNotificationHandler)Delegate.Remove(aiOperationFailedHandler, value); }
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ namespace Velmelia.Interop.Persona.Services
 			// The field is read once into a local. If another thread removes the last handler
 			// between the null check and the call, the field becomes null. The local still holds
 			// the earlier list, so the call cannot fail with a null reference.
-			var handler = eish;
+			var handler = aiOperationFailedHandler;
 			// With no subscribers the field is null, and raising does nothing.
 			if (handler != null)
 				handler(sender, e);
@@ -49,9 +49,9 @@ namespace Velmelia.Interop.Persona.Services
 		public event AnchorsChangedNotificationHandler AnchorsChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eisi = (AnchorsChangedNotificationHandler)Delegate.Combine(eisi, value); }
+			add { anchorsChangedHandler = (AnchorsChangedNotificationHandler)Delegate.Combine(anchorsChangedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eisi = (AnchorsChangedNotificationHandler)Delegate.Remove(eisi, value); }
+			remove { anchorsChangedHandler = (AnchorsChangedNotificationHandler)Delegate.Remove(anchorsChangedHandler, value); }
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace Velmelia.Interop.Persona.Services
 		/// </summary>
 		protected void raise_AnchorsChangedNotification(object sender, AnchorsChangedNotificationEventArgs e)
 		{
-			var handler = eisi;
+			var handler = anchorsChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -89,14 +89,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event ArtboardsChangedNotificationHandler ArtboardsChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eisk = (ArtboardsChangedNotificationHandler)Delegate.Combine(eisk, value); }
+			add { artboardsChangedHandler = (ArtboardsChangedNotificationHandler)Delegate.Combine(artboardsChangedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eisk = (ArtboardsChangedNotificationHandler)Delegate.Remove(eisk, value); }
+			remove { artboardsChangedHandler = (ArtboardsChangedNotificationHandler)Delegate.Remove(artboardsChangedHandler, value); }
 		}
 
 		protected void raise_ArtboardsChangedNotification(object sender, ArtboardsChangedNotificationEventArgs e)
 		{
-			var handler = eisk;
+			var handler = artboardsChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -104,14 +104,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event ArchiveBrokenNotificationHandler ArchiveBrokenNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eisl = (ArchiveBrokenNotificationHandler)Delegate.Combine(eisl, value); }
+			add { archiveBrokenHandler = (ArchiveBrokenNotificationHandler)Delegate.Combine(archiveBrokenHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eisl = (ArchiveBrokenNotificationHandler)Delegate.Remove(eisl, value); }
+			remove { archiveBrokenHandler = (ArchiveBrokenNotificationHandler)Delegate.Remove(archiveBrokenHandler, value); }
 		}
 
 		protected void raise_ArchiveBrokenNotification(object sender, ArchiveBrokenNotificationEventArgs e)
 		{
-			var handler = eisl;
+			var handler = archiveBrokenHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -157,14 +157,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event AssistantActionNotificationHandler AssistantActionNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eiso = (AssistantActionNotificationHandler)Delegate.Combine(eiso, value); }
+			add { assistantActionHandler = (AssistantActionNotificationHandler)Delegate.Combine(assistantActionHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eiso = (AssistantActionNotificationHandler)Delegate.Remove(eiso, value); }
+			remove { assistantActionHandler = (AssistantActionNotificationHandler)Delegate.Remove(assistantActionHandler, value); }
 		}
 
 		protected void raise_AssistantActionNotification(object sender, AssistantActionNotificationEventArgs e)
 		{
-			var handler = eiso;
+			var handler = assistantActionHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -172,14 +172,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event AstroStackCompleteNotificationHandler AstroStackCompleteNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eisp = (AstroStackCompleteNotificationHandler)Delegate.Combine(eisp, value); }
+			add { astroStackCompleteHandler = (AstroStackCompleteNotificationHandler)Delegate.Combine(astroStackCompleteHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eisp = (AstroStackCompleteNotificationHandler)Delegate.Remove(eisp, value); }
+			remove { astroStackCompleteHandler = (AstroStackCompleteNotificationHandler)Delegate.Remove(astroStackCompleteHandler, value); }
 		}
 
 		protected void raise_AstroStackCompleteNotification(object sender, AstroStackCompleteNotificationEventArgs e)
 		{
-			var handler = eisp;
+			var handler = astroStackCompleteHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -221,14 +221,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event BatchJobItemStatusChangedNotificationHandler BatchJobItemStatusChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eiss = (BatchJobItemStatusChangedNotificationHandler)Delegate.Combine(eiss, value); }
+			add { batchJobItemStatusChangedHandler = (BatchJobItemStatusChangedNotificationHandler)Delegate.Combine(batchJobItemStatusChangedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eiss = (BatchJobItemStatusChangedNotificationHandler)Delegate.Remove(eiss, value); }
+			remove { batchJobItemStatusChangedHandler = (BatchJobItemStatusChangedNotificationHandler)Delegate.Remove(batchJobItemStatusChangedHandler, value); }
 		}
 
 		protected void raise_BatchJobItemStatusChangedNotification(object sender, BatchJobItemStatusChangedNotificationEventArgs e)
 		{
-			var handler = eiss;
+			var handler = batchJobItemStatusChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -236,14 +236,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event BatchJobStartedNotificationHandler BatchJobStartedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eist = (BatchJobStartedNotificationHandler)Delegate.Combine(eist, value); }
+			add { batchJobStartedHandler = (BatchJobStartedNotificationHandler)Delegate.Combine(batchJobStartedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eist = (BatchJobStartedNotificationHandler)Delegate.Remove(eist, value); }
+			remove { batchJobStartedHandler = (BatchJobStartedNotificationHandler)Delegate.Remove(batchJobStartedHandler, value); }
 		}
 
 		protected void raise_BatchJobStartedNotification(object sender, BatchJobStartedNotificationEventArgs e)
 		{
-			var handler = eist;
+			var handler = batchJobStartedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -319,14 +319,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event BookClosedNotificationHandler BookClosedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eisy = (BookClosedNotificationHandler)Delegate.Combine(eisy, value); }
+			add { bookClosedHandler = (BookClosedNotificationHandler)Delegate.Combine(bookClosedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eisy = (BookClosedNotificationHandler)Delegate.Remove(eisy, value); }
+			remove { bookClosedHandler = (BookClosedNotificationHandler)Delegate.Remove(bookClosedHandler, value); }
 		}
 
 		protected void raise_BookClosedNotification(object sender, BookClosedNotificationEventArgs e)
 		{
-			var handler = eisy;
+			var handler = bookClosedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -349,14 +349,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event BookSavedNotificationHandler BookSavedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eita = (BookSavedNotificationHandler)Delegate.Combine(eita, value); }
+			add { bookSavedHandler = (BookSavedNotificationHandler)Delegate.Combine(bookSavedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eita = (BookSavedNotificationHandler)Delegate.Remove(eita, value); }
+			remove { bookSavedHandler = (BookSavedNotificationHandler)Delegate.Remove(bookSavedHandler, value); }
 		}
 
 		protected void raise_BookSavedNotification(object sender, BookSavedNotificationEventArgs e)
 		{
-			var handler = eita;
+			var handler = bookSavedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -403,14 +403,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event LocateMissingResourceFileNotificationHandler LocateMissingResourceFileNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eitd = (LocateMissingResourceFileNotificationHandler)Delegate.Combine(eitd, value); }
+			add { locateMissingResourceFileHandler = (LocateMissingResourceFileNotificationHandler)Delegate.Combine(locateMissingResourceFileHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eitd = (LocateMissingResourceFileNotificationHandler)Delegate.Remove(eitd, value); }
+			remove { locateMissingResourceFileHandler = (LocateMissingResourceFileNotificationHandler)Delegate.Remove(locateMissingResourceFileHandler, value); }
 		}
 
 		protected void raise_LocateMissingResourceFileNotification(object sender, LocateMissingResourceFileNotificationEventArgs e)
 		{
-			var handler = eitd;
+			var handler = locateMissingResourceFileHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -418,14 +418,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event LocateMissingCSSFileNotificationHandler LocateMissingCSSFileNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eite = (LocateMissingCSSFileNotificationHandler)Delegate.Combine(eite, value); }
+			add { locateMissingCssFileHandler = (LocateMissingCSSFileNotificationHandler)Delegate.Combine(locateMissingCssFileHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eite = (LocateMissingCSSFileNotificationHandler)Delegate.Remove(eite, value); }
+			remove { locateMissingCssFileHandler = (LocateMissingCSSFileNotificationHandler)Delegate.Remove(locateMissingCssFileHandler, value); }
 		}
 
 		protected void raise_LocateMissingCSSFileNotification(object sender, LocateMissingCSSFileNotificationEventArgs e)
 		{
-			var handler = eite;
+			var handler = locateMissingCssFileHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -475,14 +475,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event ChooseChapterFileNotificationHandler ChooseChapterFileNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eith = (ChooseChapterFileNotificationHandler)Delegate.Combine(eith, value); }
+			add { chooseChapterFileHandler = (ChooseChapterFileNotificationHandler)Delegate.Combine(chooseChapterFileHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eith = (ChooseChapterFileNotificationHandler)Delegate.Remove(eith, value); }
+			remove { chooseChapterFileHandler = (ChooseChapterFileNotificationHandler)Delegate.Remove(chooseChapterFileHandler, value); }
 		}
 
 		protected void raise_ChooseChapterFileNotification(object sender, ChooseChapterFileNotificationEventArgs e)
 		{
-			var handler = eith;
+			var handler = chooseChapterFileHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
@@ -490,14 +490,14 @@ namespace Velmelia.Interop.Persona.Services
 		public event CurrentBookChangedNotificationHandler CurrentBookChangedNotification
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { eiti = (CurrentBookChangedNotificationHandler)Delegate.Combine(eiti, value); }
+			add { currentBookChangedHandler = (CurrentBookChangedNotificationHandler)Delegate.Combine(currentBookChangedHandler, value); }
 			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { eiti = (CurrentBookChangedNotificationHandler)Delegate.Remove(eiti, value); }
+			remove { currentBookChangedHandler = (CurrentBookChangedNotificationHandler)Delegate.Remove(currentBookChangedHandler, value); }
 		}
 
 		protected void raise_CurrentBookChangedNotification(object sender, CurrentBookChangedNotificationEventArgs e)
 		{
-			var handler = eiti;
+			var handler = currentBookChangedHandler;
 			if (handler != null)
 				handler(sender, e);
 		}
