@@ -64,14 +64,14 @@ namespace Velmelia.Interop.Persona.Services
 		/// on the caller's thread. A handler removed during a raise may still be called from that
 		/// snapshot.
 		/// </summary>
-		protected void raise_CloudSvcsLinkAffinityIdComplete(object value0, CloudSvcsLinkAffinityIdCompleteEventArgs value1){
+		protected void raise_CloudSvcsLinkAffinityIdComplete(object sender, CloudSvcsLinkAffinityIdCompleteEventArgs e){
 			// Copying the field into a local means a concurrent remove that sets the field to null
 			// cannot cause a NullReferenceException between the check and the call.
 			CloudSvcsLinkAffinityIdCompleteHandler handler = linkAffinityIdCompleteHandler;
 			if (handler != null) {
 				// Handlers run in the order they were added. If one throws, the rest are skipped
 				// and the exception reaches whoever called the raise method.
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -101,10 +101,10 @@ namespace Velmelia.Interop.Persona.Services
 		/// The snapshot, null check and synchronous call work as they do in
 		/// raise_CloudSvcsLinkAffinityIdComplete.
 		/// </summary>
-		protected void raise_CloudSvcsLinkAffinityIdFailed(object value0, CloudSvcsLinkAffinityIdFailedEventArgs value1){
+		protected void raise_CloudSvcsLinkAffinityIdFailed(object sender, CloudSvcsLinkAffinityIdFailedEventArgs e){
 			CloudSvcsLinkAffinityIdFailedHandler handler = linkAffinityIdFailedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -130,10 +130,10 @@ namespace Velmelia.Interop.Persona.Services
 		/// <summary>
 		/// If there are no subscribers, the call does nothing and no error is reported.
 		/// </summary>
-		protected void raise_CloudSvcsUnlinkAffinityIdComplete(object value0, CloudSvcsUnlinkAffinityIdCompleteEventArgs value1){
+		protected void raise_CloudSvcsUnlinkAffinityIdComplete(object sender, CloudSvcsUnlinkAffinityIdCompleteEventArgs e){
 			CloudSvcsUnlinkAffinityIdCompleteHandler handler = unlinkAffinityIdCompleteHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -152,10 +152,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsUnlinkAffinityIdFailed(object value0, CloudSvcsUnlinkAffinityIdFailedEventArgs value1){
+		protected void raise_CloudSvcsUnlinkAffinityIdFailed(object sender, CloudSvcsUnlinkAffinityIdFailedEventArgs e){
 			CloudSvcsUnlinkAffinityIdFailedHandler handler = unlinkAffinityIdFailedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -182,10 +182,10 @@ namespace Velmelia.Interop.Persona.Services
 		/// The arguments are passed through unchanged. This method neither checks them nor copies
 		/// them.
 		/// </summary>
-		protected void raise_CloudSvcsGetUpgradeUrlSucceeded(object value0, CloudSvcsGetUpgradeUrlSucceededEventArgs value1){
+		protected void raise_CloudSvcsGetUpgradeUrlSucceeded(object sender, CloudSvcsGetUpgradeUrlSucceededEventArgs e){
 			CloudSvcsGetUpgradeUrlSucceededHandler handler = getUpgradeUrlSucceededHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -204,10 +204,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsGetUpgradeUrlFailed(object value0, CloudSvcsGetUpgradeUrlFailedEventArgs value1){
+		protected void raise_CloudSvcsGetUpgradeUrlFailed(object sender, CloudSvcsGetUpgradeUrlFailedEventArgs e){
 			CloudSvcsGetUpgradeUrlFailedHandler handler = getUpgradeUrlFailedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -230,10 +230,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsWelvilorQuotasChanged(object value0, CloudSvcsWelvilorQuotasChangedEventArgs value1){
+		protected void raise_CloudSvcsWelvilorQuotasChanged(object sender, CloudSvcsWelvilorQuotasChangedEventArgs e){
 			CloudSvcsWelvilorQuotasChangedHandler handler = welvilorQuotasChangedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -252,10 +252,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsWelvilorBrandKitTextStylesChanged(object value0, CloudSvcsWelvilorBrandKitTextStylesChangedEventArgs value1){
+		protected void raise_CloudSvcsWelvilorBrandKitTextStylesChanged(object sender, CloudSvcsWelvilorBrandKitTextStylesChangedEventArgs e){
 			CloudSvcsWelvilorBrandKitTextStylesChangedHandler handler = welvilorBrandKitTextStylesChangedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -281,10 +281,10 @@ namespace Velmelia.Interop.Persona.Services
 		/// <summary>
 		/// The handlers run synchronously. A slow handler delays whatever code raised the event.
 		/// </summary>
-		protected void raise_CloudSvcsContentSyncingStarted(object value0, CloudSvcsContentSyncingStartedEventArgs value1){
+		protected void raise_CloudSvcsContentSyncingStarted(object sender, CloudSvcsContentSyncingStartedEventArgs e){
 			CloudSvcsContentSyncingStartedHandler handler = contentSyncingStartedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -303,10 +303,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentSyncingFailing(object value0, CloudSvcsContentSyncingFailingEventArgs value1){
+		protected void raise_CloudSvcsContentSyncingFailing(object sender, CloudSvcsContentSyncingFailingEventArgs e){
 			CloudSvcsContentSyncingFailingHandler handler = contentSyncingFailingHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -325,10 +325,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentResyncStarted(object value0, CloudSvcsContentResyncStartedEventArgs value1){
+		protected void raise_CloudSvcsContentResyncStarted(object sender, CloudSvcsContentResyncStartedEventArgs e){
 			CloudSvcsContentResyncStartedHandler handler = contentResyncStartedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -347,10 +347,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentResyncCompleted(object value0, CloudSvcsContentResyncCompletedEventArgs value1){
+		protected void raise_CloudSvcsContentResyncCompleted(object sender, CloudSvcsContentResyncCompletedEventArgs e){
 			CloudSvcsContentResyncCompletedHandler handler = contentResyncCompletedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -369,10 +369,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentResyncFailed(object value0, CloudSvcsContentResyncFailedEventArgs value1){
+		protected void raise_CloudSvcsContentResyncFailed(object sender, CloudSvcsContentResyncFailedEventArgs e){
 			CloudSvcsContentResyncFailedHandler handler = contentResyncFailedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -391,10 +391,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentBindingsAdded(object value0, CloudSvcsContentBindingsAddedEventArgs value1){
+		protected void raise_CloudSvcsContentBindingsAdded(object sender, CloudSvcsContentBindingsAddedEventArgs e){
 			CloudSvcsContentBindingsAddedHandler handler = contentBindingsAddedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -413,10 +413,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentBindingsRemoved(object value0, CloudSvcsContentBindingsRemovedEventArgs value1){
+		protected void raise_CloudSvcsContentBindingsRemoved(object sender, CloudSvcsContentBindingsRemovedEventArgs e){
 			CloudSvcsContentBindingsRemovedHandler handler = contentBindingsRemovedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -435,10 +435,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsBoundContentChanged(object value0, CloudSvcsBoundContentChangedEventArgs value1){
+		protected void raise_CloudSvcsBoundContentChanged(object sender, CloudSvcsBoundContentChangedEventArgs e){
 			CloudSvcsBoundContentChangedHandler handler = boundContentChangedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -457,10 +457,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentInstallationFailed(object value0, CloudSvcsContentInstallationFailedEventArgs value1){
+		protected void raise_CloudSvcsContentInstallationFailed(object sender, CloudSvcsContentInstallationFailedEventArgs e){
 			CloudSvcsContentInstallationFailedHandler handler = contentInstallationFailedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -479,10 +479,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentChanged(object value0, CloudSvcsContentChangedEventArgs value1){
+		protected void raise_CloudSvcsContentChanged(object sender, CloudSvcsContentChangedEventArgs e){
 			CloudSvcsContentChangedHandler handler = contentChangedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -509,10 +509,10 @@ namespace Velmelia.Interop.Persona.Services
 		/// The snapshot is taken once per raise, so handlers added during a progress callback are
 		/// first called on the next raise.
 		/// </summary>
-		protected void raise_CloudSvcsContentDownloadProgress(object value0, CloudSvcsContentDownloadProgressEventArgs value1){
+		protected void raise_CloudSvcsContentDownloadProgress(object sender, CloudSvcsContentDownloadProgressEventArgs e){
 			CloudSvcsContentDownloadProgressHandler handler = contentDownloadProgressHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -531,10 +531,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentDownloadStarted(object value0, CloudSvcsContentDownloadStartedEventArgs value1){
+		protected void raise_CloudSvcsContentDownloadStarted(object sender, CloudSvcsContentDownloadStartedEventArgs e){
 			CloudSvcsContentDownloadStartedHandler handler = contentDownloadStartedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -553,10 +553,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentDownloadComplete(object value0, CloudSvcsContentDownloadCompleteEventArgs value1){
+		protected void raise_CloudSvcsContentDownloadComplete(object sender, CloudSvcsContentDownloadCompleteEventArgs e){
 			CloudSvcsContentDownloadCompleteHandler handler = contentDownloadCompleteHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -578,10 +578,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentDownloadCancelled(object value0, CloudSvcsContentDownloadCancelledEventArgs value1){
+		protected void raise_CloudSvcsContentDownloadCancelled(object sender, CloudSvcsContentDownloadCancelledEventArgs e){
 			CloudSvcsContentDownloadCancelledHandler handler = contentDownloadCancelledHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -600,10 +600,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentDownloadFailed(object value0, CloudSvcsContentDownloadFailedEventArgs value1){
+		protected void raise_CloudSvcsContentDownloadFailed(object sender, CloudSvcsContentDownloadFailedEventArgs e){
 			CloudSvcsContentDownloadFailedHandler handler = contentDownloadFailedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -622,10 +622,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsContentReloaded(object value0, CloudSvcsContentReloadedEventArgs value1){
+		protected void raise_CloudSvcsContentReloaded(object sender, CloudSvcsContentReloadedEventArgs e){
 			CloudSvcsContentReloadedHandler handler = contentReloadedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -644,10 +644,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsSamplesChanged(object value0, CloudSvcsSamplesChangedEventArgs value1){
+		protected void raise_CloudSvcsSamplesChanged(object sender, CloudSvcsSamplesChangedEventArgs e){
 			CloudSvcsSamplesChangedHandler handler = samplesChangedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -666,10 +666,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_CloudSvcsConnectivityCheckResult(object value0, CloudSvcsConnectivityCheckResultEventArgs value1){
+		protected void raise_CloudSvcsConnectivityCheckResult(object sender, CloudSvcsConnectivityCheckResultEventArgs e){
 			CloudSvcsConnectivityCheckResultHandler handler = connectivityCheckResultHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -692,10 +692,10 @@ namespace Velmelia.Interop.Persona.Services
 				GC.KeepAlive(this);
 			}
 		}
-		protected void raise_SyncControlledContentChanged(object value0, SyncControlledContentChangedEventArgs value1){
+		protected void raise_SyncControlledContentChanged(object sender, SyncControlledContentChangedEventArgs e){
 			SyncControlledContentChangedHandler handler = syncControlledContentChangedHandler;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 
@@ -725,12 +725,12 @@ namespace Velmelia.Interop.Persona.Services
 		/// <summary>
 		/// Exceptions thrown by Notify handlers are not caught here and reach the caller.
 		/// </summary>
-		protected void raise_Notify(object value0, NotificationEventArgs value1){
+		protected void raise_Notify(object sender, NotificationEventArgs e){
 			Velmelia.Interop.Persona.NotificationHandler handler = notificationHandler;
 			// The local copy is checked rather than the field, so a concurrent unsubscribe cannot
 			// null the list between this check and the call.
 			if (handler != null) {
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 	}

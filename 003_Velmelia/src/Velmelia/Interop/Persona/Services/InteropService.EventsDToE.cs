@@ -50,7 +50,7 @@ namespace Velmelia.Interop.Persona.Services
 		/// classes can raise the notification.
 		/// </summary>
 		[SpecialName]
-		protected void raise_DocumentNewThumbnailsNotification(object value0, DocumentNewThumbnailsNotificationEventArgs value1)
+		protected void raise_DocumentNewThumbnailsNotification(object sender, DocumentNewThumbnailsNotificationEventArgs e)
 		{
 			// The field is read once into a local because raising does not take the lock. A remove
 			// on another thread may set the field to null after the null check, but the local
@@ -63,7 +63,7 @@ namespace Velmelia.Interop.Persona.Services
 				// Handlers run synchronously on the calling thread, in the order they subscribed.
 				// If one handler throws, the handlers after it are skipped and the exception
 				// reaches the caller of this method.
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -88,14 +88,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DocumentSaveNotification(object value0, DocumentSaveNotificationEventArgs value1)
+		protected void raise_DocumentSaveNotification(object sender, DocumentSaveNotificationEventArgs e)
 		{
 			// This is a snapshot of the save subscribers at the moment of raising. Handlers added
 			// while they are running are not called until the next save.
 			DocumentSaveNotificationHandler a = this.documentSaveHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -119,14 +119,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DocumentSnapshotChangedNotification(object value0, DocumentSnapshotChangedNotificationEventArgs value1)
+		protected void raise_DocumentSnapshotChangedNotification(object sender, DocumentSnapshotChangedNotificationEventArgs e)
 		{
 			// The snapshot handlers run under no lock. A handler can therefore subscribe or
 			// unsubscribe without deadlocking against this method.
 			DocumentSnapshotChangedNotificationHandler a = this.documentSnapshotChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -151,14 +151,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DocumentStructureChangedNotification(object value0, DocumentStructureChangedNotificationEventArgs value1)
+		protected void raise_DocumentStructureChangedNotification(object sender, DocumentStructureChangedNotificationEventArgs e)
 		{
 			// Taking the local before the null check is what makes an unlocked raise safe against
 			// a concurrent remove to null.
 			DocumentStructureChangedNotificationHandler a = this.documentStructureChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -182,13 +182,13 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DocumentTransparencyChangedNotification(object value0, DocumentTransparencyChangedNotificationEventArgs value1)
+		protected void raise_DocumentTransparencyChangedNotification(object sender, DocumentTransparencyChangedNotificationEventArgs e)
 		{
 			// Reading documentTransparencyChangedHandler into a local gives the same snapshot rule as the other raise methods.
 			DocumentTransparencyChangedNotificationHandler a = this.documentTransparencyChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -212,14 +212,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DocumentUnitChangedNotification(object value0, DocumentUnitChangedNotificationEventArgs value1)
+		protected void raise_DocumentUnitChangedNotification(object sender, DocumentUnitChangedNotificationEventArgs e)
 		{
 			// A unit change raised with no subscribers is dropped. It is not kept for handlers
 			// that subscribe later.
 			DocumentUnitChangedNotificationHandler a = this.documentUnitChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -242,12 +242,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DocumentWaveformChangedNotification(object value0, DocumentWaveformChangedNotificationEventArgs value1)
+		protected void raise_DocumentWaveformChangedNotification(object sender, DocumentWaveformChangedNotificationEventArgs e)
 		{
 			DocumentWaveformChangedNotificationHandler a = this.documentWaveformChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -270,14 +270,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DoRefindNotification(object value0, DoRefindNotificationEventArgs value1)
+		protected void raise_DoRefindNotification(object sender, DoRefindNotificationEventArgs e)
 		{
 			// The local copy keeps the re-find call from failing if the last handler unsubscribes
 			// during the raise.
 			DoRefindNotificationHandler a = this.doRefindHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -300,12 +300,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_DrawOrderChangedNotification(object value0, DrawOrderChangedNotificationEventArgs value1)
+		protected void raise_DrawOrderChangedNotification(object sender, DrawOrderChangedNotificationEventArgs e)
 		{
 			DrawOrderChangedNotificationHandler a = this.drawOrderChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -328,13 +328,13 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EditabilityChangedNotification(object value0, EditabilityChangedNotificationEventArgs value1)
+		protected void raise_EditabilityChangedNotification(object sender, EditabilityChangedNotificationEventArgs e)
 		{
 			// An exception thrown by an editability handler stops the handlers after it.
 			EditabilityChangedNotificationHandler a = this.editabilityChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -357,12 +357,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EditLayerDescriptionNotification(object value0, EditLayerDescriptionNotificationEventArgs value1)
+		protected void raise_EditLayerDescriptionNotification(object sender, EditLayerDescriptionNotificationEventArgs e)
 		{
 			EditLayerDescriptionNotificationHandler a = this.editLayerDescriptionHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -385,12 +385,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EditTextStyleNotification(object value0, EditTextStyleNotificationEventArgs value1)
+		protected void raise_EditTextStyleNotification(object sender, EditTextStyleNotificationEventArgs e)
 		{
 			EditTextStyleNotificationHandler a = this.editTextStyleHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -414,14 +414,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EmbeddedAssetsChangedNotification(object value0, EmbeddedAssetsChangedNotificationEventArgs value1)
+		protected void raise_EmbeddedAssetsChangedNotification(object sender, EmbeddedAssetsChangedNotificationEventArgs e)
 		{
 			// Reading embeddedAssetsChangedHandler once into a local guards against a concurrent remove nulling it before
 			// the call.
 			EmbeddedAssetsChangedNotificationHandler a = this.embeddedAssetsChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -445,14 +445,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EndLoadProgressNotification(object value0, EndLoadProgressNotificationEventArgs value1)
+		protected void raise_EndLoadProgressNotification(object sender, EndLoadProgressNotificationEventArgs e)
 		{
 			// End-of-load handlers run on the raising thread. A handler that needs the user
 			// interface thread has to marshal the call itself.
 			EndLoadProgressNotificationHandler a = this.endLoadProgressHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -475,14 +475,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EndProgressNotification(object value0, EndProgressNotificationEventArgs value1)
+		protected void raise_EndProgressNotification(object sender, EndProgressNotificationEventArgs e)
 		{
 			// If no one subscribes, a completed progress goes unreported. The raise never fails on
 			// a missing subscriber.
 			EndProgressNotificationHandler a = this.endProgressHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -505,12 +505,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EnsureSelectionVisibleNotification(object value0, EnsureSelectionVisibleNotificationEventArgs value1)
+		protected void raise_EnsureSelectionVisibleNotification(object sender, EnsureSelectionVisibleNotificationEventArgs e)
 		{
 			EnsureSelectionVisibleNotificationHandler a = this.ensureSelectionVisibleHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -534,13 +534,13 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EPubCoverInfoChangedNotification(object value0, EPubCoverInfoChangedNotificationEventArgs value1)
+		protected void raise_EPubCoverInfoChangedNotification(object sender, EPubCoverInfoChangedNotificationEventArgs e)
 		{
 			// This is a snapshot of epubCoverInfoChangedHandler taken without the lock.
 			EPubCoverInfoChangedNotificationHandler a = this.epubCoverInfoChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -563,14 +563,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_EXIFDataChangedNotification(object value0, EXIFDataChangedNotificationEventArgs value1)
+		protected void raise_EXIFDataChangedNotification(object sender, EXIFDataChangedNotificationEventArgs e)
 		{
 			// EXIF handlers all receive the same event-args object, in subscription order. A
 			// change one handler makes to it is seen by the handlers after it.
 			EXIFDataChangedNotificationHandler a = this.exifDataChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -593,12 +593,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportableFileExportIncludeInExportNotification(object value0, ExportableFileExportIncludeInExportNotificationEventArgs value1)
+		protected void raise_ExportableFileExportIncludeInExportNotification(object sender, ExportableFileExportIncludeInExportNotificationEventArgs e)
 		{
 			ExportableFileExportIncludeInExportNotificationHandler a = this.exportableFileIncludeInExportHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -621,12 +621,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportArticlesChangedNotification(object value0, ExportArticlesChangedNotificationEventArgs value1)
+		protected void raise_ExportArticlesChangedNotification(object sender, ExportArticlesChangedNotificationEventArgs e)
 		{
 			ExportArticlesChangedNotificationHandler a = this.exportArticlesChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -650,13 +650,13 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportBatchDescriptionBuilderChangedNotification(object value0, ExportBatchDescriptionBuilderChangedNotificationEventArgs value1)
+		protected void raise_ExportBatchDescriptionBuilderChangedNotification(object sender, ExportBatchDescriptionBuilderChangedNotificationEventArgs e)
 		{
 			// This is a snapshot of exportBatchDescriptionBuilderChangedHandler for an unlocked raise.
 			ExportBatchDescriptionBuilderChangedNotificationHandler a = this.exportBatchDescriptionBuilderChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -680,14 +680,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportBookCompleteNotification(object value0, ExportBookCompleteNotificationEventArgs value1)
+		protected void raise_ExportBookCompleteNotification(object sender, ExportBookCompleteNotificationEventArgs e)
 		{
 			// Handlers for a completed book run synchronously. The raising caller waits until
 			// every handler returns.
 			ExportBookCompleteNotificationHandler a = this.exportBookCompleteHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -710,14 +710,14 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportCompleteNotification(object value0, ExportCompleteNotificationEventArgs value1)
+		protected void raise_ExportCompleteNotification(object sender, ExportCompleteNotificationEventArgs e)
 		{
 			// An exception in one export-complete handler stops the rest and propagates to whoever
 			// raised it.
 			ExportCompleteNotificationHandler a = this.exportCompleteHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -740,12 +740,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportConfigChangedNotification(object value0, ExportConfigChangedNotificationEventArgs value1)
+		protected void raise_ExportConfigChangedNotification(object sender, ExportConfigChangedNotificationEventArgs e)
 		{
 			ExportConfigChangedNotificationHandler a = this.exportConfigChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -768,12 +768,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportDescriptionBuilderChangedNotification(object value0, ExportDescriptionBuilderChangedNotificationEventArgs value1)
+		protected void raise_ExportDescriptionBuilderChangedNotification(object sender, ExportDescriptionBuilderChangedNotificationEventArgs e)
 		{
 			ExportDescriptionBuilderChangedNotificationHandler a = this.exportDescriptionBuilderChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -796,12 +796,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportFormatsChangedNotification(object value0, ExportFormatsChangedNotificationEventArgs value1)
+		protected void raise_ExportFormatsChangedNotification(object sender, ExportFormatsChangedNotificationEventArgs e)
 		{
 			ExportFormatsChangedNotificationHandler a = this.exportFormatsChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -824,13 +824,13 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportFormatScaleChangedNotification(object value0, ExportFormatScaleChangedNotificationEventArgs value1)
+		protected void raise_ExportFormatScaleChangedNotification(object sender, ExportFormatScaleChangedNotificationEventArgs e)
 		{
 			// This is a snapshot of exportFormatScaleChangedHandler taken without the lock.
 			ExportFormatScaleChangedNotificationHandler a = this.exportFormatScaleChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -853,12 +853,12 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportConfigPresetsChangedNotification(object value0, ExportConfigPresetsChangedNotificationEventArgs value1)
+		protected void raise_ExportConfigPresetsChangedNotification(object sender, ExportConfigPresetsChangedNotificationEventArgs e)
 		{
 			ExportConfigPresetsChangedNotificationHandler a = this.exportConfigPresetsChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 		/// <summary>
@@ -881,13 +881,13 @@ namespace Velmelia.Interop.Persona.Services
 			}
 		}
 		[SpecialName]
-		protected void raise_ExportTokenisedPathChangedNotification(object value0, ExportTokenisedPathChangedNotificationEventArgs value1)
+		protected void raise_ExportTokenisedPathChangedNotification(object sender, ExportTokenisedPathChangedNotificationEventArgs e)
 		{
 			// The local copy keeps the tokenised-path raise safe against a concurrent unsubscribe.
 			ExportTokenisedPathChangedNotificationHandler a = this.exportTokenisedPathChangedHandler;
 			if (a != null)
 			{
-				a(value0, value1);
+				a(sender, e);
 			}
 		}
 	}

@@ -175,137 +175,137 @@ public partial class InteropService
     /// exception thrown by one subscriber propagates to the caller, and the subscribers after it
     /// are not called for that notification.
     /// </summary>
-    protected void raise_LineStyleChangedNotification(object value0, LineStyleChangedNotificationEventArgs value1)
+    protected void raise_LineStyleChangedNotification(object sender, LineStyleChangedNotificationEventArgs e)
     {
         // The field is read once by the null-conditional call, so the null check and the invoke
         // use the same delegate even if another thread unsubscribes in between. Raising takes no
         // lock, so a handler removed while a raise is under way may still receive that one
         // notification.
-        lineStyleChangedHandler?.Invoke(value0, value1);
+        lineStyleChangedHandler?.Invoke(sender, e);
     }
     /// <summary>
     /// When there are no subscribers the field is null, and raising does nothing.
     /// </summary>
-    protected void raise_LoadingItemsNotification(object value0, LoadingItemsNotificationEventArgs value1)
+    protected void raise_LoadingItemsNotification(object sender, LoadingItemsNotificationEventArgs e)
     {
-        loadingItemsHandler?.Invoke(value0, value1);
+        loadingItemsHandler?.Invoke(sender, e);
     }
-    protected void raise_OpenDocumentFailedNotification(object value0, OpenDocumentFailedNotificationEventArgs value1)
+    protected void raise_OpenDocumentFailedNotification(object sender, OpenDocumentFailedNotificationEventArgs e)
     {
-        openDocumentFailedHandler?.Invoke(value0, value1);
+        openDocumentFailedHandler?.Invoke(sender, e);
     }
-    protected void raise_OpenAssetLoginNotification(object value0, OpenAssetLoginNotificationEventArgs value1)
+    protected void raise_OpenAssetLoginNotification(object sender, OpenAssetLoginNotificationEventArgs e)
     {
-        openAssetLoginHandler?.Invoke(value0, value1);
+        openAssetLoginHandler?.Invoke(sender, e);
     }
-    protected void raise_OpenAssetLoginResponseNotification(object value0, OpenAssetLoginResponseNotificationEventArgs value1)
+    protected void raise_OpenAssetLoginResponseNotification(object sender, OpenAssetLoginResponseNotificationEventArgs e)
     {
-        openAssetLoginResponseHandler?.Invoke(value0, value1);
+        openAssetLoginResponseHandler?.Invoke(sender, e);
     }
-    protected void raise_PostSaveFileNotification(object value0, PostSaveFileNotificationEventArgs value1)
+    protected void raise_PostSaveFileNotification(object sender, PostSaveFileNotificationEventArgs e)
     {
-        postSaveFileHandler?.Invoke(value0, value1);
+        postSaveFileHandler?.Invoke(sender, e);
     }
-    protected void raise_LessonsChangedNotification(object value0, LessonsChangedNotificationEventArgs value1)
+    protected void raise_LessonsChangedNotification(object sender, LessonsChangedNotificationEventArgs e)
     {
-        lessonsChangedHandler?.Invoke(value0, value1);
+        lessonsChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_NewSelectionNotification(object value0, NewSelectionNotificationEventArgs value1)
+    protected void raise_NewSelectionNotification(object sender, NewSelectionNotificationEventArgs e)
     {
-        newSelectionHandler?.Invoke(value0, value1);
+        newSelectionHandler?.Invoke(sender, e);
     }
-    protected void raise_NewDocumentNotification(object value0, NewDocumentNotificationEventArgs value1)
+    protected void raise_NewDocumentNotification(object sender, NewDocumentNotificationEventArgs e)
     {
-        newDocumentHandler?.Invoke(value0, value1);
+        newDocumentHandler?.Invoke(sender, e);
     }
-    protected void raise_NewSelectionFromDuplicateNodesCommandNotification(object value0, NewSelectionFromDuplicateNodesCommandNotificationEventArgs value1)
+    protected void raise_NewSelectionFromDuplicateNodesCommandNotification(object sender, NewSelectionFromDuplicateNodesCommandNotificationEventArgs e)
     {
-        newSelectionFromDuplicateNodesCommandHandler?.Invoke(value0, value1);
+        newSelectionFromDuplicateNodesCommandHandler?.Invoke(sender, e);
     }
-    protected void raise_NextMisSpeltTextNotification(object value0, NextMisSpeltTextNotificationEventArgs value1)
+    protected void raise_NextMisSpeltTextNotification(object sender, NextMisSpeltTextNotificationEventArgs e)
     {
-        nextMisSpeltTextHandler?.Invoke(value0, value1);
+        nextMisSpeltTextHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesDataChangedNotification(object value0, NodesDataChangedNotificationEventArgs value1)
+    protected void raise_NodesDataChangedNotification(object sender, NodesDataChangedNotificationEventArgs e)
     {
-        nodesDataChangedHandler?.Invoke(value0, value1);
+        nodesDataChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_PromptEnhancedNotification(object value0, PromptEnhancedNotificationEventArgs value1)
+    protected void raise_PromptEnhancedNotification(object sender, PromptEnhancedNotificationEventArgs e)
     {
-        promptEnhancedHandler?.Invoke(value0, value1);
+        promptEnhancedHandler?.Invoke(sender, e);
     }
-    protected void raise_MLModelsActionNotification(object value0, MLModelsActionNotificationEventArgs value1)
+    protected void raise_MLModelsActionNotification(object sender, MLModelsActionNotificationEventArgs e)
     {
-        mlModelsActionHandler?.Invoke(value0, value1);
+        mlModelsActionHandler?.Invoke(sender, e);
     }
-    protected void raise_PlaceToolPlacedNotification(object value0, PlaceToolPlacedNotificationEventArgs value1)
+    protected void raise_PlaceToolPlacedNotification(object sender, PlaceToolPlacedNotificationEventArgs e)
     {
-        placeToolPlacedHandler?.Invoke(value0, value1);
+        placeToolPlacedHandler?.Invoke(sender, e);
     }
     /// <summary>
     /// This invokes placeStateChangedHandler, the same field that the PlaceStateChangedNotification accessors update.
     /// </summary>
-    protected void raise_PlaceStateChangedNotification(object value0, PlaceStateChangedNotificationEventArgs value1)
+    protected void raise_PlaceStateChangedNotification(object sender, PlaceStateChangedNotificationEventArgs e)
     {
-        placeStateChangedHandler?.Invoke(value0, value1);
+        placeStateChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesVisibilityChangedNotification(object value0, NodesVisibilityChangedNotificationEventArgs value1)
+    protected void raise_NodesVisibilityChangedNotification(object sender, NodesVisibilityChangedNotificationEventArgs e)
     {
-        nodesVisibilityChangedHandler?.Invoke(value0, value1);
+        nodesVisibilityChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesSnappableChangedNotification(object value0, NodesSnappableChangedNotificationEventArgs value1)
+    protected void raise_NodesSnappableChangedNotification(object sender, NodesSnappableChangedNotificationEventArgs e)
     {
-        nodesSnappableChangedHandler?.Invoke(value0, value1);
+        nodesSnappableChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesExportVisibilityChangedNotification(object value0, NodesExportVisibilityChangedNotificationEventArgs value1)
+    protected void raise_NodesExportVisibilityChangedNotification(object sender, NodesExportVisibilityChangedNotificationEventArgs e)
     {
-        nodesExportVisibilityChangedHandler?.Invoke(value0, value1);
+        nodesExportVisibilityChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_LinkedTextChangedNotification(object value0, LinkedTextChangedNotificationEventArgs value1)
+    protected void raise_LinkedTextChangedNotification(object sender, LinkedTextChangedNotificationEventArgs e)
     {
-        linkedTextChangedHandler?.Invoke(value0, value1);
+        linkedTextChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_ModelessMessageNotification(object value0, ModelessMessageNotificationEventArgs value1)
+    protected void raise_ModelessMessageNotification(object sender, ModelessMessageNotificationEventArgs e)
     {
-        modelessMessageHandler?.Invoke(value0, value1);
+        modelessMessageHandler?.Invoke(sender, e);
     }
-    protected void raise_LocalisableStringChangedNotification(object value0, LocalisableStringChangedNotificationEventArgs value1)
+    protected void raise_LocalisableStringChangedNotification(object sender, LocalisableStringChangedNotificationEventArgs e)
     {
-        localisableStringChangedHandler?.Invoke(value0, value1);
+        localisableStringChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_PrintCompleteNotification(object value0, PrintCompleteNotificationEventArgs value1)
+    protected void raise_PrintCompleteNotification(object sender, PrintCompleteNotificationEventArgs e)
     {
-        printCompleteHandler?.Invoke(value0, value1);
+        printCompleteHandler?.Invoke(sender, e);
     }
-    protected void raise_MacroChangedNotification(object value0, MacroChangedNotificationEventArgs value1)
+    protected void raise_MacroChangedNotification(object sender, MacroChangedNotificationEventArgs e)
     {
-        macroChangedHandler?.Invoke(value0, value1);
+        macroChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_RasterBrushChangedNotification(object value0, RasterBrushChangedNotificationEventArgs value1)
+    protected void raise_RasterBrushChangedNotification(object sender, RasterBrushChangedNotificationEventArgs e)
     {
-        rasterBrushChangedHandler?.Invoke(value0, value1);
+        rasterBrushChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesTransformedNotification(object value0, NodesTransformedNotificationEventArgs value1)
+    protected void raise_NodesTransformedNotification(object sender, NodesTransformedNotificationEventArgs e)
     {
-        nodesTransformedHandler?.Invoke(value0, value1);
+        nodesTransformedHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesEffectTransformedNotification(object value0, NodesEffectTransformedNotificationEventArgs value1)
+    protected void raise_NodesEffectTransformedNotification(object sender, NodesEffectTransformedNotificationEventArgs e)
     {
-        nodesEffectTransformedHandler?.Invoke(value0, value1);
+        nodesEffectTransformedHandler?.Invoke(sender, e);
     }
-    protected void raise_LiveMaskParamsChangedNotification(object value0, LiveMaskParamsChangedNotificationEventArgs value1)
+    protected void raise_LiveMaskParamsChangedNotification(object sender, LiveMaskParamsChangedNotificationEventArgs e)
     {
-        liveMaskParamsChangedHandler?.Invoke(value0, value1);
+        liveMaskParamsChangedHandler?.Invoke(sender, e);
     }
-    protected void raise_NodesAttributesChangedNotification(object value0, NodesAttributesChangedNotificationEventArgs value1)
+    protected void raise_NodesAttributesChangedNotification(object sender, NodesAttributesChangedNotificationEventArgs e)
     {
-        nodesAttributesChangedHandler?.Invoke(value0, value1);
+        nodesAttributesChangedHandler?.Invoke(sender, e);
     }
     /// <summary>
     /// This invokes newBookHandler, the same field that the NewBookNotification accessors update.
     /// </summary>
-    protected void raise_NewBookNotification(object value0, NewBookNotificationEventArgs value1)
+    protected void raise_NewBookNotification(object sender, NewBookNotificationEventArgs e)
     {
-        newBookHandler?.Invoke(value0, value1);
+        newBookHandler?.Invoke(sender, e);
     }
 }

@@ -42,7 +42,7 @@ namespace Velmelia.Interop.Persona.Services
         /// model. Derived classes can fire the event through this protected method.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RendererCacheControlNotification(object value0, RendererCacheControlNotificationEventArgs value1)
+        protected void raise_RendererCacheControlNotification(object sender, RendererCacheControlNotificationEventArgs e)
         {
             // Reads the field once into a local. A concurrent remove cannot then null the field
             // between the check and the call. Handlers removed after this read still receive this
@@ -53,7 +53,7 @@ namespace Velmelia.Interop.Persona.Services
                 // Handlers run synchronously on the calling thread, in subscription order. An
                 // exception from one handler stops the ones after it and propagates to whoever
                 // raised the event.
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RecentFillAddedNotificationHandler RecentFillAddedNotification
@@ -76,12 +76,12 @@ namespace Velmelia.Interop.Persona.Services
         /// keeps an empty list from throwing.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RecentFillAddedNotification(object value0, RecentFillAddedNotificationEventArgs value1)
+        protected void raise_RecentFillAddedNotification(object sender, RecentFillAddedNotificationEventArgs e)
         {
             RecentFillAddedNotificationHandler handler = recentFillAddedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RecentLayerBrushesChangedNotificationHandler RecentLayerBrushesChangedNotification
@@ -100,12 +100,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RecentLayerBrushesChangedNotification(object value0, RecentLayerBrushesChangedNotificationEventArgs value1)
+        protected void raise_RecentLayerBrushesChangedNotification(object sender, RecentLayerBrushesChangedNotificationEventArgs e)
         {
             RecentLayerBrushesChangedNotificationHandler handler = recentLayerBrushesChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RecommendCloseDocumentNotificationHandler RecommendCloseDocumentNotification
@@ -127,12 +127,12 @@ namespace Velmelia.Interop.Persona.Services
         /// Subscribers receive the close recommendation. This class does not act on it itself.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RecommendCloseDocumentNotification(object value0, RecommendCloseDocumentNotificationEventArgs value1)
+        protected void raise_RecommendCloseDocumentNotification(object sender, RecommendCloseDocumentNotificationEventArgs e)
         {
             RecommendCloseDocumentNotificationHandler handler = recommendCloseDocumentHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RecommendDefaultToolNotificationHandler RecommendDefaultToolNotification
@@ -154,12 +154,12 @@ namespace Velmelia.Interop.Persona.Services
         /// Same snapshot-then-invoke pattern as the other raise methods.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RecommendDefaultToolNotification(object value0, RecommendDefaultToolNotificationEventArgs value1)
+        protected void raise_RecommendDefaultToolNotification(object sender, RecommendDefaultToolNotificationEventArgs e)
         {
             RecommendDefaultToolNotificationHandler handler = recommendDefaultToolHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RecommendDefaultToolsetNotificationHandler RecommendDefaultToolsetNotification
@@ -178,12 +178,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RecommendDefaultToolsetNotification(object value0, RecommendDefaultToolsetNotificationEventArgs value1)
+        protected void raise_RecommendDefaultToolsetNotification(object sender, RecommendDefaultToolsetNotificationEventArgs e)
         {
             RecommendDefaultToolsetNotificationHandler handler = recommendDefaultToolsetHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RecommendSpecificToolNotificationHandler RecommendSpecificToolNotification
@@ -202,12 +202,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RecommendSpecificToolNotification(object value0, RecommendSpecificToolNotificationEventArgs value1)
+        protected void raise_RecommendSpecificToolNotification(object sender, RecommendSpecificToolNotificationEventArgs e)
         {
             RecommendSpecificToolNotificationHandler handler = recommendSpecificToolHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RemoteInferenceStartedNotificationHandler RemoteInferenceStartedNotification
@@ -226,12 +226,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RemoteInferenceStartedNotification(object value0, RemoteInferenceStartedNotificationEventArgs value1)
+        protected void raise_RemoteInferenceStartedNotification(object sender, RemoteInferenceStartedNotificationEventArgs e)
         {
             RemoteInferenceStartedNotificationHandler handler = remoteInferenceStartedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event RemoteInferenceEndedNotificationHandler RemoteInferenceEndedNotification
@@ -250,12 +250,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RemoteInferenceEndedNotification(object value0, RemoteInferenceEndedNotificationEventArgs value1)
+        protected void raise_RemoteInferenceEndedNotification(object sender, RemoteInferenceEndedNotificationEventArgs e)
         {
             RemoteInferenceEndedNotificationHandler handler = remoteInferenceEndedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -278,12 +278,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RequestOpenDocumentNotification(object value0, RequestOpenDocumentNotificationEventArgs value1)
+        protected void raise_RequestOpenDocumentNotification(object sender, RequestOpenDocumentNotificationEventArgs e)
         {
             RequestOpenDocumentNotificationHandler handler = requestOpenDocumentHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -311,12 +311,12 @@ namespace Velmelia.Interop.Persona.Services
         /// the rename if something else calls it.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_RenameArtboardNotification(object value0, RenameArtboardNotificationEventArgs value1)
+        protected void raise_RenameArtboardNotification(object sender, RenameArtboardNotificationEventArgs e)
         {
             RenameArtboardNotificationHandler handler = renameArtboardHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -355,12 +355,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ScaleOverrideSettingsChangedNotification(object value0, ScaleOverrideSettingsChangedNotificationEventArgs value1)
+        protected void raise_ScaleOverrideSettingsChangedNotification(object sender, ScaleOverrideSettingsChangedNotificationEventArgs e)
         {
             ScaleOverrideSettingsChangedNotificationHandler handler = scaleOverrideSettingsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SelectShapesAfterCreationChangedNotificationHandler SelectShapesAfterCreationChangedNotification
@@ -379,12 +379,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SelectShapesAfterCreationChangedNotification(object value0, SelectShapesAfterCreationChangedNotificationEventArgs value1)
+        protected void raise_SelectShapesAfterCreationChangedNotification(object sender, SelectShapesAfterCreationChangedNotificationEventArgs e)
         {
             SelectShapesAfterCreationChangedNotificationHandler handler = selectShapesAfterCreationChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SetDetachLinkedAttributesOnEditChangedNotificationHandler SetDetachLinkedAttributesOnEditChangedNotification
@@ -403,12 +403,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SetDetachLinkedAttributesOnEditChangedNotification(object value0, SetDetachLinkedAttributesOnEditChangedNotificationEventArgs value1)
+        protected void raise_SetDetachLinkedAttributesOnEditChangedNotification(object sender, SetDetachLinkedAttributesOnEditChangedNotificationEventArgs e)
         {
             SetDetachLinkedAttributesOnEditChangedNotificationHandler handler = setDetachLinkedAttributesOnEditChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SetWindingModeNotificationHandler SetWindingModeNotification
@@ -427,12 +427,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SetWindingModeNotification(object value0, SetWindingModeNotificationEventArgs value1)
+        protected void raise_SetWindingModeNotification(object sender, SetWindingModeNotificationEventArgs e)
         {
             SetWindingModeNotificationHandler handler = setWindingModeHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event ShapeChangedNotificationHandler ShapeChangedNotification
@@ -451,12 +451,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ShapeChangedNotification(object value0, ShapeChangedNotificationEventArgs value1)
+        protected void raise_ShapeChangedNotification(object sender, ShapeChangedNotificationEventArgs e)
         {
             ShapeChangedNotificationHandler handler = shapeChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -479,12 +479,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ShowContextMenuNotification(object value0, ShowContextMenuNotificationEventArgs value1)
+        protected void raise_ShowContextMenuNotification(object sender, ShowContextMenuNotificationEventArgs e)
         {
             ShowContextMenuNotificationHandler handler = showContextMenuHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -506,12 +506,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ShowPanelNotification(object value0, ShowPanelNotificationEventArgs value1)
+        protected void raise_ShowPanelNotification(object sender, ShowPanelNotificationEventArgs e)
         {
             ShowPanelNotificationHandler handler = showPanelHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -534,12 +534,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SliceOrderChangedNotification(object value0, SliceOrderChangedNotificationEventArgs value1)
+        protected void raise_SliceOrderChangedNotification(object sender, SliceOrderChangedNotificationEventArgs e)
         {
             SliceOrderChangedNotificationHandler handler = sliceOrderChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SliceRectsChangedNotificationHandler SliceRectsChangedNotification
@@ -558,12 +558,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SliceRectsChangedNotification(object value0, SliceRectsChangedNotificationEventArgs value1)
+        protected void raise_SliceRectsChangedNotification(object sender, SliceRectsChangedNotificationEventArgs e)
         {
             SliceRectsChangedNotificationHandler handler = sliceRectsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SlicesChangedNotificationHandler SlicesChangedNotification
@@ -582,12 +582,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SlicesChangedNotification(object value0, SlicesChangedNotificationEventArgs value1)
+        protected void raise_SlicesChangedNotification(object sender, SlicesChangedNotificationEventArgs e)
         {
             SlicesChangedNotificationHandler handler = slicesChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -610,12 +610,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SnappingGridPropsChangedNotification(object value0, SnappingGridPropsChangedNotificationEventArgs value1)
+        protected void raise_SnappingGridPropsChangedNotification(object sender, SnappingGridPropsChangedNotificationEventArgs e)
         {
             SnappingGridPropsChangedNotificationHandler handler = snappingGridPropsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SnappingOptionsPresetsChangedNotificationHandler SnappingOptionsPresetsChangedNotification
@@ -634,12 +634,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SnappingOptionsPresetsChangedNotification(object value0, SnappingOptionsPresetsChangedNotificationEventArgs value1)
+        protected void raise_SnappingOptionsPresetsChangedNotification(object sender, SnappingOptionsPresetsChangedNotificationEventArgs e)
         {
             SnappingOptionsPresetsChangedNotificationHandler handler = snappingOptionsPresetsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SnappingSetupChangedNotificationHandler SnappingSetupChangedNotification
@@ -658,12 +658,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SnappingSetupChangedNotification(object value0, SnappingSetupChangedNotificationEventArgs value1)
+        protected void raise_SnappingSetupChangedNotification(object sender, SnappingSetupChangedNotificationEventArgs e)
         {
             SnappingSetupChangedNotificationHandler handler = snappingSetupChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -686,12 +686,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SoloSelectionNotification(object value0, SoloSelectionNotificationEventArgs value1)
+        protected void raise_SoloSelectionNotification(object sender, SoloSelectionNotificationEventArgs e)
         {
             SoloSelectionNotificationHandler handler = soloSelectionHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SpareChannelsChangedNotificationHandler SpareChannelsChangedNotification
@@ -710,12 +710,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SpareChannelsChangedNotification(object value0, SpareChannelsChangedNotificationEventArgs value1)
+        protected void raise_SpareChannelsChangedNotification(object sender, SpareChannelsChangedNotificationEventArgs e)
         {
             SpareChannelsChangedNotificationHandler handler = spareChannelsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SpreadSamplersChangedNotificationHandler SpreadSamplersChangedNotification
@@ -734,12 +734,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SpreadSamplersChangedNotification(object value0, SpreadSamplersChangedNotificationEventArgs value1)
+        protected void raise_SpreadSamplersChangedNotification(object sender, SpreadSamplersChangedNotificationEventArgs e)
         {
             SpreadSamplersChangedNotificationHandler handler = spreadSamplersChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         public event SuperResolutionPreviewResolutionChangedNotificationHandler SuperResolutionPreviewResolutionChangedNotification
@@ -758,12 +758,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SuperResolutionPreviewResolutionChangedNotification(object value0, SuperResolutionPreviewResolutionChangedNotificationEventArgs value1)
+        protected void raise_SuperResolutionPreviewResolutionChangedNotification(object sender, SuperResolutionPreviewResolutionChangedNotificationEventArgs e)
         {
             SuperResolutionPreviewResolutionChangedNotificationHandler handler = superResolutionPreviewResolutionChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
         /// <summary>
@@ -788,14 +788,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_StatusTextNotification(object value0, StatusTextNotificationEventArgs value1)
+        protected void raise_StatusTextNotification(object sender, StatusTextNotificationEventArgs e)
         {
             // The status text raise reads statusTextHandler once, so the same null-safety and snapshot rules as
             // the other events apply.
             StatusTextNotificationHandler handler = statusTextHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
     }

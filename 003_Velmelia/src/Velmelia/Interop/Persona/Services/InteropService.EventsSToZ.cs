@@ -48,7 +48,7 @@ namespace Velmelia.Interop.Persona.Services
         /// protected, so only this class and classes derived from it can fire the event.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_StoryChangedNotification(object value0, StoryChangedNotificationEventArgs value1)
+        protected void raise_StoryChangedNotification(object sender, StoryChangedNotificationEventArgs e)
         {
             // The field is read exactly once into a local. The null check and the call then use
             // the same delegate, so an unsubscribe on another thread between them cannot cause a
@@ -64,7 +64,7 @@ namespace Velmelia.Interop.Persona.Services
                 // reaches the caller of raise_. The raise method takes no lock, so a handler may
                 // subscribe or unsubscribe without deadlocking. Those changes apply from the next
                 // raise onward.
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -88,14 +88,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_StoryCountsNotification(object value0, StoryCountsNotificationEventArgs value1)
+        protected void raise_StoryCountsNotification(object sender, StoryCountsNotificationEventArgs e)
         {
             // The same single-read snapshot applies here. A count raised while a listener
             // unsubscribes may still reach that listener once.
             StoryCountsNotificationHandler handler = this.storyCountsHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -119,12 +119,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SwitchToAdjustmentBrushAndSetAdjustmentParameterNotification(object value0, SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationEventArgs value1)
+        protected void raise_SwitchToAdjustmentBrushAndSetAdjustmentParameterNotification(object sender, SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationEventArgs e)
         {
             SwitchToAdjustmentBrushAndSetAdjustmentParameterNotificationHandler handler = this.switchToAdjustmentBrushHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -148,14 +148,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_SymbolsChangedNotification(object value0, SymbolsChangedNotificationEventArgs value1)
+        protected void raise_SymbolsChangedNotification(object sender, SymbolsChangedNotificationEventArgs e)
         {
             // Reading symbolsChangedHandler into a local gives the same snapshot guarantee as the other raise
             // methods.
             SymbolsChangedNotificationHandler handler = this.symbolsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -175,12 +175,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TableFormatsChangedNotification(object value0, TableFormatsChangedNotificationEventArgs value1)
+        protected void raise_TableFormatsChangedNotification(object sender, TableFormatsChangedNotificationEventArgs e)
         {
             TableFormatsChangedNotificationHandler handler = this.tableFormatsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -205,14 +205,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TerminateApplicationNotification(object value0, TerminateApplicationNotificationEventArgs value1)
+        protected void raise_TerminateApplicationNotification(object sender, TerminateApplicationNotificationEventArgs e)
         {
             TerminateApplicationNotificationHandler handler = this.terminateApplicationHandler;
             if (handler != null)
             {
                 // An exception from a terminate handler propagates to the caller, and any later
                 // handlers are skipped.
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -232,12 +232,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TextFrameChangedNotification(object value0, TextFrameChangedNotificationEventArgs value1)
+        protected void raise_TextFrameChangedNotification(object sender, TextFrameChangedNotificationEventArgs e)
         {
             TextFrameChangedNotificationHandler handler = this.textFrameChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -257,12 +257,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TextStylesSavedNotification(object value0, TextStylesSavedNotificationEventArgs value1)
+        protected void raise_TextStylesSavedNotification(object sender, TextStylesSavedNotificationEventArgs e)
         {
             TextStylesSavedNotificationHandler handler = this.textStylesSavedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -282,12 +282,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TextStyleSheetNotification(object value0, TextStyleSheetNotificationEventArgs value1)
+        protected void raise_TextStyleSheetNotification(object sender, TextStyleSheetNotificationEventArgs e)
         {
             TextStyleSheetNotificationHandler handler = this.textStyleSheetHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -307,12 +307,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TextWrapChangedNotification(object value0, TextWrapChangedNotificationEventArgs value1)
+        protected void raise_TextWrapChangedNotification(object sender, TextWrapChangedNotificationEventArgs e)
         {
             TextWrapChangedNotificationHandler handler = this.textWrapChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -336,12 +336,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ToneMapInitialisedNotification(object value0, ToneMapInitialisedNotificationEventArgs value1)
+        protected void raise_ToneMapInitialisedNotification(object sender, ToneMapInitialisedNotificationEventArgs e)
         {
             ToneMapInitialisedNotificationHandler handler = this.toneMapInitialisedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -361,12 +361,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ToneMapParamsChangedNotification(object value0, ToneMapParamsChangedNotificationEventArgs value1)
+        protected void raise_ToneMapParamsChangedNotification(object sender, ToneMapParamsChangedNotificationEventArgs e)
         {
             ToneMapParamsChangedNotificationHandler handler = this.toneMapParamsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -390,12 +390,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ToneMapParamsOverlaySetsChangedNotification(object value0, ToneMapParamsOverlaySetsChangedNotificationEventArgs value1)
+        protected void raise_ToneMapParamsOverlaySetsChangedNotification(object sender, ToneMapParamsOverlaySetsChangedNotificationEventArgs e)
         {
             ToneMapParamsOverlaySetsChangedNotificationHandler handler = this.toneMapParamsOverlaySetsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -419,13 +419,13 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ToolParametersChangedNotification(object value0, ToolParametersChangedNotificationEventArgs value1)
+        protected void raise_ToolParametersChangedNotification(object sender, ToolParametersChangedNotificationEventArgs e)
         {
             // The snapshot is taken from toolParametersChangedHandler, consistent with the accessors above.
             ToolParametersChangedNotificationHandler handler = this.toolParametersChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -445,12 +445,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ToolTransformChangedNotification(object value0, ToolTransformChangedNotificationEventArgs value1)
+        protected void raise_ToolTransformChangedNotification(object sender, ToolTransformChangedNotificationEventArgs e)
         {
             ToolTransformChangedNotificationHandler handler = this.toolTransformChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -470,12 +470,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TransformObjectsSeparatelyChangedNotification(object value0, TransformObjectsSeparatelyChangedNotificationEventArgs value1)
+        protected void raise_TransformObjectsSeparatelyChangedNotification(object sender, TransformObjectsSeparatelyChangedNotificationEventArgs e)
         {
             TransformObjectsSeparatelyChangedNotificationHandler handler = this.transformObjectsSeparatelyChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -499,12 +499,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TwoUpStartNotification(object value0, TwoUpStartNotificationEventArgs value1)
+        protected void raise_TwoUpStartNotification(object sender, TwoUpStartNotificationEventArgs e)
         {
             TwoUpStartNotificationHandler handler = this.twoUpStartHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -527,12 +527,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_TwoUpStopNotification(object value0, TwoUpStopNotificationEventArgs value1)
+        protected void raise_TwoUpStopNotification(object sender, TwoUpStopNotificationEventArgs e)
         {
             TwoUpStopNotificationHandler handler = this.twoUpStopHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -552,12 +552,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_UIColoursChangedNotification(object value0, UIColoursChangedNotificationEventArgs value1)
+        protected void raise_UIColoursChangedNotification(object sender, UIColoursChangedNotificationEventArgs e)
         {
             UIColoursChangedNotificationHandler handler = this.uiColoursChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -581,14 +581,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_UpdateLoadProgressNotification(object value0, UpdateLoadProgressNotificationEventArgs value1)
+        protected void raise_UpdateLoadProgressNotification(object sender, UpdateLoadProgressNotificationEventArgs e)
         {
             UpdateLoadProgressNotificationHandler handler = this.updateLoadProgressHandler;
             if (handler != null)
             {
                 // Each call is synchronous. A slow handler delays whoever raises the progress
                 // report.
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -612,14 +612,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_UpdateProgressNotification(object value0, UpdateProgressNotificationEventArgs value1)
+        protected void raise_UpdateProgressNotification(object sender, UpdateProgressNotificationEventArgs e)
         {
             UpdateProgressNotificationHandler handler = this.updateProgressHandler;
             if (handler != null)
             {
                 // Handlers run on the raising thread. A handler that touches WPF elements created
                 // on another thread needs to go through that element's Dispatcher.
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -642,12 +642,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ViewPointChangedNotification(object value0, ViewPointChangedNotificationEventArgs value1)
+        protected void raise_ViewPointChangedNotification(object sender, ViewPointChangedNotificationEventArgs e)
         {
             ViewPointChangedNotificationHandler handler = this.viewPointChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -667,12 +667,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_VisibilityOptionsChangedNotification(object value0, VisibilityOptionsChangedNotificationEventArgs value1)
+        protected void raise_VisibilityOptionsChangedNotification(object sender, VisibilityOptionsChangedNotificationEventArgs e)
         {
             VisibilityOptionsChangedNotificationHandler handler = this.visibilityOptionsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -696,14 +696,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ZoomViewAboutPointNotification(object value0, ZoomViewAboutPointNotificationEventArgs value1)
+        protected void raise_ZoomViewAboutPointNotification(object sender, ZoomViewAboutPointNotificationEventArgs e)
         {
             // The snapshot of zoomViewAboutPointHandler protects the null check against a concurrent removal of the
             // last handler.
             ZoomViewAboutPointNotificationHandler handler = this.zoomViewAboutPointHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -726,13 +726,13 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ZoomViewTo100Notification(object value0, ZoomViewTo100NotificationEventArgs value1)
+        protected void raise_ZoomViewTo100Notification(object sender, ZoomViewTo100NotificationEventArgs e)
         {
             // A single read of zoomViewTo100Handler serves both the null check and the call.
             ZoomViewTo100NotificationHandler handler = this.zoomViewTo100Handler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -756,12 +756,12 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ZoomViewToFitNotification(object value0, ZoomViewToFitNotificationEventArgs value1)
+        protected void raise_ZoomViewToFitNotification(object sender, ZoomViewToFitNotificationEventArgs e)
         {
             ZoomViewToFitNotificationHandler handler = this.zoomViewToFitHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -784,13 +784,13 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ZoomViewToRectNotification(object value0, ZoomViewToRectNotificationEventArgs value1)
+        protected void raise_ZoomViewToRectNotification(object sender, ZoomViewToRectNotificationEventArgs e)
         {
             // The snapshot of zoomViewToRectHandler follows the same rules as the other raise methods.
             ZoomViewToRectNotificationHandler handler = this.zoomViewToRectHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -814,14 +814,14 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_FieldChangedNotification(object value0, FieldChangedNotificationEventArgs value1)
+        protected void raise_FieldChangedNotification(object sender, FieldChangedNotificationEventArgs e)
         {
             // The snapshot of fieldChangedHandler means a handler removed during the raise can still be called
             // once.
             FieldChangedNotificationHandler handler = this.fieldChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
@@ -845,13 +845,13 @@ namespace Velmelia.Interop.Persona.Services
             }
         }
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_AvailableFieldsChangedNotification(object value0, AvailableFieldsChangedNotificationEventArgs value1)
+        protected void raise_AvailableFieldsChangedNotification(object sender, AvailableFieldsChangedNotificationEventArgs e)
         {
             // With no subscribers on availableFieldsChangedHandler, the raise does nothing.
             AvailableFieldsChangedNotificationHandler handler = this.availableFieldsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, e);
             }
         }
 
