@@ -153,9 +153,9 @@ namespace Velmelia.Interop.Persona
 /// The finally makes base.Dispose(true) run even if disposing the profile or fill throws.
 /// </summary>
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 				try
 				{
 					ReleaseResources();

@@ -57,7 +57,7 @@ namespace Velmelia.Interop.Persona
         /// The argument is ignored, so any call clears the pointer.
         /// </summary>
         [SpecialName]
-        public unsafe CountedNativePointer op_Assign(void* A_0)
+        public unsafe CountedNativePointer op_Assign(void* ptr)
         {
             this.Reset((Affinity.NativeNode*)(void*)0);
             return this;
@@ -91,9 +91,9 @@ namespace Velmelia.Interop.Persona
         /// Both branches clear the pointer, so a disposing flag of false still clears it.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (!A_0)
+            if (!disposing)
             {
                 this.Reset((Affinity.NativeNode*)(void*)0);
                 return;

@@ -20,9 +20,9 @@ namespace Velmelia.Interop.Persona
             m_command.op_Assign(0L);
         }
 
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The finally block makes sure the command is disposed even if clearing it throws.
                 try

@@ -34,7 +34,7 @@ namespace Velmelia.Interop.Persona
 		}
 
 		[SpecialName]
-		public unsafe IndexMarkPreviewHandle op_Assign(void* A_0)
+		public unsafe IndexMarkPreviewHandle op_Assign(void* ptr)
 		{
 			Reset(null);
 			return this;

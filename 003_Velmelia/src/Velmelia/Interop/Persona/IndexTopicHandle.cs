@@ -47,7 +47,7 @@ namespace Velmelia.Interop.Persona
 		}
 
 		[SpecialName]
-		public unsafe IndexTopicHandle op_Assign(void* A_0)
+		public unsafe IndexTopicHandle op_Assign(void* ptr)
 		{
 			Reset(null);
 			return this;

@@ -31,10 +31,10 @@ namespace Velmelia.Interop.Persona
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Either path clears the pointer, so GetPointer then returns null.
-			if (A_0)
+			if (disposing)
 			{
 				Reset(null);
 				return;
@@ -44,7 +44,7 @@ namespace Velmelia.Interop.Persona
 
 		public void Dispose()
 		{
-			Dispose(A_0: true);
+			Dispose(disposing: true);
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
 		}

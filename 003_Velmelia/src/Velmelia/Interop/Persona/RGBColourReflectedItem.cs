@@ -49,11 +49,11 @@ namespace Velmelia.Interop.Persona
 			GC.KeepAlive(this);
 		}
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// Holds nothing of its own, but base.Dispose(true) still runs and disposes the profile
 			// and fill.
-			if (A_0)
+			if (disposing)
 				try 
 				{
 				}

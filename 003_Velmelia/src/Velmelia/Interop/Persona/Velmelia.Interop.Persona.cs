@@ -46,7 +46,7 @@ namespace Velmelia.Interop.Persona
         Affinity.DocumentViewController* m_ptr;
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             Reset(null);
         }
@@ -103,7 +103,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// Whatever the argument, this clears the handle and releases its reference.
         /// </summary>
-        public DocumentViewControllerHandle op_Assign(void* A_0)
+        public DocumentViewControllerHandle op_Assign(void* ptr)
         {
             Reset(null);
 

@@ -25,7 +25,7 @@ unsafe internal class DocViewControllerInteropHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         Reset();
     }

@@ -15,7 +15,7 @@ namespace Velmelia.Interop.Persona
 		Affinity.Document* m_ptr;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			Reset(null);
 		}
@@ -72,7 +72,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// Any argument clears the handle and releases the document reference.
         /// </summary>
-        public DocumentHandle3 op_Assign(void* A_0)
+        public DocumentHandle3 op_Assign(void* ptr)
         {
             Reset(null);
 
@@ -100,7 +100,7 @@ namespace Velmelia.Interop.Persona
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             Reset();
         }

@@ -139,7 +139,7 @@ namespace Velmelia.Interop.Persona
         /// The argument is never read, so any pointer passed here clears the handle. The shown
         /// callers pass null.
         /// </summary>
-        public unsafe global::Velmelia.Interop.Persona.PreflightResultsHandle op_Assign(void* A_0)
+        public unsafe global::Velmelia.Interop.Persona.PreflightResultsHandle op_Assign(void* ptr)
         {
             this.Reset(null);
             return this;
@@ -221,7 +221,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// The argument is never read, so this always empties the handle.
         /// </summary>
-        public unsafe global::Velmelia.Interop.Persona.PreflightProfileHandle op_Assign(void* A_0)
+        public unsafe global::Velmelia.Interop.Persona.PreflightProfileHandle op_Assign(void* ptr)
         {
             this.Reset(null);
             return this;
@@ -326,7 +326,7 @@ namespace Velmelia.Interop.Persona
         /// <summary>
         /// Clears the handle whatever pointer is passed.
         /// </summary>
-        public unsafe global::Velmelia.Interop.Persona.PreflightResultHandle op_Assign(void* A_0)
+        public unsafe global::Velmelia.Interop.Persona.PreflightResultHandle op_Assign(void* ptr)
         {
             this.Reset(null);
             return this;

@@ -64,8 +64,8 @@ public partial class AddMasterPagesDataSource : DialogDataSourceWithReflection {
 	/// is still disposed if releasing the preview throws.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-		if (A_0) {
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+		if (disposing) {
 			try {
 				if (m_previewReflectedItem != null) {
 					m_previewReflectedItem.Dispose();

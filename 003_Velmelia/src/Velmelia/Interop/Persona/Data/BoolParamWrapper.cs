@@ -47,11 +47,11 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // true means explicit disposal; false means finalizer, where managed handles are left
             // alone.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -20,9 +20,9 @@ namespace Velmelia.Interop.Persona.Data
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// Resources are released only on explicit disposal; the finally block makes sure
 				// the base class still disposes even if releasing throws.

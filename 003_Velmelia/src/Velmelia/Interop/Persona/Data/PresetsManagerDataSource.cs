@@ -169,14 +169,14 @@ public partial class PresetsManagerDataSource : PresetsBase
     }
 
     /// <summary>
-    /// A_0 is true for an explicit Dispose and false when called from the finalizer. Both branches
+    /// disposing is true for an explicit Dispose and false when called from the finalizer. Both branches
     /// end in the base call through finally, so the base is released even when the local release
     /// throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             // disposing
             try

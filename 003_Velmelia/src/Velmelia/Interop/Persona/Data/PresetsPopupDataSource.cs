@@ -93,11 +93,11 @@ public partial class PresetsPopupDataSource : PresetsBase
 	}
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True means explicit disposal, false means finalization on the GC thread; each branch
         // passes the same flag to the base in finally.
-        if (A_0)
+        if (disposing)
         {
             // disposing
             try

@@ -109,11 +109,11 @@ namespace Velmelia.Interop.Persona.Data
 
         // Protected methods
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Native memory is released only on an explicit dispose; the finalizer path skips it
             // and defers to the base class.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
