@@ -383,7 +383,7 @@ internal partial class Module1
 		Velmelia.Interop.Persona.Controls.CubeControl result;
 		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
-		result = (Velmelia.Interop.Persona.Controls.CubeControl)((object)gchandle.Target);
+		result = (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 		return result;
 	}
 
@@ -486,7 +486,7 @@ internal partial class Module1
 		Velmelia.Interop.Persona.Controls.CubeControl result;
 		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
-		result = (Velmelia.Interop.Persona.Controls.CubeControl)((object)gchandle.Target);
+		result = (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 		return result;
 	}
 

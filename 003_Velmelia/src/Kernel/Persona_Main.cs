@@ -76,7 +76,7 @@ namespace Velmelia.Interop.Persona.Data
 			set
 			{
 				// Boxed Equals means setting the same value again raises no notifications.
-				if (!((object)m_type).Equals((object)value))
+				if (!((object)m_type).Equals(value))
 				{
 					m_type = value;
 					// The type-specific hook runs before the generic PropertyChanged, so handlers
@@ -95,7 +95,7 @@ namespace Velmelia.Interop.Persona.Data
 			}
 			set
 			{
-				if (!((object)m_index).Equals((object)value))
+				if (!((object)m_index).Equals(value))
 				{
 					m_index = value;
 					OnPropertyChanged("Index");
@@ -113,7 +113,7 @@ namespace Velmelia.Interop.Persona.Data
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if (!((object)m_useCursorColour).Equals((object)value))
+				if (!((object)m_useCursorColour).Equals(value))
 				{
 					m_useCursorColour = value;
 					// The hook runs before PropertyChanged, as with Type.
@@ -133,7 +133,7 @@ namespace Velmelia.Interop.Persona.Data
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if (!((object)m_useLocationColour).Equals((object)value))
+				if (!((object)m_useLocationColour).Equals(value))
 				{
 					m_useLocationColour = value;
 					OnUseLocationColourChanged();
@@ -304,7 +304,7 @@ namespace Velmelia.Interop.Persona.Data
 			InfoDataSource parent = m_parent;
 			parent.OnDragColour(colour, index);
 			// Keeps this object reachable until the parent call returns.
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 	}
 }

@@ -59,7 +59,7 @@ namespace Velmelia.Interop.Persona
         [SpecialName]
         public unsafe CountedNativePointer op_Assign(void* ptr)
         {
-            this.Reset((Affinity.NativeNode*)(void*)0);
+            this.Reset(null);
             return this;
         }
 
@@ -95,10 +95,10 @@ namespace Velmelia.Interop.Persona
         {
             if (!disposing)
             {
-                this.Reset((Affinity.NativeNode*)(void*)0);
+                this.Reset(null);
                 return;
             }
-            this.Reset((Affinity.NativeNode*)(void*)0);
+            this.Reset(null);
         }
 
         public void Dispose()

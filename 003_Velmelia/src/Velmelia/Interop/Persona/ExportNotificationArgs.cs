@@ -27,7 +27,7 @@ namespace Velmelia.Interop.Persona
         private unsafe void ClearNotification()
         {
             // Only the managed field is cleared, and no native call is made.
-            m_notification = (DefaultFileExportOptionsChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -66,7 +66,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportableFileExportIncludeInExportNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -101,7 +101,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportBatchDescriptionBuilderChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -135,7 +135,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportConfigChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -169,7 +169,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportDescriptionBuilderChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -203,7 +203,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportFormatsChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -252,7 +252,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (Notifications.EPubCoverInfoChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -286,7 +286,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportFormatScaleChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -320,7 +320,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportTokenisedPathChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -354,7 +354,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportConfigPresetsChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -388,7 +388,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportableConfigClipboardNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -422,7 +422,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (ExportableFilenameChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -456,7 +456,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (FileExportPresetsChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -490,7 +490,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (NodesExportVisibilityChangedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -538,7 +538,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (Book.ExportBookCompleteNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -572,7 +572,7 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void ClearNotification()
         {
-            m_notification = (NodesTransformedNotification*)(void*)0;
+            m_notification = null;
         }
 
         [HandleProcessCorruptedStateExceptions]

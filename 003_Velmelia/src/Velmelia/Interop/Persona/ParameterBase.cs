@@ -62,7 +62,7 @@ namespace Velmelia.Interop.Persona
         /// </summary>
         private unsafe void ReleaseReflected()
         {
-            this.m_reflected.op_Assign((Kernel.NativeSource2*)(void*)0);
+            this.m_reflected.op_Assign((Kernel.NativeSource2*)null);
             GC.KeepAlive(this);
         }
 
