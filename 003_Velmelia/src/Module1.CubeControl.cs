@@ -9,10 +9,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Kernel.die* Construct(Kernel.die* instance)
 	{
-		Kernel.die* result;
 		Module1.dnuy((Kernel.NativeHandleZephyr*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	/// <summary>
@@ -72,10 +70,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.dig* Construct(Kernel.dig* instance)
 	{
-		Kernel.dig* result;
 		Module1.dnxh((Kernel.Slot090*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, sd.__clr_placement_new_t tag)
@@ -94,10 +90,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.ukr* Construct(Kernel.ukr* instance)
 	{
-		Kernel.ukr* result;
 		Module1.dnze((Kernel.LongValueBlock004*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, pq.__clr_placement_new_t tag)
@@ -130,10 +124,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.pmz* Construct(Kernel.pmz* instance)
 	{
-		Kernel.pmz* result;
 		Module1.dnzv((Kernel.NativeRecord0702*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, rj.__clr_placement_new_t tag)
@@ -226,10 +218,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.NativeBlock0532* Construct(Kernel.NativeBlock0532* instance)
 	{
-		Kernel.NativeBlock0532* result;
 		Module1.dobx((Kernel.Record014*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, kt.__clr_placement_new_t tag)
@@ -273,10 +263,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.unl* Construct(Kernel.unl* instance)
 	{
-		Kernel.unl* result;
 		Module1.dodd((Kernel.NativeBlock1053*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, og.__clr_placement_new_t tag)
@@ -290,10 +278,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.diu* Construct(Kernel.diu* instance)
 	{
-		Kernel.diu* result;
 		Module1.dofm((Kernel.NativeBlock0783*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, zu.__clr_placement_new_t tag)
@@ -380,11 +366,9 @@ internal partial class Module1
 	[System.Security.SecuritySafeCritical]
 	internal unsafe static Velmelia.Interop.Persona.Controls.CubeControl GetCubeControl(upi* handle)
 	{
-		Velmelia.Interop.Persona.Controls.CubeControl result;
 		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
-		result = (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
-		return result;
+		return (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 	}
 
 	/// <summary>
@@ -395,13 +379,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static upi* SetCubeControl(upi* target, upi* source)
 	{
-		upi* result;
 		Velmelia.Interop.Persona.Controls.CubeControl cubeControl = Module1.ReadCubeControl(source);
 		IntPtr intPtr = new IntPtr(*(long*)((void*)target));
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		gchandle.Target = cubeControl;
-		result = target;
-		return result;
+		return target;
 	}
 
 	/// <summary>
@@ -427,10 +409,8 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static upi* CopyCubeControlHandle(upi* target, upi* source)
 	{
-		upi* result;
 		IntPtr intPtr = new IntPtr(*(long*)((void*)source));
-		result = Module1.AllocCubeControlHandle(target, (Velmelia.Interop.Persona.Controls.CubeControl)((System.Runtime.InteropServices.GCHandle)intPtr).Target);
-		return result;
+		return Module1.AllocCubeControlHandle(target, (Velmelia.Interop.Persona.Controls.CubeControl)((System.Runtime.InteropServices.GCHandle)intPtr).Target);
 	}
 
 	/// <summary>
@@ -483,11 +463,9 @@ internal partial class Module1
 	[System.Security.SecuritySafeCritical]
 	internal unsafe static Velmelia.Interop.Persona.Controls.CubeControl ReadCubeControl(upi* handle)
 	{
-		Velmelia.Interop.Persona.Controls.CubeControl result;
 		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
-		result = (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
-		return result;
+		return (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, nv.__clr_placement_new_t tag)
@@ -550,19 +528,15 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static us.us.LutAdjustmentCollation* AssignLutCollation(us.us.LutAdjustmentCollation* target, us.us.LutAdjustmentCollation* source)
 	{
-		us.us.LutAdjustmentCollation* result;
 		Module1.cxag((Kernel.KernelHandleUrc*)target, (Kernel.KernelHandleUrc*)source);
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static us.us.LutAdjustmentCollation* Assign(us.us.LutAdjustmentCollation* target, us.us.LutAdjustmentCollation* source)
 	{
-		us.us.LutAdjustmentCollation* result;
 		Module1.gbdk((Kernel.KernelHandleUrc*)target, (Kernel.KernelHandleUrc*)source);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.urb* instance, uint flags)
@@ -594,9 +568,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeLayouts.NativeRecord043* Construct(NativeLayouts.NativeRecord043* instance)
 	{
-		NativeLayouts.NativeRecord043* result;
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, wd.__clr_placement_new_t tag)
@@ -610,26 +582,20 @@ internal partial class Module1
 
 	internal unsafe static Kernel.utv* Construct(Kernel.utv* instance)
 	{
-		Kernel.utv* result;
 		Module1.dfpz((Kernel.eoj*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Kernel.cnv* Construct(Kernel.cnv* instance)
 	{
-		Kernel.cnv* result;
 		Module1.dotm((Kernel.NativeHandleQuill*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Kernel.bhw* Construct(Kernel.bhw* instance)
 	{
-		Kernel.bhw* result;
 		Module1.dotz((Kernel.NativeRecord0902*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, tj.__clr_placement_new_t tag)
@@ -662,33 +628,25 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.uxi* Assign(NativeLayouts.uxi* target, NativeLayouts.uxi* source)
 	{
-		NativeLayouts.uxi* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.bvo* Assign(NativeLayouts.bvo* target, NativeLayouts.bvo* source)
 	{
-		NativeLayouts.bvo* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.uxk* Assign(NativeLayouts.uxk* target, NativeLayouts.uxk* source)
 	{
-		NativeLayouts.uxk* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.uxf* Assign(NativeLayouts.uxf* target, NativeLayouts.uxf* source)
 	{
-		NativeLayouts.uxf* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeRecord1053* instance, uint flags)
@@ -848,10 +806,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.uze* Construct(Kernel.uze* instance)
 	{
-		Kernel.uze* result;
 		Module1.dpct((Kernel.NativeHandle089*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(LineStyleInterface.LineStyleItem* instance, uint flags)
@@ -898,58 +854,44 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Raster.vhc* Construct(Raster.vhc* instance)
 	{
-		Raster.vhc* result;
 		Module1.dgbo((Kernel.bke*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Kernel.vhd* Construct(Kernel.vhd* instance)
 	{
-		Kernel.vhd* result;
 		Module1.dpfq((Kernel.NativeRecord0462*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Kernel.vhb* Construct(Kernel.vhb* instance)
 	{
-		Kernel.vhb* result;
 		Module1.dpfs((Kernel.NativeRecord0412*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Kernel.vhe* Construct(Kernel.vhe* instance)
 	{
-		Kernel.vhe* result;
 		Module1.dpfp((Kernel.NativeRecord0422*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Raster.vhf* Construct(Raster.vhf* instance)
 	{
-		Raster.vhf* result;
 		Module1.dgbo((Kernel.bke*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Raster.vhg* Construct(Raster.vhg* instance)
 	{
-		Raster.vhg* result;
 		Module1.dgbo((Kernel.bke*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static Raster.vhh* Construct(Raster.vhh* instance)
 	{
-		Raster.vhh* result;
 		Module1.dgbo((Kernel.bke*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	/// <summary>
@@ -958,19 +900,15 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static RasterTools.ama.__l2.vcz* Assign(RasterTools.ama.__l2.vcz* target, RasterTools.ama.__l2.vcz* source)
 	{
-		RasterTools.ama.__l2.vcz* result;
 		*(long*)target = *(long*)source;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static RasterTools.ama.__l2.vcy* Assign(RasterTools.ama.__l2.vcy* target, RasterTools.ama.__l2.vcy* source)
 	{
-		RasterTools.ama.__l2.vcy* result;
 		*(long*)target = *(long*)source;
-		result = target;
-		return result;
+		return target;
 	}
 
 	/// <summary>
@@ -979,26 +917,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeLayouts.vot* ConstructFrom(NativeLayouts.vot* target, NativeLayouts.lgd* first, NativeLayouts.lge* last)
 	{
-		NativeLayouts.vot* result;
 		Module1.dgxc((NativeLayouts.Block8Record39*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static NativeLayouts.vou* ConstructFrom(NativeLayouts.vou* target, NativeLayouts.lgf* first, NativeLayouts.lgg* last)
 	{
-		NativeLayouts.vou* result;
 		Module1.dgxd((NativeLayouts.Block8Record37*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static NativeLayouts.vov* ConstructFrom(NativeLayouts.vov* target, NativeLayouts.lgn* first, NativeLayouts.lgo* last)
 	{
-		NativeLayouts.vov* result;
 		Module1.dgxh((NativeLayouts.Block8Record38*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, aez.__clr_placement_new_t tag)
@@ -1012,10 +944,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.ayg* Construct(Kernel.ayg* instance)
 	{
-		Kernel.ayg* result;
 		Module1.dotz((Kernel.NativeRecord0902*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	/// <summary>
@@ -1035,9 +965,7 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.abyf* Assign(NativeLayouts.abyf* target, NativeLayouts.abyf* source)
 	{
-		NativeLayouts.abyf* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void* DestroyAndFree(AssetsProperty.AssetsFileInfo* instance, uint flags)
@@ -1090,18 +1018,14 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeLayouts.abzr* ConstructFrom(NativeLayouts.abzr* target, NativeLayouts.abzt* first, NativeLayouts.abzu* last)
 	{
-		NativeLayouts.abzr* result;
 		Module1.dpkl((NativeLayouts.abzs*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static NativeLayouts.abzq* ConstructFrom(NativeLayouts.abzq* target, NativeLayouts.abzt* first, NativeLayouts.abzu* last)
 	{
-		NativeLayouts.abzq* result;
 		Module1.dpkl((NativeLayouts.abzs*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, wn.__clr_placement_new_t tag)
@@ -1143,10 +1067,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.kpe* Construct(Kernel.kpe* instance)
 	{
-		Kernel.kpe* result;
 		Module1.dppr((Kernel.NativeSlot035*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void Destruct(NativeLayouts.NativeBlock62* instance)
@@ -1166,42 +1088,32 @@ internal partial class Module1
 
 	internal unsafe static NativeLayouts.NativeBlock8_002* ConstructFrom(NativeLayouts.NativeBlock8_002* target, NativeLayouts.accc* first, NativeLayouts.accd* last)
 	{
-		NativeLayouts.NativeBlock8_002* result;
 		Module1.dpri((NativeLayouts.Block8Record02*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static NativeLayouts.NativeBlock8_012* ConstructFrom(NativeLayouts.NativeBlock8_012* target, NativeLayouts.acce* first, NativeLayouts.accf* last)
 	{
-		NativeLayouts.NativeBlock8_012* result;
 		Module1.dprj((NativeLayouts.Block8Record16*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static NativeLayouts.NativeBlock8_013* ConstructFrom(NativeLayouts.NativeBlock8_013* target, NativeLayouts.accg* first, NativeLayouts.acch* last)
 	{
-		NativeLayouts.NativeBlock8_013* result;
 		Module1.dprk((NativeLayouts.Block8Record19*)target, first, last);
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acav* Assign(NativeLayouts.acav* target, NativeLayouts.acav* source)
 	{
-		NativeLayouts.acav* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acbp* Assign(NativeLayouts.acbp* target, NativeLayouts.acbp* source)
 	{
-		NativeLayouts.acbp* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	/// <summary>
@@ -1209,9 +1121,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static NativeLayouts.NativeRecord065* Construct(NativeLayouts.NativeRecord065* instance)
 	{
-		NativeLayouts.NativeRecord065* result;
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void Destruct(NativeLayouts.Block16Record38* instance)
@@ -1266,10 +1176,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.acal* Construct(Kernel.acal* instance)
 	{
-		Kernel.acal* result;
 		Module1.dprn((Kernel.NativeSlot032*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, gu.__clr_placement_new_t tag)
@@ -1329,49 +1237,37 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acis* Assign(NativeLayouts.acis* target, NativeLayouts.acis* source)
 	{
-		NativeLayouts.acis* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.aciu* Assign(NativeLayouts.aciu* target, NativeLayouts.aciu* source)
 	{
-		NativeLayouts.aciu* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acjl* Assign(NativeLayouts.acjl* target, NativeLayouts.acjl* source)
 	{
-		NativeLayouts.acjl* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acjn* Assign(NativeLayouts.acjn* target, NativeLayouts.acjn* source)
 	{
-		NativeLayouts.acjn* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acjp* Assign(NativeLayouts.acjp* target, NativeLayouts.acjp* source)
 	{
-		NativeLayouts.acjp* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.gfz* Assign(NativeLayouts.gfz* target, NativeLayouts.gfz* source)
 	{
-		NativeLayouts.gfz* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	/// <summary>
@@ -1395,17 +1291,13 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.aclj* Assign(NativeLayouts.aclj* target, NativeLayouts.aclj* source)
 	{
-		NativeLayouts.aclj* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.acll* Assign(NativeLayouts.acll* target, NativeLayouts.acll* source)
 	{
-		NativeLayouts.acll* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, abu.__clr_placement_new_t tag)
@@ -1435,9 +1327,7 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static NativeLayouts.qbn* Assign(NativeLayouts.qbn* target, NativeLayouts.qbn* source)
 	{
-		NativeLayouts.qbn* result;
-		result = target;
-		return result;
+		return target;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.pzt* instance, uint flags)
@@ -1481,10 +1371,8 @@ internal partial class Module1
 
 	internal unsafe static Kernel.acon* Construct(Kernel.acon* instance)
 	{
-		Kernel.acon* result;
 		Module1.dqac((Kernel.NativeHandle073*)instance);
-		result = instance;
-		return result;
+		return instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.acon* instance, uint flags)

@@ -56,8 +56,7 @@ namespace Velmelia.Interop.Persona
 			}
 			set
 			{
-				bool flag = this.m_setValueCommand != value;
-				if (flag)
+				if (this.m_setValueCommand != value)
 				{
 					this.m_setValueCommand = value;
 					this.OnPropertyChanged("SetValueCommand");
@@ -73,8 +72,7 @@ namespace Velmelia.Interop.Persona
 			}
 			set
 			{
-				bool flag = this.m_selectionChangedCommand != value;
-				if (flag)
+				if (this.m_selectionChangedCommand != value)
 				{
 					this.m_selectionChangedCommand = value;
 					this.OnPropertyChanged("OnSelectionChangedCommand");
@@ -194,8 +192,7 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		protected void OnGlyphCommitted(object param)
 		{
-			bool flag = !this.m_reflected.IsNull();
-			if (flag)
+			if (!this.m_reflected.IsNull())
 			{
 				this.SetTokens(param as List<object>, true, false);
 				this.PostSet(false);

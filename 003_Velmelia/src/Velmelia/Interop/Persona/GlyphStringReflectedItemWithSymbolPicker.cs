@@ -38,8 +38,7 @@ namespace Velmelia.Interop.Persona
 			}
 			set
 			{
-				bool flag = this.m_fontChangedCommand != value;
-				if (flag)
+				if (this.m_fontChangedCommand != value)
 				{
 					this.m_fontChangedCommand = value;
 					this.OnPropertyChanged("FontChangedCommand");
@@ -53,8 +52,7 @@ namespace Velmelia.Interop.Persona
 		/// </summary>
 		protected void OnFontChanged(object @params)
 		{
-			bool flag = !this.m_reflected.IsNull();
-			if (flag)
+			if (!this.m_reflected.IsNull())
 			{
 				FontWrapper value = (FontWrapper)@params;
 				this.SetFont(value, true);

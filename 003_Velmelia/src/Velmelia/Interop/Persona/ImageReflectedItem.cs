@@ -34,8 +34,7 @@ namespace Velmelia.Interop.Persona
 			}
 			set
 			{
-				bool flag = this.m_brush != value;
-				if (flag)
+				if (this.m_brush != value)
 				{
 					this.m_brush = value;
 					this.OnPropertyChanged("Brush");

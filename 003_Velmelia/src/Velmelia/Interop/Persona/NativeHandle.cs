@@ -18,10 +18,9 @@ internal class NativeHandle : IDisposable
 		NativeRecord* ptr = m_native;
 		if (ptr != null)
 		{
-			NativeRecord* ptr2 = ptr;
-			Module1.dgwf(ptr2);
+			Module1.dgwf(ptr);
 			// The record is released with 24 bytes, matching the size it was allocated with.
-			Module1.delete(ptr2, 24uL);
+			Module1.delete(ptr, 24uL);
 		}
 		// Clearing the pointer makes a second Dispose do nothing instead of releasing the record
 		// twice.
@@ -47,9 +46,8 @@ internal class NativeHandle : IDisposable
 		NativeRecord* ptr2 = m_native;
 		if (ptr2 != null)
 		{
-			NativeRecord* ptr3 = ptr2;
-			Module1.dgwf(ptr3);
-			Module1.delete(ptr3, 24uL);
+			Module1.dgwf(ptr2);
+			Module1.delete(ptr2, 24uL);
 		}
 		m_native = ptr;
 	}

@@ -327,8 +327,7 @@ namespace Velmelia.Interop.Persona
             {
                 IReflectedItem result = null;
                 // Returns null once the parent has been collected or was never set.
-                bool flag = this.m_parent.TryGetTarget(out result);
-                if (flag)
+                if (this.m_parent.TryGetTarget(out result))
                 {
                     GC.KeepAlive(this);
                     return result;

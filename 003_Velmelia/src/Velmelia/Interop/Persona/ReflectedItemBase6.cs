@@ -52,8 +52,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         {
             // Setters raise PropertyChanged only when the value differs. String comparison is by
             // content, so equal text is silent, while null and an empty string count as different.
-            bool flag = m_description != value;
-            if (flag)
+            if (m_description != value)
             {
                 m_description = value;
                 OnPropertyChanged("Description");
@@ -69,8 +68,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         }
         set
         {
-            bool flag = m_uid == value;
-            if (!flag)
+            if (m_uid != value)
             {
                 m_uid = value;
                 OnPropertyChanged("Uid");
@@ -86,8 +84,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         }
         set
         {
-            bool flag = m_layoutId == value;
-            if (!flag)
+            if (m_layoutId != value)
             {
                 m_layoutId = value;
                 OnPropertyChanged("LayoutId");
@@ -105,8 +102,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         {
             // List comparison is by reference. Reassigning the same list raises nothing even after
             // its contents changed, and a new list with equal contents still raises.
-            bool flag = m_associatedIds != value;
-            if (flag)
+            if (m_associatedIds != value)
             {
                 m_associatedIds = value;
                 OnPropertyChanged("AssociatedIds");
@@ -124,8 +120,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool flag = m_showName != value;
-            if (flag)
+            if (m_showName != value)
             {
                 m_showName = value;
                 OnPropertyChanged("ShowName");
@@ -143,8 +138,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool flag = m_canEditName != value;
-            if (flag)
+            if (m_canEditName != value)
             {
                 m_canEditName = value;
                 OnPropertyChanged("CanEditName");
@@ -162,8 +156,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool flag = m_enabled != value;
-            if (flag)
+            if (m_enabled != value)
             {
                 m_enabled = value;
                 OnPropertyChanged("IsEnabled");
@@ -181,8 +174,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            bool flag = m_hidden != value;
-            if (flag)
+            if (m_hidden != value)
             {
                 m_hidden = value;
                 OnPropertyChanged("IsHidden");
@@ -198,8 +190,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         }
         set
         {
-            bool flag = m_labelTextWrapping != value;
-            if (flag)
+            if (m_labelTextWrapping != value)
             {
                 m_labelTextWrapping = value;
                 OnPropertyChanged("LabelTextWrapping");
@@ -215,8 +206,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         }
         set
         {
-            bool flag = m_labelTextTrimming != value;
-            if (flag)
+            if (m_labelTextTrimming != value)
             {
                 m_labelTextTrimming = value;
                 OnPropertyChanged("LabelTextTrimming");
@@ -234,8 +224,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         {
             // Object comparison is by reference, so two separately boxed equal values, such as two
             // boxed 5s, still count as a change.
-            bool flag = m_tag != value;
-            if (flag)
+            if (m_tag != value)
             {
                 m_tag = value;
                 // OnTagChanged runs before the notification, so handlers see whatever state the
@@ -254,8 +243,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
         }
         set
         {
-            bool flag = m_automationId != value;
-            if (flag)
+            if (m_automationId != value)
             {
                 m_automationId = value;
                 OnPropertyChanged("AutomationId");
@@ -289,8 +277,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
     {
         // The Name setter always passes user as true; call this directly to report the change with
         // user false.
-        bool flag = m_name != value;
-        if (flag)
+        if (m_name != value)
         {
             m_name = value;
             // OnNameChanged runs before the notification, as OnTagChanged does for Tag.
@@ -370,8 +357,7 @@ public abstract partial class ReflectedItemBase6 : IReflectedItem
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Nothing is released when disposing is false.
-        bool flag = disposing;
-        if (flag)
+        if (disposing)
         {
             try
             {

@@ -305,9 +305,8 @@ namespace Velmelia.Interop.Persona
 			OpenTypeDataBinding* ptr1 = this.m_native;
 			if (ptr1 != null)
 			{
-				OpenTypeDataBinding* ptr2 = ptr1;
-				Module1.ctii(ptr2);
-				Module1.delete(ptr2, 552uL);
+				Module1.ctii(ptr1);
+				Module1.delete(ptr1, 552uL);
 			}
 			this.m_native = ptr;
 		}
@@ -339,9 +338,8 @@ namespace Velmelia.Interop.Persona
 			DataBindingObserver* ptr = this.m_native;
 			if (ptr != null)
 			{
-				DataBindingObserver* ptr1 = ptr;
-				Module1.FreeHandle((NativeObserverStub*)ptr1);
-				Module1.delete(ptr1, 8uL);
+				Module1.FreeHandle((NativeObserverStub*)ptr);
+				Module1.delete(ptr, 8uL);
 			}
 			this.m_native = null;
 		}
@@ -356,9 +354,8 @@ namespace Velmelia.Interop.Persona
 			DataBindingObserver* ptr1 = this.m_native;
 			if (ptr1 != null)
 			{
-				DataBindingObserver* ptr2 = ptr1;
-				Module1.FreeHandle((NativeObserverStub*)ptr2);
-				Module1.delete(ptr2, 8uL);
+				Module1.FreeHandle((NativeObserverStub*)ptr1);
+				Module1.delete(ptr1, 8uL);
 			}
 			this.m_native = ptr;
 		}
