@@ -62,7 +62,7 @@ namespace Velmelia.Interop.Persona
         /// </summary>
         private unsafe void ReleaseReflected()
         {
-            this.m_reflected.op_Assign((Kernel.NativeSource2*)(void*)0);
+            this.m_reflected.op_Assign((Kernel.NativeSource2*)null);
             GC.KeepAlive(this);
         }
 
@@ -327,8 +327,7 @@ namespace Velmelia.Interop.Persona
             {
                 IReflectedItem result = null;
                 // Returns null once the parent has been collected or was never set.
-                bool flag = this.m_parent.TryGetTarget(out result);
-                if (flag)
+                if (this.m_parent.TryGetTarget(out result))
                 {
                     GC.KeepAlive(this);
                     return result;
@@ -412,9 +411,9 @@ namespace Velmelia.Interop.Persona
         /// node.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (!A_0)
+            if (!disposing)
             {
                 return;
             }
