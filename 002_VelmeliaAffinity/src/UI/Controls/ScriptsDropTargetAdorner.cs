@@ -61,8 +61,8 @@ namespace Velmelia.Affinity.UI.Controls
                     // Clamped to the last item so that inserting at the end (index equal to Count)
                     // still finds a container. For example, InsertIndex 5 with 5 items draws
                     // against item 4.
-                    var num = Math.Min(DropInfo.InsertIndex, itemsControl.Items.Count - 1);
-                    element = (UIElement)itemsControl.ItemContainerGenerator.ContainerFromIndex(num);
+                    var containerIndex = Math.Min(DropInfo.InsertIndex, itemsControl.Items.Count - 1);
+                    element = (UIElement)itemsControl.ItemContainerGenerator.ContainerFromIndex(containerIndex);
                     if (element != null)
                     {
                         var bounds = new Rect(element.TranslatePoint(new Point(), AdornedElement), element.RenderSize);
@@ -71,11 +71,11 @@ namespace Velmelia.Affinity.UI.Controls
                         Point point;
                         if (DropInfo.VisualTargetOrientation == Orientation.Vertical)
                         {
-                            var right = CorrectGetPosition(element);
+                            var pos = CorrectGetPosition(element);
                             // The cursor point is relative to the element, so comparing it with
                             // half the height picks the nearer edge. For example, with height 20 a
                             // Y of 8 gives Before.
-                            if (right.Y < (bounds.Height / 2))
+                            if (pos.Y < (bounds.Height / 2))
                             {
                                 InsertPos = RelativeInsertPosition.BeforeTargetItem;
                             }
@@ -83,9 +83,9 @@ namespace Velmelia.Affinity.UI.Controls
                             {
                                 InsertPos = RelativeInsertPosition.AfterTargetItem;
                             }
-                            double num3 = (InsertPos == RelativeInsertPosition.BeforeTargetItem) ? bounds.Y : bounds.Bottom;
-                            origin = new Point(bounds.X, num3);
-                            point = new Point(bounds.Right, num3);
+                            double y = (InsertPos == RelativeInsertPosition.BeforeTargetItem) ? bounds.Y : bounds.Bottom;
+                            origin = new Point(bounds.X, y);
+                            point = new Point(bounds.Right, y);
                         }
                         else
                         {
@@ -98,17 +98,17 @@ namespace Velmelia.Affinity.UI.Controls
                             {
                                 InsertPos = RelativeInsertPosition.AfterTargetItem;
                             }
-                            var num5 = (InsertPos == RelativeInsertPosition.BeforeTargetItem) ? bounds.Left : bounds.Right;
+                            var x = (InsertPos == RelativeInsertPosition.BeforeTargetItem) ? bounds.Left : bounds.Right;
                             if ((DropInfo.VisualTargetFlowDirection == FlowDirection.LeftToRight) && (DropInfo.InsertIndex == itemsControl.Items.Count))
                             {
-                                num5 += element.RenderSize.Width;
+                                x += element.RenderSize.Width;
                             }
                             else if ((DropInfo.VisualTargetFlowDirection == FlowDirection.RightToLeft) && (DropInfo.InsertIndex != itemsControl.Items.Count))
                             {
-                                num5 += element.RenderSize.Width;
+                                x += element.RenderSize.Width;
                             }
-                            origin = new Point(num5, bounds.Y);
-                            point = new Point(num5, bounds.Bottom);
+                            origin = new Point(x, bounds.Y);
+                            point = new Point(x, bounds.Bottom);
                             // Turns the triangles a quarter turn so they point along the vertical
                             // marker line.
                             rotation = 90;
@@ -143,9 +143,9 @@ namespace Velmelia.Affinity.UI.Controls
                             {
                                 InsertPos = RelativeInsertPosition.AfterTargetItem;
                             }
-                            double num3 = (InsertPos == RelativeInsertPosition.BeforeTargetItem) ? rect.Top : rect.Bottom;
-                            Point origin = new Point(rect.X, num3);
-                            Point point = new Point(rect.Right, num3);
+                            double y = (InsertPos == RelativeInsertPosition.BeforeTargetItem) ? rect.Top : rect.Bottom;
+                            Point origin = new Point(rect.X, y);
+                            Point point = new Point(rect.Right, y);
 
                             drawingContext.DrawLine(m_Pen, origin, point);
                             DrawTriangle(drawingContext, origin, rotation);

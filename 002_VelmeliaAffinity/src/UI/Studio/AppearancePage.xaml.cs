@@ -100,8 +100,8 @@ namespace Velmelia.Affinity.UI.Studio
             // returns -1.
             if (dropInfo.DragInfo.SourceItem != null && dropInfo.InsertIndex != -1)
             {
-                bool insertBefore = dropInfo.InsertPosition == RelativeInsertPosition.AfterTargetItem;
-                m_owner.DropItem(dropInfo.DragInfo.SourceItem, null, dropInfo.TargetItem, insertBefore, false);
+                bool after = dropInfo.InsertPosition == RelativeInsertPosition.AfterTargetItem;
+                m_owner.DropItem(dropInfo.DragInfo.SourceItem, null, dropInfo.TargetItem, after, false);
             }
 
             return -1;
@@ -131,7 +131,7 @@ namespace Velmelia.Affinity.UI.Studio
             ItemsControl itemsControl = DropInfo.VisualTarget as ItemsControl;
             if (itemsControl != null)
             {
-                UIElement element2;
+                UIElement container;
                 ItemsControl itemsOwner = itemsControl;
                 if (DropInfo.VisualTargetItem != null)
                 {
@@ -146,14 +146,14 @@ namespace Velmelia.Affinity.UI.Studio
                 // The marker is drawn only when the index lies within 0..Count-1 of that list.
                 if (((DropInfo.DragInfo != null) && (DropInfo.DragInfo.SourceItem != null)) && ((DropInfo.InsertIndex >= 0) && (DropInfo.InsertIndex < itemsOwner.Items.Count)))
                 {
-                    element2 = (UIElement)itemsOwner.ItemContainerGenerator.ContainerFromIndex(DropInfo.InsertIndex);
+                    container = (UIElement)itemsOwner.ItemContainerGenerator.ContainerFromIndex(DropInfo.InsertIndex);
                     // The container can be null when it has not been generated, for example when
                     // virtualized. In that case no marker is drawn.
-                    if (element2 != null)
+                    if (container != null)
                     {
                         // The bounds are expressed in the adorned element's coordinates so the
                         // line lines up with it.
-                        Rect rect = new Rect(element2.TranslatePoint(new Point(0.0, 0.0), AdornedElement), element2.RenderSize);
+                        Rect rect = new Rect(container.TranslatePoint(new Point(0.0, 0.0), AdornedElement), container.RenderSize);
                         double degrees = 0.0;
                         Point p1;
                         Point p2;
@@ -162,21 +162,21 @@ namespace Velmelia.Affinity.UI.Studio
                             // The half of the item under the mouse chooses the side. For a 20-high
                             // item, Y = 8 gives a line along the top edge and Y = 12 gives one
                             // along the bottom.
-                            this.InsertPos = (System.Windows.Input.Mouse.GetPosition(element2).Y < (rect.Height / 2.0)) ? RelativeInsertPosition.BeforeTargetItem : RelativeInsertPosition.AfterTargetItem;
-                            double num2 = (this.InsertPos == RelativeInsertPosition.BeforeTargetItem) ? rect.Y : rect.Bottom;
-                            p1 = new Point(rect.X, num2);
-                            p2 = new Point(rect.Right, num2);
+                            this.InsertPos = (System.Windows.Input.Mouse.GetPosition(container).Y < (rect.Height / 2.0)) ? RelativeInsertPosition.BeforeTargetItem : RelativeInsertPosition.AfterTargetItem;
+                            double y = (this.InsertPos == RelativeInsertPosition.BeforeTargetItem) ? rect.Y : rect.Bottom;
+                            p1 = new Point(rect.X, y);
+                            p2 = new Point(rect.Right, y);
                         }
                         else
                         {
-                            this.InsertPos = (System.Windows.Input.Mouse.GetPosition(element2).X < (rect.Width / 2.0)) ? RelativeInsertPosition.BeforeTargetItem : RelativeInsertPosition.AfterTargetItem;
-                            double num3 = (this.InsertPos == RelativeInsertPosition.BeforeTargetItem) ? rect.Left : rect.Right;
+                            this.InsertPos = (System.Windows.Input.Mouse.GetPosition(container).X < (rect.Width / 2.0)) ? RelativeInsertPosition.BeforeTargetItem : RelativeInsertPosition.AfterTargetItem;
+                            double x = (this.InsertPos == RelativeInsertPosition.BeforeTargetItem) ? rect.Left : rect.Right;
                             if (((DropInfo.VisualTargetFlowDirection == FlowDirection.LeftToRight) && (DropInfo.InsertIndex == itemsOwner.Items.Count)) || ((DropInfo.VisualTargetFlowDirection == FlowDirection.RightToLeft) && (DropInfo.InsertIndex != itemsOwner.Items.Count)))
                             {
-                                num3 += element2.RenderSize.Width;
+                                x += container.RenderSize.Width;
                             }
-                            p1 = new Point(num3, rect.Y);
-                            p2 = new Point(num3, rect.Bottom);
+                            p1 = new Point(x, rect.Y);
+                            p2 = new Point(x, rect.Bottom);
                             // Rotates the arrowheads a quarter turn to match the vertical line.
                             degrees = 90.0;
                         }

@@ -176,21 +176,21 @@ public partial class Clipboard
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool Watch(Window window)
     {
-        WindowInteropHelper val;
+        WindowInteropHelper interopHelper;
         if (window != null)
         {
-            val = new WindowInteropHelper(window);
+            interopHelper = new WindowInteropHelper(window);
         }
         else
         {
-            val = null;
+            interopHelper = null;
         }
         // A null window, or one without a native handle yet, gives false and installs no hook.
-        if (val != null && val.Handle != IntPtr.Zero)
+        if (interopHelper != null && interopHelper.Handle != IntPtr.Zero)
         {
-            HwndSource val2 = (m_hwndSource = HwndSource.FromHwnd(val.Handle));
-            val2.AddHook(WndProc);
-            IntPtr handle = val.Handle;
+            HwndSource source = (m_hwndSource = HwndSource.FromHwnd(interopHelper.Handle));
+            source.AddHook(WndProc);
+            IntPtr handle = interopHelper.Handle;
             void* intNativeHwnd = handle.ToPointer();
             // The sequence number is read before the listener is registered, so the first change
             // message compares against the state at the time of watching.
@@ -205,10 +205,10 @@ public partial class Clipboard
 
     public unsafe void Unwatch()
     {
-        HwndSource val = m_hwndSource;
-        if (val != null)
+        HwndSource source = m_hwndSource;
+        if (source != null)
         {
-            IntPtr handle = val.Handle;
+            IntPtr handle = source.Handle;
             Module1.RemoveClipboardFormatListener((HWND__*)handle.ToPointer());
             GC.KeepAlive(this);
         }
@@ -248,24 +248,24 @@ public partial class Clipboard
     {
         using (ClipboardWriteSession clipboardWriteSession = new ClipboardWriteSession(this))
         {
-            List<int> val = new List<int>();
+            List<int> formats = new List<int>();
             if (clipboardWriteSession.IsOpen())
             {
                 // Enumeration needs the clipboard open. Zero ends the list, so a clipboard that
                 // could not be opened or that holds nothing gives an empty list.
-                int num = (int)Module1.EnumClipboardFormats(0u);
-                if (num != 0)
+                int format = (int)Module1.EnumClipboardFormats(0u);
+                if (format != 0)
                 {
                     do
                     {
-                        val.Add(num);
-                        num = (int)Module1.EnumClipboardFormats((uint)num);
+                        formats.Add(format);
+                        format = (int)Module1.EnumClipboardFormats((uint)format);
                     }
-                    while (num != 0);
+                    while (format != 0);
                 }
             }
             GC.KeepAlive(this);
-            return val;
+            return formats;
         }
     }
 
@@ -277,17 +277,17 @@ public partial class Clipboard
             {
                 return 0;
             }
-            int num = (int)Module1.EnumClipboardFormats(0u);
-            while (num != 0)
+            int format = (int)Module1.EnumClipboardFormats(0u);
+            while (format != 0)
             {
                 // The first exact, case-sensitive name match wins. Zero means not found or not
                 // opened.
-                if (GetFormatName(num) == name)
+                if (GetFormatName(format) == name)
                 {
                     GC.KeepAlive(this);
-                    return num;
+                    return format;
                 }
-                num = (int)Module1.EnumClipboardFormats((uint)num);
+                format = (int)Module1.EnumClipboardFormats((uint)format);
             }
             return 0;
         }
@@ -385,26 +385,26 @@ public partial class Clipboard
         {
             // If initialization throws, the raw allocation is freed before the exception
             // propagates.
-            ClipboardHelper* ptr = (ClipboardHelper*)Module1.@new(16uL);
-            ClipboardHelper* ptr2;
+            ClipboardHelper* memory = (ClipboardHelper*)Module1.@new(16uL);
+            ClipboardHelper* helper;
             try
             {
-                if (ptr != null)
+                if (memory != null)
                 {
-                    ptr2 = Module1.ClipboardHelperInitialize(ptr);
+                    helper = Module1.ClipboardHelperInitialize(memory);
                 }
                 else
                 {
-                    ptr2 = null;
+                    helper = null;
                 }
             }
             catch
             {
-                Module1.delete(ptr);
+                Module1.delete(memory);
                 throw;
             }
-            m_pClipboardHelper = ptr2;
-            m_isOpen = Module1.ClipboardHelperOpen(ptr2);
+            m_pClipboardHelper = helper;
+            m_isOpen = Module1.ClipboardHelperOpen(helper);
         }
         GC.KeepAlive(this);
         return m_isOpen;

@@ -39,10 +39,10 @@ namespace Velmelia.Win32
 		/// </summary>
 		private unsafe void ReleaseShcore()
 		{
-			HINSTANCE__* num = m_shcore;
-			if (null != num)
+			HINSTANCE__* shcore = m_shcore;
+			if (null != shcore)
 			{
-				Module1.FreeLibrary(num);
+				Module1.FreeLibrary(shcore);
 				m_shcore = null;
 			}
 		}
@@ -117,7 +117,7 @@ namespace Velmelia.Win32
         /// </summary>
         protected unsafe Size GetSizeDpiForHMonitor(HMONITOR__* hMonitor)
         {
-            double num;
+            double dpiY;
             Size size;
 
             if (Module1.la(m_rcPix))
@@ -135,17 +135,17 @@ namespace Velmelia.Win32
                 // Pixels per inch on each axis. For example, 1080 px over 285.75 mm gives 1080 *
                 // 25.4 / 285.75 = 96. Axes are computed separately, so width and height may
                 // differ.
-                num = (m_rcPix.Height * 25.4) / m_rcMm.Height;
-                double num2 = (m_rcPix.Width * 25.4) / m_rcMm.Width;
-                Size size2 = new Size(num2, num);
+                dpiY = (m_rcPix.Height * 25.4) / m_rcMm.Height;
+                double dpiX = (m_rcPix.Width * 25.4) / m_rcMm.Width;
+                Size size2 = new Size(dpiX, dpiY);
                 m_szDpi = size2;
             }
             else
             {
                 // Used when Module1.la still holds for either rectangle; both axes then get the
                 // same value.
-                num = GetWinDpi();
-                size = new Size(num, num);
+                dpiY = GetWinDpi();
+                size = new Size(dpiY, dpiY);
                 m_szDpi = size;
             }
             GC.KeepAlive(this);

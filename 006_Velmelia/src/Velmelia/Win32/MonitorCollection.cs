@@ -41,30 +41,30 @@ namespace Velmelia.Win32
 
             // An empty starting best means a monitor is chosen only when its overlap has positive
             // area.
-            Rect rect3 = new Rect(0.0, 0.0, 0.0, 0.0);
+            Rect bestOverlap = new Rect(0.0, 0.0, 0.0, 0.0);
 
-            int num2 = 0;
+            int bestIndex = 0;
             int index = 0;
-            int num = GetCount();
-            if (0 < num)
+            int count = GetCount();
+            if (0 < count)
             {
                 do
                 {
-                    Rect rect2 = m_monitors[index].GetRectPix();
-                    rect2.Intersect(rect);
+                    Rect overlap = m_monitors[index].GetRectPix();
+                    overlap.Intersect(rect);
                     // Areas are truncated to int. An overlap of 0.5 x 1.5 px counts as 0 and
                     // cannot win.
-                    if (((int)(rect2.Height * rect2.Width)) > ((int)(rect3.Height * rect3.Width)))
+                    if (((int)(overlap.Height * overlap.Width)) > ((int)(bestOverlap.Height * bestOverlap.Width)))
                     {
-                        rect3 = rect2;
-                        num2 = index;
+                        bestOverlap = overlap;
+                        bestIndex = index;
                     }
                     index++;
                 }
-                while (index < num);
+                while (index < count);
             }
             // When no monitor overlaps, index 0 is returned.
-            Monitor monitor = m_monitors[num2];
+            Monitor monitor = m_monitors[bestIndex];
             System.GC.KeepAlive(this);
             return monitor;
         }
@@ -84,44 +84,44 @@ namespace Velmelia.Win32
 
         public float GetMaximumScale()
         {
-            float num;
+            float scale;
             // Starting at 0 makes an empty collection report 0.
-            float num2 = 0.0f;
-            int num3 = GetCount();
-            if (0 < num3)
+            float maximum = 0.0f;
+            int count = GetCount();
+            if (0 < count)
             {
-                for (int i = 0; i < num3; i = i + 1)
+                for (int i = 0; i < count; i = i + 1)
                 {
-                    num = m_monitors[i].GetScale();
-                    if (num > num2)
+                    scale = m_monitors[i].GetScale();
+                    if (scale > maximum)
                     {
-                        num2 = num;
+                        maximum = scale;
                     }
                 }
             }
             System.GC.KeepAlive(this);
-            return num2;
+            return maximum;
         }
 
         public float GetMinimumScale()
         {
-            float num;
-            float num2 = 0.0f;
-            int num3 = GetCount();
-            if (0 < num3)
+            float scale;
+            float minimum = 0.0f;
+            int count = GetCount();
+            if (0 < count)
             {
-                for (int i = 0; i < num3; i = i + 1)
+                for (int i = 0; i < count; i = i + 1)
                 {
-                    num = m_monitors[i].GetScale();
+                    scale = m_monitors[i].GetScale();
                     // The first monitor seeds the minimum. With no monitors the result stays 0.
-                    if ((i == 0) || (num < num2))
+                    if ((i == 0) || (scale < minimum))
                     {
-                        num2 = num;
+                        minimum = scale;
                     }
                 }
             }
             System.GC.KeepAlive(this);
-            return num2;
+            return minimum;
         }
 
         // Methods

@@ -70,9 +70,9 @@ public partial class ShortcutReflectedItem : ReflectedItemBase
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			bool? flag = value;
-			bool? flag2 = m_showReset;
-			if ((!(flag.GetValueOrDefault() == flag2.GetValueOrDefault()) || flag.HasValue != flag2.HasValue) ? true : false)
+			bool? requested = value;
+			bool? current = m_showReset;
+			if ((!(requested.GetValueOrDefault() == current.GetValueOrDefault()) || requested.HasValue != current.HasValue) ? true : false)
 			{
 				m_showReset = value;
 				OnPropertyChanged("ShowReset");
@@ -90,9 +90,9 @@ public partial class ShortcutReflectedItem : ReflectedItemBase
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			bool? flag = value;
-			bool? flag2 = m_duplicate;
-			if ((!(flag.GetValueOrDefault() == flag2.GetValueOrDefault()) || flag.HasValue != flag2.HasValue) ? true : false)
+			bool? requested = value;
+			bool? current = m_duplicate;
+			if ((!(requested.GetValueOrDefault() == current.GetValueOrDefault()) || requested.HasValue != current.HasValue) ? true : false)
 			{
 				m_duplicate = value;
 				OnPropertyChanged("Duplicate");

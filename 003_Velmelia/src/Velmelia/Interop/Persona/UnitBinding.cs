@@ -16,11 +16,11 @@ internal class UnitBinding : IDisposable
     public unsafe UnitBinding([In] Kernel.RangeSource* ptr)
     {
         m_ptr = Module1.GetUnitRange(ptr);
-        Kernel.ReflectedUnitRange* ptr2 = m_ptr;
-        bool flag = ptr2 != null;
-        if (flag)
+        Kernel.ReflectedUnitRange* range = m_ptr;
+        bool hasRange = range != null;
+        if (hasRange)
         {
-            Global.AddRef((Kernel.Countable*)ptr2);
+            Global.AddRef((Kernel.Countable*)range);
         }
         GC.KeepAlive(this);
     }
@@ -64,21 +64,21 @@ internal class UnitBinding : IDisposable
 
     private unsafe void Reset(Kernel.ReflectedUnitRange* ptr)
     {
-        Kernel.ReflectedUnitRange* ptr2 = m_ptr;
+        Kernel.ReflectedUnitRange* previous = m_ptr;
         // Assigning the pointer already held is a no-op, so its count is neither dropped nor
         // re-added; releasing first could free the range before the new AddRef.
-        bool flag = (IntPtr)ptr2 == (IntPtr)ptr;
-        if (!flag)
+        bool unchanged = (IntPtr)previous == (IntPtr)ptr;
+        if (!unchanged)
         {
-            bool flag2 = ptr2 != null;
-            if (flag2)
+            bool hadPrevious = previous != null;
+            if (hadPrevious)
             {
-                Global.Release((Kernel.Countable*)ptr2);
+                Global.Release((Kernel.Countable*)previous);
             }
 
             m_ptr = ptr;
-            bool flag3 = ptr != null;
-            if (flag3)
+            bool hasNew = ptr != null;
+            if (hasNew)
             {
                 Global.AddRef((Kernel.Countable*)ptr);
             }

@@ -64,43 +64,43 @@ public partial class LogConsolePageDataSource : PageDataSource
         {
             if (!this.m_history.op_Implicit())
                 return;
-            ObservableCollection<LogConsoleRow> rows1 = this.m_rows;
-            if (rows1 == null)
+            ObservableCollection<LogConsoleRow> rows = this.m_rows;
+            if (rows == null)
                 return;
             // Above 256 removals the surviving rows are copied into a new list and Rows is swapped
             // once, instead of raising one change event for each removal.
             if (removedFromTop > 256)
             {
-                ObservableCollection<LogConsoleRow> rows2 = new ObservableCollection<LogConsoleRow>();
-                var rows3 = this.m_rows;
-                int count = rows3.Count;
+                ObservableCollection<LogConsoleRow> newRows = new ObservableCollection<LogConsoleRow>();
+                var oldRows = this.m_rows;
+                int count = oldRows.Count;
                 for (int index = removedFromTop; index < count; ++index)
-                    rows2.Add(rows3[index]);
+                    newRows.Add(oldRows[index]);
                 NativeLayouts.MslBufferHandle* reference = Module1.dhxw(this.m_history.op_MemberSelection());
-                uint num1 = Module1.dhxn(reference);
+                uint bufferCount = Module1.dhxn(reference);
                 // Appended rows are the last ones in the buffer: with 10 entries and 3 appended,
                 // indices 7 to 9 are read.
-                int num2 = (int)num1 - appended;
+                int firstAppended = (int)bufferCount - appended;
                 // This holds only when appended is positive, so zero or negative values add
                 // nothing.
-                if (num2 < (int)num1)
+                if (firstAppended < (int)bufferCount)
                 {
-                    ulong num3 = (ulong)num2;
-                    ulong num4 = (ulong)((int)num1 - num2);
+                    ulong entryIndex = (ulong)firstAppended;
+                    ulong remaining = (ulong)((int)bufferCount - firstAppended);
                     while (true)
                     {
-                        rows2.Add(new LogConsoleRow(Module1.dhxm(reference, num3)));
-                        ++num3;
-                        ulong num5 = num4 - 1UL;
-                        if (num5 > 0UL)
-                            num4 = num5;
+                        newRows.Add(new LogConsoleRow(Module1.dhxm(reference, entryIndex)));
+                        ++entryIndex;
+                        ulong left = remaining - 1UL;
+                        if (left > 0UL)
+                            remaining = left;
                         else
                             break;
                     }
                 }
                 // Replacing the list raises a single Rows property change instead of per-item
                 // collection events.
-                this.m_rows = rows2;
+                this.m_rows = newRows;
                 OnPropertyChanged(nameof(Rows));
             }
             else
@@ -109,26 +109,26 @@ public partial class LogConsolePageDataSource : PageDataSource
                 // large trims take the rebuild path.
                 if (0 < removedFromTop)
                 {
-                    int num = removedFromTop;
+                    int toRemove = removedFromTop;
                     do
                         this.m_rows.RemoveAt(0);
-                    while ((uint)--num > 0U);
+                    while ((uint)--toRemove > 0U);
                 }
                 if (appended > 0)
                 {
                     NativeLayouts.MslBufferHandle* reference = Module1.dhxw(this.m_history.op_MemberSelection());
-                    uint num1 = Module1.dhxn(reference);
-                    int num2 = (int)num1 - (int)appended;
-                    if (num2 < (int)num1)
+                    uint bufferCount = Module1.dhxn(reference);
+                    int firstAppended = (int)bufferCount - (int)appended;
+                    if (firstAppended < (int)bufferCount)
                     {
-                        ulong num3 = (ulong)num2;
-                        ulong num4 = (ulong)((int)num1 - num2);
+                        ulong entryIndex = (ulong)firstAppended;
+                        ulong remaining = (ulong)((int)bufferCount - firstAppended);
                         do
                         {
-                            this.m_rows.Add(new LogConsoleRow(Module1.dhxm(reference, num3)));
-                            ++num3;
+                            this.m_rows.Add(new LogConsoleRow(Module1.dhxm(reference, entryIndex)));
+                            ++entryIndex;
                         }
-                        while ((uint)--num4 > 0U);
+                        while ((uint)--remaining > 0U);
                     }
                 }
                 GC.KeepAlive(this);
