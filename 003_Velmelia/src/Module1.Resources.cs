@@ -125,20 +125,20 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the expanded state of the first entry whose Path equals A_1 and that has a child
+	/// Returns the expanded state of the first entry whose Path equals path and that has a child
 	/// list. An entry with a null m_children is skipped even on a path match. The result is false
 	/// for an empty list or when nothing matches, and a null list throws.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsResourceExpanded(List<ResourceManagerResource> A_0, string A_1)
+	internal static bool IsResourceExpanded(List<ResourceManagerResource> resources, string path)
 	{
-		List<ResourceManagerResource>.Enumerator enumerator = A_0.GetEnumerator();
+		List<ResourceManagerResource>.Enumerator enumerator = resources.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			ResourceManagerResource current = enumerator.Current;
 			// The == comparison is ordinal and case-sensitive, so paths that differ only in case
 			// do not match.
-			if (current.Path == A_1 && current.m_children != null)
+			if (current.Path == path && current.m_children != null)
 			{
 				return current.IsExpanded;
 			}
@@ -386,9 +386,9 @@ internal partial class Module1
 	/// Any value outside the four known members maps to MigrateByIdentity instead of failing. A
 	/// value that is not defined therefore does not survive a round trip through both converters.
 	/// </summary>
-	internal static Velmelia.Interop.Persona.Data.MasterMigrationStrategy ToDataMigrationStrategy(Book.MasterMigrationStrategy A_0)
+	internal static Velmelia.Interop.Persona.Data.MasterMigrationStrategy ToDataMigrationStrategy(Book.MasterMigrationStrategy strategy)
 	{
-		return A_0 switch
+		return strategy switch
 		{
 			Book.MasterMigrationStrategy.Off => Velmelia.Interop.Persona.Data.MasterMigrationStrategy.Off, 
 			Book.MasterMigrationStrategy.CopyUnmatched => Velmelia.Interop.Persona.Data.MasterMigrationStrategy.CopyUnmatched, 
@@ -402,9 +402,9 @@ internal partial class Module1
 	/// This mirrors ToDataMigrationStrategy, including the MigrateByIdentity fallback for values
 	/// that are not listed.
 	/// </summary>
-	internal static Book.MasterMigrationStrategy ToBookMigrationStrategy(Velmelia.Interop.Persona.Data.MasterMigrationStrategy A_0)
+	internal static Book.MasterMigrationStrategy ToBookMigrationStrategy(Velmelia.Interop.Persona.Data.MasterMigrationStrategy strategy)
 	{
-		return A_0 switch
+		return strategy switch
 		{
 			Velmelia.Interop.Persona.Data.MasterMigrationStrategy.Off => Book.MasterMigrationStrategy.Off, 
 			Velmelia.Interop.Persona.Data.MasterMigrationStrategy.CopyUnmatched => Book.MasterMigrationStrategy.CopyUnmatched, 
@@ -496,10 +496,10 @@ internal partial class Module1
 	/// Comparison for sorting table formats by name in ascending order. string.Compare uses the
 	/// current culture, and a null name sorts before any other name. A null wrapper throws.
 	/// </summary>
-	internal static int OrderTableFormatBy(TableFormatWrapper A_0, TableFormatWrapper A_1)
+	internal static int OrderTableFormatBy(TableFormatWrapper left, TableFormatWrapper right)
 	{
-		string name = A_1.Name;
-		return string.Compare(A_0.Name, name);
+		string name = right.Name;
+		return string.Compare(left.Name, name);
 	}
 
 	internal unsafe static void* DeleteNativeRecordBase(NativeRecordBase* A_0, uint A_1)

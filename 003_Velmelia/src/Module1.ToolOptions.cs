@@ -12,15 +12,15 @@ internal unsafe partial class Module1
     return a;
   }
   /// <summary>
-  /// Runs the teardown call first. Only bit 0 of A_0 decides whether the block is then passed to
+  /// Runs the teardown call first. Only bit 0 of flags decides whether the block is then passed to
   /// delete with size 16, and the other bits are ignored. When bit 0 is set, the returned pointer
   /// must not be used afterwards.
   /// </summary>
-  internal static unsafe void* DestroyKgt(NativeLayouts.kgt* a, uint A_0)
+  internal static unsafe void* DestroyKgt(NativeLayouts.kgt* a, uint flags)
   {
     dpza(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 16);
@@ -194,13 +194,13 @@ internal unsafe partial class Module1
     return a;
   }
   /// <summary>
-  /// Same pattern with size 8: teardown always runs, and delete runs only when bit 0 of A_0 is set.
+  /// Same pattern with size 8: teardown always runs, and delete runs only when bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* DestroyCpy(Kernel.cpy* a, uint A_0)
+  internal static unsafe void* DestroyCpy(Kernel.cpy* a, uint flags)
   {
     dndm(
     (Kernel.cvn*)a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 8);
@@ -290,13 +290,13 @@ internal unsafe partial class Module1
     return a;
   }
   /// <summary>
-  /// Teardown always runs, and delete with size 24 runs only when bit 0 of A_0 is set.
+  /// Teardown always runs, and delete with size 24 runs only when bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* DestroyAdsv(NativeLayouts.adsv* a, uint A_0)
+  internal static unsafe void* DestroyAdsv(NativeLayouts.adsv* a, uint flags)
   {
     dqna(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 24);
@@ -434,13 +434,13 @@ internal unsafe partial class Module1
     rows.Add(new Velmelia.Interop.Persona.Data.DevelopPresetParameter(name, false, mask, mask1 != 0));
   }
   /// <summary>
-  /// Teardown always runs, and delete with size 32 runs only when bit 0 of A_0 is set.
+  /// Teardown always runs, and delete with size 32 runs only when bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* DestroyGlobalPresetInfo(DevelopTool.GlobalPresetInfo* a, uint A_0)
+  internal static unsafe void* DestroyGlobalPresetInfo(DevelopTool.GlobalPresetInfo* a, uint flags)
   {
     drfm(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 32);
@@ -448,15 +448,15 @@ internal unsafe partial class Module1
     return (void*)a;
   }
   /// <summary>
-  /// Teardown always runs, and delete with size 24 runs only when bit 0 of A_0 is set.
+  /// Teardown always runs, and delete with size 24 runs only when bit 0 of flags is set.
   /// </summary>
   internal static unsafe void* DestroyGlobalPresetCategoryInfo(
   DevelopTool.GlobalPresetCategoryInfo* a,
-   uint A_0)
+   uint flags)
   {
     drfn(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 24);
@@ -537,13 +537,13 @@ internal unsafe partial class Module1
     return key1.CompareTo(key2);
   }
   /// <summary>
-  /// Teardown always runs, and delete with size 16 runs only when bit 0 of A_0 is set.
+  /// Teardown always runs, and delete with size 16 runs only when bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* DestroyMetadatum(meta.Metadatum* a, uint A_0)
+  internal static unsafe void* DestroyMetadatum(meta.Metadatum* a, uint flags)
   {
     drni(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 16);
@@ -564,11 +564,11 @@ internal unsafe partial class Module1
     );
     return a;
   }
-  internal static unsafe void* DestroyDlr(Kernel.dlr* a, uint A_0)
+  internal static unsafe void* DestroyDlr(Kernel.dlr* a, uint flags)
   {
     dfmb(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 8);
@@ -665,15 +665,15 @@ internal unsafe partial class Module1
     return a;
   }
   /// <summary>
-  /// Teardown always runs, and delete with size 64 runs only when bit 0 of A_0 is set.
+  /// Teardown always runs, and delete with size 64 runs only when bit 0 of flags is set.
   /// </summary>
   internal static unsafe void* DestroyFindAndReplaceDataSourceUnmanaged(
   Velmelia.Interop.Persona.Data.FindAndReplaceDataSourceUnmanaged* a,
-   uint A_0)
+   uint flags)
   {
     cszu(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 64);
@@ -804,22 +804,22 @@ internal unsafe partial class Module1
     );
     return a;
   }
-  internal static unsafe void* DestroyBlw(Kernel.blw* a, uint A_0)
+  internal static unsafe void* DestroyBlw(Kernel.blw* a, uint flags)
   {
     dfpa(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 8);
     }
     return (void*)a;
   }
-  internal static unsafe void* DestroyAgay(NativeLayouts.agay* a, uint A_0)
+  internal static unsafe void* DestroyAgay(NativeLayouts.agay* a, uint flags)
   {
     drzg(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 24);
@@ -828,24 +828,24 @@ internal unsafe partial class Module1
   }
   /// <summary>
   /// Uses the same teardown as DestroyKtg, then passes the block to delete with size 8 only when
-  /// bit 0 of A_0 is set.
+  /// bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* DestroyKtgAndFree(Kernel.ChipHandle* a, uint A_0)
+  internal static unsafe void* DestroyKtgAndFree(Kernel.ChipHandle* a, uint flags)
   {
     dofk(
     (Kernel.kqj*)a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 8);
     }
     return (void*)a;
   }
-  internal static unsafe void* DestroyBjf(Kernel.bjf* a, uint A_0)
+  internal static unsafe void* DestroyBjf(Kernel.bjf* a, uint flags)
   {
     drzn(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 8);
@@ -853,13 +853,13 @@ internal unsafe partial class Module1
     return (void*)a;
   }
   /// <summary>
-  /// Teardown always runs, and delete with size 32 runs only when bit 0 of A_0 is set.
+  /// Teardown always runs, and delete with size 32 runs only when bit 0 of flags is set.
   /// </summary>
-  internal static unsafe void* DestroyStoryRange(Story.StoryRange* a, uint A_0)
+  internal static unsafe void* DestroyStoryRange(Story.StoryRange* a, uint flags)
   {
     drwi(
     a);
-    if (((byte)A_0 & 1) != 0)
+    if (((byte)flags & 1) != 0)
     {
       delete(
       (void*)a, 32);

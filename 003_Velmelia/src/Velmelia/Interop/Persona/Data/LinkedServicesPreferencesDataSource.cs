@@ -183,7 +183,7 @@ namespace Velmelia.Interop.Persona.Data
         /// Only forgets the stored token. IsDropboxLinked is updated through
         /// OnLinkedServicesChanged, not here.
         /// </summary>
-        private unsafe void OnUnlinkDropbox(object A_0)
+        private unsafe void OnUnlinkDropbox(object parameter)
         {
             DropboxClient* ptrPtr = LinkedServices.GetDropboxClient();
             LinkedServices.ForgetDropboxAccessToken(ptrPtr);
