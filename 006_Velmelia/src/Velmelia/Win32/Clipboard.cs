@@ -236,12 +236,12 @@ public partial class Clipboard
 
     public ClipboardData GetBitmap()
     {
-        return GetData(8u);
+        return GetData(ClipboardFormat.Dib);
     }
 
     public ClipboardData GetBitmapV5()
     {
-        return GetData(17u);
+        return GetData(ClipboardFormat.DibV5);
     }
 
     public List<int> GetFormats()
