@@ -1,6 +1,6 @@
 namespace Velmelia.Interop.Persona;
 
-public class DocumentHost2 : lve
+public class DocumentHost2 : DocumentHost2Base
 {
     private Document m_document;
     /// <summary>
