@@ -164,12 +164,6 @@ internal partial class Module1
     internal static unsafe void DeleteDC(void* A_0)
     {}
 
-    internal static unsafe void desi(void* A_0)
-    {}
-
-    internal static unsafe void desj(void* A_0)
-    {}
-
     internal static unsafe void* desr()
     { return default; }
 

@@ -32,7 +32,7 @@ internal class AbortableObjectReference : IDisposable
 		AbortableObject* current = m_ptr;
 		if (current != null)
 		{
-			Module1.desj((Countable*)current);
+			Module1.AddReference((Countable*)current);
 		}
 		GC.KeepAlive((object)this);
 	}
@@ -124,12 +124,12 @@ internal class AbortableObjectReference : IDisposable
 			if (current != null)
 			{
 				// The old count is dropped before the field changes, and the new one taken after.
-				Module1.desi((Countable*)current);
+				Module1.Release((Countable*)current);
 			}
 			m_ptr = ptr;
 			if (ptr != null)
 			{
-				Module1.desj((Countable*)ptr);
+				Module1.AddReference((Countable*)ptr);
 			}
 			GC.KeepAlive((object)this);
 		}

@@ -7,7 +7,7 @@ namespace Velmelia.Interop.Persona
 {
     /// <summary>
     /// Holds one native node pointer. Every pointer stored in m_ptr, other than null, has been
-    /// passed to desj, and it is handed to desi when it is replaced or cleared.
+    /// passed to AddReference, and it is handed to Release when it is replaced or cleared.
     /// </summary>
     internal class CountedNativePointer : IDisposable
     {
@@ -65,23 +65,23 @@ namespace Velmelia.Interop.Persona
 
         /// <summary>
         /// Passing the pointer already held changes nothing. This keeps self-assignment from
-        /// calling desi on a node that is still in use.
+        /// calling Release on a node that is still in use.
         /// </summary>
         private unsafe void Reset(Affinity.NativeNode* ptr)
         {
             Affinity.NativeNode* ptr2 = this.m_ptr;
             if (ptr2 != ptr)
             {
-                // The old node goes to desi before the new one is stored. Null is skipped on both
+                // The old node goes to Release before the new one is stored. Null is skipped on both
                 // sides.
                 if (ptr2 != null)
                 {
-                    Module1.desi((Kernel.Countable*)ptr2);
+                    Module1.Release((Kernel.Countable*)ptr2);
                 }
                 this.m_ptr = ptr;
                 if (ptr != null)
                 {
-                    Module1.desj((Kernel.Countable*)ptr);
+                    Module1.AddReference((Kernel.Countable*)ptr);
                 }
                 GC.KeepAlive(this);
             }
@@ -109,14 +109,14 @@ namespace Velmelia.Interop.Persona
         }
 
         /// <summary>
-        /// The constructor takes its own desj on a node obtained from dhjp, just as op_Assign does.
+        /// The constructor takes its own AddReference on a node obtained from dhjp, just as op_Assign does.
         /// </summary>
         public unsafe CountedNativePointer(Kernel.NativeSource2* ptr)
         {
             this.m_ptr = Module1.dhjp(ptr);
             if (this.m_ptr != null)
             {
-                Module1.desj((Kernel.Countable*)this.m_ptr);
+                Module1.AddReference((Kernel.Countable*)this.m_ptr);
             }
             GC.KeepAlive(this);
         }

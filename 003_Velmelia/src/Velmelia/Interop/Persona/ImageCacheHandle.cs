@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona
 {
     /// <summary>
-    /// This handle pairs the calls the same way as the anchor handle: desj for each cache taken,
-    /// desi for each one let go.
+    /// This handle pairs the calls the same way as the anchor handle: AddReference for each cache taken,
+    /// Release for each one let go.
     /// </summary>
     internal class ImageCacheHandle : IDisposable
     {
@@ -37,9 +37,9 @@ namespace Velmelia.Interop.Persona
             // Reassigning the held cache is skipped, so it is never let go and then taken again.
             if (this.m_ptr != ptr) {
                 Affinity.TopLevelImageCache* local = this.m_ptr;
-                if (local != null) { Module1.desi((Kernel.Countable*)local); }
+                if (local != null) { Module1.Release((Kernel.Countable*)local); }
                 this.m_ptr = ptr;
-                if (ptr != null) { Module1.desj((Kernel.Countable*)ptr); }
+                if (ptr != null) { Module1.AddReference((Kernel.Countable*)ptr); }
                 System.GC.KeepAlive(this);
             }
         }

@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 namespace Velmelia.Interop.Persona
 {
 	/// <summary>
-	/// Holds one native preview pointer; Reset passes the old pointer to desi and the new one to
-	/// desj, in that order, on every change.
+	/// Holds one native preview pointer; Reset passes the old pointer to Release and the new one to
+	/// AddReference, in that order, on every change.
 	/// </summary>
 	internal class IndexMarkPreviewHandle : IDisposable
 	{
@@ -57,18 +57,18 @@ namespace Velmelia.Interop.Persona
 		private unsafe void Reset(IndexMarkPreview* ptr)
 		{
 			IndexMarkPreview* current = m_ptr;
-			// Assigning the pointer already held does nothing, so neither desi nor desj runs for
+			// Assigning the pointer already held does nothing, so neither Release nor AddReference runs for
 			// it.
 			if (current != ptr)
 			{
 				if (current != null)
 				{
-					Module1.desi((Kernel.Countable*)current);
+					Module1.Release((Kernel.Countable*)current);
 				}
 				m_ptr = ptr;
 				if (ptr != null)
 				{
-					Module1.desj((Kernel.Countable*)ptr);
+					Module1.AddReference((Kernel.Countable*)ptr);
 				}
 				GC.KeepAlive(this);
 			}

@@ -50,10 +50,10 @@ internal class LogHistoryHandle : IDisposable
         {
             // The old view is released before the field is overwritten.
             if (current != null)
-                Module1.desi((Kernel.Countable*)current);
+                Module1.Release((Kernel.Countable*)current);
             m_ptr = ptr;
             if (ptr != null)
-                Module1.desj((Kernel.Countable*)ptr);
+                Module1.AddReference((Kernel.Countable*)ptr);
             GC.KeepAlive(this);
         }
     }

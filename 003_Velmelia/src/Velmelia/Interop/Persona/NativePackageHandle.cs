@@ -18,13 +18,13 @@ namespace Velmelia.Interop.Persona
 			{
 				if (ptr2 != null)
 				{
-					// desi sees the old pointer before m_ptr is replaced.
-					Module1.desi((Countable*)ptr2);
+					// Release sees the old pointer before m_ptr is replaced.
+					Module1.Release((Countable*)ptr2);
 				}
 				m_ptr = ptr;
 				if (ptr != null)
 				{
-					Module1.desj((Countable*)ptr);
+					Module1.AddReference((Countable*)ptr);
 				}
 				GC.KeepAlive(this);
 			}

@@ -5,8 +5,8 @@ using System.Windows;
 namespace Velmelia.Interop.Persona
 {
     /// <summary>
-    /// This handle holds one native anchor pointer. Each pointer it takes gets a Module1.desj call
-    /// and each one it lets go gets a Module1.desi call, so the calls stay paired over its
+    /// This handle holds one native anchor pointer. Each pointer it takes gets a Module1.AddReference call
+    /// and each one it lets go gets a Module1.Release call, so the calls stay paired over its
     /// lifetime.
     /// </summary>
     internal class SpatialAnchorHandle : IDisposable
@@ -16,7 +16,7 @@ namespace Velmelia.Interop.Persona
         public unsafe SpatialAnchorHandle(Kernel.NativeAnchorRef* ptr) {
             // The pointer from Module1.dwyt may be null; then nothing is taken and IsNull returns
             // true.
-            m_ptr = Module1.dwyt(ptr); if (this.m_ptr != null) { Module1.desj((Kernel.Countable*)this.m_ptr); }
+            m_ptr = Module1.dwyt(ptr); if (this.m_ptr != null) { Module1.AddReference((Kernel.Countable*)this.m_ptr); }
             System.GC.KeepAlive(this);
         }
 
@@ -33,13 +33,13 @@ namespace Velmelia.Interop.Persona
         public unsafe Velmelia.Interop.Persona.SpatialAnchorHandle op_Assign(void* value) { Reset(null); return this; }
 
         private unsafe void Reset(ReflectedSpatialAnchor* ptr) {
-            // Assigning the pointer already held does nothing. Without this check desi would run
-            // on it before desj, which could release it before it is taken again.
+            // Assigning the pointer already held does nothing. Without this check Release would run
+            // on it before AddReference, which could release it before it is taken again.
             if (this.m_ptr != ptr) {
                 ReflectedSpatialAnchor* local = this.m_ptr;
-                if (local != null) { Module1.desi((Kernel.Countable*)local); }
+                if (local != null) { Module1.Release((Kernel.Countable*)local); }
                 this.m_ptr = ptr;
-                if (ptr != null) { Module1.desj((Kernel.Countable*)ptr); }
+                if (ptr != null) { Module1.AddReference((Kernel.Countable*)ptr); }
                 System.GC.KeepAlive(this);
             }
         }

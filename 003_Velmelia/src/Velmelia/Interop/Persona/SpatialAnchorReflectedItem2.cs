@@ -36,7 +36,7 @@ namespace Velmelia.Interop.Persona
         private string m_automationId;
 
         /// <summary>
-        /// Reset(null) on the handle calls desi on the held anchor and leaves the handle empty.
+        /// Reset(null) on the handle calls Release on the held anchor and leaves the handle empty.
         /// KeepAlive holds this object reachable until then.
         /// </summary>
         private unsafe void ReleaseReflected() {
@@ -370,7 +370,7 @@ namespace Velmelia.Interop.Persona
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
             // Dispose(false) releases nothing; the anchor is let go only on explicit Dispose.
             if (disposing) {
-                // The handle's own Dispose then finds its pointer already null, so desi runs once.
+                // The handle's own Dispose then finds its pointer already null, so Release runs once.
                 // The finally block still disposes it if the release throws.
                 try {
                     ReleaseReflected();

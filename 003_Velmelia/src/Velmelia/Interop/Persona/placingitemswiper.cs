@@ -7,8 +7,8 @@ namespace Velmelia.Interop.Persona
 {
 
     /// <summary>
-    /// Holds one counted reference to a native item; desj is called when a pointer is taken and
-    /// desi when it is dropped.
+    /// Holds one counted reference to a native item; AddReference is called when a pointer is taken and
+    /// Release when it is dropped.
     /// </summary>
     internal class PlaceItemPointer : IDisposable
     {
@@ -19,7 +19,7 @@ namespace Velmelia.Interop.Persona
             m_ptr = ptr;
             // A null pointer is stored without taking a reference.
             if (m_ptr != null)
-                Module1.desj((Countable*)m_ptr);
+                Module1.AddReference((Countable*)m_ptr);
 
             // Keeps this holder reachable until the native call above has returned.
             GC.KeepAlive(this);
@@ -61,10 +61,10 @@ namespace Velmelia.Interop.Persona
             {
                 // The old reference is released before the new pointer is stored.
                 if (m_ptr != null)
-                    Module1.desi((Countable*)m_ptr);
+                    Module1.Release((Countable*)m_ptr);
                 m_ptr = ptr;
                 if (m_ptr != null)
-                    Module1.desj((Countable*)m_ptr);
+                    Module1.AddReference((Countable*)m_ptr);
 
                 GC.KeepAlive(this);
             }
@@ -95,7 +95,7 @@ namespace Velmelia.Interop.Persona
         {
             m_ptr = Module1.dtiu(ptr);
             if (m_ptr != null)
-                Module1.desj((Countable*)m_ptr);
+                Module1.AddReference((Countable*)m_ptr);
 
             GC.KeepAlive(this);
         }
@@ -110,10 +110,10 @@ namespace Velmelia.Interop.Persona
             if (m_ptr != ptr)
             {
                 if (m_ptr != null)
-                    Module1.desi((Countable*)m_ptr);
+                    Module1.Release((Countable*)m_ptr);
                 m_ptr = ptr;
                 if (m_ptr != null)
-                    Module1.desj((Countable*)m_ptr);
+                    Module1.AddReference((Countable*)m_ptr);
 
                 GC.KeepAlive(this);
             }
