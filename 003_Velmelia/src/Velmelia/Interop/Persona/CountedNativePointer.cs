@@ -69,14 +69,14 @@ namespace Velmelia.Interop.Persona
         /// </summary>
         private unsafe void Reset(Affinity.NativeNode* ptr)
         {
-            Affinity.NativeNode* ptr2 = this.m_ptr;
-            if (ptr2 != ptr)
+            Affinity.NativeNode* current = this.m_ptr;
+            if (current != ptr)
             {
                 // The old node goes to Release before the new one is stored. Null is skipped on both
                 // sides.
-                if (ptr2 != null)
+                if (current != null)
                 {
-                    Module1.Release((Kernel.Countable*)ptr2);
+                    Module1.Release((Kernel.Countable*)current);
                 }
                 this.m_ptr = ptr;
                 if (ptr != null)

@@ -43,11 +43,11 @@ internal class NativeHandle : IDisposable
 	/// </summary>
 	public unsafe void op_Assign(NativeRecord* ptr)
 	{
-		NativeRecord* ptr2 = m_native;
-		if (ptr2 != null)
+		NativeRecord* current = m_native;
+		if (current != null)
 		{
-			Module1.dgwf(ptr2);
-			Module1.delete(ptr2, 24uL);
+			Module1.dgwf(current);
+			Module1.delete(current, 24uL);
 		}
 		m_native = ptr;
 	}

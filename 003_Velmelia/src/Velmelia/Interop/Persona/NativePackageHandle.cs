@@ -12,14 +12,14 @@ namespace Velmelia.Interop.Persona
 
 		private unsafe void Reset(PackageManagerInfo* ptr)
 		{
-			PackageManagerInfo* ptr2 = m_ptr;
+			PackageManagerInfo* current = m_ptr;
 			// Equal pointers skip both calls, so reassigning the held pointer changes nothing.
-			if (ptr2 != ptr)
+			if (current != ptr)
 			{
-				if (ptr2 != null)
+				if (current != null)
 				{
 					// Release sees the old pointer before m_ptr is replaced.
-					Module1.Release((Countable*)ptr2);
+					Module1.Release((Countable*)current);
 				}
 				m_ptr = ptr;
 				if (ptr != null)

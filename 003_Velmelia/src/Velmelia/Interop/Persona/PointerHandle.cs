@@ -57,11 +57,11 @@ namespace Velmelia.Interop.Persona
         {
             // The held object is freed before the new one is taken, so ptr must not be the pointer
             // already held.
-            NativeObject* ptr2 = m_ptr;
-            if (ptr2 != null)
+            NativeObject* current = m_ptr;
+            if (current != null)
             {
-                Module1.dtmz((NativeBase*)ptr2);
-                Module1.delete(ptr2, 8uL);
+                Module1.dtmz((NativeBase*)current);
+                Module1.delete(current, 8uL);
             }
             m_ptr = ptr;
         }

@@ -33,15 +33,15 @@ namespace Velmelia.Interop.Persona
 
         private unsafe void Reset(RasterTools.ProceduralTextureTool.State* ptr)
         {
-            RasterTools.ProceduralTextureTool.State* ptr2 = m_ptr;
+            RasterTools.ProceduralTextureTool.State* current = m_ptr;
             // Resetting to the pointer already held does nothing, so the count does not go to zero
             // and back.
-            if ((ptr != ptr2))
+            if ((ptr != current))
             {
                 // The old reference is released before the new one is stored and counted.
-                if (ptr2 != null)
+                if (current != null)
                 {
-                    ((Kernel.Countable*)ptr2)->Release();
+                    ((Kernel.Countable*)current)->Release();
                 }
                 m_ptr = ptr;
                 if (ptr != null)

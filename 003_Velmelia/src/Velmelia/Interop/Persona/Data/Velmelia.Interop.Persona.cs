@@ -302,11 +302,11 @@ namespace Velmelia.Interop.Persona
 		[SpecialName]
 		public unsafe void op_Assign(OpenTypeDataBinding* ptr)
 		{
-			OpenTypeDataBinding* ptr1 = this.m_native;
-			if (ptr1 != null)
+			OpenTypeDataBinding* current = this.m_native;
+			if (current != null)
 			{
-				Module1.ctii(ptr1);
-				Module1.delete(ptr1, 552uL);
+				Module1.ctii(current);
+				Module1.delete(current, 552uL);
 			}
 			this.m_native = ptr;
 		}
@@ -351,11 +351,11 @@ namespace Velmelia.Interop.Persona
 		[SpecialName]
 		public unsafe void op_Assign(DataBindingObserver* ptr)
 		{
-			DataBindingObserver* ptr1 = this.m_native;
-			if (ptr1 != null)
+			DataBindingObserver* current = this.m_native;
+			if (current != null)
 			{
-				Module1.FreeHandle((NativeObserverStub*)ptr1);
-				Module1.delete(ptr1, 8uL);
+				Module1.FreeHandle((NativeObserverStub*)current);
+				Module1.delete(current, 8uL);
 			}
 			this.m_native = ptr;
 		}
