@@ -731,71 +731,71 @@ internal partial class Module1
 		// huge value, fails this test and yields -1, and no read happens.
 		if ((ulong)((long)index) < Module1.dpbv(drawOrders))
 		{
-			int num = 0;
+			int count = 0;
 			// Index 0 has no earlier entries, so the scan is skipped and the result is 0.
 			if (index > 0)
 			{
 				// The entry at index sets the kind to match. Each entry is read as an int and cast
 				// to DrawItem.
 				DrawItem drawItem = (DrawItem)(*(int*)Module1.dpbu(drawOrders, (ulong)((long)index)));
-				bool flag;
+				bool isStrokeKind;
 				if (drawItem != DrawItem.Stroke)
 				{
 					if (drawItem != DrawItem.SecondaryStroke)
 					{
-						flag = false;
+						isStrokeKind = false;
 					}
 					else
 					{
-						flag = true;
+						isStrokeKind = true;
 					}
 				}
 				else
 				{
-					flag = true;
+					isStrokeKind = true;
 				}
-				// num2 and num3 step down together. num2 is signed so the loop can stop at -1, and
-				// num3 is the unsigned position passed to dpbu. On the last step num3 wraps past
-				// zero, but it is not read again.
-				int num2 = index - 1;
-				if (num2 >= 0)
+				// position and unsignedPosition step down together. position is signed so the loop
+				// can stop at -1, and unsignedPosition is the one passed to dpbu. On the last step
+				// unsignedPosition wraps past zero, but it is not read again.
+				int position = index - 1;
+				if (position >= 0)
 				{
-					ulong num3 = (ulong)((long)num2);
+					ulong unsignedPosition = (ulong)((long)position);
 					for (;;)
 					{
-						DrawItem drawItem2 = (DrawItem)(*(int*)Module1.dpbu(drawOrders, num3));
-						bool flag2;
-						if (drawItem2 != DrawItem.Stroke)
+						DrawItem earlierItem = (DrawItem)(*(int*)Module1.dpbu(drawOrders, unsignedPosition));
+						bool earlierIsStrokeKind;
+						if (earlierItem != DrawItem.Stroke)
 						{
-							if (drawItem2 != DrawItem.SecondaryStroke)
+							if (earlierItem != DrawItem.SecondaryStroke)
 							{
-								flag2 = false;
+								earlierIsStrokeKind = false;
 							}
 							else
 							{
-								flag2 = true;
+								earlierIsStrokeKind = true;
 							}
 						}
 						else
 						{
-							flag2 = true;
+							earlierIsStrokeKind = true;
 						}
 						// A match counts whenever both entries fall in the same group, so a Stroke
 						// entry also counts earlier SecondaryStroke entries, and the reverse.
-						if (flag == flag2)
+						if (isStrokeKind == earlierIsStrokeKind)
 						{
-							num++;
+							count++;
 						}
-						num2--;
-						num3 -= 1UL;
-						if (num2 < 0)
+						position--;
+						unsignedPosition -= 1UL;
+						if (position < 0)
 						{
 							break;
 						}
 					}
 				}
 			}
-			result = num;
+			result = count;
 		}
 		else
 		{

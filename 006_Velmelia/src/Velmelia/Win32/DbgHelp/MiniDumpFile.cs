@@ -77,27 +77,27 @@ public partial class MiniDumpFile : IDisposable
         {
             ReadModuleList();
         }
-        ulong num = 0uL;
-        int num2 = -1;
-        int num3 = 0;
+        ulong bestBase = 0uL;
+        int found = -1;
+        int index = 0;
         if (0 < m_modules.Count)
         {
             do
             {
-                MiniDumpModule miniDumpModule = m_modules[num3];
+                MiniDumpModule miniDumpModule = m_modules[index];
                 // Keeps the highest base strictly below the address. Because the best base starts
                 // at 0, a module at base 0 or exactly at the address never matches.
-                if (miniDumpModule.BaseOfImage < exceptionAddress && miniDumpModule.BaseOfImage > num)
+                if (miniDumpModule.BaseOfImage < exceptionAddress && miniDumpModule.BaseOfImage > bestBase)
                 {
-                    num2 = num3;
-                    num = miniDumpModule.BaseOfImage;
+                    found = index;
+                    bestBase = miniDumpModule.BaseOfImage;
                 }
-                num3++;
+                index++;
             }
-            while (num3 < m_modules.Count);
-            if (num2 >= 0 && num2 < m_modules.Count)
+            while (index < m_modules.Count);
+            if (found >= 0 && found < m_modules.Count)
             {
-                return m_modules[num2].Name;
+                return m_modules[found].Name;
             }
         }
         return "";
@@ -113,9 +113,9 @@ public partial class MiniDumpFile : IDisposable
     /// </summary>
     public uint Seek(uint pos)
     {
-        uint pos2 = m_pos;
+        uint previous = m_pos;
         m_pos = pos;
-        return pos2;
+        return previous;
     }
 
     protected void Advance(uint offset)

@@ -10,26 +10,26 @@ namespace Velmelia.Interop.Persona.Data
 		{
 			// Stays false if anything before the end of the try throws, so the finally disposes
 			// the half-built object.
-			bool flag1 = false;
+			bool success = false;
 			try
 			{
-				IDisposable disposable1;
-				AddNormalsAdjustmentLayerCommand command1 = new AddNormalsAdjustmentLayerCommand();
+				IDisposable disposable;
+				AddNormalsAdjustmentLayerCommand command = new AddNormalsAdjustmentLayerCommand();
 				// The panel title is taken from the add-layer command's text; the command is
 				// disposed right after.
-				m_title = command1.Text;
-				if ((disposable1 = command1 as IDisposable) != null)
+				m_title = command.Text;
+				if ((disposable = command as IDisposable) != null)
 				{
-					disposable1.Dispose();
+					disposable.Dispose();
 				}
 				GC.KeepAlive(this);
-				flag1 = true;
+				success = true;
 			}
 			finally
 			{
 				// Only a failed construction disposes here; a normal one leaves disposal to the
 				// owner.
-				if (!flag1)
+				if (!success)
 				{
 					base.Dispose(true);
 				}
