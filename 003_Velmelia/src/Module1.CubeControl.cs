@@ -33,13 +33,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.ayl* instance, uint flags)
 	{
 		Kernel.ayl* ptr;
-		Kernel.ayl* ptr2;
 		Module1.dkpn(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			delete(ptr2, 8UL);
+			delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -444,13 +442,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyCubeControlView(CubeControlView* instance, uint flags)
 	{
 		CubeControlView* ptr;
-		CubeControlView* ptr2;
 		Module1.dojf(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 128UL);
+			Module1.delete(instance, 128UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -542,13 +538,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.urb* instance, uint flags)
 	{
 		Kernel.urb* ptr;
-		Kernel.urb* ptr2;
 		Module1.doqj(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -652,13 +646,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.NativeRecord1053* instance, uint flags)
 	{
 		Kernel.NativeRecord1053* ptr;
-		Kernel.NativeRecord1053* ptr2;
 		Module1.doxr(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -667,13 +659,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.NativeController* instance, uint flags)
 	{
 		Kernel.NativeController* ptr;
-		Kernel.NativeController* ptr2;
 		Module1.devp(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -682,13 +672,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.uww* instance, uint flags)
 	{
 		Kernel.uww* ptr;
-		Kernel.uww* ptr2;
 		Module1.doyo(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -697,13 +685,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.uwo* instance, uint flags)
 	{
 		Kernel.uwo* ptr;
-		Kernel.uwo* ptr2;
 		Module1.doym(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -813,13 +799,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(LineStyleInterface.LineStyleItem* instance, uint flags)
 	{
 		LineStyleInterface.LineStyleItem* ptr;
-		LineStyleInterface.LineStyleItem* ptr2;
 		Module1.dpcu(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -828,13 +812,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.qdk* instance, uint flags)
 	{
 		Kernel.qdk* ptr;
-		Kernel.qdk* ptr2;
 		Module1.dpea(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -971,13 +953,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(AssetsProperty.AssetsFileInfo* instance, uint flags)
 	{
 		AssetsProperty.AssetsFileInfo* ptr;
-		AssetsProperty.AssetsFileInfo* ptr2;
 		Module1.dpkb(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -986,13 +966,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.PropertyTreeNode.ReplaceRec* instance, uint flags)
 	{
 		Kernel.PropertyTreeNode.ReplaceRec* ptr;
-		Kernel.PropertyTreeNode.ReplaceRec* ptr2;
 		Module1.dpkc(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1001,13 +979,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.ayg* instance, uint flags)
 	{
 		Kernel.ayg* ptr;
-		Kernel.ayg* ptr2;
 		Module1.dori(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1132,13 +1108,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.acaa* instance, uint flags)
 	{
 		Kernel.acaa* ptr;
-		Kernel.acaa* ptr2;
 		Module1.dpqu(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1147,13 +1121,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.NativeBlock8Slot22* instance, uint flags)
 	{
 		Kernel.NativeBlock8Slot22* ptr;
-		Kernel.NativeBlock8Slot22* ptr2;
 		Module1.dprm(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1162,13 +1134,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.acal* instance, uint flags)
 	{
 		Kernel.acal* ptr;
-		Kernel.acal* ptr2;
 		Module1.dpqn(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1192,13 +1162,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(AchdBlock* instance, uint flags)
 	{
 		AchdBlock* ptr;
-		AchdBlock* ptr2;
 		Module1.dptb(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1207,13 +1175,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(AcheBlock* instance, uint flags)
 	{
 		AcheBlock* ptr;
-		AcheBlock* ptr2;
 		Module1.dptc(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1222,13 +1188,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(AchgBlock* instance, uint flags)
 	{
 		AchgBlock* ptr;
-		AchgBlock* ptr2;
 		Module1.dptd(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1276,13 +1240,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(meta.acfy* instance, uint flags)
 	{
 		meta.acfy* ptr;
-		meta.acfy* ptr2;
 		Module1.dpsq(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 112UL);
+			Module1.delete(instance, 112UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1312,13 +1274,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.euk* instance, uint flags)
 	{
 		Kernel.euk* ptr;
-		Kernel.euk* ptr2;
 		Module1.dkst(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1333,13 +1293,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.pzt* instance, uint flags)
 	{
 		Kernel.pzt* ptr;
-		Kernel.pzt* ptr2;
 		Module1.dktc((Kernel.pvu*)instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1348,13 +1306,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(NativeLayouts.acmr* instance, uint flags)
 	{
 		NativeLayouts.acmr* ptr;
-		NativeLayouts.acmr* ptr2;
 		Module1.dpxh(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 24UL);
+			Module1.delete(instance, 24UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
@@ -1378,13 +1334,11 @@ internal partial class Module1
 	internal unsafe static void* DestroyAndFree(Kernel.acon* instance, uint flags)
 	{
 		Kernel.acon* ptr;
-		Kernel.acon* ptr2;
 		Module1.dqak(instance);
 		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
 		ptr = instance;
 		return (void*)ptr;
