@@ -364,7 +364,7 @@ internal partial class Module1
 	[System.Security.SecuritySafeCritical]
 	internal unsafe static Velmelia.Interop.Persona.Controls.CubeControl GetCubeControl(upi* handle)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
+		IntPtr intPtr = new IntPtr(*(long*)handle);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		return (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 	}
@@ -378,7 +378,7 @@ internal partial class Module1
 	internal unsafe static upi* SetCubeControl(upi* target, upi* source)
 	{
 		Velmelia.Interop.Persona.Controls.CubeControl cubeControl = Module1.ReadCubeControl(source);
-		IntPtr intPtr = new IntPtr(*(long*)((void*)target));
+		IntPtr intPtr = new IntPtr(*(long*)target);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		gchandle.Target = cubeControl;
 		return target;
@@ -393,10 +393,10 @@ internal partial class Module1
 	[System.Security.SecurityCritical]
 	internal unsafe static void FreeCubeControlHandle(upi* handle)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
+		IntPtr intPtr = new IntPtr(*(long*)handle);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		gchandle.Free();
-		*(long*)((void*)handle) = 0L;
+		*(long*)handle = 0L;
 	}
 
 	/// <summary>
@@ -407,7 +407,7 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static upi* CopyCubeControlHandle(upi* target, upi* source)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)source));
+		IntPtr intPtr = new IntPtr(*(long*)source);
 		return Module1.AllocCubeControlHandle(target, (Velmelia.Interop.Persona.Controls.CubeControl)((System.Runtime.InteropServices.GCHandle)intPtr).Target);
 	}
 
@@ -419,7 +419,7 @@ internal partial class Module1
 	internal unsafe static upi* AllocCubeControlHandle(upi* target, Velmelia.Interop.Persona.Controls.CubeControl control)
 	{
 		IntPtr intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(control);
-		*(long*)((void*)target) = (long)intPtr.ToPointer();
+		*(long*)target = (long)intPtr.ToPointer();
 		return target;
 	}
 
@@ -432,7 +432,7 @@ internal partial class Module1
 	internal unsafe static upi* AllocNullCubeControlHandle(upi* target)
 	{
 		IntPtr intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-		*(long*)((void*)target) = (long)intPtr.ToPointer();
+		*(long*)target = (long)intPtr.ToPointer();
 		return target;
 	}
 
@@ -459,7 +459,7 @@ internal partial class Module1
 	[System.Security.SecuritySafeCritical]
 	internal unsafe static Velmelia.Interop.Persona.Controls.CubeControl ReadCubeControl(upi* handle)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
+		IntPtr intPtr = new IntPtr(*(long*)handle);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		return (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 	}
