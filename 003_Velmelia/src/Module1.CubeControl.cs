@@ -32,15 +32,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyAndFree(Kernel.ayl* instance, uint flags)
 	{
-		Kernel.ayl* ptr;
 		Module1.dkpn(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, ig.__clr_placement_new_t tag)
@@ -441,15 +438,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyCubeControlView(CubeControlView* instance, uint flags)
 	{
-		CubeControlView* ptr;
 		Module1.dojf(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 128UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	/// <summary>
@@ -537,15 +531,12 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.urb* instance, uint flags)
 	{
-		Kernel.urb* ptr;
 		Module1.doqj(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, us.__clr_placement_new_t tag)
@@ -645,54 +636,42 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeRecord1053* instance, uint flags)
 	{
-		Kernel.NativeRecord1053* ptr;
 		Module1.doxr(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeController* instance, uint flags)
 	{
-		Kernel.NativeController* ptr;
 		Module1.devp(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.uww* instance, uint flags)
 	{
-		Kernel.uww* ptr;
 		Module1.doyo(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.uwo* instance, uint flags)
 	{
-		Kernel.uwo* ptr;
 		Module1.doym(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, jt.__clr_placement_new_t tag)
@@ -798,28 +777,22 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(LineStyleInterface.LineStyleItem* instance, uint flags)
 	{
-		LineStyleInterface.LineStyleItem* ptr;
 		Module1.dpcu(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.qdk* instance, uint flags)
 	{
-		Kernel.qdk* ptr;
 		Module1.dpea(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, qb.__clr_placement_new_t tag)
@@ -952,41 +925,32 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(AssetsProperty.AssetsFileInfo* instance, uint flags)
 	{
-		AssetsProperty.AssetsFileInfo* ptr;
 		Module1.dpkb(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.PropertyTreeNode.ReplaceRec* instance, uint flags)
 	{
-		Kernel.PropertyTreeNode.ReplaceRec* ptr;
 		Module1.dpkc(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.ayg* instance, uint flags)
 	{
-		Kernel.ayg* ptr;
 		Module1.dori(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	/// <summary>
@@ -1107,41 +1071,32 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.acaa* instance, uint flags)
 	{
-		Kernel.acaa* ptr;
 		Module1.dpqu(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeBlock8Slot22* instance, uint flags)
 	{
-		Kernel.NativeBlock8Slot22* ptr;
 		Module1.dprm(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.acal* instance, uint flags)
 	{
-		Kernel.acal* ptr;
 		Module1.dpqn(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static Kernel.acal* Construct(Kernel.acal* instance)
@@ -1161,41 +1116,32 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(AchdBlock* instance, uint flags)
 	{
-		AchdBlock* ptr;
 		Module1.dptb(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(AcheBlock* instance, uint flags)
 	{
-		AcheBlock* ptr;
 		Module1.dptc(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(AchgBlock* instance, uint flags)
 	{
-		AchgBlock* ptr;
 		Module1.dptd(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -1239,15 +1185,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyAndFree(meta.acfy* instance, uint flags)
 	{
-		meta.acfy* ptr;
 		Module1.dpsq(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 112UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -1273,15 +1216,12 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.euk* instance, uint flags)
 	{
-		Kernel.euk* ptr;
 		Module1.dkst(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -1292,28 +1232,22 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.pzt* instance, uint flags)
 	{
-		Kernel.pzt* ptr;
 		Module1.dktc((Kernel.pvu*)instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(NativeLayouts.acmr* instance, uint flags)
 	{
-		NativeLayouts.acmr* ptr;
 		Module1.dpxh(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 24UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, uc.__clr_placement_new_t tag)
@@ -1333,15 +1267,12 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.acon* instance, uint flags)
 	{
-		Kernel.acon* ptr;
 		Module1.dqak(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
 			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, adw.__clr_placement_new_t tag)
