@@ -98,27 +98,17 @@ namespace Velmelia.Interop.Persona.Data
 				if (dispatcherTimer != null)
 				{
 					dispatcherTimer.Stop();
-					DispatcherTimer obj = this.m_timer;
-					EventHandler eventHandler;
-					eventHandler = new EventHandler(this.OnTick);
-					EventHandler eventHandler1 = eventHandler;
 					// Removing a freshly built delegate works because delegates compare equal by
 					// target and method.
-					obj.Tick -= eventHandler1;
+					this.m_timer.Tick -= new EventHandler(this.OnTick);
 					this.m_timer = null;
 				}
 			}
 			else
 			{
-				DispatcherTimer dispatcherTimer1 = new DispatcherTimer();
-				this.m_timer = dispatcherTimer1;
-				DispatcherTimer interval = this.m_timer;
-				TimeSpan timeSpan = TimeSpan.FromMilliseconds(50);
-				interval.Interval = timeSpan;
-				DispatcherTimer obj1 = this.m_timer;
-				EventHandler eventHandler2 = new EventHandler(this.OnTick);
-				EventHandler eventHandler3 = eventHandler2;
-				obj1.Tick += eventHandler3;
+				this.m_timer = new DispatcherTimer();
+				this.m_timer.Interval = TimeSpan.FromMilliseconds(50);
+				this.m_timer.Tick += new EventHandler(this.OnTick);
 				OpenTypeDataBinding* ptr = this.m_dataBinding.Get();
 				Module1.dtga(ptr);
 			}
@@ -154,10 +144,7 @@ namespace Velmelia.Interop.Persona.Data
 
 		private void ConfigureModel(OpenTypeListItemViewModel model)
 		{
-			OpenTypeListItemViewModel openTypeListItemViewModel = model;
-			EventHandler eventHandler = new EventHandler(this.OnModelValueChanged);
-			EventHandler eventHandler1 = eventHandler;
-			openTypeListItemViewModel.ValueChanged += eventHandler1;
+			model.ValueChanged += new EventHandler(this.OnModelValueChanged);
 			GC.KeepAlive(this);
 		}
 
@@ -166,10 +153,7 @@ namespace Velmelia.Interop.Persona.Data
 		/// </summary>
 		private void DetachModel(OpenTypeListItemViewModel model)
 		{
-			OpenTypeListItemViewModel openTypeListItemViewModel = model;
-			EventHandler eventHandler = new EventHandler(this.OnModelValueChanged);
-			EventHandler eventHandler1 = eventHandler;
-			openTypeListItemViewModel.ValueChanged -= eventHandler1;
+			model.ValueChanged -= new EventHandler(this.OnModelValueChanged);
 			GC.KeepAlive(this);
 		}
 
