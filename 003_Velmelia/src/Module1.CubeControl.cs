@@ -32,17 +32,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyAndFree(Kernel.ayl* instance, uint flags)
 	{
-		Kernel.ayl* ptr;
-		Kernel.ayl* ptr2;
 		Module1.dkpn(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			delete(ptr2, 8UL);
+			delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, ig.__clr_placement_new_t tag)
@@ -366,7 +361,7 @@ internal partial class Module1
 	[System.Security.SecuritySafeCritical]
 	internal unsafe static Velmelia.Interop.Persona.Controls.CubeControl GetCubeControl(upi* handle)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
+		IntPtr intPtr = new IntPtr(*(long*)handle);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		return (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 	}
@@ -380,7 +375,7 @@ internal partial class Module1
 	internal unsafe static upi* SetCubeControl(upi* target, upi* source)
 	{
 		Velmelia.Interop.Persona.Controls.CubeControl cubeControl = Module1.ReadCubeControl(source);
-		IntPtr intPtr = new IntPtr(*(long*)((void*)target));
+		IntPtr intPtr = new IntPtr(*(long*)target);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		gchandle.Target = cubeControl;
 		return target;
@@ -395,10 +390,10 @@ internal partial class Module1
 	[System.Security.SecurityCritical]
 	internal unsafe static void FreeCubeControlHandle(upi* handle)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
+		IntPtr intPtr = new IntPtr(*(long*)handle);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		gchandle.Free();
-		*(long*)((void*)handle) = 0L;
+		*(long*)handle = 0L;
 	}
 
 	/// <summary>
@@ -409,7 +404,7 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal unsafe static upi* CopyCubeControlHandle(upi* target, upi* source)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)source));
+		IntPtr intPtr = new IntPtr(*(long*)source);
 		return Module1.AllocCubeControlHandle(target, (Velmelia.Interop.Persona.Controls.CubeControl)((System.Runtime.InteropServices.GCHandle)intPtr).Target);
 	}
 
@@ -421,7 +416,7 @@ internal partial class Module1
 	internal unsafe static upi* AllocCubeControlHandle(upi* target, Velmelia.Interop.Persona.Controls.CubeControl control)
 	{
 		IntPtr intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(control);
-		*(long*)((void*)target) = (long)intPtr.ToPointer();
+		*(long*)target = (long)intPtr.ToPointer();
 		return target;
 	}
 
@@ -434,7 +429,7 @@ internal partial class Module1
 	internal unsafe static upi* AllocNullCubeControlHandle(upi* target)
 	{
 		IntPtr intPtr = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-		*(long*)((void*)target) = (long)intPtr.ToPointer();
+		*(long*)target = (long)intPtr.ToPointer();
 		return target;
 	}
 
@@ -443,17 +438,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyCubeControlView(CubeControlView* instance, uint flags)
 	{
-		CubeControlView* ptr;
-		CubeControlView* ptr2;
 		Module1.dojf(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 128UL);
+			Module1.delete(instance, 128UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	/// <summary>
@@ -463,7 +453,7 @@ internal partial class Module1
 	[System.Security.SecuritySafeCritical]
 	internal unsafe static Velmelia.Interop.Persona.Controls.CubeControl ReadCubeControl(upi* handle)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)((void*)handle));
+		IntPtr intPtr = new IntPtr(*(long*)handle);
 		System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle)intPtr;
 		return (Velmelia.Interop.Persona.Controls.CubeControl)gchandle.Target;
 	}
@@ -541,17 +531,12 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.urb* instance, uint flags)
 	{
-		Kernel.urb* ptr;
-		Kernel.urb* ptr2;
 		Module1.doqj(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, us.__clr_placement_new_t tag)
@@ -651,62 +636,42 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeRecord1053* instance, uint flags)
 	{
-		Kernel.NativeRecord1053* ptr;
-		Kernel.NativeRecord1053* ptr2;
 		Module1.doxr(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeController* instance, uint flags)
 	{
-		Kernel.NativeController* ptr;
-		Kernel.NativeController* ptr2;
 		Module1.devp(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.uww* instance, uint flags)
 	{
-		Kernel.uww* ptr;
-		Kernel.uww* ptr2;
 		Module1.doyo(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.uwo* instance, uint flags)
 	{
-		Kernel.uwo* ptr;
-		Kernel.uwo* ptr2;
 		Module1.doym(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, jt.__clr_placement_new_t tag)
@@ -731,71 +696,71 @@ internal partial class Module1
 		// huge value, fails this test and yields -1, and no read happens.
 		if ((ulong)((long)index) < Module1.dpbv(drawOrders))
 		{
-			int num = 0;
+			int count = 0;
 			// Index 0 has no earlier entries, so the scan is skipped and the result is 0.
 			if (index > 0)
 			{
 				// The entry at index sets the kind to match. Each entry is read as an int and cast
 				// to DrawItem.
 				DrawItem drawItem = (DrawItem)(*(int*)Module1.dpbu(drawOrders, (ulong)((long)index)));
-				bool flag;
+				bool isStrokeKind;
 				if (drawItem != DrawItem.Stroke)
 				{
 					if (drawItem != DrawItem.SecondaryStroke)
 					{
-						flag = false;
+						isStrokeKind = false;
 					}
 					else
 					{
-						flag = true;
+						isStrokeKind = true;
 					}
 				}
 				else
 				{
-					flag = true;
+					isStrokeKind = true;
 				}
-				// num2 and num3 step down together. num2 is signed so the loop can stop at -1, and
-				// num3 is the unsigned position passed to dpbu. On the last step num3 wraps past
-				// zero, but it is not read again.
-				int num2 = index - 1;
-				if (num2 >= 0)
+				// position and unsignedPosition step down together. position is signed so the loop
+				// can stop at -1, and unsignedPosition is the one passed to dpbu. On the last step
+				// unsignedPosition wraps past zero, but it is not read again.
+				int position = index - 1;
+				if (position >= 0)
 				{
-					ulong num3 = (ulong)((long)num2);
+					ulong unsignedPosition = (ulong)((long)position);
 					for (;;)
 					{
-						DrawItem drawItem2 = (DrawItem)(*(int*)Module1.dpbu(drawOrders, num3));
-						bool flag2;
-						if (drawItem2 != DrawItem.Stroke)
+						DrawItem earlierItem = (DrawItem)(*(int*)Module1.dpbu(drawOrders, unsignedPosition));
+						bool earlierIsStrokeKind;
+						if (earlierItem != DrawItem.Stroke)
 						{
-							if (drawItem2 != DrawItem.SecondaryStroke)
+							if (earlierItem != DrawItem.SecondaryStroke)
 							{
-								flag2 = false;
+								earlierIsStrokeKind = false;
 							}
 							else
 							{
-								flag2 = true;
+								earlierIsStrokeKind = true;
 							}
 						}
 						else
 						{
-							flag2 = true;
+							earlierIsStrokeKind = true;
 						}
 						// A match counts whenever both entries fall in the same group, so a Stroke
 						// entry also counts earlier SecondaryStroke entries, and the reverse.
-						if (flag == flag2)
+						if (isStrokeKind == earlierIsStrokeKind)
 						{
-							num++;
+							count++;
 						}
-						num2--;
-						num3 -= 1UL;
-						if (num2 < 0)
+						position--;
+						unsignedPosition -= 1UL;
+						if (position < 0)
 						{
 							break;
 						}
 					}
 				}
 			}
-			result = num;
+			result = count;
 		}
 		else
 		{
@@ -812,32 +777,22 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(LineStyleInterface.LineStyleItem* instance, uint flags)
 	{
-		LineStyleInterface.LineStyleItem* ptr;
-		LineStyleInterface.LineStyleItem* ptr2;
 		Module1.dpcu(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.qdk* instance, uint flags)
 	{
-		Kernel.qdk* ptr;
-		Kernel.qdk* ptr2;
 		Module1.dpea(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, qb.__clr_placement_new_t tag)
@@ -970,47 +925,32 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(AssetsProperty.AssetsFileInfo* instance, uint flags)
 	{
-		AssetsProperty.AssetsFileInfo* ptr;
-		AssetsProperty.AssetsFileInfo* ptr2;
 		Module1.dpkb(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.PropertyTreeNode.ReplaceRec* instance, uint flags)
 	{
-		Kernel.PropertyTreeNode.ReplaceRec* ptr;
-		Kernel.PropertyTreeNode.ReplaceRec* ptr2;
 		Module1.dpkc(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.ayg* instance, uint flags)
 	{
-		Kernel.ayg* ptr;
-		Kernel.ayg* ptr2;
 		Module1.dori(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	/// <summary>
@@ -1131,47 +1071,32 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.acaa* instance, uint flags)
 	{
-		Kernel.acaa* ptr;
-		Kernel.acaa* ptr2;
 		Module1.dpqu(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.NativeBlock8Slot22* instance, uint flags)
 	{
-		Kernel.NativeBlock8Slot22* ptr;
-		Kernel.NativeBlock8Slot22* ptr2;
 		Module1.dprm(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(Kernel.acal* instance, uint flags)
 	{
-		Kernel.acal* ptr;
-		Kernel.acal* ptr2;
 		Module1.dpqn(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static Kernel.acal* Construct(Kernel.acal* instance)
@@ -1191,47 +1116,32 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(AchdBlock* instance, uint flags)
 	{
-		AchdBlock* ptr;
-		AchdBlock* ptr2;
 		Module1.dptb(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(AcheBlock* instance, uint flags)
 	{
-		AcheBlock* ptr;
-		AcheBlock* ptr2;
 		Module1.dptc(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(AchgBlock* instance, uint flags)
 	{
-		AchgBlock* ptr;
-		AchgBlock* ptr2;
 		Module1.dptd(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 16UL);
+			Module1.delete(instance, 16UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -1275,17 +1185,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyAndFree(meta.acfy* instance, uint flags)
 	{
-		meta.acfy* ptr;
-		meta.acfy* ptr2;
 		Module1.dpsq(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 112UL);
+			Module1.delete(instance, 112UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -1311,17 +1216,12 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.euk* instance, uint flags)
 	{
-		Kernel.euk* ptr;
-		Kernel.euk* ptr2;
 		Module1.dkst(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -1332,32 +1232,22 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.pzt* instance, uint flags)
 	{
-		Kernel.pzt* ptr;
-		Kernel.pzt* ptr2;
 		Module1.dktc((Kernel.pvu*)instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* DestroyAndFree(NativeLayouts.acmr* instance, uint flags)
 	{
-		NativeLayouts.acmr* ptr;
-		NativeLayouts.acmr* ptr2;
 		Module1.dpxh(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 24UL);
+			Module1.delete(instance, 24UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void delete(void* pointer, void* place, uc.__clr_placement_new_t tag)
@@ -1377,17 +1267,12 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyAndFree(Kernel.acon* instance, uint flags)
 	{
-		Kernel.acon* ptr;
-		Kernel.acon* ptr2;
 		Module1.dqak(instance);
-		ptr = instance;
 		if ((flags & 1U) != 0U)
 		{
-			ptr2 = instance;
-			Module1.delete(ptr2, 8UL);
+			Module1.delete(instance, 8UL);
 		}
-		ptr = instance;
-		return (void*)ptr;
+		return (void*)instance;
 	}
 
 	internal unsafe static void* AllocatePlacement(ulong size, void* place, adw.__clr_placement_new_t tag)
