@@ -349,7 +349,7 @@ internal partial class Module1
 	/// </summary>
 	internal static double ToRadians(double angle)
 	{
-		return angle * 3.141592653589793 / 180.0;
+		return angle * Math.PI / 180.0;
 	}
 
 	/// <summary>
