@@ -141,7 +141,7 @@ namespace Velmelia.Affinity.UI.Controls
             // Edits go to a fresh clone that then replaces the cache, so a ColourHSL already
             // handed to an edit command keeps its earlier values. Nothing here writes back to
             // Colour; the host sees edits only through the forwarded commands.
-            set { ColourHSL colourHSL= this.ColourHSL.Clone() as ColourHSL; colourHSL.SetH(value); _colourHSL = colourHSL; Refresh(); }
+            set { ColourHSL colourHSL= this.ColourHSL?.Clone() as ColourHSL; colourHSL?.SetH(value); _colourHSL = colourHSL; Refresh(); }
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace Velmelia.Affinity.UI.Controls
         {
             get { return ColourHSL?.GetS(ColourProfile) ?? 0; }
             // Same clone-and-swap as Hue.
-            set { ColourHSL colourHSL = this.ColourHSL.Clone() as ColourHSL; colourHSL.SetS(value); _colourHSL = colourHSL; Refresh(); }
+            set { ColourHSL colourHSL = this.ColourHSL?.Clone() as ColourHSL; colourHSL?.SetS(value); _colourHSL = colourHSL; Refresh(); }
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Velmelia.Affinity.UI.Controls
         {
             get { return ColourHSL?.GetL(ColourProfile) ?? 0; }
             // Same clone-and-swap as Hue.
-            set { ColourHSL colourHSL = this.ColourHSL.Clone() as ColourHSL; colourHSL.SetL(value); _colourHSL = colourHSL; Refresh(); }
+            set { ColourHSL colourHSL = this.ColourHSL?.Clone() as ColourHSL; colourHSL?.SetL(value); _colourHSL = colourHSL; Refresh(); }
         }
 
         public ICommand BeginSliderEditCommand
