@@ -7,16 +7,18 @@ namespace Velmelia.Affinity.UI.Controls
     {
         /// <summary>
         /// CanExecute is re-queried on every open so items enable or disable for the current state.
-        /// Every item must be a MenuItem; the loop's cast throws on anything else.
+        /// Entries that are not a MenuItem, such as separators, are skipped.
         /// </summary>
         protected override void OnOpened(RoutedEventArgs e)
         {
             // Ensure the context menu's commands' CanExecute gets re-evaluated when the context menu is opened
-            foreach (MenuItem menuItem in this.Items)
+            foreach (object entry in this.Items)
             {
-                if (menuItem.Command is Velmelia.Interop.Persona.Commands.DelegateCommand command)
+                if (entry is MenuItem menuItem && menuItem.Command is Velmelia.Interop.Persona.Commands.DelegateCommand command)
                     command.RaiseCanExecuteChanged();
             }
+
+            base.OnOpened(e);
         }
     }
 }
