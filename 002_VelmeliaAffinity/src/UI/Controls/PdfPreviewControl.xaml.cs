@@ -142,16 +142,15 @@ namespace Velmelia.Affinity.UI.Controls
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += Render;
             worker.RunWorkerCompleted += Invalidate;
-            worker.RunWorkerAsync();
+            worker.RunWorkerAsync(RenderSize);
         }
 
         protected void Render(object sender, DoWorkEventArgs e)
         {
             try
             {
-				// RenderSize is read on the worker thread, so it may already differ from the size
-				// that triggered this render.
-				Rect rect = new Rect(new Point(0,0), RenderSize);
+				// RenderSize is read on the UI thread when the render starts and handed to the worker.
+				Rect rect = new Rect(new Point(0,0), (Size)e.Argument);
 				// A control with zero width or height gets no render and keeps its previous
 				// bitmap.
 				if (rect.Width == 0 || rect.Height == 0)
