@@ -24,7 +24,7 @@ namespace Velmelia.Affinity.UI.Studio
          if (text.Length < StartIndex + Length)
             return text.Substring(Math.Min(StartIndex, text.Length));
 
-         // StartIndex plus Length must not exceed the text length, or Substring throws.
+         // Here StartIndex plus Length is within the text, so Substring does not throw.
          return text.Substring(StartIndex, Length) + "…";
       }
 
