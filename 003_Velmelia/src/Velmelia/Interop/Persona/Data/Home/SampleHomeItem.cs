@@ -228,9 +228,9 @@ namespace Velmelia.Interop.Persona.Data.Home
         public RasterImageSource Preview
         {
 
-            // Lazy. A cached local copy is loaded at once. Otherwise a download starts and null is
-            // returned; the loaded image is announced through PropertyChanged when the download
-            // completes.
+            // Lazy. A cached local copy is loaded at once. Otherwise a download starts, unless one
+            // is running, and null is returned; the loaded image is announced through
+            // PropertyChanged when the download completes.
             get
             {
                 if (m_preview == null)
@@ -239,7 +239,7 @@ namespace Velmelia.Interop.Persona.Data.Home
                     {
                         m_preview = LoadPreview();
                     }
-                    else if (Uri.IsWellFormedUriString(PreviewLocation, UriKind.Absolute))
+                    else if (m_tempPreviewFileName == null && Uri.IsWellFormedUriString(PreviewLocation, UriKind.Absolute))
                     {
                         BeginPreviewDownloadAsync();
                     }
@@ -387,6 +387,7 @@ namespace Velmelia.Interop.Persona.Data.Home
             catch (ArgumentException)
             {
                 wc.CancelAsync();
+                m_tempPreviewFileName = null;
             }
 
             GC.KeepAlive(this);
@@ -395,6 +396,7 @@ namespace Velmelia.Interop.Persona.Data.Home
         private void Client_DownloadPreviewFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
             string temp = (string)e.UserState;
+            m_tempPreviewFileName = null;
             // On error or cancellation m_preview stays null, so the next Preview read goes through
             // the same checks again.
             if ((e.Error == null) && !e.Cancelled)
