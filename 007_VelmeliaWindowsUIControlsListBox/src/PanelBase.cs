@@ -2263,8 +2263,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
 
         internal static bool ShouldUpdateIScrollInfo(PanelBase panelBase, Size availableSize, Size currentAvailableSize, Orientation orientation)
         {
-            // Needs a parent list box with a data source enumerator, and GetAverageContainerSize
-            // overridden. The base version throws.
+            // Needs a parent list box, and GetAverageContainerSize overridden. The base version
+            // throws. Without a data source enumerator nothing changes.
             var root = panelBase.ParentListBox.DataSourceEnumerator;
             if (root == null)
             {
