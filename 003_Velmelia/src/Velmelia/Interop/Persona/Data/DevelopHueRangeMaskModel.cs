@@ -310,9 +310,8 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// With no saved copy nothing is restored and only the preview flag is cleared. The backing
-        /// field is set directly, so no InRampSpline PropertyChanged is raised for the restored
-        /// value.
+        /// With no saved copy nothing is restored and only the preview flag is cleared. The copy is
+        /// set through InRampSpline, so its PropertyChanged is raised for the restored value.
         /// </summary>
         public void OnCancelInRampSplineEdit(object parameter)
         {
@@ -321,7 +320,7 @@ namespace Velmelia.Interop.Persona.Data
             {
                 // Copies the saved spline instead of aliasing it, so later edits cannot change the
                 // saved state.
-                m_inRampSpline = new SplineSet(m_savedInRampSpline);
+                InRampSpline = new SplineSet(m_savedInRampSpline);
                 OnParamsChanged();
             }
             m_savedInRampSpline = null;
@@ -347,7 +346,7 @@ namespace Velmelia.Interop.Persona.Data
             IsPreview = false;
             if (m_savedOutRampSpline != null)
             {
-                m_outRampSpline = new SplineSet(m_savedOutRampSpline);
+                OutRampSpline = new SplineSet(m_savedOutRampSpline);
                 OnParamsChanged();
             }
             m_savedOutRampSpline = null;
