@@ -173,15 +173,15 @@ namespace Velmelia.Interop.Persona.Data
         }
 
         /// <summary>
-        /// Restores a copy of the saved spline through the field, which skips the Spline
-        /// PropertyChanged notification. Without a saved copy only the preview flag is reset.
+        /// Restores a copy of the saved spline through Spline, which raises its PropertyChanged
+        /// notification. Without a saved copy only the preview flag is reset.
         /// </summary>
         protected void OnCancelSplineEdit(object parameter)
         {
             IsPreview = false;
             if (m_savedSpline != null)
             {
-                m_spline = new SplineSet(m_savedSpline);
+                Spline = new SplineSet(m_savedSpline);
                 OnParamsChanged();
             }
             m_savedSpline = null;
