@@ -83,7 +83,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             }
 
             // The ratio is kept at 16 or more, then Constant is added. With width 400, pane 50 and
-            // Constant 4 the result is 12.
+            // Constant 4 the result is 20.
             return (Math.Max(width / paneWidth, 16) + Constant);
         }
 
