@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Xunit;
@@ -73,6 +74,13 @@ namespace Velmelia.Tests
 
             node.AddChild(new ExifPageDataSource.DetailExifData.MetadataTreeItem());
             Assert.True(node.HasChildren);
+        }
+
+        [Fact]
+        public void GroupsBuiltApartForTheSameSectionAreOneKey()
+        {
+            var groups = new HashSet<GroupDef> { new GroupDef("Queries", 0), new GroupDef("Queries", 0) };
+            Assert.Single(groups);
         }
 
         private sealed class Item : IDisposable
