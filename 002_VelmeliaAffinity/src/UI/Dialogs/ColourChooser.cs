@@ -412,12 +412,10 @@ namespace Velmelia.Affinity.UI.Dialogs
             }
             set
             {
-                // The incoming value is in intensity-multiplied terms. UpdateFromScrollers divides
-                // the stored channels by m_i and builds a new RGB view at that intensity. Refresh
-                // then keeps that instance and re-derives m_iR, m_iG, m_iB and m_i from it.
-                m_iR = value;
-                m_iG *= m_i;
-                m_iB *= m_i;
+                // The incoming value is in intensity-multiplied terms, so only it is divided by m_i
+                // before UpdateFromScrollers builds a new RGB view at that intensity. Refresh then
+                // keeps that instance and re-derives m_iR, m_iG, m_iB and m_i from it.
+                m_iR = value / m_i;
                 UpdateFromScrollers();
                 Refresh(true, _colourRGB);
             }
@@ -431,9 +429,7 @@ namespace Velmelia.Affinity.UI.Dialogs
             }
             set
             {
-                m_iG = value;
-                m_iR *= m_i;
-                m_iB *= m_i;
+                m_iG = value / m_i;
                 UpdateFromScrollers();
                 Refresh(true, _colourRGB);
             }
@@ -447,25 +443,17 @@ namespace Velmelia.Affinity.UI.Dialogs
             }
             set
             {
-                m_iB = value;
-                m_iR *= m_i;
-                m_iG *= m_i;
+                m_iB = value / m_i;
                 UpdateFromScrollers();
                 Refresh(true, _colourRGB);
             }
         }
 
-        // Watch out for m_i == 0 as it might cause a numerical error (divide by zero).
+        // The channel setters divide by m_i, so watch out for m_i == 0 as it might cause a
+        // numerical error (divide by zero).
         private void UpdateFromScrollers()
         {
-            double r = m_iR;
-            double g = m_iG;
-            double b = m_iB;
-            double i = m_i;
-            r /= i;
-            g /= i;
-            b /= i;
-            _colourRGB = new ColourRGB(r, g, b, 1.0, i);
+            _colourRGB = new ColourRGB(m_iR, m_iG, m_iB, 1.0, m_i);
         }
 
         private ColourRGBHEX _colourRGBHEX;
