@@ -214,9 +214,7 @@ namespace Velmelia.Affinity.UI.Controls.Table
         {
           base.OnMouseLeftButtonUp(e);
           InDrag = false;
-          Point p = e.GetPosition(this);
-          if (HighlightButton >= 0 &&
-              !(HighlightButton < 4 ? BorderIncRects[HighlightButton] : BorderDecRects[HighlightButton - 4]).Contains(p))
+          if (HighlightButton >= 0 && ButtonAt(e.GetPosition(this)) != HighlightButton)
           {
             HighlightButton = -1;
           }
@@ -290,22 +288,7 @@ namespace Velmelia.Affinity.UI.Controls.Table
             {
                 int Old = HighlightButton;
 
-                HighlightButton = -1;
-
-                // Inc and dec rects of a side do not overlap, and an empty rect contains no point,
-                // so at most one match applies.
-                for (int i = 0; i < 4; i++)
-                {
-                    if (BorderIncRects[i].Contains(p))
-                    {
-                        HighlightButton = i;
-                    }
-                    else if (BorderDecRects[i].Contains(p))
-                    {
-                        HighlightButton = i + 4;
-                    }
-                }
-
+                HighlightButton = ButtonAt(p);
 
                 // Redraws only when the highlighted button changes, not on every move.
                 if (HighlightButton != Old)
@@ -313,6 +296,28 @@ namespace Velmelia.Affinity.UI.Controls.Table
                     InvalidateVisual();
                 }
             }
+        }
+
+        /// <summary>
+        /// The button under p: 0-3 for the increase buttons, 4-7 for the decrease buttons, or -1.
+        /// </summary>
+        private int ButtonAt(Point p)
+        {
+            int button = -1;
+            // Inc and dec rects of a side do not overlap, and an empty rect contains no point,
+            // so at most one match applies.
+            for (int i = 0; i < 4; i++)
+            {
+                if (BorderIncRects[i].Contains(p))
+                {
+                    button = i;
+                }
+                else if (BorderDecRects[i].Contains(p))
+                {
+                    button = i + 4;
+                }
+            }
+            return button;
         }
 
         protected override void OnRender(DrawingContext dc)
