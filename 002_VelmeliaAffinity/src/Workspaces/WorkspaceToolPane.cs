@@ -216,8 +216,8 @@ namespace Velmelia.Affinity.Workspaces
                 // Controls getter will build them from m_ids later.
                 if (m_controls != null)
                 {
-                    ObservableCollection<WorkspaceToolPaneControl> added = new ObservableCollection<WorkspaceToolPaneControl>(
-                        WorkspaceToolPaneControlFactory.Create(e.NewItems.Cast<WorkspaceToolPaneItemId>().ToList(), m_workspace));
+                    List<WorkspaceToolPaneControl> added = WorkspaceToolPaneControlFactory.Create(
+                        e.NewItems.Cast<WorkspaceToolPaneItemId>(), m_workspace);
                     m_workspace.SetToolPaneItemToolTips(added);
                     for (int i = 0; i < added.Count; i++)
                     {
