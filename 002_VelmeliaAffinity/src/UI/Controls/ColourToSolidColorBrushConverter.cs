@@ -17,8 +17,8 @@ namespace Velmelia.Affinity.UI.Controls
 		/// </summary>
 		public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			Colour colour = values[0] is Colour ? (Colour)values[0] : default(Colour);
-			ColourProfiles profiles = values[1] is ColourProfiles ? (ColourProfiles)values[1] : default(ColourProfiles);
+			Colour colour = values[0] as Colour;
+			ColourProfiles profiles = values[1] as ColourProfiles;
 
 			if (colour != null)
 				return new SolidColorBrush(colour.GetWPFColour(profiles));
