@@ -69,8 +69,7 @@ namespace Velmelia.Affinity.UI.Controls
 			if (Parent is Popup)
 			{
 				// Get popup's primary axis alignment
-				FrameworkPopup frameworkPopup = Parent as FrameworkPopup;
-				PopupPrimaryAxis? popupAxisAlignment = frameworkPopup != null ? frameworkPopup.PrimaryAxisAlignment : (PopupPrimaryAxis?)null;
+				PopupPrimaryAxis? popupAxisAlignment = (Parent as FrameworkPopup)?.PrimaryAxisAlignment;
 				PlacementMode mode = (Parent as Popup).Placement;
 
 				// Get popup button's location
