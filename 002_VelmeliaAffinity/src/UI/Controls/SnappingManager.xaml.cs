@@ -48,6 +48,12 @@ namespace Velmelia.Affinity.UI.Controls
                 {
                     // This stops the FrameworkPopupContent from closing as soon as contextMenu is opened
                     popup.StaysOpen = true;
+
+                    // StaysOpen is reset once the menu closes, so the surrounding popup again closes
+                    // when the user clicks outside it.
+                    RoutedEventHandler onClosed = null;
+                    onClosed = (s, args) => { contextMenu.Closed -= onClosed; popup.StaysOpen = false; };
+                    contextMenu.Closed += onClosed;
                 }
 
                 // A ContextMenu lives in its own tree and does not inherit this control's
@@ -56,16 +62,6 @@ namespace Velmelia.Affinity.UI.Controls
                 contextMenu.Placement = PlacementMode.Bottom;
                 contextMenu.IsOpen = true;
                 contextMenu.PlacementTarget = ShowContextMenu;
-
-                // StaysOpen is reset once the menu closes, so the surrounding popup again closes
-                // when the user clicks outside it.
-                if (Parent is FrameworkPopupContent frameworkPopupContentAfter &&
-                    frameworkPopupContentAfter.Parent is Popup popupAfter)
-                {
-                    RoutedEventHandler onClosed = null;
-                    onClosed = (s, args) => { contextMenu.Closed -= onClosed; popupAfter.StaysOpen = false; };
-                    contextMenu.Closed += onClosed;
-                }
             }
             // This runs on every click, even when the button has no context menu.
             DataSource.OnShowContextMenu();
