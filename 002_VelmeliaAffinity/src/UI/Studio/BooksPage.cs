@@ -26,8 +26,8 @@ namespace Velmelia.Affinity.UI.Studio
     public partial class BooksPage : System.Windows.Controls.Border, Velmelia.Windows.UI.Studio.Controls.IStudioContextMenu
     {
         /// <summary>
-        /// Milliseconds between auto-scroll steps. It is compared against Environment.TickCount, so
-        /// with the 16 ms drag timer the list moves at most one 10-unit step per 100 ms.
+        /// Milliseconds between auto-scroll steps. It is compared against Environment.TickCount64,
+        /// so with the 16 ms drag timer the list moves at most one 10-unit step per 100 ms.
         /// </summary>
         private static readonly long AutoScrollInterval = 100;
 
@@ -246,18 +246,18 @@ namespace Velmelia.Affinity.UI.Studio
             {
                 // The interval stays 0 when less than AutoScrollInterval has passed. The caller
                 // then scrolls by nothing but still learns the band location.
-                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
+                if (Environment.TickCount64 - AutoScrollTimeElapsed > AutoScrollInterval)
                 {
-                    AutoScrollTimeElapsed = Environment.TickCount;
+                    AutoScrollTimeElapsed = Environment.TickCount64;
                     interval = 10;
                 }
                 return AutoScrollLocation.Above;
             }
             else if (position.Y >= listView.ActualHeight - scrollThreshold)
             {
-                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
+                if (Environment.TickCount64 - AutoScrollTimeElapsed > AutoScrollInterval)
                 {
-                    AutoScrollTimeElapsed = Environment.TickCount;
+                    AutoScrollTimeElapsed = Environment.TickCount64;
                     interval = 10;
                 }
 

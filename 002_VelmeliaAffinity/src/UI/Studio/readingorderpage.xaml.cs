@@ -25,7 +25,7 @@ namespace Velmelia.Affinity.UI.Studio
     public partial class ReadingOrderPage : Border, IStudioContextMenu, INotifyPropertyChanged
     {
         /// <summary>
-        /// Environment.TickCount of the last auto-scroll step. AutoScrollInterval throttles steps
+        /// Environment.TickCount64 of the last auto-scroll step. AutoScrollInterval throttles steps
         /// to at most one per 100 ms, although the drag timer ticks every 16 ms.
         /// </summary>
         private long AutoScrollTimeElapsed = 0;
@@ -187,9 +187,9 @@ namespace Velmelia.Affinity.UI.Studio
             interval = 0;
             if (p.Y <= hitSensitivity)
             {
-                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
+                if (Environment.TickCount64 - AutoScrollTimeElapsed > AutoScrollInterval)
                 {
-                    AutoScrollTimeElapsed = Environment.TickCount;
+                    AutoScrollTimeElapsed = Environment.TickCount64;
                     // 10 px per step at one step per 100 ms gives about 100 px per second.
                     interval = 10;
                 }
@@ -197,9 +197,9 @@ namespace Velmelia.Affinity.UI.Studio
             }
             else if (p.Y >= TreeView.ActualHeight - hitSensitivity)
             {
-                if (unchecked((uint)(Environment.TickCount - (int)AutoScrollTimeElapsed)) > AutoScrollInterval)
+                if (Environment.TickCount64 - AutoScrollTimeElapsed > AutoScrollInterval)
                 {
-                    AutoScrollTimeElapsed = Environment.TickCount;
+                    AutoScrollTimeElapsed = Environment.TickCount64;
                     interval = 10;
                 }
                 return AutoScrollLocation.Below;
