@@ -910,10 +910,7 @@ internal unsafe partial class Module1
     {
         var previous = *(long*)self;
         AllocScriptLog((Block8A*)self, (Block8A*)(source));
-        if (previous != 0)
-        {
-            ((GCHandle)new IntPtr(previous)).Free();
-        }
+        FreePreviousHandle(previous);
         return self;
     }
 
@@ -924,10 +921,7 @@ internal unsafe partial class Module1
     {
         var previous = *(long*)self;
         AllocScriptDocument((Block8C*)self, (Block8C*)(source));
-        if (previous != 0)
-        {
-            ((GCHandle)new IntPtr(previous)).Free();
-        }
+        FreePreviousHandle(previous);
         return self;
     }
 
@@ -938,10 +932,7 @@ internal unsafe partial class Module1
     {
         var previous = *(long*)self;
         AllocScriptDocument((Block8C*)self, (Block8C*)(source));
-        if (previous != 0)
-        {
-            ((GCHandle)new IntPtr(previous)).Free();
-        }
+        FreePreviousHandle(previous);
         return self;
     }
 
