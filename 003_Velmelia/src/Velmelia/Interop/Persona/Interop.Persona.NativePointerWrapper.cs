@@ -81,15 +81,11 @@ namespace Velmelia.Interop.Persona
         [SpecialName]
         public unsafe void op_Assign(Kernel.NativeRecord133* ptr)
         {
-            // The current record is destroyed and freed before the new copy is made.
-            if (m_native != null)
-            {
-                if (ptr == m_native)
-                    return;
-                Module1.DestroyNativeRecord((Kernel.NativeRecordBase*) m_native);
-                Module1.delete((void*) m_native, 8ul);
-                m_native = null;
-            }
+            // Assigning the record already held keeps it. Otherwise the current record is
+            // destroyed and freed before the new copy is made.
+            if (m_native != null && ptr == m_native)
+                return;
+            Cleanup();
 
             // Allocation can return null, in which case m_native ends up null.
             Kernel.NativeRecord133* memory = (Kernel.NativeRecord133*)Module1.@new(8ul);
