@@ -483,7 +483,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
                     ListBoxItem container = kvp.Value;
 
                     //if we need to recycle the container before it enters the viewport
-                    if (_itemDescriptorList[DataItem] == null)
+                    // A null descriptor list keeps none.
+                    if (_itemDescriptorList == null || _itemDescriptorList[DataItem] == null)
                     {
                         RemoveDataItemToContainerMapping(DataItem);
                         _panel.RecycleContainerAndLayoutOutOfView(container);
@@ -627,17 +628,14 @@ namespace Velmelia.Windows.UI.Controls.ListBox
                 {
                     this._itemDescriptorList = this.PrepareViewportContent(viewport);
 
+                    // With no descriptors, every mapped container is recycled.
+                    this.RecycleContainersBeforeUpdatingViewportContent();
+
                     if (this._itemDescriptorList == null)
                     {
-                        // Leaving here still disposes the deferral. With no descriptors, every
-                        // mapped container is recycled first; the list then stays null.
-                        this._itemDescriptorList = new ItemDescriptorList();
-                        this.RecycleContainersBeforeUpdatingViewportContent();
-                        this._itemDescriptorList = null;
+                        // Leaving here still disposes the deferral.
                         return;
                     }
-
-                    this.RecycleContainersBeforeUpdatingViewportContent();
 
                     int count = this._itemDescriptorList.Count;
                     for (int i = 0; i < count; ++i)
