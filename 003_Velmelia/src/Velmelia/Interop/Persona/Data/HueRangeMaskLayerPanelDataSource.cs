@@ -328,10 +328,9 @@ namespace Velmelia.Interop.Persona.Data
             // A cancel with no open edit does nothing beyond turning preview off.
             if (m_savedInRampSpline != null)
             {
-                // Restores a copy into the field and raises the InRampSpline change notice so the
-                // view shows the restored curve.
-                m_inRampSpline = new SplineSet(m_savedInRampSpline);
-                OnPropertyChanged("InRampSpline");
+                // Restores a copy through InRampSpline, which raises its change notice so the view
+                // shows the restored curve.
+                InRampSpline = new SplineSet(m_savedInRampSpline);
                 SendCommand();
             }
 
@@ -357,8 +356,7 @@ namespace Velmelia.Interop.Persona.Data
             // always cleared at the end.
             if (m_savedOutRampSpline != null)
             {
-                m_outRampSpline = new SplineSet(m_savedOutRampSpline);
-                OnPropertyChanged("OutRampSpline");
+                OutRampSpline = new SplineSet(m_savedOutRampSpline);
                 SendCommand();
             }
 
