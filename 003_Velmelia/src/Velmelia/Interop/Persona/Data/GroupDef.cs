@@ -52,11 +52,7 @@ namespace Velmelia.Interop.Persona.Data
 
         public override int GetHashCode()
         {
-            unchecked
-            {
-                int hash = this.m_name != null ? this.m_name.GetHashCode() : 0;
-                return hash * 31 + this.m_category;
-            }
+            return System.HashCode.Combine(this.m_name, this.m_category);
         }
 
         public override string ToString()
