@@ -35,15 +35,9 @@ namespace Velmelia.Interop.Persona.Data
 
                 if (m_contextMenu == null)
                 {
-                    m_contextMenu = new PreviewContextMenu()
-                    {
-                        ItemsSource = m_items,
-                    };
+                    m_contextMenu = new PreviewContextMenu();
                 }
-                else if (!ReferenceEquals(m_contextMenu.ItemsSource, m_items))
-                {
-                    m_contextMenu.ItemsSource = m_items;
-                }
+                m_contextMenu.ItemsSource = m_items;
 
                 // Keeps this command reachable until the menu has been returned.
                 System.GC.KeepAlive(this);
