@@ -321,17 +321,10 @@ namespace Velmelia.Interop.Persona.Data.Home
                     m_client.DownloadFileCompleted += Client_DownloadFileCompleted;
                     m_client.DownloadFileAsync(new Uri(Url), m_tempFileName);
                 }
-                catch (ArgumentException)
+                catch (Exception e) when (e is ArgumentException || e is UriFormatException)
                 {
                     // A rejected address or target drops the client, so the next call builds a new
                     // one.
-                    m_client.CancelAsync();
-                    m_client = null;
-                    m_downloadInProgress = false;
-                    OnPropertyChanged("IsDownloadInProgress");
-                }
-                catch (UriFormatException)
-                {
                     m_client.CancelAsync();
                     m_client = null;
                     m_downloadInProgress = false;
