@@ -375,7 +375,7 @@ namespace Velmelia.Interop.Persona.Data.Home
                 wc.Proxy = WebRequest.DefaultWebProxy;
                 wc.DownloadFileCompleted += Client_DownloadPreviewFileCompleted;
                 m_tempPreviewFileName = System.IO.Path.GetTempFileName();
-                wc.DownloadFileAsync(new Uri(PreviewLocation), m_tempPreviewFileName, m_tempPreviewFileName);
+                wc.DownloadFileAsync(new Uri(PreviewLocation), m_tempPreviewFileName);
             }
             catch (ArgumentException)
             {
@@ -388,7 +388,7 @@ namespace Velmelia.Interop.Persona.Data.Home
 
         private void Client_DownloadPreviewFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            string temp = (string)e.UserState;
+            string temp = m_tempPreviewFileName;
             m_tempPreviewFileName = null;
             // On error or cancellation m_preview stays null, so the next Preview read goes through
             // the same checks again.
