@@ -173,34 +173,16 @@ public class IndexSet
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     public bool ContainsIndexesInRange(IndexSetRange range)
     {
-	    var location = range.Location;
-	    // Only ranges starting at or before the queried location can hold its first index;
-	    // NotFound means every range starts after it.
-	    var position = PositionOfRangeLessThanOrEqualToLocation(m_ranges, location);
-
-	    if (position == NotFound) 
-	    {
-		    GC.KeepAlive(this);
-		    return false;
-	    }
-
-	    for (; position < m_ranges.Count; position++)
-	    {
-		    // Once a range starts at or beyond the end of the query, no later range can cover it,
-		    // since ranges are sorted.
-		    if (m_ranges[position].Location >= range.Max)
-		    {
-			    break;
-		    }
-		    // The query is contained when it ends within one stored range that starts at or before
-		    // it.
-		    if (m_ranges[position].Location <= range.Location && range.Max <= m_ranges[position].Max)
-		    {
-			    return true;
-		    }
-	    }
+	    // The last range starting at or before the queried location is the only one that can hold
+	    // its first index, since every range after it starts past that location; NotFound means
+	    // every range starts after it. The query is contained when it also ends within that range.
+	    // An empty query at the range's start is not.
+	    var position = PositionOfRangeLessThanOrEqualToLocation(m_ranges, range.Location);
+	    bool contains = position != NotFound
+		    && m_ranges[position].Location < range.Max
+		    && range.Max <= m_ranges[position].Max;
 	    GC.KeepAlive(this);
-	    return false;
+	    return contains;
     }
 
     /// <summary>
