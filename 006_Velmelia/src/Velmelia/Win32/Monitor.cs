@@ -117,7 +117,6 @@ namespace Velmelia.Win32
         /// </summary>
         protected unsafe Size GetSizeDpiForHMonitor(HMONITOR__* hMonitor)
         {
-            double dpiY;
             Size size;
 
             if (Module1.la(m_rcPix))
@@ -135,7 +134,7 @@ namespace Velmelia.Win32
                 // Pixels per inch on each axis. For example, 1080 px over 285.75 mm gives 1080 *
                 // 25.4 / 285.75 = 96. Axes are computed separately, so width and height may
                 // differ.
-                dpiY = (m_rcPix.Height * 25.4) / m_rcMm.Height;
+                double dpiY = (m_rcPix.Height * 25.4) / m_rcMm.Height;
                 double dpiX = (m_rcPix.Width * 25.4) / m_rcMm.Width;
                 Size size2 = new Size(dpiX, dpiY);
                 m_szDpi = size2;
@@ -144,8 +143,8 @@ namespace Velmelia.Win32
             {
                 // Used when Module1.la still holds for either rectangle; both axes then get the
                 // same value.
-                dpiY = GetWinDpi();
-                size = new Size(dpiY, dpiY);
+                double dpi = GetWinDpi();
+                size = new Size(dpi, dpi);
                 m_szDpi = size;
             }
             GC.KeepAlive(this);
