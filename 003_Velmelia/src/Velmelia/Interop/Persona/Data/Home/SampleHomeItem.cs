@@ -321,17 +321,10 @@ namespace Velmelia.Interop.Persona.Data.Home
                     m_client.DownloadFileCompleted += Client_DownloadFileCompleted;
                     m_client.DownloadFileAsync(new Uri(Url), m_tempFileName);
                 }
-                catch (ArgumentException)
+                catch (Exception e) when (e is ArgumentException || e is UriFormatException)
                 {
                     // A rejected address or target drops the client, so the next call builds a new
                     // one.
-                    m_client.CancelAsync();
-                    m_client = null;
-                    m_downloadInProgress = false;
-                    OnPropertyChanged("IsDownloadInProgress");
-                }
-                catch (UriFormatException)
-                {
                     m_client.CancelAsync();
                     m_client = null;
                     m_downloadInProgress = false;
@@ -382,7 +375,7 @@ namespace Velmelia.Interop.Persona.Data.Home
                 wc.Proxy = WebRequest.DefaultWebProxy;
                 wc.DownloadFileCompleted += Client_DownloadPreviewFileCompleted;
                 m_tempPreviewFileName = System.IO.Path.GetTempFileName();
-                wc.DownloadFileAsync(new Uri(PreviewLocation), m_tempPreviewFileName, m_tempPreviewFileName);
+                wc.DownloadFileAsync(new Uri(PreviewLocation), m_tempPreviewFileName);
             }
             catch (ArgumentException)
             {
@@ -395,7 +388,7 @@ namespace Velmelia.Interop.Persona.Data.Home
 
         private void Client_DownloadPreviewFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            string temp = (string)e.UserState;
+            string temp = m_tempPreviewFileName;
             m_tempPreviewFileName = null;
             // On error or cancellation m_preview stays null, so the next Preview read goes through
             // the same checks again.
