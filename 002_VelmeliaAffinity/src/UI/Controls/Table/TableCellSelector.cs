@@ -183,6 +183,17 @@ namespace Velmelia.Affinity.UI.Controls.Table
             e.Handled = true;
         }
 
+        /// <summary>
+        /// The cell under a point, in cell units: with the table at Left=100, x=185 gives
+        /// floor(85/40)=2. A point past the table, or on its right or bottom edge (which TableRect
+        /// holds too), gives the cell at that edge.
+        /// </summary>
+        private Point CellAt(Point p)
+        {
+            return new Point(Math.Min(TableWidth - 1, Math.Max(0, Math.Floor((p.X - TableRect.Left) / cellWidth))),
+                             Math.Min(TableHeight - 1, Math.Max(0, Math.Floor((p.Y - TableRect.Top) / cellHeight))));
+        }
+
         protected override void OnMouseLeftButtonDown(System.Windows.Input.MouseButtonEventArgs e)
         {
             base.OnMouseLeftButtonDown(e);
@@ -194,13 +205,8 @@ namespace Velmelia.Affinity.UI.Controls.Table
             // empty rect and clear the selection.
             if (TableRect.Contains(p))
             {
-                // Pixel to cell: with the table at Left=100, x=185 gives floor(85/40)=2. TableRect
-                // holds its right and bottom edges too; a point on them is clamped to the last cell.
-                double x = Math.Min(TableWidth - 1, Math.Floor((p.X - TableRect.Left) / cellWidth));
-                double y = Math.Min(TableHeight - 1, Math.Floor((p.Y - TableRect.Top) / cellHeight));
-
                 InDrag = true;
-                SelStart = new Point(x, y);
+                SelStart = CellAt(p);
                 // The selection is in cell units, one cell wide and high.
                 Selection = new Rect(SelStart, new Size(1, 1));
             }
@@ -266,13 +272,8 @@ namespace Velmelia.Affinity.UI.Controls.Table
 
             if (InDrag)
             {
-                double x = Math.Floor((p.X - TableRect.Left) / cellWidth);
-                double y = Math.Floor((p.Y - TableRect.Top) / cellHeight);
-
-                Point pc = new Point(x, y);
-                // Clamps so dragging outside the grid stops at the edge cell.
-                pc.X = Math.Min(TableWidth - 1, Math.Max(0, pc.X));
-                pc.Y = Math.Min(TableHeight - 1, Math.Max(0, pc.Y));
+                // Dragging outside the grid stops at the edge cell.
+                Point pc = CellAt(p);
 
                 Point l = new Point(Math.Min(SelStart.X, pc.X),
                                       Math.Min(SelStart.Y, pc.Y));
