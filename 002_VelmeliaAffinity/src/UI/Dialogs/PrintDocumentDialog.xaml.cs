@@ -13,20 +13,24 @@ public partial class PrintDocumentDialog : AffinityDialog
     /// <summary>
     /// Constructor.
     /// </summary>
-    public PrintDocumentDialog(Document document)
+    public PrintDocumentDialog(Document document) : this(System.IO.Path.GetFileName(document.Path))
     {
-        InitializeComponent();
-        Title = string.Format(Velmelia.Affinity.Resources.StringTable.PrintDocumentDialog_Title, System.IO.Path.GetFileName(document.Path));
-        DataContext = new PrintDocumentDialogModel();
     }
 
     /// <summary>
     /// Constructor.
     /// </summary>
-    public PrintDocumentDialog(BookEntry book)
+    public PrintDocumentDialog(BookEntry book) : this(book.Name)
+    {
+    }
+
+    /// <summary>
+    /// The dialog for what is printed, named in its title.
+    /// </summary>
+    private PrintDocumentDialog(string name)
     {
         InitializeComponent();
-        Title = string.Format(Velmelia.Affinity.Resources.StringTable.PrintDocumentDialog_Title, book.Name);
+        Title = string.Format(Velmelia.Affinity.Resources.StringTable.PrintDocumentDialog_Title, name);
         DataContext = new PrintDocumentDialogModel();
     }
 
