@@ -156,16 +156,16 @@ namespace SetupUI {
 		/// and excludes the terminating null.
 		/// </summary>
 		[DllImport("msi.dll", CharSet=CharSet.Unicode)]
-		public static extern ERROR MsiRecordGetString(System.IntPtr record, uint field, string value, ref int valueSize);
+		public static extern ERROR MsiRecordGetString(System.IntPtr record, uint field, System.Text.StringBuilder value, ref int valueSize);
 
 		[DllImport("msi.dll", CharSet=CharSet.Unicode)]
-		public static extern ERROR MsiEnumRelatedProducts(string upgradeCode, uint reserved, uint index, string product);
+		public static extern ERROR MsiEnumRelatedProducts(string upgradeCode, uint reserved, uint index, System.Text.StringBuilder product);
 
 		/// <summary>
 		/// Uses the same size-query pattern as MsiRecordGetString. The install handle supplies the
 		/// context for property substitution.
 		/// </summary>
 		[DllImport("msi.dll", CharSet=CharSet.Unicode)]
-		public static extern ERROR MsiFormatRecord(System.IntPtr install, System.IntPtr record, string value, ref int valueSize);
+		public static extern ERROR MsiFormatRecord(System.IntPtr install, System.IntPtr record, System.Text.StringBuilder value, ref int valueSize);
 	}
 }

@@ -92,13 +92,13 @@ namespace SetupUI {
 			int size = 0;
 			// The first call with an empty buffer only asks for the size. An empty field returns
 			// SUCCESS rather than MORE_DATA, so it yields null.
-			if(Msi.MsiRecordGetString(hRecord, index, "", ref size) == Msi.ERROR.MORE_DATA) {
-				// Adds room for the null terminator. For example, "abc" reports 3, the buffer
-				// holds 4, and the last character is dropped.
+			if(Msi.MsiRecordGetString(hRecord, index, new System.Text.StringBuilder(), ref size) == Msi.ERROR.MORE_DATA) {
+				// Adds room for the null terminator. For example, "abc" reports 3 and the buffer
+				// holds 4.
 				size++;
-				string buf = new string(' ', size);
+				var buf = new System.Text.StringBuilder(size);
 				if(Msi.MsiRecordGetString(hRecord, index, buf, ref size) == Msi.ERROR.SUCCESS) {
-					return buf.Substring(0, buf.Length - 1);
+					return buf.ToString();
 				}
 			}
 			return null;
@@ -136,11 +136,11 @@ namespace SetupUI {
 
 		private string FormatRecord(IntPtr context, IntPtr hRecord) {
 			int size = 0;
-			if(Msi.MsiFormatRecord(context, hRecord, "", ref size) == Msi.ERROR.MORE_DATA) {
+			if(Msi.MsiFormatRecord(context, hRecord, new System.Text.StringBuilder(), ref size) == Msi.ERROR.MORE_DATA) {
 				size++;
-				string buf = new string(' ', size);
+				var buf = new System.Text.StringBuilder(size);
 				if(Msi.MsiFormatRecord(context, hRecord, buf, ref size) == Msi.ERROR.SUCCESS) {
-					return buf.Substring(0, buf.Length - 1);
+					return buf.ToString();
 				}
 			}
 			// Returns an empty string, not null, so callers can use string methods without a null
