@@ -125,7 +125,6 @@ namespace Help
 					}
 				}
 
-				// A non-empty topic stops ShowBrowser from opening external links.
 				Topic = e.Args[(int)CommandLineArgs.Topic];
 
 				return true;

@@ -165,10 +165,6 @@ namespace Help
 
 		public void ShowBrowser(string url, string errorCaption)
 		{
-			// When a topic was given on the command line, external links are not opened at all.
-			if (!string.IsNullOrEmpty(App.Topic))
-				return;
-
 			try
 			{
 				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(url) { UseShellExecute = true });
