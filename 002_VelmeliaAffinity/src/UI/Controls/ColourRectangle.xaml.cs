@@ -539,9 +539,9 @@ namespace Velmelia.Affinity.UI.Controls
             switch(ColourSpace)
             {
                 case ColourSpace.StandardFourColour:
-                    return RasterFormat.RGBA8;
-                case ColourSpace.StandardThreeColour:
                     return RasterFormat.CMYK;
+                case ColourSpace.StandardThreeColour:
+                    return RasterFormat.RGBA8;
                 case ColourSpace.StandardColorimetric:
                     return RasterFormat.LAB;
                 default:
