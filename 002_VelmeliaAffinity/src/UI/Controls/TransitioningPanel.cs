@@ -437,16 +437,17 @@ namespace Velmelia.Affinity.UI.Controls
                 if (fHorizontal)
                 {
                     _scrollData._physicalViewport = viewport.Width;
-                    // The offset across the stacking axis is clamped to [0, extent - viewport].
-                    // With an extent height of 300 and a viewport of 200, Y is capped at 100. With
-                    // an extent of 150, Y becomes 0 because Max is applied last. The offset along
-                    // the axis is not clamped here.
+                    // Both offsets are clamped to [0, extent - viewport]. With an extent height of
+                    // 300 and a viewport of 200, Y is capped at 100. With an extent of 150, Y
+                    // becomes 0 because Max is applied last.
+                    offset.X = Math.Max(0.0, Math.Min(offset.X, extent.Width - viewport.Width));
                     offset.Y = Math.Max(0.0, Math.Min(offset.Y, extent.Height - viewport.Height));
                 }
                 else
                 {
                     _scrollData._physicalViewport = viewport.Height;
                     offset.X = Math.Max(0.0, Math.Min(offset.X, extent.Width - viewport.Width));
+                    offset.Y = Math.Max(0.0, Math.Min(offset.Y, extent.Height - viewport.Height));
                 }
 
                 // When scrolling, the reported size never exceeds the constraint, so the
@@ -601,8 +602,8 @@ namespace Velmelia.Affinity.UI.Controls
         {
             EnsureScrollData();
 
-            // Negative values are raised to 0. No upper bound is applied here. The cross-axis
-            // offset is clamped on the next measure.
+            // Negative values are raised to 0. No upper bound is applied here. The offset is
+            // clamped to the extent on the next measure.
             double validatedOffset = ValidateInputOffset(offset, "HorizontalOffset");
             // Changes within tolerance are ignored, so tiny animation steps or repeated values do
             // not trigger a new measure.
