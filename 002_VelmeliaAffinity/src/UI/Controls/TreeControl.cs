@@ -731,7 +731,7 @@ namespace Velmelia.Affinity.UI.Controls
 				AddFilteredItems(newSource);
 
 				// Force items to lay out from the root on account of the newly added filter.
-				ScrollViewer.ScrollToTop();
+				ScrollViewer?.ScrollToTop();
 
 				RootNode.IsFilterActive = true;
 			}
@@ -979,7 +979,7 @@ namespace Velmelia.Affinity.UI.Controls
 				index = InternalItems.Count - 1;
 			}
 
-			if (index < InternalItems.Count)
+			if (index >= 0 && index < InternalItems.Count)
 			{
 				if (InternalItems[index] is TreeNode node)
 				{
@@ -1105,7 +1105,7 @@ namespace Velmelia.Affinity.UI.Controls
 					nameof(IsExpanded),
 					typeof(bool),
 					typeof(TreeNode),
-					new PropertyMetadata(false, OnIsExpandedChanged));
+					new PropertyMetadata(false, OnIsExpandedChanged, CoerceIsExpanded));
 
 			private static readonly DependencyProperty IsExpandablePrivateProperty =
 				DependencyProperty.Register(
@@ -1249,7 +1249,8 @@ namespace Velmelia.Affinity.UI.Controls
 			/// </summary>
 			public ICommand ToggleExpandedCommand => new DelegateCommand(x =>
 			{
-				// A node can be collapsed whenever it is expanded, but it can only be expanded if
+				// A node can be collapsed whenever it is expanded, except the permanently expanded
+				// root, which CoerceIsExpanded keeps open, but it can only be expanded if
 				// IsExpandable holds.
 				IsExpanded = IsExpandable && !IsExpanded;
 			});
