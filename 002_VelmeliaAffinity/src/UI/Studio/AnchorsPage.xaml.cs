@@ -294,14 +294,10 @@ namespace Velmelia.Affinity.UI.Studio
             if (previewMouseDownSelectedItem != null && !IsEditing)
             {
                 // A timer starts only if the press was inside an InlineTextEditor; otherwise the
-                // call does nothing.
+                // call does nothing. The rename waits for it, so a second click still opens the item.
                 StartRenameTimer(VisualTreeExtensions.GetVisualAncestor<InlineTextEditor>(e.OriginalSource as DependencyObject));
 
-                if (ViewModel.GetSelection().Count() == 1)
-                {
-                    ViewModel.BeginEdit(previewMouseDownSelectedItem);
-                }
-                else
+                if (ViewModel.GetSelection().Count() != 1)
                 {
                     // The press was handled, so the ListBox did not narrow a multiple selection
                     // itself. It is narrowed here to the clicked item.
