@@ -523,9 +523,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       {
         if ( useShift )
         {
-          // Here item is dereferenced without a null check, so a Shift+click must pass a
-          // container.
-          if ( item.IsSelectable )
+          // A blank area, like an unselectable item, leaves the selection as it is.
+          if ( item != null && item.IsSelectable )
           {
             // extend selection to current item
             UnselectAll( false );
@@ -616,8 +615,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
         }
         else
         {
-          // Like the mouse path, Shift without Ctrl assumes a non-null container.
-          if ( container.IsSelectable == true )
+          // Like the mouse path, no container leaves the selection as it is.
+          if ( container != null && container.IsSelectable == true )
           {
             UnselectAll( false );
             StartAnchor.Set( SelectionType.Selection );
@@ -667,8 +666,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       {
         if ( useShift )
         {
-          // Shift navigation assumes a non-null container.
-          if ( container.IsSelectable == true )
+          // Shift navigation without a container leaves the selection as it is.
+          if ( container != null && container.IsSelectable == true )
           {
             UnselectAll( false );
             StartAnchor.Set( SelectionType.Selection );
@@ -844,9 +843,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
     /// <param name="container">End point</param>
     private void DoRangeSelection( ListBoxItem container )
     {
+      //  A blank area (no container) or an unselectable container returns without changes
       if ( container == null )
-        throw new ArgumentNullException( "container cannot be null." );
-      //  If the container is not selectable, return without changes
+        return;
       if ( container.IsSelectable == false )
         return;
 
