@@ -785,9 +785,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       Selection selection = _parentListBox.Selection;
       if ( unselect )
         UnselectAll( false );
-      // This Add has no duplicate check. Calling this for an item already in the selection,
-      // without unselect, adds it a second time.
-      selection.Add( item.DataItem );
+      // An item already in the selection (kept when unselect is false) is not added twice.
+      if ( !selection.Contains( item.DataItem ) )
+        selection.Add( item.DataItem );
       // Unreachable as a guard, because item.DataItem above already threw on a null item.
       if ( item != null )
         item.SetIsSelectedInternal( true );
@@ -876,6 +876,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       DataItem dataItem = null;
 
       bool exceedsDataSourceBoundary = false;
+      // Items already selected (Ctrl+Shift keeps the selection) are not added again.
+      HashSet<DataItem> selected = new HashSet<DataItem>( _parentListBox.Selection.InnerCollection );
 
       // delta tracks the offset from the saved position. For example, currentIndex 10 with begin
       // at 3 gives delta -7, then -6 after the first step, and so on.
@@ -885,7 +887,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       //  Move backwards until the end point is reached
       while ( dataItem != null && dataItem !=end && exceedsDataSourceBoundary == false )
       {
-        _parentListBox.Selection.Add( dataItem );
+        if ( !selected.Contains( dataItem ) )
+          _parentListBox.Selection.Add( dataItem );
         delta++;
 
         if ( _parentListBox.DataSourceEnumerator.MoveAndFetch( 1, 1, out dataItem ) == false )
@@ -893,7 +896,7 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       }
 
       // end itself is added only if the walk actually reached it.
-      if ( dataItem == end && end != null )
+      if ( dataItem == end && end != null && !selected.Contains( end ) )
       {
         _parentListBox.Selection.Add( end );
       }
