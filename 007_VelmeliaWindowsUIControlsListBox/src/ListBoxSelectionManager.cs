@@ -209,16 +209,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
 
       public override object Fetch( long index )
       {
-        // This is a linear scan by absolute index, so it does not depend on selection order. It
-        // returns null when no selected item has that index.
-        foreach ( DataItem dataItem in _selection )
-        {
-          if ( dataItem.Index == index )
-          {
-            return dataItem;
-          }
-        }
-        return null;
+        // index is a position in the selection (0 to GetCount() - 1), not a data index; outside
+        // it gives null.
+        return ( index >= 0 && index < _selection.Count ) ? _selection[ (int)index ] : null;
       }
 
 
