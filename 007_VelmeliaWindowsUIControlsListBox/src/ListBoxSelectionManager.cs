@@ -877,8 +877,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       long delta = begin.Index - currentIndex;
       _parentListBox.DataSourceEnumerator.MoveAndFetch( delta, 1, out dataItem );
 
-      //  Move backwards until the end point is reached
-      while ( dataItem != null && dataItem !=end && exceedsDataSourceBoundary == false )
+      //  Move backwards until the end point is reached; it is matched by index, since an item
+      //  fetched again after leaving the cache is a new DataItem
+      while ( dataItem != null && dataItem.Index != end.Index && exceedsDataSourceBoundary == false )
       {
         if ( !selected.Contains( dataItem ) )
           _parentListBox.Selection.Add( dataItem );
@@ -889,7 +890,7 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       }
 
       // end itself is added only if the walk actually reached it.
-      if ( dataItem == end && end != null && !selected.Contains( end ) )
+      if ( dataItem != null && dataItem.Index == end.Index && !selected.Contains( end ) )
       {
         _parentListBox.Selection.Add( end );
       }
