@@ -209,16 +209,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
 
       public override object Fetch( long index )
       {
-        // This is a linear scan by absolute index, so it does not depend on selection order. It
-        // returns null when no selected item has that index.
-        foreach ( DataItem dataItem in _selection )
-        {
-          if ( dataItem.Index == index )
-          {
-            return dataItem;
-          }
-        }
-        return null;
+        // index is a position in the selection (0 to GetCount() - 1), not a data index; outside
+        // it gives null.
+        return ( index >= 0 && index < _selection.Count ) ? _selection[ (int)index ] : null;
       }
 
 
@@ -523,9 +516,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       {
         if ( useShift )
         {
-          // Here item is dereferenced without a null check, so a Shift+click must pass a
-          // container.
-          if ( item.IsSelectable )
+          // A blank area, like an unselectable item, leaves the selection as it is.
+          if ( item != null && item.IsSelectable )
           {
             // extend selection to current item
             UnselectAll( false );
@@ -616,8 +608,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
         }
         else
         {
-          // Like the mouse path, Shift without Ctrl assumes a non-null container.
-          if ( container.IsSelectable == true )
+          // Like the mouse path, no container leaves the selection as it is.
+          if ( container != null && container.IsSelectable == true )
           {
             UnselectAll( false );
             StartAnchor.Set( SelectionType.Selection );
@@ -667,8 +659,8 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       {
         if ( useShift )
         {
-          // Shift navigation assumes a non-null container.
-          if ( container.IsSelectable == true )
+          // Shift navigation without a container leaves the selection as it is.
+          if ( container != null && container.IsSelectable == true )
           {
             UnselectAll( false );
             StartAnchor.Set( SelectionType.Selection );
@@ -786,9 +778,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       Selection selection = _parentListBox.Selection;
       if ( unselect )
         UnselectAll( false );
-      // This Add has no duplicate check. Calling this for an item already in the selection,
-      // without unselect, adds it a second time.
-      selection.Add( item.DataItem );
+      // An item already in the selection (kept when unselect is false) is not added twice.
+      if ( !selection.Contains( item.DataItem ) )
+        selection.Add( item.DataItem );
       // Unreachable as a guard, because item.DataItem above already threw on a null item.
       if ( item != null )
         item.SetIsSelectedInternal( true );
@@ -844,9 +836,9 @@ namespace Velmelia.Windows.UI.Controls.ListBox
     /// <param name="container">End point</param>
     private void DoRangeSelection( ListBoxItem container )
     {
+      //  A blank area (no container) or an unselectable container returns without changes
       if ( container == null )
-        throw new ArgumentNullException( "container cannot be null." );
-      //  If the container is not selectable, return without changes
+        return;
       if ( container.IsSelectable == false )
         return;
 
@@ -877,16 +869,20 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       DataItem dataItem = null;
 
       bool exceedsDataSourceBoundary = false;
+      // Items already selected (Ctrl+Shift keeps the selection) are not added again.
+      HashSet<DataItem> selected = new HashSet<DataItem>( _parentListBox.Selection.InnerCollection );
 
       // delta tracks the offset from the saved position. For example, currentIndex 10 with begin
       // at 3 gives delta -7, then -6 after the first step, and so on.
       long delta = begin.Index - currentIndex;
       _parentListBox.DataSourceEnumerator.MoveAndFetch( delta, 1, out dataItem );
 
-      //  Move backwards until the end point is reached
-      while ( dataItem != null && dataItem !=end && exceedsDataSourceBoundary == false )
+      //  Move backwards until the end point is reached; it is matched by index, since an item
+      //  fetched again after leaving the cache is a new DataItem
+      while ( dataItem != null && dataItem.Index != end.Index && exceedsDataSourceBoundary == false )
       {
-        _parentListBox.Selection.Add( dataItem );
+        if ( !selected.Contains( dataItem ) )
+          _parentListBox.Selection.Add( dataItem );
         delta++;
 
         if ( _parentListBox.DataSourceEnumerator.MoveAndFetch( 1, 1, out dataItem ) == false )
@@ -894,7 +890,7 @@ namespace Velmelia.Windows.UI.Controls.ListBox
       }
 
       // end itself is added only if the walk actually reached it.
-      if ( dataItem == end && end != null )
+      if ( dataItem != null && dataItem.Index == end.Index && !selected.Contains( end ) )
       {
         _parentListBox.Selection.Add( end );
       }
