@@ -85,5 +85,16 @@ namespace Velmelia.Tests
             Assert.True(reopened.AutomaticallyUploadCrashReports);
             Assert.True(reopened.IncludeDiagnosticIdInCrashReports);
         }
+
+        [Fact]
+        public void TheSelectLayerModeIsTheRelationOfTheRadioChosen()
+        {
+            MacroSelectLayerDataSource dataSource = new MacroSelectLayerDataSource();
+
+            dataSource.Radio = (int)MacroSelectLayerMode.Child;
+            Assert.Equal((int)MacroSelectLayerMode.Child, dataSource.Mode);
+            dataSource.Radio = (int)MacroSelectLayerMode.Sibling;
+            Assert.Equal((int)MacroSelectLayerMode.Sibling, dataSource.Mode);
+        }
     }
 }

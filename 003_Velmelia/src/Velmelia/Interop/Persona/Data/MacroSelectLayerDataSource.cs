@@ -59,10 +59,10 @@ namespace Velmelia.Interop.Persona.Data
                         return (int)MacroSelectLayerMode.Parent;
 
                     case (int)MacroSelectLayerMode.Child:
-                        return (int)MacroSelectLayerMode.Sibling;
+                        return (int)MacroSelectLayerMode.Child;
 
                     case (int)MacroSelectLayerMode.Sibling:
-                        return (int)MacroSelectLayerMode.Child;
+                        return (int)MacroSelectLayerMode.Sibling;
 
                     case (int)MacroSelectLayerMode.AbsoluteTop:
                         return (int)MacroSelectLayerMode.AbsoluteTop;
