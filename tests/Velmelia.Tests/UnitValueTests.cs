@@ -1,3 +1,4 @@
+using System.Globalization;
 using Velmelia.Interop.Persona.Units;
 using Xunit;
 
@@ -65,6 +66,16 @@ namespace Velmelia.Tests
             // A step of 0.1 px is raised to the smallest change of 1 pt, which is 1 px at 72 dpi.
             Assert.True(UnitHelper.IncrementValue(new UnitValue(5.0, UnitType.Pixel), new UnitValue(1.0, UnitType.Point), null, null, new UnitConstants(), converter, UnitType.Pixel, 0.1, 10.0, false, ref result));
             Assert.Equal(4.0, result.Value, 9);
+        }
+
+        [Fact]
+        public void EachSuffixReadsAsItsOwnUnit()
+        {
+            Assert.Equal(new UnitValue(3.0, UnitType.Kilometer), UnitValueTypeConverter.FromString("3 km", CultureInfo.InvariantCulture));
+            Assert.Equal(new UnitValue(3.0, UnitType.Feet), UnitValueTypeConverter.FromString("3 ft", CultureInfo.InvariantCulture));
+            Assert.Equal(new UnitValue(3.0, UnitType.Yard), UnitValueTypeConverter.FromString("3 yd", CultureInfo.InvariantCulture));
+            Assert.Equal(new UnitValue(3.0, UnitType.Mile), UnitValueTypeConverter.FromString("3 mi", CultureInfo.InvariantCulture));
+            Assert.Equal(new UnitValue(3.0, UnitType.Pica), UnitValueTypeConverter.FromString("3 p", CultureInfo.InvariantCulture));
         }
     }
 }

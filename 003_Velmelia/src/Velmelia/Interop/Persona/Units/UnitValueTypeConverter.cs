@@ -11,11 +11,11 @@ namespace Velmelia.Interop.Persona.Units
     {
         /// <summary>
         /// The array position of each suffix is cast straight to UnitType in FromString, so the
-        /// order must match the UnitType values; the null entry holds a position that has no text
+        /// order must match the UnitType values; the null entries hold positions that have no text
         /// suffix.
         /// </summary>
         private static string[] m_unitStrings =
-            { "nm", "%", "deg", "rad", null, "px", "in", "pt", "mm", "cm", "m", "km", "ft", "yd", "mi", "p" };
+            { "nm", "%", "deg", "rad", null, "px", "in", "pt", "mm", "cm", "m", "ft", "yd", null, null, null, null, null, null, null, null, null, null, null, null, "p", "km", "mi" };
 
         /// <summary>
         /// Constructor
