@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Velmelia.Interop.Persona.Data;
 using Velmelia.Interop.Persona.Services;
 using Velmelia.Interop.Persona.Settings;
@@ -25,6 +26,18 @@ namespace Velmelia.Tests
             Assert.Equal(!before, books.IsUpdateCrossReferencesBeforeOutput);
             books.UpdateCrossReferencesBeforeOutputCommand.Execute(null);
             Assert.Equal(before, books.IsUpdateCrossReferencesBeforeOutput);
+        }
+
+        [Fact]
+        public void TheBooksMenuCanOpenTheChaptersAsSoonAsTheyAreChosen()
+        {
+            BooksDataSource books = new BooksDataSource(DialogDataSourcesTests.Services());
+            books.CurrentBook = new BookEntry();
+            bool enabled = false;
+            books.OpenChaptersCommand.CanExecuteChanged += (sender, e) => enabled = books.OpenChaptersCommand.CanExecute(null);
+
+            books.SelectedChapters = new List<BookChapterEntry> { new BookChapterEntry() };
+            Assert.True(enabled);
         }
 
         [Fact]

@@ -851,17 +851,17 @@ namespace Velmelia.Interop.Persona.Data
         #region Notifications
 
         /// <summary>
-        /// Commands are re-evaluated first, then the selection is copied to the current book,
+        /// The selection is copied to the current book first, then the commands are re-evaluated,
         /// because CanOpenChapters reads the book's own selection list.
         /// </summary>
         private void OnSelectedChaptersChanged()
         {
-            UpdateCommands();
-
             if( m_currentBook != null )
             {
                 m_currentBook.SelectedChapters = SelectedChapters;
             }
+
+            UpdateCommands();
 
             // HasChapters depends on the current book, so it is refreshed whenever the selection
             // moves.
