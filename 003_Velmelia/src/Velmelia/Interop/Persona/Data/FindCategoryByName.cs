@@ -6,9 +6,9 @@ namespace Velmelia.Interop.Persona.Data
     /// <summary>
     /// Predicate for finding a category by exact, case-sensitive name.
     /// </summary>
-    internal struct FindCategory
+    internal struct FindCategoryByName
     {
-        public FindCategory(string name)
+        public FindCategoryByName(string name)
         {
             m_name = name;
         }
